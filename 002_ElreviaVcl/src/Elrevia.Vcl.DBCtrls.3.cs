@@ -1,0 +1,47 @@
+namespace Elrevia.Vcl
+{
+  using Elrevia.Delphi.System;
+  using Elrevia.Vcl.Controls;
+  using Elrevia.Vcl.Classes;
+  using Elrevia.Vcl.StdCtrls;
+  using Elrevia.Vcl.Messages;
+  using Elrevia.Vcl.Types;
+  using System.Runtime.CompilerServices;
+  using Elrevia.Delphi;
+
+  [Elrevia.Delphi.TUnitNameAttribute("Elrevia.Vcl.DBCtrls")]
+  public class TPopupDataList : TDBLookupListBox
+  {
+    [Elrevia.Delphi.MessageMethodAttribute(33)]
+    public virtual void WMMouseActivate(ref TWMMouseActivate Message)
+    {
+      // This result keeps a click from activating the popup, so focus stays in the owning lookup
+      // control.
+      Message.Result = 3;
+    }
+    protected override void CreateParams(ref TCreateParams Params)
+    {
+      base.CreateParams(ref Params);
+      // Assigned rather than combined, so every style inherited from the base class is replaced.
+      Params.@Style = 2155872256U;
+      Params.@ExStyle = 128U;
+      // Called after ExStyle is assigned, because the assignment would otherwise wipe out the
+      // bidi-mode flag.
+      this.@AddBiDiModeExStyle(ref Params.@ExStyle);
+      Params.@WindowClass.@style = 2048U;
+    }
+    
+    public TPopupDataList(System.ComponentModel.Component AOwner)
+    : 
+    base(AOwner)
+    {
+      this.@ControlStyle |= (Elrevia.Vcl.Controls.TControlStyle.@csNoDesignVisible|Elrevia.Vcl.Controls.TControlStyle.@csReplicatable);
+      FPopup = true;
+    }
+    static TPopupDataList()
+    {
+      // Runs the DBCtrls unit initialization before this type is first used.
+      RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.DBCtrls).@TypeHandle);
+    }
+  }
+}

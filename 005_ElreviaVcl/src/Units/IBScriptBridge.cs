@@ -1,0 +1,8 @@
+using System.Media;
+
+namespace Elrevia.Vcl.Units
+{
+    public static partial class IBScript
+    {
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+
+namespace Integrador.Library.MasterPages
+{
+    /// <summary>
+    /// Pop-up master without a menu or user label, so it does not read the login session.
+    /// </summary>
+    public class PopUp : System.Web.UI.MasterPage
+    {
+        protected HtmlHead Head1;
+        protected HtmlForm form1;
+        protected ScriptManager ScriptManager1;
+        protected Label lblTituloPagina;
+        protected UpdatePanel UpdatePanel1;
+        protected ContentPlaceHolder ContentFiltros;
+        protected ContentPlaceHolder ContentGrid;
+        protected ContentPlaceHolder ContentToolBar;
+        protected UpdateProgress upProgress;
+
+        public string Titulo
+        {
+            set { lblTituloPagina.Text = value; }
+            get { return lblTituloPagina.Text; }
+        }
+
+        /// <summary>
+        /// Same per-session base path as the other masters; the setter ignores the assigned value.
+        /// </summary>
+        public string Pasta_ROOT
+        {
+            get
+            {
+                if (Session["PASTA_ROOT"] == null)
+                {
+                    Session.Add("PASTA_ROOT", "/");
+                    if (Request.ApplicationPath.Length > 1)
+                    {
+                        Session.Add("PASTA_ROOT", Request.ApplicationPath + "/");
+                    }
+                }
+
+                return Convert.ToString(Session["PASTA_ROOT"]);
+            }
+            set
+            {
+                Session.Add("PASTA_ROOT", "/");
+                if (Request.ApplicationPath.Length > 1)
+                {
+                    Session.Add("PASTA_ROOT", Request.ApplicationPath + "/");
+                }
+            }
+        }
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+        protected override void OnPreRender(EventArgs e)
+        {
+            // Registered once per page type and key; the path depends on Pasta_ROOT.
+            this.Page.ClientScript.RegisterClientScriptInclude(
+                  this.Page.GetType(),
+                  "MaskManagement",
+                  Pasta_ROOT + "Library/Javascripts/MaskManagement.js");
+        }
+    }
+}

@@ -1,0 +1,41 @@
+namespace Integrador.WebForms.ItgCaixaColeta
+{
+    public partial class ConsItgCaixaColeta
+    {
+        protected global::System.Web.UI.WebControls.Label lblCodigo;
+
+        protected global::System.Web.UI.WebControls.TextBox txtCodigo;
+
+        protected global::System.Web.UI.WebControls.Label lblIdEmpresa;
+
+        protected global::System.Web.UI.WebControls.TextBox txtIdEmpresa;
+
+        protected global::System.Web.UI.WebControls.Label lblIdDepartamento;
+
+        protected global::System.Web.UI.WebControls.TextBox txtIdDepartamento;
+
+        protected global::System.Web.UI.WebControls.Label lblIdCaixa;
+
+        protected global::System.Web.UI.WebControls.TextBox txtIdCaixa;
+
+        protected global::System.Web.UI.WebControls.Label lblDescricao;
+
+        protected global::System.Web.UI.WebControls.TextBox txtDescricao;
+
+        protected global::System.Web.UI.WebControls.Label lblSituacao;
+
+        protected global::System.Web.UI.WebControls.RadioButtonList rbSituacao;
+
+        protected global::DevExpress.Web.ASPxButton btnPesquisar;
+
+        protected global::DevExpress.Web.ASPxGridView grdConsulta;
+
+        protected global::DevExpress.Web.ASPxButton btnIncluir;
+
+        protected global::DevExpress.Web.ASPxButton btnAlterar;
+
+        protected global::DevExpress.Web.ASPxButton btnExcluir;
+
+        protected global::DevExpress.Web.ASPxButton btnVisualizar;
+    }
+}

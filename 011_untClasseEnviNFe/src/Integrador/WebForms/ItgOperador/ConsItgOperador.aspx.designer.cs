@@ -1,0 +1,20 @@
+namespace Integrador.WebForms.ItgOperador
+{
+    public partial class ConsItgOperador
+    {
+        protected global::System.Web.UI.WebControls.Label lblCodigo;
+        protected global::System.Web.UI.WebControls.TextBox txtCodigo;
+        protected global::System.Web.UI.WebControls.Label lblNome;
+        protected global::System.Web.UI.WebControls.TextBox txtNome;
+        protected global::System.Web.UI.WebControls.Label Label1;
+        protected global::System.Web.UI.WebControls.TextBox txtLogin;
+        protected global::System.Web.UI.WebControls.Label lblSituacao;
+        protected global::System.Web.UI.WebControls.RadioButtonList rbSituacao;
+        protected global::DevExpress.Web.ASPxButton btnPesquisar;
+        protected global::DevExpress.Web.ASPxGridView grdConsulta;
+        protected global::DevExpress.Web.ASPxButton btnIncluir;
+        protected global::DevExpress.Web.ASPxButton btnAlterar;
+        protected global::DevExpress.Web.ASPxButton btnExcluir;
+        protected global::DevExpress.Web.ASPxButton btnVisualizar;
+    }
+}

@@ -1,0 +1,113 @@
+namespace untClasseEnviNFe
+{
+
+    using System.Xml.Serialization;
+    using System;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
+    [global::Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
+    public partial class TNFeInfNFeDetImpostoPISPISNT {
+        
+        internal string fcST;
+        
+        internal void SetcST(string cST) {
+            this.fcST = untTrataStrings.Units.untTrataStrings.VerificaCaracteres(cST);
+        }
+        
+        [System.ComponentModel.Browsable(false)]
+        public string CST {
+            get {
+                string COPY_cST = this.fcST;
+                return COPY_cST;
+            }
+            set {
+                SetcST(value);
+            }
+        }
+
+        /// <summary>Calls <see cref="TObject.Free"/> on the object.</summary>
+        public void Free() {
+            global::Elrevia.Delphi.TObjectHelper.Free(this);
+        }
+        /// <summary>Gets the object's <see cref="TClass"/>.</summary>
+        /// <returns>The object's <see cref="TClass"/>.</returns>
+        [return: global::Elrevia.Delphi.TAliasTypeAttribute(typeof(global::Elrevia.Delphi.__na21253d601aa31a4612b438b))]
+        public global::Elrevia.Delphi.__na21253d601aa31a4612b438b ClassType() {
+            return global::Elrevia.Delphi.TObjectHelper.ClassType(this);
+        }
+        /// <summary>Gets an object's class name.</summary>
+        /// <param name="Self">The object to get the class name for.</param>
+        /// <returns>The class name of <paramref name="Self"/>.</returns>
+        [global::Elrevia.Delphi.TMethodAttribute(4u)]
+        public static string ClassName(MetaClass Self) {
+            return global::Elrevia.Delphi.TObjectHelper.ClassName(Self);
+        }
+        /// <summary>Determines whether the specified class name is equal to an object's class name.</summary>
+        /// <param name="Self">The object to retrieve the class name for.</param>
+        /// <param name="Name">A class name to test against <paramref name="Self"/>'s class name.</param>
+        /// <returns>True if <paramref name="Name"/> matches the class at any level in the type hierarchy.</returns>
+        [global::Elrevia.Delphi.TMethodAttribute(4u)]
+        public static bool ClassNameIs(MetaClass Self, [System.Runtime.InteropServices.InAttribute()] string Name) {
+            return global::Elrevia.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+        }
+        /// <summary>Gets an object's parent class type.</summary>
+        /// <param name="Self">The object to retrieve the parent class type of.</param>
+        /// <returns><paramref name="Self"/>'s parent class type.</returns>
+        [global::Elrevia.Delphi.TMethodAttribute(4u)]
+        [return: global::Elrevia.Delphi.TAliasTypeAttribute(typeof(global::Elrevia.Delphi.__na21253d601aa31a4612b438b))]
+        public static global::Elrevia.Delphi.__na21253d601aa31a4612b438b ClassParent(MetaClass Self) {
+            return global::Elrevia.Delphi.TObjectHelper.ClassParent(Self);
+        }
+        /// <summary>Returns the <see cref="Type"/> object of an object.</summary>
+        /// <param name="Self">The object to retrieve the <see cref="Type"/> of.</param>
+        /// <returns>The <see cref="Type"/> of <paramref name="Self"/>.</returns>
+        [global::Elrevia.Delphi.TMethodAttribute(4u)]
+        public static global::System.Type ClassInfo(MetaClass Self) {
+            return global::Elrevia.Delphi.TObjectHelper.ClassInfo(Self);
+        }
+        /// <summary>Determines whether an object or class inherits from a specified class reference type.</summary>
+        /// <param name="Self">The object or class to inspect into.</param>
+        /// <param name="AClass">The class to test <paramref name="Self"/> against.</param>
+        /// <returns>True if <paramref name="Self"/> is <paramref name="AClass"/> or inherits from <paramref name="AClass"/>.</returns>
+        [global::Elrevia.Delphi.TMethodAttribute(4u)]
+        public static bool InheritsFrom(MetaClass Self, global::Elrevia.Delphi.__na21253d601aa31a4612b438b AClass) {
+            return global::Elrevia.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+        }
+        /// <summary>Gets the method address for a specified method name.</summary>
+        /// <param name="Self">The object or class to get the method address in.</param>
+        /// <param name="AName">The name of the method to get the address for.</param>
+        /// <returns>The method address for the named method, or nil if there is no match.</returns>
+        [global::Elrevia.Delphi.TMethodAttribute(4u)]
+        public static global::System.Reflection.MemberInfo MethodAddress(MetaClass Self, [System.Runtime.InteropServices.InAttribute()] string AName) {
+            return global::Elrevia.Delphi.TObjectHelper.MethodAddress(Self, AName);
+        }
+        /// <summary>Gets the name of a method at a specified address.</summary>
+        /// <param name="Self">The object or class to get the method name from.</param>
+        /// <param name="ACode">The code address of the requested method.</param>
+        /// <returns>The name of the method at <paramref name="ACode"/>.</returns>
+        [global::Elrevia.Delphi.TMethodAttribute(4u)]
+        public static string MethodName(MetaClass Self, global::System.Reflection.MemberInfo ACode) {
+            return global::Elrevia.Delphi.TObjectHelper.MethodName(Self, ACode);
+        }
+        /// <summary>Gets the address of a field in an object.</summary>
+        /// <param name="AName">The name of the field to get the address of.</param>
+        /// <returns>The address of the field named <paramref name="AName"/> in the specified instance.</returns>
+        public object FieldAddress([System.Runtime.InteropServices.InAttribute()] string AName) {
+            return global::Elrevia.Delphi.TObjectHelper.FieldAddress(this, AName);
+        }
+        /// <summary>Dispatches the specified message to the object.</summary>
+        /// <param name="Message">The message to dispatch.</param>
+        public void Dispatch(ref object Message) {
+            global::Elrevia.Delphi.TObjectHelper.Dispatch(this, ref Message);
+        }
+
+        static TNFeInfNFeDetImpostoPISPISNT() {
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::untClasseEnviNFe.Units.untClasseEnviNFe).TypeHandle);
+        }
+    }
+}

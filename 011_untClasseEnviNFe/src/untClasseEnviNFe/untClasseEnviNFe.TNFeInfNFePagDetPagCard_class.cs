@@ -1,0 +1,221 @@
+using DebugProcs;
+using Quricol.BarCode;
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.Xml.Serialization;
+using Elrevia.Delphi;
+using Elrevia.Delphi.DotNetHelpers;
+using Elrevia.VclAdo.AdoDirectAccess;
+using Elrevia.VclAdo.Wrapper;
+using Elrevia.VclAdoNet;
+using Elrevia.VclDSnap.Exceptions;
+using Elrevia.VclDSnap.Wrapper;
+using Elrevia.VclDbRtl;
+using Elrevia.VclDbRtl.Wrapper;
+using Elrevia.VclRtl;
+using Elrevia.VclX.Wrapper;
+using Elrevia.Vcl;
+using Elrevia.Vcl.Samples;
+using IntegradorDependences;
+using IntegrDefinitions;
+using untBuscarArquivo;
+using untClasseAux;
+using untClasseEnviNFe;
+using untClienteTCP;
+using untConvUTF8;
+using untDataUTC;
+using untDMConexao;
+using untDMD;
+using untEnviNFCe_v310;
+using untEpecWebService;
+using untFuncoesConsulta;
+using untHashMD5;
+using untSefazWebService;
+using untStrings;
+using untTrataStrings;
+using untUFBrasil;
+using untUtil;
+using untWindows;
+using Dialogs = Elrevia.Vcl.Dialogs;
+using untstringfunctions10;
+using untDataUTC2;
+using untTiposXMLNFEnfe_v400;
+using untEnviNFe_v400;
+using untClasseInutiliza200;
+using untClasseInutiliza200;
+using untQRCodeNFCe;
+using untQRCodeNFCeServico;
+using untQRCodeNFCeModelo65;
+
+namespace untClasseEnviNFe
+{
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+        [System.SerializableAttribute()]
+        [System.Diagnostics.DebuggerStepThroughAttribute()]
+        [System.ComponentModel.DesignerCategoryAttribute("code")]
+        [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
+        [TUnitNameAttribute("untClasseEnviNFe")]
+        public class TNFeInfNFePagDetPagCard
+        {
+            internal string ftpIntegra;
+            internal string fcNPJ;
+            internal string ftBand;
+            internal string fcAut;
+            internal string fcNPJReceb;
+            internal string fidTermPag;
+
+            [Browsable(false)]
+            [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+            public string tpIntegra
+            {
+                get { string __unitResult; __unitResult = this.ftpIntegra; return __unitResult; }
+                set { this.SettpIntegra(value); }
+            }
+
+            internal void SettpIntegra(string tpIntegra)
+            {
+                this.ftpIntegra = untTrataStrings.Units.untTrataStrings.VerificaNulo(untTrataStrings.Units.untTrataStrings.VerificaCaracteres(tpIntegra));
+            }
+
+            [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+            [Browsable(false)]
+            public string CNPJ
+            {
+                get { string __unitResult; __unitResult = this.fcNPJ; return __unitResult; }
+                set { this.SetcNPJ(value); }
+            }
+
+            internal void SetcNPJ(string cNPJ)
+            {
+                this.fcNPJ = untTrataStrings.Units.untTrataStrings.VerificaNulo(untTrataStrings.Units.untTrataStrings.VerificaCaracteres(cNPJ));
+            }
+
+            [Browsable(false)]
+            [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+            public string tBand
+            {
+                get { string __unitResult; __unitResult = this.ftBand; return __unitResult; }
+                set { this.SettBand(value); }
+            }
+
+            internal void SettBand(string tBand)
+            {
+                this.ftBand = untTrataStrings.Units.untTrataStrings.VerificaNulo(untTrataStrings.Units.untTrataStrings.VerificaCaracteres(tBand));
+            }
+
+            [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+            [Browsable(false)]
+            public string cAut
+            {
+                get { string __unitResult; __unitResult = this.fcAut; return __unitResult; }
+                set { this.SetcAut(value); }
+            }
+
+            internal void SetcAut(string cAut)
+            {
+                this.fcAut = untTrataStrings.Units.untTrataStrings.VerificaNulo(untTrataStrings.Units.untTrataStrings.VerificaCaracteres(cAut));
+            }
+
+            [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+            [Browsable(false)]
+            public string CNPJReceb
+            {
+                get { string __unitResult; __unitResult = this.fcNPJReceb; return __unitResult; }
+                set { this.SetcNPJReceb(value); }
+            }
+
+            internal void SetcNPJReceb(string CNPJReceb)
+            {
+                this.fcNPJReceb = untTrataStrings.Units.untTrataStrings.VerificaNulo(untTrataStrings.Units.untTrataStrings.VerificaCaracteres(CNPJReceb));
+            }
+
+            [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+            [Browsable(false)]
+            public string idTermPag
+            {
+                get { string __unitResult; __unitResult = this.fidTermPag; return __unitResult; }
+                set { this.SetidTermPag(value); }
+            }
+
+            internal void SetidTermPag(string idTermPag)
+            {
+                this.fidTermPag = untTrataStrings.Units.untTrataStrings.VerificaNulo(untTrataStrings.Units.untTrataStrings.VerificaCaracteres(idTermPag));
+            }
+            public void Free()
+            {
+                TObjectHelper.Free(this);
+            }
+            [return:TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+            public __na21253d601aa31a4612b438b ClassType()
+            {
+                __na21253d601aa31a4612b438b __unitResult = default(__na21253d601aa31a4612b438b);
+                __unitResult = TObjectHelper.ClassType(this);
+                return __unitResult;
+            }
+            [TMethodAttribute(4u)]
+            public static string ClassName(__na21253d601aa31a4612b438b Self)
+            {
+                string __unitResult = default(string);
+                __unitResult = TObjectHelper.ClassName(Self);
+                return __unitResult;
+            }
+            [TMethodAttribute(4u)]
+            public static bool ClassNameIs(__na21253d601aa31a4612b438b Self, [In]string Name)
+            {
+                bool __unitResult = default(bool);
+                __unitResult = TObjectHelper.ClassNameIs(Self, Name);
+                return __unitResult;
+            }
+            [TMethodAttribute(4u)]
+            [return:TAliasTypeAttribute(typeof(__na21253d601aa31a4612b438b))]
+            public static __na21253d601aa31a4612b438b ClassParent(__na21253d601aa31a4612b438b Self)
+            {
+                __na21253d601aa31a4612b438b __unitResult = default(__na21253d601aa31a4612b438b);
+                __unitResult = TObjectHelper.ClassParent(Self);
+                return __unitResult;
+            }
+            [TMethodAttribute(4u)]
+            public static System.Type ClassInfo(__na21253d601aa31a4612b438b Self)
+            {
+                System.Type __unitResult = default(System.Type);
+                __unitResult = TObjectHelper.ClassInfo(Self);
+                return __unitResult;
+            }
+            [TMethodAttribute(4u)]
+            public static bool InheritsFrom(__na21253d601aa31a4612b438b Self, __na21253d601aa31a4612b438b AClass)
+            {
+                bool __unitResult = default(bool);
+                __unitResult = TObjectHelper.InheritsFrom(Self, AClass);
+                return __unitResult;
+            }
+            [TMethodAttribute(4u)]
+            public static System.Reflection.MemberInfo MethodAddress(__na21253d601aa31a4612b438b Self, [In]string AName)
+            {
+                System.Reflection.MemberInfo __unitResult = default(System.Reflection.MemberInfo);
+                __unitResult = TObjectHelper.MethodAddress(Self, AName);
+                return __unitResult;
+            }
+            [TMethodAttribute(4u)]
+            public static string MethodName(__na21253d601aa31a4612b438b Self, System.Reflection.MemberInfo ACode)
+            {
+                string __unitResult = default(string);
+                __unitResult = TObjectHelper.MethodName(Self, ACode);
+                return __unitResult;
+            }
+            public object FieldAddress([In]string AName)
+            {
+                object __unitResult = default(object);
+                __unitResult = TObjectHelper.FieldAddress(this, AName);
+                return __unitResult;
+            }
+            public void Dispatch(ref object Message)
+            {
+                TObjectHelper.Dispatch(this, ref Message);
+            }
+            static TNFeInfNFePagDetPagCard()
+            {
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(untClasseEnviNFe.Units.untClasseEnviNFe).TypeHandle);
+            }
+        }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Xml;
+using Elrevia.Delphi;
+using Elrevia.Delphi.System;
+using Elrevia.Vcl;
+using Elrevia.Vcl.SysUtils;
+using Elrevia.Vcl.Classes;
+using Elrevia.Vcl.Consts;
+using Elrevia.Vcl.Controls;
+using Elrevia.Vcl.Windows;
+using Elrevia.Vcl.Menus;
+using Elrevia.Vcl.Forms;
+using Elrevia.Vcl.Graphics;
+using Elrevia.Vcl.Mask;
+
+namespace untClasseProcNFe
+{
+    [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute( Namespace = "http://www.portalfiscal.inf.br/nfe" )]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute( "xsd", "2.0.50727.42" )]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute( "code" )]
+    [System.Xml.Serialization.XmlRootAttribute( "nfeProc", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false )]
+    [TUnitNameAttribute( "untClasseProcNFe" )]	// unit name in Delphi
+    public partial class TNfeProc : untClasseBase.TObjetoBase
+    {
+    }
+}

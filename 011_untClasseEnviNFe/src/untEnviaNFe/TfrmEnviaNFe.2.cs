@@ -1,0 +1,32 @@
+namespace untEnviaNFe {
+  [Elrevia.Delphi.TUnitName("untEnviaNFe")]
+  public class TfrmEnviaNFe : Elrevia.Vcl.TForm {
+    [System.CLSCompliant(false)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public class ii : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {
+      public ii() {
+        // Binds ii to TfrmEnviaNFe; both factories below create exactly this type.
+        FInstanceTypeHandle = typeof(TfrmEnviaNFe).TypeHandle;
+        FClassParent = Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+      }
+      static ii() {
+        // Set zb first, then force the form's class constructor, which runs once at most.
+        zb = new TfrmEnviaNFe.ii();
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TfrmEnviaNFe).TypeHandle);
+      }
+
+      public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
+        object o = new TfrmEnviaNFe(AOwner);
+        return o;
+      }
+
+      /// <summary>
+      /// Dummy and CreateMode reach the constructor as given; both default to 0.
+      /// </summary>
+      public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue((Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310)(0))] Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) {
+        object o = new TfrmEnviaNFe(AOwner, Dummy, CreateMode);
+        return o;
+      }
+    }
+  }
+}

@@ -1,0 +1,51 @@
+using Elrevia.Delphi.Units;
+using Elrevia.Vcl.Units;
+using System.Runtime.InteropServices;
+using untClasseConfig.Units;
+using untConsts.Units;
+using untRotinas.Units;
+namespace untSATConsultarSAT.Units
+{
+	/// <summary>
+	/// Declares the shared form and the native device query for this screen. The static constructor
+	/// runs once per process.
+	/// </summary>
+	public sealed class untSATConsultarSAT
+	{
+		public static TfrmSATConsultarSAT frmSATConsultarSAT;
+
+		/// <summary>
+		/// With CharSet.Auto, strings are marshaled as UTF-16 on Windows NT-family systems, so the
+		/// library must return a wide string. The marshaler copies the returned text into a managed
+		/// string.
+		/// </summary>
+		[DllImport("NeoSAT.dll", EntryPoint = "ConsultarSAT", CharSet = CharSet.Auto)]
+		internal static extern string ConsultarSAT();
+
+		static untSATConsultarSAT()
+		{
+			// Dependencies are initialized in this order before Inicializar. Units already
+			// initialized elsewhere are skipped.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.Windows).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.Messages).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.SysUtils).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.Variants).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.Classes).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.Graphics).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.Controls).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.Forms).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.Dialogs).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.ExtCtrls).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.StdCtrls).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(untRotinas.Units.untRotinas).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(untClasseConfig.Units.untClasseConfig).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(untConsts.Units.untConsts).TypeHandle);
+			Inicializar();
+		}
+
+		public static void Inicializar()
+		{
+		}
+	}
+}
