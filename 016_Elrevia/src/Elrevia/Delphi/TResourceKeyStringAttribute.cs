@@ -2,7 +2,7 @@ using Elrevia.Delphi;
 
 namespace Elrevia.Delphi
 {
-    using System;
+    using global::System;
 
     [AttributeUsage(AttributeTargets.Field), TUnitName("Elrevia.Delphi.System")]
     public class TResourceKeyStringAttribute : Attribute
@@ -13,14 +13,14 @@ namespace Elrevia.Delphi
         /// </summary>
         static TResourceKeyStringAttribute()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
         }
 
         public TResourceKeyStringAttribute()
         {
         }
 
-        [System.Runtime.InteropServices.ComVisible(false), CLSCompliant(false)]
+        [global::System.Runtime.InteropServices.ComVisible(false), CLSCompliant(false)]
         public class y : b
         {
             public static TResourceKeyStringAttribute.y bg;
@@ -40,7 +40,7 @@ namespace Elrevia.Delphi
             static y()
             {
                 bg = new TResourceKeyStringAttribute.y();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TResourceKeyStringAttribute).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TResourceKeyStringAttribute).TypeHandle);
             }
 
             /// <summary>

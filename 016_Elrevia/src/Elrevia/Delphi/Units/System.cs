@@ -8,7 +8,7 @@ using Elrevia.Delphi;
 
 namespace Elrevia.Delphi.Units
 {
-    public sealed class System
+    public sealed partial class System
     {
         public static Encoding AnsiEncoding;
         public static readonly ushort[][] MonthDays;
@@ -449,7 +449,7 @@ namespace Elrevia.Delphi.Units
             return b1;
         }
 
-        internal static int GetMessageID(object Obj)
+        public static int GetMessageID(object Obj)
         {
             // Takes the first public field, which must be an int. Otherwise the unboxing cast
             // throws InvalidCastException.

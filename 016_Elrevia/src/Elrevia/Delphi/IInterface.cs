@@ -1,0 +1,7 @@
+namespace Elrevia.Delphi
+{
+    /// <summary>The Delphi base interface.</summary>
+    public interface IInterface
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Elrevia.Delphi
+{
+    /// <summary>Method kinds passed to TMethodAttribute.</summary>
+    public enum _TMethodKind
+    {
+        mkStatic
+    }
+}
