@@ -1,7 +1,7 @@
 namespace Connect
 {
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.integrador.example/nfe")]
-    [System.Xml.Serialization.XmlRootAttribute("Config", Namespace = "http://www.integrador.example/nfe", IsNullable = false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.nfe-config.example/nfe")]
+    [System.Xml.Serialization.XmlRootAttribute("Config", Namespace = "http://www.nfe-config.example/nfe", IsNullable = false)]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1581,7 +1581,7 @@ namespace Connect
             string strArqEncript = oSR.ReadLine();
             oSR.Close();
 
-            System.IO.StreamWriter oST = new System.IO.StreamWriter(System.IO.Path.GetTempPath() + "Config.xml", true, System.Text.Encoding.UTF8);
+            System.IO.StreamWriter oST = new System.IO.StreamWriter(System.IO.Path.GetTempPath() + "Config.xml", false, System.Text.Encoding.UTF8);
             oST.WriteLine(Cripto.Decriptar(strArqEncript));
             oST.Close();
 

@@ -53,7 +53,7 @@ namespace Connect {
                     ws.ClientCertificates.Add(Program.Certificado);
                     return ws.nfeConsultaNF(xmlremessa);
                 } else {
-                    SVRSHOMConsulta.NFeEvvoNextocolo4 ws = new SVRSHOMConsulta.NFeEvvoNextocolo4();
+                    SVRSHomConsulta.NFeEvvoNextocolo4 ws = new SVRSHomConsulta.NFeEvvoNextocolo4();
                     ws.ClientCertificates.Add(Program.Certificado);
                     return ws.nfeConsultaNF(xmlremessa);
                 }

@@ -31,7 +31,8 @@ namespace Connect
 
             string destinatario = vLinhas[0];
             string assunto = vLinhas[1];
-            string mensagem = vLinhas[2];
+            // The sender writes the body on one line with its line breaks as "[LF]".
+            string mensagem = vLinhas[2].Replace("[LF]", "\n");
 
 
             MimeMessage msg = new MimeMessage();

@@ -33,8 +33,8 @@ using Connect.SVRSPRORecepcao;
 using Connect.SVRSPRONFCERecepcao;
 using Connect.SVRSHOMRecepcao;
 using Connect.SVRSHOMNFCERecepcao;
-using Connect.SVCANPRORecepcao;
-using Connect.SVCANHOMRecepcao;
+using Connect.SVCANPROAutorizacao;
+using Connect.SVCANHOMAutorizacao;
 using Connect.BAPRORecepcao;
 using Connect.BAHOMRecepcao;
 using Connect.MTPRORecepcao;
@@ -61,7 +61,7 @@ namespace Connect
                 // selects the test endpoint.
                 if (Program.Config.Ambiente.Substring(0, 1) == "1")//PRODUCAO
                 {
-                    SVCANPRORecepcao.NFeAutorizacao4 nfeAutorizacaoSVCAN = new SVCANPRORecepcao.NFeAutorizacao4();
+                    SVCANPROAutorizacao.NFeAutorizacao4 nfeAutorizacaoSVCAN = new SVCANPROAutorizacao.NFeAutorizacao4();
                     // The certificate must be added before the call, because the service
                     // authenticates the sender through TLS client authentication.
                     nfeAutorizacaoSVCAN.ClientCertificates.Add(Program.Certificado);
@@ -71,7 +71,7 @@ namespace Connect
                 }
                 else
                 {
-                    SVCANHOMRecepcao.NFeAutorizacao4 nfeAutorizacaoSVCAN = new SVCANHOMRecepcao.NFeAutorizacao4();
+                    SVCANHOMAutorizacao.NFeAutorizacao4 nfeAutorizacaoSVCAN = new SVCANHOMAutorizacao.NFeAutorizacao4();
                     nfeAutorizacaoSVCAN.ClientCertificates.Add(Program.Certificado);
                     return (XmlNode)nfeAutorizacaoSVCAN.nfeAutorizacaoLote(xmlremessa);
                 }
@@ -557,9 +557,7 @@ namespace Connect
             retorno.xMotivo = msgErro;
             // The state code is the first two characters of the configured UF.
             retorno.cUF = Program.Config.UF.Substring(0, 2);
-            // Builds the local time as yyyy-MM-ddTHH:mm:ss plus an offset. The offset comes from
-            // the local time zone's display text, which reads like "(UTC-03:00) Brasilia";
-            // characters 4 to 9 of that text give "-03:00". The result reads like
+            // Builds the local time as yyyy-MM-ddTHH:mm:ss plus the local offset, for example
             // 2024-03-05T14:07:09-03:00.
             retorno.dhRecbto = DateTime.Now.Year.ToString("D4") + "-" +
                 DateTime.Now.Month.ToString("D2") + "-" +
@@ -567,7 +565,7 @@ namespace Connect
                 DateTime.Now.Hour.ToString("D2") + ":" +
                 DateTime.Now.Minute.ToString("D2") + ":" +
                 DateTime.Now.Second.ToString("D2") +
-                TimeZoneInfo.Local.ToString().Substring(4, 6);
+                DateTime.Now.ToString("zzz");
 
             retorno.versao = "4.00";
 

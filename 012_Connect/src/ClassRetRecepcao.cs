@@ -21,7 +21,7 @@ namespace Connect
             if (Program.Config.Ambiente.Substring(0, 1) == "1")
             {
                 XmlNode retorno;
-                SVCANPRORetRecepcao.NFeRetAutorizacao4 VerWS = new SVCANPRORetRecepcao.NFeRetAutorizacao4();
+                SVCANPRORetAutorizacao.NFeRetAutorizacao4 VerWS = new SVCANPRORetAutorizacao.NFeRetAutorizacao4();
                 // Every proxy is created fresh per call and needs the company certificate attached
                 // before the request, since the service authenticates the client by that
                 // certificate.
@@ -34,7 +34,7 @@ namespace Connect
             else
             {
                 XmlNode retorno;
-                SVCANHOMRetRecepcao.NFeRetAutorizacao4 VerWS = new SVCANHOMRetRecepcao.NFeRetAutorizacao4();
+                SVCANHOMRetAutorizacao.NFeRetAutorizacao4 VerWS = new SVCANHOMRetAutorizacao.NFeRetAutorizacao4();
                 VerWS.ClientCertificates.Add(Program.Certificado);
                 retorno = VerWS.nfeRetAutorizacaoLote(xmlremessa);
                 return retorno;
@@ -144,7 +144,7 @@ namespace Connect
             if (Program.Config.Ambiente.Substring(0, 1) == "1")
             {
                 XmlNode retorno;
-                CEPRORetRecepcao.NFeRetAutorizacao4 VerWS = new CEPRORetRecepcao.NFeRetAutorizacao4();
+                CEPRORetAutorizacao.NFeRetAutorizacao4 VerWS = new CEPRORetAutorizacao.NFeRetAutorizacao4();
                 VerWS.ClientCertificates.Add(Program.Certificado);
 
                 retorno = VerWS.nfeRetAutorizacaoLote(xmlremessa);
@@ -314,7 +314,7 @@ namespace Connect
                 else
                 {
                     XmlNode retorno;
-                    PRHOMNFCERetRecepcao.NFeRetAutorizacao4 VerWS = new PRHOMNFCERetRecepcao.NFeRetAutorizacao4();
+                    PRHOMNFCERetAutorizacao.NFeRetAutorizacao4 VerWS = new PRHOMNFCERetAutorizacao.NFeRetAutorizacao4();
                     VerWS.ClientCertificates.Add(Program.Certificado);
                     retorno = VerWS.nfeRetAutorizacaoLote(xmlremessa);
                     return retorno;

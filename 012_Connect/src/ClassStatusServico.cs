@@ -1,7 +1,5 @@
 using Connect.CEHOMStatusServico;
 using Connect.CEPROStatusServico;
-using Connect.DPECHOMStatusServico;
-using Connect.DPECPROStatusServico;
 using Connect.MGHOMNFCEStatusServico;
 using Connect.MGPRONFCEStatusServico;
 using Connect.MGHOMStatusServico;
@@ -571,11 +569,8 @@ namespace Connect
             // than two characters throws.
             xmlretorno.cUF = Program.Config.UF.Substring(0, 2);
             // The timestamp is assembled field by field with zero padding, e.g.
-            // 2024-03-07T09:05:02, and then six characters are taken from position 4 of the local
-            // time zone's display name. This assumes the name starts like "(UTC-03:00) ...", where
-            // those six characters are "-03:00". A display name shorter than ten characters makes
-            // Substring throw here, and the throw is not caught inside this method.
-            xmlretorno.dhRecbto = DateTime.Now.Year.ToString("D4") + "-" + DateTime.Now.Month.ToString("D2") + "-" + DateTime.Now.Day.ToString("D2") + "T" + DateTime.Now.Hour.ToString("D2") + ":" + DateTime.Now.Minute.ToString("D2") + ":" + DateTime.Now.Second.ToString("D2") + TimeZoneInfo.Local.ToString().Substring(4, 6);
+            // 2024-03-07T09:05:02, followed by the local offset such as -03:00.
+            xmlretorno.dhRecbto = DateTime.Now.Year.ToString("D4") + "-" + DateTime.Now.Month.ToString("D2") + "-" + DateTime.Now.Day.ToString("D2") + "T" + DateTime.Now.Hour.ToString("D2") + ":" + DateTime.Now.Minute.ToString("D2") + ":" + DateTime.Now.Second.ToString("D2") + DateTime.Now.ToString("zzz");
             xmlretorno.tMed = "1";
             xmlretorno.versao = "4.00";
             // The file name uses only the hour, minute, second and millisecond, e.g.

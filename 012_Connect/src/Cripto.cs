@@ -3,7 +3,7 @@ namespace Connect
 {
     public class Cripto
     {
-        private static string Chave = "CHAVE_PLACEHOLDER";
+        private static string Chave = "CHAVE_CRIPTOGRAFIA";
 
         public static string Encriptar(string Texto)
         {

@@ -2324,11 +2324,11 @@ namespace Connect.Properties
         [DebuggerNonUserCode()]
         [SpecialSetting(SpecialSetting.WebServiceUrl)]
         [DefaultSettingValue("https://hom.nfe.sefaz.ms.gov.br/ws/NFeInutilizacao4")]
-        public string Connect_MSHOMInutilizaco_NFeInutilizacao4
+        public string Connect_MSHOMInutilizacao_NFeInutilizacao4
         {
             get
             {
-                return ((string)(this["Connect_MSHOMInutilizaco_NFeInutilizacao4"]));
+                return ((string)(this["Connect_MSHOMInutilizacao_NFeInutilizacao4"]));
             }
         }
 
@@ -3121,6 +3121,20 @@ namespace Connect.Properties
             get
             {
                 return ((string)(this["Connect_MTPRONFCERecepcaoEvento_RecepcaoEvento4"]));
+            }
+        }
+
+        // Empty: each client calls the address of its own setting above. Set in Connect.exe.config
+        // (for example http://127.0.0.1:8090) to send every call to that host instead, keeping the
+        // path: runs and tests point it at the stand-in SEFAZ server on this machine.
+        [ApplicationScopedSetting()]
+        [DebuggerNonUserCode()]
+        [DefaultSettingValue("")]
+        public string EnderecoSefaz
+        {
+            get
+            {
+                return ((string)(this["EnderecoSefaz"]));
             }
         }
     }

@@ -1,0 +1,11 @@
+// Client of the MSPROConsulta web service; the address is the setting Connect_MSPROConsulta_NFeEvvoNextocolo4.
+namespace Connect.MSPROConsulta
+{
+    public class nfeResultMsg : WebServices.SefazMsg { }
+    public class nfeResultMsg1 : WebServices.SefazMsg { }
+    public class NFeEvvoNextocolo4 : WebServices.NFeEvvoNextocolo4
+    {
+        public NFeEvvoNextocolo4() : base(Properties.Settings.Default.Connect_MSPROConsulta_NFeEvvoNextocolo4) { }
+        public nfeResultMsg1 nfeConsultaNF(nfeResultMsg nfeDadosMsg) { return WebServices.SefazMsg.Cria<nfeResultMsg1>(nfeConsultaNF(nfeDadosMsg.Any[0])); }
+    }
+}

@@ -1,0 +1,281 @@
+// Stand-in for the SEFAZ NF-e web services (the states' authorizers, SVAN, SVRS, SVC-AN and the
+// national environment AN). A SOAP 1.2 server on 127.0.0.1 that answers every service operation
+// with a reply built from the request: status, receipt number, protocol and result codes. It keeps
+// the batches it received (by receipt number) and the events (by access key), so the batch result,
+// the invoice query and the document download answer for what was sent before.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Xml;
+
+namespace SefazStub
+{
+    public class Servidor : IDisposable
+    {
+        const string Soap12 = "http://www.w3.org/2003/05/soap-envelope";
+        const string NFe = "http://www.portalfiscal.inf.br/nfe";
+
+        readonly HttpListener listener = new HttpListener();
+        readonly Dictionary<string, List<XmlElement>> lotes = new Dictionary<string, List<XmlElement>>();
+        readonly Dictionary<string, List<XmlElement>> eventos = new Dictionary<string, List<XmlElement>>();
+        long numero = 1;
+
+        public string Endereco { get; private set; }
+
+        // Host and path of the real service the last request was meant for (Connect puts them in
+        // the path), e.g. "nfe.fazenda.sp.gov.br/ws/nfestatusservico4.asmx".
+        public string UltimoServico { get; private set; }
+
+        public Servidor(int porta)
+        {
+            Endereco = "http://127.0.0.1:" + porta;
+            listener.Prefixes.Add(Endereco + "/");
+            listener.Start();
+            new Thread(Atende) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+
+        void Atende()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = listener.GetContext(); } catch (Exception) { return; }
+                string resposta;
+                try
+                {
+                    UltimoServico = ctx.Request.Url.AbsolutePath.TrimStart('/');
+                    XmlDocument pedido = new XmlDocument();
+                    pedido.Load(ctx.Request.InputStream);
+                    resposta = Responde(pedido);
+                    ctx.Response.StatusCode = 200;
+                }
+                catch (Exception e)
+                {
+                    resposta = "<soap:Envelope xmlns:soap=\"" + Soap12 + "\"><soap:Body><soap:Fault><soap:Code><soap:Value>soap:Receiver</soap:Value></soap:Code><soap:Reason><soap:Text xml:lang=\"pt\">" +
+                        SecurityElement(e.Message) + "</soap:Text></soap:Reason></soap:Fault></soap:Body></soap:Envelope>";
+                    ctx.Response.StatusCode = 500;
+                }
+                byte[] bytes = Encoding.UTF8.GetBytes(resposta);
+                ctx.Response.ContentType = "application/soap+xml; charset=utf-8";
+                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                ctx.Response.Close();
+            }
+        }
+
+        static string SecurityElement(string s)
+        {
+            return System.Security.SecurityElement.Escape(s);
+        }
+
+        // The Body holds nfeDadosMsg (or, for DistDFe, nfeDistDFeInteresse/nfeDadosMsg) with the
+        // request document; the reply goes back in nfeResultMsg of the same WSDL namespace.
+        string Responde(XmlDocument pedido)
+        {
+            XmlElement body = (XmlElement)pedido.GetElementsByTagName("Body", Soap12)[0];
+            XmlElement msg = Primeiro(body);
+            string ns = msg.NamespaceURI;
+            bool dist = msg.LocalName == "nfeDistDFeInteresse";
+            if (dist)
+                msg = Primeiro(msg);
+            XmlElement doc = Primeiro(msg);
+            string retorno = Processa(doc);
+            string conteudo = dist
+                ? "<nfeDistDFeInteresseResponse xmlns=\"" + ns + "\"><nfeDistDFeInteresseResult>" + retorno + "</nfeDistDFeInteresseResult></nfeDistDFeInteresseResponse>"
+                : "<nfeResultMsg xmlns=\"" + ns + "\">" + retorno + "</nfeResultMsg>";
+            return "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"" + Soap12 + "\"><soap:Body>" + conteudo + "</soap:Body></soap:Envelope>";
+        }
+
+        static XmlElement Primeiro(XmlNode no)
+        {
+            foreach (XmlNode filho in no.ChildNodes)
+                if (filho is XmlElement)
+                    return (XmlElement)filho;
+            throw new InvalidOperationException("Mensagem vazia em " + no.Name);
+        }
+
+        static string Campo(XmlElement e, string nome)
+        {
+            XmlNode n = e.GetElementsByTagName(nome, NFe)[0];
+            return n == null ? "" : n.InnerText;
+        }
+
+        static string Agora()
+        {
+            return DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz");
+        }
+
+        string Protocolo(string cUF)
+        {
+            lock (this)
+                return "1" + cUF.PadLeft(2, '0') + DateTime.Now.ToString("yy") + (numero++).ToString("D10");
+        }
+
+        static string El(string nome, string valor)
+        {
+            return "<" + nome + ">" + SecurityElement(valor) + "</" + nome + ">";
+        }
+
+        string Processa(XmlElement doc)
+        {
+            string tpAmb = Campo(doc, "tpAmb");
+            string versao = doc.GetAttribute("versao");
+            string cab = El("tpAmb", tpAmb) + El("verAplic", "STUB-1.00");
+            switch (doc.LocalName)
+            {
+                case "consStatServ":
+                    return "<retConsStatServ versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", "107") + El("xMotivo", "Servico em Operacao") +
+                        El("cUF", Campo(doc, "cUF")) + El("dhRecbto", Agora()) + El("tMed", "1") + "</retConsStatServ>";
+                case "enviNFe":
+                    return Autoriza(doc, versao);
+                case "consReciNFe":
+                    string nRec = Campo(doc, "nRec");
+                    List<XmlElement> notas;
+                    lock (lotes)
+                        lotes.TryGetValue(nRec, out notas);
+                    if (notas == null)
+                        return "<retConsReciNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("nRec", nRec) + El("cStat", "106") + El("xMotivo", "Lote nao localizado") +
+                            El("cUF", nRec.Substring(0, 2)) + El("dhRecbto", Agora()) + "</retConsReciNFe>";
+                    StringBuilder prots = new StringBuilder();
+                    foreach (XmlElement nota in notas)
+                        prots.Append(ProtNFe(nota, versao));
+                    return "<retConsReciNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("nRec", nRec) + El("cStat", "104") + El("xMotivo", "Lote processado") +
+                        El("cUF", nRec.Substring(0, 2)) + El("dhRecbto", Agora()) + prots + "</retConsReciNFe>";
+                case "consSitNFe":
+                    return Situacao(doc, versao, cab);
+                case "inutNFe":
+                    string cUF = Campo(doc, "cUF");
+                    return "<retInutNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\"><infInut>" + cab + El("cStat", "102") + El("xMotivo", "Inutilizacao de numero homologado") +
+                        El("cUF", cUF) + El("ano", Campo(doc, "ano")) + El("CNPJ", Campo(doc, "CNPJ")) + El("mod", Campo(doc, "mod")) + El("serie", Campo(doc, "serie")) +
+                        El("nNFIni", Campo(doc, "nNFIni")) + El("nNFFin", Campo(doc, "nNFFin")) + El("dhRecbto", Agora()) + El("nProt", Protocolo(cUF)) + "</infInut></retInutNFe>";
+                case "envEvento":
+                    return Eventos(doc, versao);
+                case "ConsCad":
+                    string uf = Campo(doc, "UF");
+                    string doc1 = Campo(doc, "CNPJ") != "" ? El("CNPJ", Campo(doc, "CNPJ")) : Campo(doc, "CPF") != "" ? El("CPF", Campo(doc, "CPF")) : El("IE", Campo(doc, "IE"));
+                    return "<retConsCad versao=\"" + versao + "\" xmlns=\"" + NFe + "\"><infCons>" + El("verAplic", "STUB-1.00") + El("cStat", "111") +
+                        El("xMotivo", "Consulta cadastro com uma ocorrencia") + El("UF", uf) + doc1 + El("dhCons", Agora()) + El("cUF", "0") +
+                        "<infCad>" + El("IE", "ISENTO") + doc1 + El("UF", uf) + El("cSit", "1") + El("indCredNFe", "1") + El("indCredCTe", "4") + El("xNome", "CONTRIBUINTE " + uf) +
+                        "</infCad></infCons></retConsCad>";
+                case "distDFeInt":
+                    return Distribuicao(doc, versao, cab);
+            }
+            throw new InvalidOperationException("Pedido desconhecido: " + doc.LocalName);
+        }
+
+        // Every invoice of the batch is accepted. indSinc 1 answers with the protocols at once
+        // (104); otherwise the batch gets a receipt number to ask for later (103).
+        string Autoriza(XmlElement lote, string versao)
+        {
+            List<XmlElement> notas = new List<XmlElement>();
+            foreach (XmlElement nota in lote.GetElementsByTagName("NFe", NFe))
+                notas.Add(nota);
+            if (notas.Count == 0)
+                return "<retEnviNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + El("tpAmb", "2") + El("verAplic", "STUB-1.00") + El("cStat", "225") +
+                    El("xMotivo", "Rejeicao: Falha no Schema XML do lote de NFe") + El("cUF", "0") + El("dhRecbto", Agora()) + "</retEnviNFe>";
+            XmlElement ide = (XmlElement)notas[0].GetElementsByTagName("ide", NFe)[0];
+            string cUF = Campo(ide, "cUF");
+            string cab = El("tpAmb", Campo(ide, "tpAmb")) + El("verAplic", "STUB-1.00");
+            if (Campo(lote, "indSinc") == "1")
+            {
+                StringBuilder prots = new StringBuilder();
+                foreach (XmlElement nota in notas)
+                    prots.Append(ProtNFe(nota, versao));
+                return "<retEnviNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", "104") + El("xMotivo", "Lote processado") +
+                    El("cUF", cUF) + El("dhRecbto", Agora()) + prots + "</retEnviNFe>";
+            }
+            string nRec = cUF.PadLeft(2, '0') + Protocolo(cUF).Substring(3);
+            lock (lotes)
+                lotes[nRec] = notas;
+            return "<retEnviNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", "103") + El("xMotivo", "Lote recebido com sucesso") +
+                El("cUF", cUF) + El("dhRecbto", Agora()) + "<infRec>" + El("nRec", nRec) + El("tMed", "1") + "</infRec></retEnviNFe>";
+        }
+
+        string ProtNFe(XmlElement nota, string versao)
+        {
+            XmlElement inf = (XmlElement)nota.GetElementsByTagName("infNFe", NFe)[0];
+            string chave = inf.GetAttribute("Id").Replace("NFe", "");
+            XmlNode digest = nota.GetElementsByTagName("DigestValue", "http://www.w3.org/2000/09/xmldsig#")[0];
+            XmlElement ide = (XmlElement)inf.GetElementsByTagName("ide", NFe)[0];
+            return "<protNFe versao=\"" + versao + "\"><infProt>" + El("tpAmb", Campo(ide, "tpAmb")) + El("verAplic", "STUB-1.00") + El("chNFe", chave) +
+                El("dhRecbto", Agora()) + El("nProt", Protocolo(chave.Substring(0, 2))) + (digest == null ? "" : El("digVal", digest.InnerText)) +
+                El("cStat", "100") + El("xMotivo", "Autorizado o uso da NF-e") + "</infProt></protNFe>";
+        }
+
+        // The key is authorized (100); with a cancel event received for it, it is cancelled (101)
+        // and the events come along.
+        string Situacao(XmlElement doc, string versao, string cab)
+        {
+            string chave = Campo(doc, "chNFe");
+            List<XmlElement> evs;
+            lock (eventos)
+                eventos.TryGetValue(chave, out evs);
+            bool cancelada = evs != null && evs.Exists(e => Campo(e, "tpEvento") == "110111");
+            StringBuilder procs = new StringBuilder();
+            if (evs != null)
+                foreach (XmlElement ev in evs)
+                    procs.Append(ev.OuterXml);
+            return "<retConsSitNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", cancelada ? "101" : "100") +
+                El("xMotivo", cancelada ? "Cancelamento de NF-e homologado" : "Autorizado o uso da NF-e") + El("cUF", chave.Substring(0, 2)) + El("dhRecbto", Agora()) +
+                El("chNFe", chave) + "<protNFe versao=\"" + versao + "\"><infProt>" + El("tpAmb", Campo(doc, "tpAmb")) + El("verAplic", "STUB-1.00") + El("chNFe", chave) +
+                El("dhRecbto", Agora()) + El("nProt", "1" + chave.Substring(0, 2) + chave.Substring(25, 9) + "0001") + El("cStat", "100") + El("xMotivo", "Autorizado o uso da NF-e") +
+                "</infProt></protNFe>" + procs + "</retConsSitNFe>";
+        }
+
+        // Each event is registered (135) and kept, as a procEventoNFe, for the key's query.
+        string Eventos(XmlElement lote, string versao)
+        {
+            StringBuilder rets = new StringBuilder();
+            string cOrgao = "";
+            foreach (XmlElement evento in lote.GetElementsByTagName("evento", NFe))
+            {
+                XmlElement inf = (XmlElement)evento.GetElementsByTagName("infEvento", NFe)[0];
+                string chave = Campo(inf, "chNFe");
+                cOrgao = Campo(inf, "cOrgao");
+                string ret = "<retEvento versao=\"" + evento.GetAttribute("versao") + "\" xmlns=\"" + NFe + "\"><infEvento>" + El("tpAmb", Campo(inf, "tpAmb")) +
+                    El("verAplic", "STUB-1.00") + El("cOrgao", cOrgao) + El("cStat", "135") + El("xMotivo", "Evento registrado e vinculado a NF-e") +
+                    El("chNFe", chave) + El("tpEvento", Campo(inf, "tpEvento")) + El("nSeqEvento", Campo(inf, "nSeqEvento")) + El("dhRegEvento", Agora()) +
+                    El("nProt", Protocolo(cOrgao)) + "</infEvento></retEvento>";
+                rets.Append(ret);
+                XmlDocument proc = new XmlDocument();
+                proc.LoadXml("<procEventoNFe versao=\"" + evento.GetAttribute("versao") + "\" xmlns=\"" + NFe + "\">" + evento.OuterXml + ret + "</procEventoNFe>");
+                lock (eventos)
+                {
+                    if (!eventos.ContainsKey(chave))
+                        eventos[chave] = new List<XmlElement>();
+                    eventos[chave].Add(proc.DocumentElement);
+                }
+            }
+            return "<retEnvEvento versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + El("idLote", Campo(lote, "idLote")) + El("tpAmb", Campo(lote, "tpAmb")) +
+                El("verAplic", "STUB-1.00") + El("cOrgao", cOrgao) + El("cStat", "128") + El("xMotivo", "Lote de Evento Processado") + rets + "</retEnvEvento>";
+        }
+
+        // A query by key gives the invoice summary (resNFe) in one document; by NSU, nothing new.
+        string Distribuicao(XmlElement doc, string versao, string cab)
+        {
+            string chave = Campo(doc, "chNFe");
+            if (chave == "")
+                return "<retDistDFeInt versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", "137") +
+                    El("xMotivo", "Nenhum documento localizado") + El("dhResp", Agora()) + El("ultNSU", "000000000000000") + El("maxNSU", "000000000000000") + "</retDistDFeInt>";
+            string res = "<resNFe versao=\"1.01\" xmlns=\"" + NFe + "\">" + El("chNFe", chave) + El("CNPJ", chave.Substring(6, 14)) + El("xNome", "EMITENTE") +
+                El("dhEmi", Agora()) + El("tpNF", "1") + El("vNF", "0.00") + El("dhRecbto", Agora()) + El("nProt", "1" + chave.Substring(0, 2) + chave.Substring(25, 9) + "0001") +
+                El("cSitNFe", "1") + "</resNFe>";
+            MemoryStream zip = new MemoryStream();
+            using (System.IO.Compression.GZipStream gz = new System.IO.Compression.GZipStream(zip, System.IO.Compression.CompressionMode.Compress))
+            {
+                byte[] b = Encoding.UTF8.GetBytes(res);
+                gz.Write(b, 0, b.Length);
+            }
+            return "<retDistDFeInt versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", "138") + El("xMotivo", "Documento localizado") +
+                El("dhResp", Agora()) + El("ultNSU", "000000000000001") + El("maxNSU", "000000000000001") +
+                "<loteDistDFeInt><docZip NSU=\"000000000000001\" schema=\"resNFe_v1.01.xsd\">" + Convert.ToBase64String(zip.ToArray()) + "</docZip></loteDistDFeInt></retDistDFeInt>";
+        }
+    }
+}
