@@ -613,7 +613,7 @@ namespace Elrevia.Vcl
     /// given to the constructor.
     /// </summary>
     [TUnitName("Elrevia.Vcl.Db")]
-    public class TLookupList : TObjectList
+    public partial class TLookupList : TObjectList
     {
         public void Add([In] [Variant] object AKey, [In] [Variant] object AValue)
         {
@@ -853,7 +853,7 @@ namespace Elrevia.Vcl
         }
     }
     [TUnitName("Elrevia.Vcl.Db")]
-    public class TFieldList : TFlatList
+    public partial class TFieldList : TFlatList
     {
         internal TField GetField(int Index)
         {
@@ -921,7 +921,7 @@ namespace Elrevia.Vcl
         }
     }
     [TUnitName("Elrevia.Vcl.Db")]
-    public class TCheckConstraints : TCollection
+    public partial class TCheckConstraints : TCollection
     {
         internal System.MarshalByRefObject FOwner;
         internal TCheckConstraint GetItem(int Index)

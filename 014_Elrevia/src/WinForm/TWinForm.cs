@@ -236,8 +236,10 @@ namespace WinForm
 		internal void DoubleFormat(System.Object Sender, System.Windows.Forms.ConvertEventArgs e)
 		{
 			// Shows the price with two decimals in the currency format of the current format
-			// settings.
-			e.Value = Elrevia.Vcl.Units.SysUtils.FloatToStrF((double) e.Value, TFloatFormat.ffCurrency, 10, 2);
+			// settings; the price of a row just added in the grid is still empty (DBNull) and stays so.
+			if (e.Value is double) {
+				e.Value = Elrevia.Vcl.Units.SysUtils.FloatToStrF((double) e.Value, TFloatFormat.ffCurrency, 10, 2);
+			}
 		}
 
 		internal void DoubleParse(System.Object Sender, System.Windows.Forms.ConvertEventArgs e)

@@ -1,0 +1,9 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Elrevia.Delphi;
+
+namespace Elrevia.Vcl {
+    [TUnitName("Elrevia.Vcl.ExtCtrls")]
+    public enum TBevelShape { bsBox, bsFrame, bsTopLine, bsBottomLine, bsLeftLine, bsRightLine, bsSpacer }
+}

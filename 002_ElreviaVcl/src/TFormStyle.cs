@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Elrevia.Delphi;
+
+namespace Elrevia.Vcl {
+    [TUnitName("Elrevia.Vcl.Forms")]
+    public enum TFormStyle { fsNormal, fsMDIChild, fsMDIForm, fsStayOnTop }
+}

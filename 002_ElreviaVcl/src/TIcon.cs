@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Runtime.CompilerServices;
+using Elrevia.Delphi;
+
+namespace Elrevia.Vcl {
+    [TUnitName("Elrevia.Vcl.Graphics")]
+    public class TIcon : TGraphic {
+        System.Drawing.Image FImage;
+
+        protected internal override System.Drawing.Image Image { get { return FImage; } }
+
+        public override void LoadFromStream(Stream Stream) {
+            using (System.Drawing.Icon icon = new System.Drawing.Icon(Stream)) {
+                FImage = icon.ToBitmap();
+            }
+            Changed();
+        }
+    }
+}

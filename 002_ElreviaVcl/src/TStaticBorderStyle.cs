@@ -1,0 +1,10 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Elrevia.Delphi;
+
+namespace Elrevia.Vcl {
+    [TUnitName("Elrevia.Vcl.StdCtrls")]
+    public enum TStaticBorderStyle { sbsNone, sbsSingle, sbsSunken }
+}
