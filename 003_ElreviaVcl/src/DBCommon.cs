@@ -124,7 +124,7 @@ namespace Elrevia.Vcl
 
 
 	[TUnitName("Elrevia.Vcl.Db")]
-	public class TBooleanField : TField
+	public partial class TBooleanField : TField
 	{
 		internal void LoadTextValues()
 		{
@@ -413,7 +413,7 @@ namespace Elrevia.Vcl
 
 
 	[TUnitName("Elrevia.Vcl.Db")]
-	public class TFloatField : TNumericField
+	public partial class TFloatField : TNumericField
 	{
 		internal void SetCurrency(bool Value)
 		{

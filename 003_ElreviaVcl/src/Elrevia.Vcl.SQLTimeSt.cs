@@ -1,6 +1,7 @@
 using System;
 using Elrevia.Delphi;
 using System.Runtime.InteropServices;
+using Elrevia.Vcl;
 
 namespace Elrevia.Vcl
 {

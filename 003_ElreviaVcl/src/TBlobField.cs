@@ -35,9 +35,6 @@ namespace Elrevia.Vcl
 			return true;
 		}
 
-		protected internal override void CheckTypeSize(int Value)
-		{
-		}
 
 		public bool Transliterate
 		{
@@ -234,6 +231,10 @@ namespace Elrevia.Vcl
 			{
 				FInstanceTypeHandle = typeof(TBlobField).TypeHandle;
 				FClassParent = ey;
+			}
+
+			protected internal override void CheckTypeSize(int Value)
+			{
 			}
 
 			public override object CreateField(Component AOwner)

@@ -786,6 +786,7 @@ namespace Elrevia.Vcl
 			}
 
 			public static readonly TDataLinkFactory dataLinkFactory;
+			public static TDataLinkFactory gf;
 			static TDataLinkFactory()
 			{
 				dataLinkFactory = new TDataLinkFactory();

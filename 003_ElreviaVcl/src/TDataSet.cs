@@ -691,6 +691,16 @@ namespace Elrevia.Vcl
 			}
 		}
 
+		public void GetFieldList(TList List, string FieldNames)
+		{
+			int pos = 1;
+			while (pos <= FieldNames.Length)
+			{
+				string name = Db.ExtractFieldName(FieldNames, ref pos);
+				List.Add(FieldByName(name));
+			}
+		}
+
 		public List<TField> GetFieldList(string FieldNames)
 		{
 			List<TField> list = new List<TField>();

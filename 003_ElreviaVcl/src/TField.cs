@@ -295,6 +295,12 @@ namespace Elrevia.Vcl
 			return !GetData(IntPtr.Zero, true);
 		}
 
+		/// <summary>True when the field's dataset keeps its values as objects.</summary>
+		public bool IsManaged
+		{
+			get { return FDataSet != null && FDataSet.IsManaged; }
+		}
+
 		public bool IsNull
 		{
 			get { return GetIsNull(); }
@@ -473,28 +479,6 @@ namespace Elrevia.Vcl
 			AccessError("Boolean");
 		}
 
-		protected internal virtual TBcd GetAsBCD()
-		{
-			AccessError("BCD");
-			return default(TBcd);
-		}
-
-		protected internal virtual void SetAsBCD(TBcd Value)
-		{
-			AccessError("BCD");
-		}
-
-		protected internal virtual TSQLTimeStamp GetAsSqlTimeStamp()
-		{
-			AccessError("SQLTimeStamp");
-			return default(TSQLTimeStamp);
-		}
-
-		protected internal virtual void SetAsSQLTimeStamp(TSQLTimeStamp Value)
-		{
-			AccessError("SQLTimeStamp");
-		}
-
 		protected internal virtual byte[] GetAsByteArray()
 		{
 			object data;
@@ -645,8 +629,6 @@ namespace Elrevia.Vcl
 		public Currency AsCurrency { get { return GetAsCurrency(); } set { SetAsCurrency(value); } }
 		public TDateTime AsDateTime { get { return GetAsDateTime(); } set { SetAsDateTime(value); } }
 		public bool AsBoolean { get { return GetAsBoolean(); } set { SetAsBoolean(value); } }
-		public TBcd AsBCD { get { return GetAsBCD(); } set { SetAsBCD(value); } }
-		public TSQLTimeStamp AsSQLTimeStamp { get { return GetAsSqlTimeStamp(); } set { SetAsSQLTimeStamp(value); } }
 		public byte[] AsBytes { get { return GetAsByteArray(); } set { SetAsByteArray(value); } }
 		public Guid AsGuid { get { return GetAsGuid(); } set { SetAsGuid(value); } }
 		public object AsVariant { get { return GetAsVariant(); } set { SetAsVariant(value); } }
@@ -751,12 +733,10 @@ namespace Elrevia.Vcl
 			FSize = Value;
 		}
 
-		protected internal virtual void CheckTypeSize(int Value)
+		/// <summary>Checks a size through the field's class reference (CheckTypeSize is a class method).</summary>
+		protected internal void CheckTypeSize(int Value)
 		{
-			if (Value != 0)
-			{
-				Db.DatabaseError(ResStr(DBConsts.SInvalidFieldSize), null);
-			}
+			FieldClass.Of(GetType()).CheckTypeSize(Value);
 		}
 
 		public int Size
@@ -1251,6 +1231,47 @@ namespace Elrevia.Vcl
 			public FieldClass()
 			{
 				FInstanceTypeHandle = typeof(TField).TypeHandle;
+			}
+
+			internal static readonly System.Collections.Generic.Dictionary<Type, FieldClass> Refs = new System.Collections.Generic.Dictionary<Type, FieldClass>();
+
+			/// <summary>The class reference of a field class: the nearest nested FieldClass descendant that stands for it.</summary>
+			internal static FieldClass Of(Type FieldType)
+			{
+				lock (Refs)
+				{
+					FieldClass result;
+					if (!Refs.TryGetValue(FieldType, out result))
+					{
+						for (Type t = FieldType; t != null && result == null; t = t.BaseType)
+						{
+							foreach (Type nested in t.GetNestedTypes())
+							{
+								if (typeof(FieldClass).IsAssignableFrom(nested) && !nested.IsAbstract)
+								{
+									FieldClass candidate = (FieldClass)Activator.CreateInstance(nested);
+									if (candidate.InstanceType == t)
+									{
+										result = candidate;
+										break;
+									}
+								}
+							}
+						}
+						Refs[FieldType] = result ?? ey;
+						result = Refs[FieldType];
+					}
+					return result;
+				}
+			}
+
+			/// <summary>A field class with no size accepts only 0.</summary>
+			protected internal virtual void CheckTypeSize(int Value)
+			{
+				if (Value != 0)
+				{
+					Db.DatabaseError(ResStr(DBConsts.SInvalidFieldSize), null);
+				}
 			}
 
 			public virtual object CreateField(Component AOwner)

@@ -10,7 +10,7 @@ namespace Elrevia.Vcl
 	/// <summary>The fields of a dataset (or the child fields of an object field), in order.</summary>
 	public partial class TFields : IEnumerable
 	{
-		internal List<TField> FList = new List<TField>();
+		internal TList FList = new TList();
 		internal TDataSet FDataSet;
 		internal TObjectField FParentField;
 		internal TNotifyEvent FOnChange;
@@ -58,12 +58,6 @@ namespace Elrevia.Vcl
 			FOnChange = Value;
 		}
 
-		public TNotifyEvent OnChange
-		{
-			get { return FOnChange; }
-			set { FOnChange = value; }
-		}
-
 		internal void CheckFieldName(string FieldName)
 		{
 			if (FieldName == null || FieldName.Length == 0)
@@ -85,7 +79,7 @@ namespace Elrevia.Vcl
 
 		public void Remove(TField Field)
 		{
-			if (FList.Remove(Field))
+			if (FList.Remove(Field) >= 0)
 			{
 				if (Field.FFields == this)
 				{
@@ -100,8 +94,8 @@ namespace Elrevia.Vcl
 		{
 			while (FList.Count > 0)
 			{
-				TField field = FList[FList.Count - 1];
-				FList.RemoveAt(FList.Count - 1);
+				TField field = (TField)FList[FList.Count - 1];
+				FList.Delete(FList.Count - 1);
 				field.FDataSet = null;
 				field.FFields = null;
 				field.Dispose();
@@ -116,13 +110,13 @@ namespace Elrevia.Vcl
 
 		public TField this[int Index]
 		{
-			get { return FList[Index]; }
-			set { FList[Index].Assign(value); }
+			get { return (TField)FList[Index]; }
+			set { ((TField)FList[Index]).Assign(value); }
 		}
 
 		public TField get_Fields(int Index)
 		{
-			return FList[Index];
+			return (TField)FList[Index];
 		}
 
 		public int IndexOf(TField Field)
@@ -134,7 +128,7 @@ namespace Elrevia.Vcl
 		{
 			for (int i = 0; i < FList.Count; i++)
 			{
-				TField field = FList[i];
+				TField field = (TField)FList[i];
 				if (string.Equals(field.FieldName, FieldName, StringComparison.OrdinalIgnoreCase))
 				{
 					return field;
@@ -142,7 +136,7 @@ namespace Elrevia.Vcl
 			}
 			for (int i = 0; i < FList.Count; i++)
 			{
-				TField field = FList[i];
+				TField field = (TField)FList[i];
 				if (string.Equals(field.FullName, FieldName, StringComparison.OrdinalIgnoreCase))
 				{
 					return field;
@@ -165,9 +159,9 @@ namespace Elrevia.Vcl
 		{
 			for (int i = 0; i < FList.Count; i++)
 			{
-				if (FList[i].FieldNo == FieldNo)
+				if (((TField)FList[i]).FieldNo == FieldNo)
 				{
-					return FList[i];
+					return (TField)FList[i];
 				}
 			}
 			return null;
@@ -188,8 +182,7 @@ namespace Elrevia.Vcl
 				}
 				if (Value != current)
 				{
-					FList.RemoveAt(current);
-					FList.Insert(Value, Field);
+					FList.Move(current, Value);
 					Changed();
 				}
 			}
@@ -199,7 +192,7 @@ namespace Elrevia.Vcl
 		{
 			for (int i = 0; i < FList.Count; i++)
 			{
-				List.Add(FList[i].FieldName);
+				List.Add(((TField)FList[i]).FieldName);
 			}
 		}
 

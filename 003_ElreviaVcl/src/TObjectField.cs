@@ -13,11 +13,13 @@ namespace Elrevia.Vcl
 	{
 		internal string FObjectType = "";
 		internal bool FUnNamed;
+		internal TFields FOwnedFields;
 
 		public TObjectField(Component AOwner) : base(AOwner)
 		{
 			FFields = new TFields(null);
 			FFields.FParentField = this;
+			FOwnedFields = FFields;
 		}
 
 		static TObjectField()
@@ -25,9 +27,6 @@ namespace Elrevia.Vcl
 			RuntimeHelpers.RunClassConstructor(typeof(Db).TypeHandle);
 		}
 
-		protected internal override void CheckTypeSize(int Value)
-		{
-		}
 
 		internal void SetUnNamed(bool Value)
 		{
@@ -113,6 +112,10 @@ namespace Elrevia.Vcl
 			{
 				FInstanceTypeHandle = typeof(TObjectField).TypeHandle;
 				FClassParent = ey;
+			}
+
+			protected internal override void CheckTypeSize(int Value)
+			{
 			}
 
 			public override object CreateField(Component AOwner)

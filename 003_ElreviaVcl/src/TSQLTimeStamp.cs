@@ -479,7 +479,7 @@ namespace Elrevia.Vcl
         /// True whenever the OA date is nonzero. Every value converts to a nonzero OA date, empty
         /// ones included through MinValue.
         /// </summary>
-        public bool ToBoolean(IFormatProvider AProvider) => !Elrevia.Vcl.Units.Math.IsZero(this.ToDouble(AProvider), 0.0);
+        public bool ToBoolean(IFormatProvider AProvider) => global::System.Math.Abs(this.ToDouble(AProvider)) > 1E-12;
 
         public byte ToByte(IFormatProvider AProvider)
         {

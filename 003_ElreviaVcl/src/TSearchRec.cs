@@ -10,6 +10,6 @@ namespace Elrevia.Vcl {
         public string Name;
         public int ExcludeAttr;
         public object FindHandle;
-        public FileSystemInfo FindData;
+        public _WIN32_FIND_DATA FindData;
     }
 }

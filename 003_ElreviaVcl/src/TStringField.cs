@@ -29,13 +29,6 @@ namespace Elrevia.Vcl
 			RuntimeHelpers.RunClassConstructor(typeof(Db).TypeHandle);
 		}
 
-		protected internal override void CheckTypeSize(int Value)
-		{
-			if (Value < 0)
-			{
-				Db.DatabaseError(ResStr(DBConsts.SInvalidFieldSize), null);
-			}
-		}
 
 		protected internal override int GetDataSize()
 		{
@@ -222,6 +215,14 @@ namespace Elrevia.Vcl
 			{
 				FInstanceTypeHandle = typeof(TStringField).TypeHandle;
 				FClassParent = ey;
+			}
+
+			protected internal override void CheckTypeSize(int Value)
+			{
+				if (Value < 0)
+				{
+						Db.DatabaseError(ResStr(DBConsts.SInvalidFieldSize), null);
+				}
 			}
 
 			public override object CreateField(Component AOwner)

@@ -268,7 +268,7 @@ namespace Elrevia.Vcl {
 
         public virtual void LoadFromFile(string FileName) {
             using (FileStream f = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                Text = new StreamReader(f, Encoding.Default, true).ReadToEnd();
+                Text = new System.IO.StreamReader(f, Encoding.Default, true).ReadToEnd();
         }
 
         public virtual void SaveToFile(string FileName) {

@@ -86,7 +86,7 @@ namespace Connect
                 new[] { Oauth2Service.Scope.UserinfoEmail, Oauth2Service.Scope.UserinfoProfile, GmailService.Scope.GmailSend },
                 cnpj,
                 CancellationToken.None,
-                new FileDataStore("Connect\\Credentials\\Google", true)).Result;
+                new FileDataStore(Path.Combine("Connect", "Credentials", "Google"), true)).Result;
 
             Rotinas.GeraLog("GoogleAuth - Testando se o token deve ser atualizado");
 

@@ -75,7 +75,7 @@ namespace Taldara.Rave
             if (!System.String.IsNullOrEmpty(DestParam) || !System.String.IsNullOrEmpty(DestPIVar))
             {
                 string S = "";
-                if (DisplayType == TRaveDisplayType.dtNumber)
+                if (DisplayType == TRaveDisplayType.dtNumericFormat)
                 {
 
                     S = SysUtils.FormatFloat(this.DisplayFormat, this.Value);
@@ -431,7 +431,7 @@ namespace Taldara.Rave
             }
         }
 
-        [DefaultValue(TRaveDisplayType.dtNumber)]
+        [DefaultValue(TRaveDisplayType.dtNumericFormat)]
         [Browsable(true)]
         public new TRaveDisplayType DisplayType
         {
@@ -973,7 +973,7 @@ namespace Taldara.Rave
             }
         }
 
-        [DefaultValue(TRaveDisplayType.dtNumber)]
+        [DefaultValue(TRaveDisplayType.dtNumericFormat)]
         [Browsable(true)]
         public new TRaveDisplayType DisplayType
         {

@@ -28,8 +28,9 @@ namespace Taldara.Rave
 
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public class cs : TRaveComponent.co
+    public class cs : TRaveComponent.RaveComponentClass
     {
+      public static cs ss;
       public override object __n44d8890f883820620ec58307(Component AOwner)
       {
         Object Result = new TRaveControl(AOwner);
@@ -44,7 +45,7 @@ namespace Taldara.Rave
       public cs(): base()
       {
         FInstanceTypeHandle = typeof(TRaveControl).TypeHandle;
-        FClassParent = co.so;
+        FClassParent = TRaveComponent.RaveComponentClass.Instance2;
       }
       static cs()
       {

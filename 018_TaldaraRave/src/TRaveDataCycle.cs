@@ -188,12 +188,12 @@ namespace Taldara.Rave
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class MetaTRaveDataCycle : TRaveComponent.MetaTRaveComponent
+		public partial class MetaTRaveDataCycle : TRaveComponent.RaveComponentClass
 		{
 			public MetaTRaveDataCycle()
 			{
 				FInstanceTypeHandle = typeof(TRaveDataCycle).TypeHandle;
-				FClassParent = TRaveComponent.MetaTRaveComponent.Instance;
+				FClassParent = TRaveComponent.RaveComponentClass.Instance;
 			}
 
 			static MetaTRaveDataCycle()

@@ -135,12 +135,12 @@ namespace Taldara.Rave
     }
     [System.Runtime.InteropServices.ComVisible(false)]
     [CLSCompliant(false)]
-    public partial class DataMemoFactory : TRaveMemo.MemoFactory
+    public partial class DataMemoFactory : TRaveMemo.jb
     {
       public DataMemoFactory()
       {
         FInstanceTypeHandle = typeof(TRaveDataMemo).TypeHandle;
-        FClassParent = TRaveMemo.MemoFactory.xz;
+        FClassParent = TRaveMemo.jb.xz;
       }
       static DataMemoFactory()
       {

@@ -151,12 +151,12 @@ namespace Taldara.Rave
 
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public partial class GraphicBaseFactory : TRaveControl.ControlFactory
+    public partial class GraphicBaseFactory : TRaveControl.cs
     {
       public GraphicBaseFactory()
       {
         this.FInstanceTypeHandle = typeof(TRaveGraphicBase).TypeHandle;
-        this.FClassParent = TRaveControl.ControlFactory.ControlInstance;
+        this.FClassParent = TRaveControl.cs.ControlInstance;
       }
       
       static  GraphicBaseFactory()

@@ -715,12 +715,12 @@ namespace Taldara.Rave
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public partial class MetaTRaveIterateBand : TRaveBand.MetaTRaveBand
+		public partial class MetaTRaveIterateBand : TRaveBand.BandMetaClass
 		{
 			public MetaTRaveIterateBand()
 			{
 				FInstanceTypeHandle = typeof(TRaveIterateBand).TypeHandle;
-				FClassParent = TRaveBand.MetaTRaveBand.Instance;
+				FClassParent = TRaveBand.BandMetaClass.Instance;
 			}
 
 			static MetaTRaveIterateBand()

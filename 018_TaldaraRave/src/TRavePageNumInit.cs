@@ -13,7 +13,7 @@ namespace Taldara.Rave
 	{
 		[ComVisibleAttribute(false), CLSCompliantAttribute(false)]
 		public partial class jm
-			: Taldara.Rave.TRaveComponent.co
+			: Taldara.Rave.TRaveComponent.RaveComponentClass
 		{
 			static jm()
 			{
@@ -23,7 +23,7 @@ namespace Taldara.Rave
 			public jm() : base()
 			{
 				FInstanceTypeHandle = typeof(TRavePageNumInit).TypeHandle;
-				FClassParent = TRaveComponent.co.so;
+				FClassParent = TRaveComponent.RaveComponentClass.Instance2;
 			}
 			public override object __n44d8890f883820620ec58307(Component AOwner)
 			{

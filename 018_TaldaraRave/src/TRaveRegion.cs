@@ -468,12 +468,12 @@ namespace Taldara.Rave
       RuntimeHelpers.RunClassConstructor(typeof(Taldara.Rave.Units.RvCsRpt).TypeHandle);
     }
     [CLSCompliant(false), ComVisible(false)]
-    new public partial class jv : TRaveContainerControl.er
+    new public partial class jv : TRaveContainerControl.TRaveContainerControlClassInfo
     {
       public jv()
       {
         FInstanceTypeHandle = typeof(TRaveRegion).TypeHandle;
-        FClassParent = TRaveContainerControl.er.uq;
+        FClassParent = TRaveContainerControl.TRaveContainerControlClassInfo.uq;
       }
       static jv()
       {

@@ -103,8 +103,8 @@ namespace Taldara.Rave
 			Taldara.Rave.TRavePage  FirstPagePrinted = default(Taldara.Rave.TRavePage);
 			System.Boolean  Complete = false;
 			System.Boolean  First = false;
-			Taldara.Rave.Units.TRaveStackList GotoStack = default(Taldara.Rave.Units.TRaveStackList);
-			((Taldara.Rave.Units.TBaseReport ) Sender).NoBufferLine = true;
+			Taldara.Rave.TRaveStackList GotoStack = default(Taldara.Rave.TRaveStackList);
+			((Taldara.Rave.TBaseReport ) Sender).NoBufferLine = true;
 			// With a PageList the loop begins by taking item 0 (PageIndex 0 -> 1). Without one,
 			// FirstPage is printed, and the loop ends when the goto rules leave no page and the
 			// stack is empty.
@@ -113,7 +113,7 @@ namespace Taldara.Rave
 			else
 				FirstPagePrinted = FirstPage;
 			First = true;
-			GotoStack = new Taldara.Rave.Units.TRaveStackList();
+			GotoStack = new Taldara.Rave.TRaveStackList();
 			try
 			{
 				MaxCount = MaxPages;
@@ -141,27 +141,27 @@ namespace Taldara.Rave
 					// they apply to the page being started.
 					if (! First)
 					{
-						if (FirstPagePrinted.Orientation != Taldara.Rave.Units.TOrientation.poDefault)
-							((Taldara.Rave.Units.TBaseReport ) Sender).Orientation = FirstPagePrinted.Orientation;
+						if (FirstPagePrinted.Orientation != Taldara.Rave.TOrientation.poDefault)
+							((Taldara.Rave.TBaseReport ) Sender).Orientation = FirstPagePrinted.Orientation;
 						if (!String.IsNullOrEmpty(FirstPagePrinted.BinCustom))
-							((Taldara.Rave.Units.TBaseReport ) Sender).SelectBin(FirstPagePrinted.BinCustom);
+							((Taldara.Rave.TBaseReport ) Sender).SelectBin(FirstPagePrinted.BinCustom);
 						else if (FirstPagePrinted.Bin != - 1 && Taldara.Rave.Units.RpDevice.RPDev() != null && Taldara.Rave.Units.RpDevice.RPDev().Bins != null)
 						{
 							System.Int32  stop = Taldara.Rave.Units.RpDevice.RPDev().Bins.Count - 1;
 							for (System.Int32  J = 0; J <= stop; J++)
 							{
 								if ((System.Int32) Taldara.Rave.Units.RpDevice.RPDev().Bins.get_Objects(J) == FirstPagePrinted.Bin)
-									((Taldara.Rave.Units.TBaseReport ) Sender).SelectBin(Taldara.Rave.Units.RpDevice.RPDev().Bins.get_Strings(J));
+									((Taldara.Rave.TBaseReport ) Sender).SelectBin(Taldara.Rave.Units.RpDevice.RPDev().Bins.get_Strings(J));
 							}
 						}
-						((Taldara.Rave.Units.TBaseReport ) Sender).NewPage();
+						((Taldara.Rave.TBaseReport ) Sender).NewPage();
 					}
 					else
 						First = false;
 					// Size the page to the output's current page dimensions before drawing it,
 					// since the orientation or paper may have changed just above.
-					FirstPagePrinted.PrepareSize(((Taldara.Rave.Units.TBaseReport ) Sender).PageWidth, ((Taldara.Rave.Units.TBaseReport ) Sender).PageHeight);
-					Taldara.Rave.Units.RvClass.PrintAllCaller(FirstPagePrinted, (Taldara.Rave.Units.TBaseReport ) Sender);
+					FirstPagePrinted.PrepareSize(((Taldara.Rave.TBaseReport ) Sender).PageWidth, ((Taldara.Rave.TBaseReport ) Sender).PageHeight);
+					Taldara.Rave.Units.RvClass.PrintAllCaller(FirstPagePrinted, (Taldara.Rave.TBaseReport ) Sender);
 					// DonePrinting is read right after the page is drawn; the goto rules below
 					// branch on it, and a page that is not done may be printed again.
 					Complete = FirstPagePrinted.DonePrinting;
@@ -229,17 +229,17 @@ namespace Taldara.Rave
 		protected internal void  RSBeforePrint(System.Object  Sender)
 		{
 			Taldara.Rave.TRavePage  FirstPagePrinted = default(Taldara.Rave.TRavePage);
-			((Taldara.Rave.TRaveProjectManager ) Project).BaseReport = (Taldara.Rave.Units.TBaseReport ) Sender;
+			((Taldara.Rave.TRaveProjectManager ) Project).BaseReport = (Taldara.Rave.TBaseReport ) Sender;
 			if (!String.IsNullOrEmpty(Printer))
-				((Taldara.Rave.Units.TBaseReport ) Sender).SelectPrinter(Printer);
+				((Taldara.Rave.TBaseReport ) Sender).SelectPrinter(Printer);
 			if (Collate != Taldara.Rave.TRavePrinterCollate.pcDefault)
-				((Taldara.Rave.Units.TBaseReport ) Sender).Collate = ((sbyte) Collate) != 0;
+				((Taldara.Rave.TBaseReport ) Sender).Collate = ((sbyte) Collate) != 0;
 			if (Duplex != Taldara.Rave.TRavePrinterDuplex.pdDefault)
-				((Taldara.Rave.Units.TBaseReport ) Sender).Duplex = (Taldara.Rave.Units.TDuplex) ((sbyte) Duplex);
-			if (Resolution != Taldara.Rave.TRavePrinterResolution.prDefault && ((Taldara.Rave.Units.TBaseReport ) Sender).DevMode != null)
-				((Taldara.Rave.Units.TBaseReport ) Sender).DevMode.dmPrintQuality = (System.Int16) RvDefine.RavePrinterResolution[((System.Int32) Resolution)];
+				((Taldara.Rave.TBaseReport ) Sender).Duplex = (Taldara.Rave.TDuplex) ((sbyte) Duplex);
+			if (Resolution != Taldara.Rave.TRavePrinterResolution.prDefault && ((Taldara.Rave.TBaseReport ) Sender).DevMode != null)
+				((Taldara.Rave.TBaseReport ) Sender).DevMode.dmPrintQuality = (System.Int16) RvDefine.RavePrinterResolution[((System.Int32) Resolution)];
 			if (Copies > 0)
-				((Taldara.Rave.Units.TBaseReport ) Sender).Copies = Copies;
+				((Taldara.Rave.TBaseReport ) Sender).Copies = Copies;
 			// The first page here must match the one RSPrint starts with, so that paper setup fits
 			// the first printed page.
 			if (PageList != null && PageList.Count > 0)
@@ -251,23 +251,23 @@ namespace Taldara.Rave
 				// A PaperSize of 256 marks a custom size, passed as the page's own width and
 				// height with a size code of 0. A value of -1 leaves the paper as it is.
 				if (FirstPagePrinted.PaperSize == 256)
-					((Taldara.Rave.Units.TBaseReport ) Sender).SetPaperSize(0, FirstPagePrinted.PageWidth, FirstPagePrinted.PageHeight);
+					((Taldara.Rave.TBaseReport ) Sender).SetPaperSize(0, FirstPagePrinted.PageWidth, FirstPagePrinted.PageHeight);
 				else if (FirstPagePrinted.PaperSize != - 1)
-					((Taldara.Rave.Units.TBaseReport ) Sender).SetPaperSize(FirstPagePrinted.PaperSize, 0, 0);
-				if (FirstPagePrinted.Orientation != Taldara.Rave.Units.TOrientation.poDefault)
-					((Taldara.Rave.Units.TBaseReport ) Sender).Orientation = FirstPagePrinted.Orientation;
+					((Taldara.Rave.TBaseReport ) Sender).SetPaperSize(FirstPagePrinted.PaperSize, 0, 0);
+				if (FirstPagePrinted.Orientation != Taldara.Rave.TOrientation.poDefault)
+					((Taldara.Rave.TBaseReport ) Sender).Orientation = FirstPagePrinted.Orientation;
 				// A named custom tray takes precedence over the numeric Bin. Bin -1 means no tray
 				// is chosen. The device's bin list maps names to numbers, and each name whose
 				// number matches is selected.
 				if (!String.IsNullOrEmpty(FirstPagePrinted.BinCustom))
-					((Taldara.Rave.Units.TBaseReport ) Sender).SelectBin(FirstPagePrinted.BinCustom);
+					((Taldara.Rave.TBaseReport ) Sender).SelectBin(FirstPagePrinted.BinCustom);
 				else if (FirstPagePrinted.Bin != - 1 && Taldara.Rave.Units.RpDevice.RPDev() != null && Taldara.Rave.Units.RpDevice.RPDev().Bins != null)
 				{
 					System.Int32  stop = Taldara.Rave.Units.RpDevice.RPDev().Bins.Count - 1;
 					for (System.Int32  J = 0; J <= stop; J++)
 					{
 						if ((System.Int32) Taldara.Rave.Units.RpDevice.RPDev().Bins.get_Objects(J) == FirstPagePrinted.Bin)
-							((Taldara.Rave.Units.TBaseReport ) Sender).SelectBin(Taldara.Rave.Units.RpDevice.RPDev().Bins.get_Strings(J));
+							((Taldara.Rave.TBaseReport ) Sender).SelectBin(Taldara.Rave.Units.RpDevice.RPDev().Bins.get_Strings(J));
 					}
 				}
 			}
@@ -429,7 +429,7 @@ namespace Taldara.Rave
 		/// loaded into a fresh project manager with no designer. The design-time objects therefore
 		/// are not changed while it runs.
 		/// </summary>
-		public void  Execute(Taldara.Rave.Units.TRpComponent Engine)
+		public void  Execute(Taldara.Rave.TRpComponent Engine)
 		{
 			if (! ((Taldara.Rave.TRaveProjectManager ) Project).CompileNeeded || ((Taldara.Rave.TRaveProjectManager ) Project).Compile())
 			{
@@ -497,11 +497,11 @@ namespace Taldara.Rave
 		/// preview/print system built here. Each engine's event handlers and UnitsFactor are
 		/// swapped in and restored in finally blocks.
 		/// </summary>
-		public void  InternalExecute(Taldara.Rave.Units.TRpComponent Engine)
+		public void  InternalExecute(Taldara.Rave.TRpComponent Engine)
 		{
 			System.Int32  I = 0;
 			Taldara.Rave.TRaveModule  aModule = default(Taldara.Rave.TRaveModule);
-			Taldara.Rave.Units.TRvSystem RaveSystem = default(Taldara.Rave.Units.TRvSystem);
+			Taldara.Rave.TRvSystem RaveSystem = default(Taldara.Rave.TRvSystem);
 			System.Boolean  GotChange = false;
 			System.Double UnitsSaveFactor = 0;
 			RpDefine.ScriptWarn = true;
@@ -534,9 +534,9 @@ namespace Taldara.Rave
 				{
 					if (Engine != null)
 					{
-						if ((System.Object) Engine is Taldara.Rave.Units.TRvSystem)
+						if ((System.Object) Engine is Taldara.Rave.TRvSystem)
 						{
-							Taldara.Rave.Units.TRvSystem TempSystem = (Taldara.Rave.Units.TRvSystem) Engine;
+							Taldara.Rave.TRvSystem TempSystem = (Taldara.Rave.TRvSystem) Engine;
 							UnitsSaveFactor = TempSystem.SystemPrinter.UnitsFactor;
 							// Page code draws in native units, so the factor is forced to 1 during
 							// the run and then restored.
@@ -567,7 +567,7 @@ namespace Taldara.Rave
 								SaveAfterPrint = TempSystem.get_OnAfterPrint();
 								TempSystem.set_OnAfterPrint(new Elrevia.Vcl.TNotifyEvent(RSAfterPrint));
 								if (AlwaysGenerate)
-									TempSystem.SystemOptions = TempSystem.SystemOptions | Taldara.Rave.Units.TSystemOptions.soUseFiler;
+									TempSystem.SystemOptions = TempSystem.SystemOptions | Taldara.Rave.TSystemOptions.soUseFiler;
 								try
 								{
 									TempSystem.Execute();
@@ -583,15 +583,15 @@ namespace Taldara.Rave
 						}
 						else
 						{
-							Taldara.Rave.Units.TBaseReport OutReport = (Taldara.Rave.Units.TBaseReport) Engine;
+							Taldara.Rave.TBaseReport OutReport = (Taldara.Rave.TBaseReport) Engine;
 							UnitsSaveFactor = OutReport.UnitsFactor;
 							OutReport.UnitsFactor = 1;
 							if (OutReport.Printing)
 							{
 								try
 								{
-									((Taldara.Rave.TRaveProjectManager ) Project).BaseReport = (Taldara.Rave.Units.TBaseReport) Engine;
-									RSPrint((Taldara.Rave.Units.TBaseReport) Engine);
+									((Taldara.Rave.TRaveProjectManager ) Project).BaseReport = (Taldara.Rave.TBaseReport) Engine;
+									RSPrint((Taldara.Rave.TBaseReport) Engine);
 								}
 								finally
 								{
@@ -622,7 +622,7 @@ namespace Taldara.Rave
 					}
 					else
 					{
-						RaveSystem = new Taldara.Rave.Units.TRvSystem(Elrevia.Vcl.Units.Forms.Application.MainForm);
+						RaveSystem = new Taldara.Rave.TRvSystem(Elrevia.Vcl.Units.Forms.Application.MainForm);
 						try
 						{
 							RaveSystem.DefaultDest = RvDefine.PrintDestination;
@@ -630,9 +630,9 @@ namespace Taldara.Rave
 							RaveSystem.TitleStatus = RpDefine.Trans("Report Status");
 							RaveSystem.TitlePreview = RpDefine.Trans("Report Preview");
 							if (RvDefine.AllowSetup)
-								RaveSystem.SystemSetups = RaveSystem.SystemSetups | Taldara.Rave.Units.TSystemSetups.ssAllowSetup;
+								RaveSystem.SystemSetups = RaveSystem.SystemSetups | Taldara.Rave.TSystemSetups.ssAllowSetup;
 							else
-								RaveSystem.SystemSetups = RaveSystem.SystemSetups & ~Taldara.Rave.Units.TSystemSetups.ssAllowSetup;
+								RaveSystem.SystemSetups = RaveSystem.SystemSetups & ~Taldara.Rave.TSystemSetups.ssAllowSetup;
 							RaveSystem.SystemPreview.GridHoriz = RvDefine.PreviewGridHoriz;
 							RaveSystem.SystemPreview.GridVert = RvDefine.PreviewGridVert;
 							RaveSystem.SystemPreview.GridPen.Color = RvDefine.PreviewGridColor;
@@ -646,10 +646,10 @@ namespace Taldara.Rave
 							RaveSystem.SystemPreview.ZoomFactor = RvDefine.PreviewZoomFactor;
 							RaveSystem.SystemPreview.FormState = RvDefine.PreviewWindowState;
 							RaveSystem.SystemPreview.Monochrome = RvDefine.PreviewMonochrome;
-							RaveSystem.SystemPrinter.Orientation = Taldara.Rave.Units.TOrientation.poDefault;
-							RaveSystem.SystemFiler.AccuracyMethod = Taldara.Rave.Units.TAccuracyMethod.amAppearance;
+							RaveSystem.SystemPrinter.Orientation = Taldara.Rave.TOrientation.poDefault;
+							RaveSystem.SystemFiler.AccuracyMethod = Taldara.Rave.TAccuracyMethod.amAppearance;
 							if (AlwaysGenerate)
-								RaveSystem.SystemOptions = RaveSystem.SystemOptions | Taldara.Rave.Units.TSystemOptions.soUseFiler;
+								RaveSystem.SystemOptions = RaveSystem.SystemOptions | Taldara.Rave.TSystemOptions.soUseFiler;
 							SaveOnPrint = RaveSystem.get_OnPrint();
 							RaveSystem.set_OnPrint(new Elrevia.Vcl.TNotifyEvent(RSPrint));
 							// This system was created here, so there are no earlier before/after
@@ -658,7 +658,7 @@ namespace Taldara.Rave
 							RaveSystem.set_OnBeforePrint(new Elrevia.Vcl.TNotifyEvent(RSBeforePrint));
 							SaveAfterPrint = null;
 							RaveSystem.set_OnAfterPrint(new Elrevia.Vcl.TNotifyEvent(RSAfterPrint));
-							RaveSystem.SystemFiler.StreamMode = Taldara.Rave.Units.TStreamMode.smTempFile;
+							RaveSystem.SystemFiler.StreamMode = Taldara.Rave.TStreamMode.smTempFile;
 							try
 							{
 								RaveSystem.Execute();

@@ -15,7 +15,7 @@ namespace Taldara.Rave
     {
         [ComVisibleAttribute(false)]
         [global::System.CLSCompliantAttribute(false)]
-        public new class fb : TRpComponent.cm
+        public new class fb : TRpComponent.RpComponentClass
         {
             /// <summary>
             /// Class reference for TRPRender; the factory method below builds a renderer for a
@@ -24,7 +24,7 @@ namespace Taldara.Rave
             public fb() : base()
             {
                 FInstanceTypeHandle = typeof(TRPRender).TypeHandle ;
-                FClassParent = TRpComponent.cm.sm;
+                FClassParent = TRpComponent.RpComponentClass.sm;
             }
 
             static fb()

@@ -521,12 +521,12 @@ namespace Taldara.Rave
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public partial class TRaveContainerControlClassInfo : TRaveControl.ControlFactory
+		public partial class TRaveContainerControlClassInfo : TRaveControl.cs
 		{
 			public TRaveContainerControlClassInfo() : base()
 			{
 				FInstanceTypeHandle = typeof(TRaveContainerControl).TypeHandle;
-				FClassParent = TRaveControl.ControlFactory.uw;
+				FClassParent = TRaveControl.cs.ss;
 			}
 
 			static TRaveContainerControlClassInfo()

@@ -21,12 +21,12 @@ namespace Taldara.Rave
   {
     [System.CLSCompliantAttribute(false)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    public partial class SectionMirrorClassFactory : TRaveSection.SectionFactory
+    public partial class SectionMirrorClassFactory : TRaveSection.jg
     {
       public SectionMirrorClassFactory()
       {
         FInstanceTypeHandle = (typeof(Taldara.Rave.TRaveDataMirrorSection)).TypeHandle;
-        FClassParent = (TRaveSection.SectionFactory.xt);
+        FClassParent = (TRaveSection.jg.xt);
       }
       
       static SectionMirrorClassFactory()

@@ -971,7 +971,7 @@ namespace Taldara.Rave
         }
 
         [ComVisible(false), CLSCompliant(false)]
-        public partial class jg : TRaveContainerControl.er
+        public partial class jg : TRaveContainerControl.TRaveContainerControlClassInfo
         {
             static jg()
             {
@@ -982,7 +982,7 @@ namespace Taldara.Rave
             public jg()
             {
                 FInstanceTypeHandle = typeof(TRaveSection).TypeHandle;
-                FClassParent = TRaveContainerControl.er.uq;
+                FClassParent = TRaveContainerControl.TRaveContainerControlClassInfo.uq;
             }
 
             public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
@@ -1060,7 +1060,7 @@ namespace Taldara.Rave
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public partial class jh : TRaveSimpleEvent.fr
+        public partial class jh : TRaveSimpleEvent.SimpleEventFactory
         {
             static jh()
             {
@@ -1071,7 +1071,7 @@ namespace Taldara.Rave
             public jh()
             {
                 FInstanceTypeHandle = typeof(Taldara.Rave.TRavePrintEvent).TypeHandle;
-                FClassParent = TRaveSimpleEvent.fr.vq;
+                FClassParent = TRaveSimpleEvent.SimpleEventFactory.vq;
             }
 
             public override System.Object __n44d8890f883820620ec58307()

@@ -59,22 +59,23 @@ namespace Tests.Connect
             return porta;
         }
 
-        // Self-signed signing certificate in a password-protected PKCS#12 file, as the
-        // certificate authorities hand them out.
-        static void CriaCertificado(string arquivo, string senha)
+        // Self-signed certificate in a password-protected PKCS#12 file, as the certificate
+        // authorities hand them out (by default the company's signing certificate; a server
+        // certificate trusted as its own root also signs certificates).
+        public static void CriaCertificado(string arquivo, string senha, string sujeito = "CN=EMPRESA TESTE LTDA:11222333000181", int usos = KeyUsage.DigitalSignature)
         {
             RsaKeyPairGenerator gen = new RsaKeyPairGenerator();
             gen.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
             AsymmetricCipherKeyPair chaves = gen.GenerateKeyPair();
             X509V3CertificateGenerator cg = new X509V3CertificateGenerator();
-            X509Name nome = new X509Name("CN=EMPRESA TESTE LTDA:11222333000181");
+            X509Name nome = new X509Name(sujeito);
             cg.SetSerialNumber(BigInteger.One);
             cg.SetIssuerDN(nome);
             cg.SetSubjectDN(nome);
             cg.SetNotBefore(DateTime.UtcNow.AddDays(-1));
             cg.SetNotAfter(DateTime.UtcNow.AddYears(1));
             cg.SetPublicKey(chaves.Public);
-            cg.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature));
+            cg.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(usos));
             Org.BouncyCastle.X509.X509Certificate cert = cg.Generate(new Asn1SignatureFactory("SHA256WITHRSA", chaves.Private));
             Pkcs12Store store = new Pkcs12StoreBuilder().Build();
             store.SetKeyEntry("teste", new AsymmetricKeyEntry(chaves.Private), new[] { new X509CertificateEntry(cert) });
@@ -122,11 +123,33 @@ namespace Tests.Connect
             info.WorkingDirectory = Pasta;
             info.UseShellExecute = false;
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            // The user's Mono certificate store lives here (see Confia).
+            info.EnvironmentVariables["XDG_CONFIG_HOME"] = Configuracao;
             using (Process p = Process.Start(info))
             {
                 p.WaitForExit();
                 return p.ExitCode;
             }
+        }
+
+        string Configuracao
+        {
+            get { return Path.Combine(Path.GetDirectoryName(Pasta), "config"); }
+        }
+
+        /// <summary>
+        /// Adds a certificate to the trusted roots of the user that Connect.exe runs as here, the
+        /// way Mono's own tool (cert-sync, package ca-certificates-mono) does it.
+        /// </summary>
+        public void Confia(System.Security.Cryptography.X509Certificates.X509Certificate2 certificado)
+        {
+            string pem = Path.Combine(Path.GetDirectoryName(Pasta), "confia.pem");
+            File.WriteAllText(pem, "-----BEGIN CERTIFICATE-----\n" + Convert.ToBase64String(certificado.RawData, Base64FormattingOptions.InsertLineBreaks) + "\n-----END CERTIFICATE-----\n");
+            ProcessStartInfo info = new ProcessStartInfo("cert-sync", "--quiet --user \"" + pem + "\"");
+            info.UseShellExecute = false;
+            info.EnvironmentVariables["XDG_CONFIG_HOME"] = Configuracao;
+            using (Process p = Process.Start(info))
+                p.WaitForExit();
         }
 
         /// <summary>Writes the request, runs one web-service job and gives the reply's root element.</summary>

@@ -1,5 +1,10 @@
 using System.IO;
+using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Xml;
+using MimeKit;
+using Org.BouncyCastle.Asn1.X509;
 using Xunit;
 using static Tests.Connect.ConnectFixture;
 
@@ -124,6 +129,62 @@ namespace Tests.Connect
             Assert.EndsWith("-proccan.xml", arquivos[1]);
             proc.Load(arquivos[1]);
             Assert.Equal("110111", Campo(proc.DocumentElement, "tpEvento"));
+        }
+
+        [Fact]
+        public void EnviaEmailComAnexo()
+        {
+            // The SMTP server asks for STARTTLS with a certificate for localhost that the user's
+            // Mono store trusts.
+            string pfx = Path.Combine(f.Pasta, "smtp.pfx");
+            CriaCertificado(pfx, "1234", "CN=localhost", KeyUsage.DigitalSignature | KeyUsage.KeyCertSign);
+            X509Certificate2 certificado = new X509Certificate2(pfx, "1234");
+            f.Confia(certificado);
+            using (SmtpOuvinte smtp = new SmtpOuvinte(certificado))
+            {
+                f.EscreveConfig("35 - SP", "2 - Homologação", c =>
+                {
+                    c.ServidorSMTP = "localhost";
+                    c.PortaSMTP = smtp.Porta;
+                    c.UsarSSL = false;
+                    c.UsuarioSMTP = "nfe@empresa.example";
+                    c.SenhaSMTP = "segredo";
+                    c.EmailRemetente = "nfe@empresa.example";
+                    c.NomeRemetente = "Empresa Teste";
+                });
+                string anexo = Path.Combine(f.Pasta, "XML", "Retorno", Chave("55", 60) + "-procNfe.xml");
+                File.WriteAllText(anexo, NFeDoc(Chave("55", 60)));
+                // As untRotinas writes it: recipients, subject, body on one line, attachments.
+                string parametros = Path.Combine(f.Pasta, "TXT", "Remessa", "140509042");
+                File.WriteAllLines(parametros, new[] { "cliente@exemplo.example", "NF-e 60", "<b>Nota fiscal</b>[LF]Obrigado", anexo });
+
+                Assert.Equal(0, f.Executa("email \"" + parametros + "\""));
+
+                Assert.Equal("\0nfe@empresa.example\0segredo", smtp.Login);
+                MimeMessage msg = MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(smtp.Mensagem)));
+                Assert.Equal("cliente@exemplo.example", msg.To.Mailboxes.Single().Address);
+                Assert.Equal("NF-e 60", msg.Subject);
+                MimePart parte = (MimePart)msg.Attachments.Single();
+                Assert.Equal(Path.GetFileName(anexo), parte.FileName);
+                MemoryStream conteudo = new MemoryStream();
+                parte.Content.DecodeTo(conteudo);
+                Assert.Equal(File.ReadAllBytes(anexo), conteudo.ToArray());
+            }
+        }
+
+        [Fact]
+        public void EntraComGoogle()
+        {
+            f.EscreveConfig("35 - SP", "2 - Homologação", c =>
+            {
+                c.EmailRemetente = "empresa.teste@gmail.com";
+                c.NomeRemetente = "Empresa Teste";
+            });
+            string gmail = Path.Combine(f.Pasta, "TXT", "Retorno", "gmail.txt");
+
+            Assert.Equal(0, f.Executa("googleauth void"));
+
+            Assert.Equal(new[] { "empresa.teste@gmail.com", "Empresa Teste" }, File.ReadAllLines(gmail));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Elrevia.Vcl.Units
 	using Elrevia.Delphi; // base
 	using Elrevia.Vcl;
 	using WColor = Elrevia.Vcl.TColor; // base
-	using WFont = Elrevia.Vcl.Font;
+	using WFont = Elrevia.Vcl.TFont;
 	using TObject = System.Object; // base
 	using APPL = System.Environment; // base
 #pragma warning disable 0219, 0414, 0169

@@ -12,7 +12,7 @@ namespace Elrevia.Vcl.Units
 	/// after a call. SuppressUnmanagedCodeSecurity skips the per-call stack walk for the unmanaged
 	/// code permission.
 	/// </summary>
-	internal sealed class Windows
+	public sealed partial class Windows
 	{
 		/// <summary>
 		/// The count wraps to zero after about 49.7 days. Measure intervals with unchecked unsigned
@@ -188,8 +188,7 @@ namespace Elrevia.Vcl.Units
 		internal static extern LongBool MessageBeep(uint uType);
 		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool PeekMessage(out tagMSG lpMsg, [Elrevia.Vcl.THandle] nint hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg);
-		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool PostMessage([Elrevia.Vcl.THandle] nint hWnd, uint Msg, [Elrevia.Vcl.THandle] nint wParam, [Elrevia.Vcl.THandle] nint lParam);
+		public static partial LongBool PostMessage([Elrevia.Vcl.THandle] nint hWnd, uint Msg, [Elrevia.Vcl.THandle] nint wParam, [Elrevia.Vcl.THandle] nint lParam);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern void PostQuitMessage(int nExitCode);
 		/// <summary>

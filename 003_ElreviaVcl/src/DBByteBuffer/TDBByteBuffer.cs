@@ -10,6 +10,7 @@ public partial class TDBByteBuffer : System.IDisposable {
   [ComVisible(false)]
   [CLSCompliant(false)]
   public partial class ByteBufferClassRef : Elrevia.Delphi.ObjectClassType {
+    public static ByteBufferClassRef et;
     /// <summary>
     /// Creates the shared class reference, then forces the buffer type's static setup to run.
     /// </summary>

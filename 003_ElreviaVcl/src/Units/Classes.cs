@@ -112,7 +112,7 @@ namespace Elrevia.Vcl.Units {
             }
             if (found == null) return null;
             using (Stream s = a.GetManifestResourceStream(found))
-            using (StreamReader r = new StreamReader(s, Encoding.UTF8, true))
+            using (System.IO.StreamReader r = new System.IO.StreamReader(s, Encoding.UTF8, true))
                 return r.ReadToEnd();
         }
 

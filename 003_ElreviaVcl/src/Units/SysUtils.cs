@@ -387,7 +387,8 @@ namespace Elrevia.Vcl.Units {
                 intPart = intPart.Replace(ThousandSeparator, "");
             if (rest.Contains(ds)) return false;
             string inv = intPart + (dp < 0 ? "" : "." + rest);
-            if (inv.IndexOfAny(new char[] { ',', ' ' }) >= 0) return false;
+            string digits = dp < 0 ? intPart : intPart + "0" + rest;
+            if (!System.Text.RegularExpressions.Regex.IsMatch(digits, @"^[+-]?\d+([eE][+-]?\d+)?$")) return false;
             return double.TryParse(inv, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowExponent,
                 CultureInfo.InvariantCulture, out Value);
         }
@@ -489,7 +490,6 @@ namespace Elrevia.Vcl.Units {
             return Value.ToString(net.ToString(), NumberInfo());
         }
 
-        public static string FormatFloat(string Format, decimal Value) { return FormatFloat(Format, (double)Value); }
 
         static string[] SplitSections(string f) {
             System.Collections.Generic.List<string> parts = new System.Collections.Generic.List<string>();
@@ -703,6 +703,7 @@ namespace Elrevia.Vcl.Units {
         public static string DateToStr(TDateTime Date) { return FormatDateTime("ddddd", Date); }
         public static string TimeToStr(TDateTime Time) { return FormatDateTime("tt", Time); }
         public static string DateTimeToStr(TDateTime DateTime) { return FormatDateTime("c", DateTime); }
+        public static string DateTimeToStr(TDateTime DateTime, IFormatProvider Provider) { return DateTimeToStr(DateTime); }
 
         public static void DateTimeToString(ref string Result, string Format, TDateTime DateTime) {
             Result = FormatDateTime(Format, DateTime);
@@ -1043,7 +1044,9 @@ namespace Elrevia.Vcl.Units {
                 F.Name = fi.Name;
                 F.Size = fi is FileInfo ? ((FileInfo)fi).Length : 0;
                 F.Time = DateTimeToFileDate((TDateTime)fi.LastWriteTime.ToOADate());
-                F.FindData = fi;
+                long ft = fi.LastWriteTimeUtc.ToFileTimeUtc();
+                F.FindData.ftLastWriteTime.dwLowDateTime = (uint)ft;
+                F.FindData.ftLastWriteTime.dwHighDateTime = (uint)(ft >> 32);
                 return 0;
             }
             return 18;

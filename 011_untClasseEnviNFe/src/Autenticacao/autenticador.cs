@@ -11,7 +11,7 @@ namespace Autenticacao
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [WebServiceBindingAttribute(Name="TAutenticadorSoap", Namespace="http://auth.lanbevia.com.br")]
-    public class TAutenticador : SoapHttpClientProtocol
+    public partial class TAutenticador : SoapHttpClientProtocol
     {
         
         private System.Threading.SendOrPostCallback ValidaNFeOperationCompleted;
@@ -416,7 +416,7 @@ namespace Autenticacao
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
-    public class ValidaNFeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    public partial class ValidaNFeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
     {
 
         private object[] results;
@@ -440,7 +440,7 @@ namespace Autenticacao
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class ValidaNFCeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    public partial class ValidaNFCeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
     {
 
         private object[] results;
@@ -464,7 +464,7 @@ namespace Autenticacao
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class ValidaCTeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    public partial class ValidaCTeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
     {
 
         private object[] results;
@@ -488,7 +488,7 @@ namespace Autenticacao
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
-    public class ValidaNFSeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    public partial class ValidaNFSeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
     {
 
         private object[] results;
@@ -512,7 +512,7 @@ namespace Autenticacao
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ValidaSATCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    public partial class ValidaSATCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
     {
 
         private object[] results;
@@ -536,7 +536,7 @@ namespace Autenticacao
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class ValidaApisulCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    public partial class ValidaApisulCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
     {
 
         private object[] results;

@@ -4,9 +4,9 @@ using Elrevia.Vcl;
 namespace DMCFe
 {
     /// <summary>
-    /// Data module with no members of its own; everything it has comes from TDataModule.
+    /// Data module of the SAT CF-e jobs; its members are in TDM2.2.cs.
     /// </summary>
-    public class TDM2 : TDataModule
+    public partial class TDM2 : TDataModule
     {
     }
 }

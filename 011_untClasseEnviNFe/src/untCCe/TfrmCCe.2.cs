@@ -1,6 +1,6 @@
 namespace untCCe {
   [Elrevia.Delphi.TUnitName("untCCe")]
-  public class TfrmCCe : Elrevia.Vcl.TForm {
+  public partial class TfrmCCe : Elrevia.Vcl.TForm {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ig : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

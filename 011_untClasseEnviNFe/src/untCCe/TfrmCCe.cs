@@ -17,7 +17,7 @@ namespace untCCe
 	/// with two empty fields after it. A line with no "|" gives just "||".
 	/// </summary>
 	[TUnitName("untCCe")]
-	public class TfrmCCe : TForm
+	public partial class TfrmCCe : TForm
 	{
 		public TImage imgLogomarca;
 		public TLabel Label2;

@@ -1,6 +1,6 @@
 namespace untCadConsultaCadastro {
   [Elrevia.Delphi.TUnitName("untCadConsultaCadastro")]
-  public class TfrmCadConsultaCadastro : Elrevia.Vcl.TForm {
+  public partial class TfrmCadConsultaCadastro : Elrevia.Vcl.TForm {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class io : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

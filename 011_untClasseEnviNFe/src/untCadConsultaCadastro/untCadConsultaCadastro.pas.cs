@@ -20,7 +20,7 @@ using untClasseConfig;
 namespace untCadConsultaCadastro
 {
 	[TUnitName("untCadConsultaCadastro")]
-	public class TfrmCadConsultaCadastro : Elrevia.Vcl.TForm
+	public partial class TfrmCadConsultaCadastro : Elrevia.Vcl.TForm
 	{
 		public Elrevia.Vcl.TImage imgLogomarca;
 		public Elrevia.Vcl.TLabel Label1;

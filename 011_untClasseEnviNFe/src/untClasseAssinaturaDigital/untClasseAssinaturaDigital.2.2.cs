@@ -17,6 +17,7 @@ namespace untClasseAssinaturaDigital
     [TUnitName("untClasseAssinaturaDigital")]
     public partial class ReferenceType
     {
+        public class fe : Elrevia.Delphi.TClass { public fe() : base(typeof(ReferenceType).TypeHandle) { } }
         internal TransformType[] ftransforms;
 
         internal ReferenceTypeDigestMethod fdigestMethod;
@@ -155,6 +156,7 @@ namespace untClasseAssinaturaDigital
     [TUnitName("untClasseAssinaturaDigital")]
     public partial class TransformType
     {
+        public class ff : Elrevia.Delphi.TClass { public ff() : base(typeof(TransformType).TypeHandle) { } }
         internal string[] fxPath;
 
         internal string falgorithm;
@@ -250,6 +252,7 @@ namespace untClasseAssinaturaDigital
     [TUnitName("untClasseAssinaturaDigital")]
     public partial class ReferenceTypeDigestMethod
     {
+        public class fg : Elrevia.Delphi.TClass { public fg() : base(typeof(ReferenceTypeDigestMethod).TypeHandle) { } }
         internal string falgorithm;
 
         internal ReferenceTypeDigestMethod()
@@ -344,6 +347,7 @@ namespace untClasseAssinaturaDigital
     [TUnitName("untClasseAssinaturaDigital")]
     public partial class SignatureValueType
     {
+        public class fh : Elrevia.Delphi.TClass { public fh() : base(typeof(SignatureValueType).TypeHandle) { } }
         internal string fid;
 
         internal byte[] fvalue;
@@ -439,6 +443,7 @@ namespace untClasseAssinaturaDigital
     [TUnitName("untClasseAssinaturaDigital")]
     public partial class KeyInfoType
     {
+        public class fi : Elrevia.Delphi.TClass { public fi() : base(typeof(KeyInfoType).TypeHandle) { } }
         internal X509DataType fx509Data;
 
         internal string fid;
@@ -533,6 +538,7 @@ namespace untClasseAssinaturaDigital
     [TUnitName("untClasseAssinaturaDigital")]
     public partial class X509DataType
     {
+        public class fj : Elrevia.Delphi.TClass { public fj() : base(typeof(X509DataType).TypeHandle) { } }
         internal byte[] fx509Certificate;
 
         [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]

@@ -23,6 +23,7 @@ namespace untClasseBase
 	[TUnitName("untClasseBase")]
 	public partial class TObjetoBase
 	{
+		public class i : Elrevia.Delphi.TClass { public i() : base(typeof(TObjetoBase).TypeHandle) { } }
 		internal X509Certificate2 fCertificado;
 
 		internal string fXMLSchema;

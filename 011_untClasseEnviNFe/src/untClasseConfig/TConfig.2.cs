@@ -22,7 +22,7 @@ namespace untClasseConfig
   [XmlType(Namespace="http://www.nfe-config.example/nfe")]
   [XmlRoot("Config", Namespace = "http://www.nfe-config.example/nfe", IsNullable=false)]
   [Elrevia.Delphi.TUnitName("untClasseConfig")]
-  public class TConfig
+  public partial class TConfig
   {
     /// <summary>
     /// These fields are internal and carry no attributes. XmlSerializer skips them and persists

@@ -74,6 +74,7 @@ namespace untClasseConsCad
 	[XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
 	public partial class TConsCadInfCons
 	{
+		public class ir : Elrevia.Delphi.TClass { public ir() : base(typeof(TConsCadInfCons).TypeHandle) { } }
 		internal string fxServ;
 		internal string fuf;
 		internal string fitem;

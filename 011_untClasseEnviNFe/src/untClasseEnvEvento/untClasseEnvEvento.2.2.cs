@@ -21,6 +21,7 @@ namespace untClasseEnvEvento
     [XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public partial class TEventoInfEventoDetEvento
     {
+        public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TEventoInfEventoDetEvento).TypeHandle) { } }
         internal global::untClasseBase.TEventoInfEventoDetEventoDescEvento fdescEvento;
 
         internal String fitem1;
@@ -662,6 +663,7 @@ namespace untClasseEnvEvento
     [XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public partial class TEventoInfEventoDetEventogCredPresOper
     {
+        public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TEventoInfEventoDetEventogCredPresOper).TypeHandle) { } }
         internal String fnitem;
 
         internal String fvBCCredPres;

@@ -10,6 +10,7 @@ namespace untClasseEnvEvento
     public partial class
     TEventoInfEventoDetEventogImobilizacaogControleEstoque
     {
+        public class gw : Elrevia.Delphi.TClass { public gw() : base(typeof(TEventoInfEventoDetEventogImobilizacaogControleEstoque).TypeHandle) { } }
         internal string fqImobilizado;
         internal string fuImobilizado;
         [System.ComponentModel.Browsable(false)]
@@ -143,6 +144,7 @@ namespace untClasseEnvEvento
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnvEvento")]
     public partial class TEventoInfEventoDetEventogConsumoComb
     {
+        public class gx : Elrevia.Delphi.TClass { public gx() : base(typeof(TEventoInfEventoDetEventogConsumoComb).TypeHandle) { } }
         internal string fnItem;
         internal string fvIBS;
         internal string fvCBS;
@@ -306,6 +308,7 @@ namespace untClasseEnvEvento
     public partial class
     TEventoInfEventoDetEventogConsumoCombgControleEstoque
     {
+        public class gy : Elrevia.Delphi.TClass { public gy() : base(typeof(TEventoInfEventoDetEventogConsumoCombgControleEstoque).TypeHandle) { } }
         internal string fqComb;
         internal string fuComb;
         [System.ComponentModel.Browsable(false)]
@@ -439,6 +442,7 @@ namespace untClasseEnvEvento
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnvEvento")]
     public partial class TEventoInfEventoDetEventogCredito
     {
+        public class gz : Elrevia.Delphi.TClass { public gz() : base(typeof(TEventoInfEventoDetEventogCredito).TypeHandle) { } }
         internal string fnItem;
         internal string fvCredIBS;
         internal string fvCredCBS;
@@ -587,6 +591,7 @@ namespace untClasseEnvEvento
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnvEvento")]
     public partial class TEventoInfEventoDetEventogPerecimento
     {
+        public class ha : Elrevia.Delphi.TClass { public ha() : base(typeof(TEventoInfEventoDetEventogPerecimento).TypeHandle) { } }
         internal string fnItem;
         internal string fvIBS;
         internal string fvCBS;
@@ -750,6 +755,7 @@ namespace untClasseEnvEvento
     public partial class
     TEventoInfEventoDetEventogPerecimentogControleEstoque
     {
+        public class hb : Elrevia.Delphi.TClass { public hb() : base(typeof(TEventoInfEventoDetEventogPerecimentogControleEstoque).TypeHandle) { } }
         internal string fqPerecimento;
         internal string fuPerecimento;
         internal string fvIBS;

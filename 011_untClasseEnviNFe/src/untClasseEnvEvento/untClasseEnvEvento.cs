@@ -84,6 +84,7 @@ namespace untClasseEnvEvento
     [DesignerCategory("code")]
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public partial class TEventoInfEvento {
+        public class gn : Elrevia.Delphi.TClass { public gn() : base(typeof(TEventoInfEvento).TypeHandle) { } }
         internal string fcOrgao;
 
         internal string ftpAmb;

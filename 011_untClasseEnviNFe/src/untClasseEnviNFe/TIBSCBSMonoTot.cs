@@ -9,6 +9,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
     public partial class TIBSCBSMonoTot {
+        public class MetaTIBSCBSMonoTot : Elrevia.Delphi.TClass { public MetaTIBSCBSMonoTot() : base(typeof(TIBSCBSMonoTot).TypeHandle) { } }
         
         internal string fvBCIBSCBS;
         

@@ -9,6 +9,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
     public partial class TIBSCBSMonoTotGIBS {
+        public class MetaTIBSCBSMonoTotGIBS : Elrevia.Delphi.TClass { public MetaTIBSCBSMonoTotGIBS() : base(typeof(TIBSCBSMonoTotGIBS).TypeHandle) { } }
         
         internal TIBSCBSMonoTotGIBSGIBSUF fgIBSUF;
         

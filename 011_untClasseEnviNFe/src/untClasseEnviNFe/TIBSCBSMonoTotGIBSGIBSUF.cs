@@ -9,6 +9,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
     public partial class TIBSCBSMonoTotGIBSGIBSUF {
+        public class MetaTIBSCBSMonoTotGIBSGIBSUF : Elrevia.Delphi.TClass { public MetaTIBSCBSMonoTotGIBSGIBSUF() : base(typeof(TIBSCBSMonoTotGIBSGIBSUF).TypeHandle) { } }
         
         internal string fvDif;
         

@@ -9,6 +9,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
     public partial class TISTot {
+        public class MetaTISTot : Elrevia.Delphi.TClass { public MetaTISTot() : base(typeof(TISTot).TypeHandle) { } }
         
         internal string fvIS;
         

@@ -17,6 +17,7 @@ namespace untClasseEnviNFe
 	[DebuggerStepThrough]
 	public partial class TMonofasiaGMonoDif
 	{
+		public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TMonofasiaGMonoDif).TypeHandle) { } }
 		internal string fpDifIBS;
 
 		internal string fvIBSMonoDif;

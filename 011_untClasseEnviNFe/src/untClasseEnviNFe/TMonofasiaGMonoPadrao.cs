@@ -17,6 +17,7 @@ namespace untClasseEnviNFe
 	[XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
 	public partial class TMonofasiaGMonoPadrao
 	{
+		public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TMonofasiaGMonoPadrao).TypeHandle) { } }
 		internal string fqBCMono;
 
 		internal string fadRemIBS;

@@ -17,6 +17,7 @@ namespace untClasseEnviNFe
 	[Serializable]
 	public partial class TMonofasiaGMonoRet
 	{
+		public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TMonofasiaGMonoRet).TypeHandle) { } }
 		internal string fqBCMonoRet;
 
 		internal string fadRemIBSRet;

@@ -17,6 +17,7 @@ namespace untClasseEnviNFe
 	[DesignerCategory("code")]
 	public partial class TMonofasiaGMonoReten
 	{
+		public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TMonofasiaGMonoReten).TypeHandle) { } }
 		internal string fqBCMonoReten;
 
 		internal string fadRemIBSReten;

@@ -17,7 +17,7 @@ namespace untClasseEnviNFe
 	[XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
 	[XmlRoot("NFe", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
 	[TUnitName("untClasseEnviNFe")]
-	public class TNFe : TObjetoBase
+	public partial class TNFe : TObjetoBase
 	{
 		internal TNFeInfNFe finfNFe;
 

@@ -13,6 +13,7 @@ namespace untClasseEnviNFe {
 
 [GeneratedCode("xsd", "2.0.50727.42"), Serializable, DebuggerStepThrough, TUnitName("untClasseEnviNFe"), XmlType(Namespace="http://www.portalfiscal.inf.br/nfe", AnonymousType=true), DesignerCategory("code")]
 public partial class TNFeInfNFeDetImpostoICMSICMS60 {
+    public class cm : Elrevia.Delphi.TClass { public cm() : base(typeof(TNFeInfNFeDetImpostoICMSICMS60).TypeHandle) { } }
     internal string forig;
     internal string fcST;
     internal string fvBCSTRet;

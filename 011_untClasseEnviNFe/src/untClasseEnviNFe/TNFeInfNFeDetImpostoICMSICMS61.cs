@@ -11,6 +11,7 @@ namespace untClasseEnviNFe {
 
 [GeneratedCode("xsd", "2.0.50727.3038"), Serializable, DebuggerStepThrough, TUnitName("untClasseEnviNFe"), XmlType(Namespace="http://www.portalfiscal.inf.br/nfe", AnonymousType=true), DesignerCategory("code")]
 public partial class TNFeInfNFeDetImpostoICMSICMS61 {
+    public class cn : Elrevia.Delphi.TClass { public cn() : base(typeof(TNFeInfNFeDetImpostoICMSICMS61).TypeHandle) { } }
     internal string forig;
     internal string fcST;
     internal string fqBCMonoRet;

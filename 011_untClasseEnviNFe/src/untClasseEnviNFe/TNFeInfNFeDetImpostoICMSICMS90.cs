@@ -15,6 +15,7 @@ namespace untClasseEnviNFe
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [TUnitName("untClasseEnviNFe")]
     public partial class TNFeInfNFeDetImpostoICMSICMS90 {
+        public class cp : Elrevia.Delphi.TClass { public cp() : base(typeof(TNFeInfNFeDetImpostoICMSICMS90).TypeHandle) { } }
         
         internal string forig;
         

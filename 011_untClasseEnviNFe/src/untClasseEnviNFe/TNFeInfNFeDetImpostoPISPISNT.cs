@@ -12,6 +12,7 @@ namespace untClasseEnviNFe
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [global::Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
     public partial class TNFeInfNFeDetImpostoPISPISNT {
+        public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TNFeInfNFeDetImpostoPISPISNT).TypeHandle) { } }
         
         internal string fcST;
         

@@ -22,6 +22,7 @@ namespace untClasseEnviNFe
     [TUnitName("untClasseEnviNFe")]
     public partial class TNFeInfNFeDetProd
     {
+        public class z : Elrevia.Delphi.TClass { public z() : base(typeof(TNFeInfNFeDetProd).TypeHandle) { } }
         internal string fcProd;
         internal string fcEAN;
         internal string fcBarra;

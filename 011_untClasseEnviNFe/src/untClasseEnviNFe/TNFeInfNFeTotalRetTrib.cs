@@ -9,6 +9,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
     public partial class TNFeInfNFeTotalRetTrib {
+        public class MetaTNFeInfNFeTotalRetTrib : Elrevia.Delphi.TClass { public MetaTNFeInfNFeTotalRetTrib() : base(typeof(TNFeInfNFeTotalRetTrib).TypeHandle) { } }
         
         internal string fvRetPIS;
         

@@ -17,6 +17,7 @@ namespace untClasseEnviNFe
 	[DebuggerStepThrough]
 	public partial class TTransfCred
 	{
+		public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TTransfCred).TypeHandle) { } }
 		internal string fvIBS;
 
 		internal string fvCBS;

@@ -19,6 +19,7 @@ namespace untClasseEnviNFe
         [TUnitNameAttribute("untClasseEnviNFe")]
 		public partial class TNFeInfNFeDetImpostoICMSICMS20
 		{
+			public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TNFeInfNFeDetImpostoICMSICMS20).TypeHandle) { } }
             internal string forig;
             internal string fcST;
             internal string fmodBC;
@@ -309,6 +310,7 @@ namespace untClasseEnviNFe
         [TUnitNameAttribute("untClasseEnviNFe")]
         public partial class TNFeInfNFeDetImpostoICMSICMS30
         {
+            public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TNFeInfNFeDetImpostoICMSICMS30).TypeHandle) { } }
             internal string forig;
             internal string fcST;
             internal string fmodBCST;
@@ -614,6 +616,7 @@ namespace untClasseEnviNFe
         [TUnitNameAttribute("untClasseEnviNFe")]
         public partial class TNFeInfNFeDetImpostoICMSICMS40
         {
+            public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TNFeInfNFeDetImpostoICMSICMS40).TypeHandle) { } }
             internal string forig;
             internal string fcST;
             internal string fvICMSDeson;

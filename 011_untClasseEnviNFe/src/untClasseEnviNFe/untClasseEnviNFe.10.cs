@@ -14,11 +14,7 @@ using System.Runtime.CompilerServices;
 
 
 using untClasseBase;
-using untNotaFiscalPropria;
 using Elrevia.Vcl;
-using Elrevia.Vcl.Classes;
-using Elrevia.Vcl.SysUtils;
-using Elrevia.Vcl.Types;
 
 namespace untClasseEnviNFe {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]

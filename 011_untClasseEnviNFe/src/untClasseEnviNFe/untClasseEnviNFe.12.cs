@@ -2,7 +2,6 @@ namespace untClasseEnviNFe
 {
     using Elrevia.Delphi;
     using Elrevia.Vcl;
-    using Elrevia.Vcl.Forms;
     using System;
     using System.CodeDom.Compiler;
     using System.ComponentModel;

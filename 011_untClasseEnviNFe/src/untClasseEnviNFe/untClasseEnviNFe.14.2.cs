@@ -8,6 +8,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
     public partial class TIBSCBSMonoTotGIBSGIBSMun {
+        public class dt : Elrevia.Delphi.TClass { public dt() : base(typeof(TIBSCBSMonoTotGIBSGIBSMun).TypeHandle) { } }
         
         internal string fvDif;
         
@@ -118,6 +119,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
     public partial class TIBSCBSMonoTotGCBS {
+        public class du : Elrevia.Delphi.TClass { public du() : base(typeof(TIBSCBSMonoTotGCBS).TypeHandle) { } }
         
         internal string fvDif;
         
@@ -260,6 +262,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
     public partial class TIBSCBSMonoTotGMono {
+        public class dv : Elrevia.Delphi.TClass { public dv() : base(typeof(TIBSCBSMonoTotGMono).TypeHandle) { } }
         
         internal string fvIBSMono;
         
@@ -418,6 +421,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
     public partial class TIBSCBSMonoTotGEstornoCred {
+        public class dw : Elrevia.Delphi.TClass { public dw() : base(typeof(TIBSCBSMonoTotGEstornoCred).TypeHandle) { } }
         
         internal string fvIBSEstCred;
         
@@ -511,6 +515,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
     public partial class TNFeInfNFeTransp {
+        public class dx : Elrevia.Delphi.TClass { public dx() : base(typeof(TNFeInfNFeTransp).TypeHandle) { } }
         
         internal string fmodFrete;
         

@@ -17,6 +17,7 @@ namespace untClasseEnviNFe
 	[global::Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
 	public partial class TNFeInfNFeCanaForDia
 	{
+		public class es : Elrevia.Delphi.TClass { public es() : base(typeof(TNFeInfNFeCanaForDia).TypeHandle) { } }
 		/// <summary>
 		/// One daily supply entry. qtde and dia pass through VerificaCaracteres on assignment, so
 		/// the getters return the helper's result rather than the value that was assigned. Writing
@@ -148,6 +149,7 @@ namespace untClasseEnviNFe
 	[global::Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
 	public partial class TNFeInfNFeCanaDeduc
 	{
+		public class et : Elrevia.Delphi.TClass { public et() : base(typeof(TNFeInfNFeCanaDeduc).TypeHandle) { } }
 		/// <summary>
 		/// One deduction entry. xDed and vDed both pass through VerificaCaracteres when set, and
 		/// the stored result is what gets serialized.
@@ -264,6 +266,7 @@ namespace untClasseEnviNFe
 	[global::Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
 	public partial class TInfRespTec
 	{
+		public class eu : Elrevia.Delphi.TClass { public eu() : base(typeof(TInfRespTec).TypeHandle) { } }
 		/// <summary>
 		/// Declared as a named schema type rather than an anonymous one, so other types in the nfe
 		/// namespace can refer to it. CNPJ, xContato, email and fone are stored exactly as
@@ -441,6 +444,7 @@ namespace untClasseEnviNFe
 	[global::Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
 	public partial class TNFeInfNFeAgropecuario
 	{
+		public class ev : Elrevia.Delphi.TClass { public ev() : base(typeof(TNFeInfNFeAgropecuario).TypeHandle) { } }
 		/// <summary>
 		/// Holds defensivo and guiaTransito objects in one array. The array order is the order in
 		/// which the elements are written to the XML.
@@ -598,6 +602,7 @@ namespace untClasseEnviNFe
 	[global::Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
 	public partial class TNFeInfNFeAgropecuarioDefensivo
 	{
+		public class ew : Elrevia.Delphi.TClass { public ew() : base(typeof(TNFeInfNFeAgropecuarioDefensivo).TypeHandle) { } }
 		/// <summary>
 		/// Both values are stored unmodified, so any cleaning has to happen before assignment.
 		/// </summary>
@@ -703,6 +708,7 @@ namespace untClasseEnviNFe
 	[global::Elrevia.Delphi.TUnitNameAttribute("untClasseEnviNFe")]
 	public partial class TNFeInfNFeAgropecuarioGuiaTransito
 	{
+		public class ex : Elrevia.Delphi.TClass { public ex() : base(typeof(TNFeInfNFeAgropecuarioGuiaTransito).TypeHandle) { } }
 		/// <summary>
 		/// All four guide fields are stored exactly as assigned, with no processing.
 		/// </summary>

@@ -11,6 +11,7 @@ namespace untClasseEnviNFe
   [Elrevia.Delphi.TUnitName("untClasseEnviNFe")]
   public partial class TNFeInfNFeEmit
   {
+      public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TNFeInfNFeEmit).TypeHandle) { } }
     internal string fitem;
 
     internal untClasseBase.TipoDocumento fitemElementName;
@@ -283,6 +284,7 @@ namespace untClasseEnviNFe
   [Elrevia.Delphi.TUnitName("untClasseEnviNFe")]
   public partial class TEndEmi
   {
+      public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TEndEmi).TypeHandle) { } }
     internal string fxLgr;
 
     internal string fnro;
@@ -560,6 +562,7 @@ namespace untClasseEnviNFe
   [Elrevia.Delphi.TUnitName("untClasseEnviNFe")]
   public partial class TNFeInfNFeAvulsa
   {
+      public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TNFeInfNFeAvulsa).TypeHandle) { } }
     internal string fcNPJ;
 
     internal string fxOrgao;

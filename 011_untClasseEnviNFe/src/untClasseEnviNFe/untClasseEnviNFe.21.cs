@@ -6,15 +6,6 @@ using System.Xml;
 using Elrevia.Delphi;
 using Elrevia.Delphi.System;
 using Elrevia.Vcl;
-using Elrevia.Vcl.SysUtils;
-using Elrevia.Vcl.Classes;
-using Elrevia.Vcl.Consts;
-using Elrevia.Vcl.Controls;
-using Elrevia.Vcl.Windows;
-using Elrevia.Vcl.Menus;
-using Elrevia.Vcl.Forms;
-using Elrevia.Vcl.Graphics;
-using Elrevia.Vcl.Mask;
 
 namespace untClasseEnviNFe
 {
@@ -86,6 +77,7 @@ namespace untClasseEnviNFe
     }
     #endregion
 
+#if INTEGRADOR_REPEATS // repeats of TNFe, TNFeInfNFe, TNFeInfNFeIde and TNFeInfNFeIdeNFref*, whose built copies are TNFe.cs, TNFeInfNFe.cs, TNFeInfNFeIde.cs and untClasseEnviNFe.2.cs
     [System.Serializable]
     [System.CodeDom.Compiler.GeneratedCodeAttribute( "xsd", "2.0.50727.42" )]
     [System.ComponentModel.DesignerCategoryAttribute( "code" )]
@@ -146,4 +138,5 @@ namespace untClasseEnviNFe
     public class TNFeInfNFeIdeNFrefRefNF
     {
     }
+#endif
 }

@@ -8,6 +8,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitName("untClasseEnviNFe")]
     public partial class TNFeInfNFeDest {
+        public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TNFeInfNFeDest).TypeHandle) { } }
         
         internal string fitem;
         
@@ -230,6 +231,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitName("untClasseEnviNFe")]
     public partial class TEndereco {
+        public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TEndereco).TypeHandle) { } }
         
         internal string fxLgr;
         
@@ -489,6 +491,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitName("untClasseEnviNFe")]
     public partial class TLocal {
+        public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TLocal).TypeHandle) { } }
         
         internal string fitem;
         
@@ -830,6 +833,7 @@ namespace untClasseEnviNFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitName("untClasseEnviNFe")]
     public partial class TNFeInfNFeAutXML {
+        public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TNFeInfNFeAutXML).TypeHandle) { } }
         
         internal string fitem;
         

@@ -17,6 +17,7 @@ namespace untClasseEnviNFe
   [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
   public partial class TCIBS : Object
   {
+      public class MetaTCIBS : Elrevia.Delphi.TClass { public MetaTCIBS() : base(typeof(TCIBS).TypeHandle) { } }
     internal string fvBC;
     internal TCIBSGIBSUF fgIBSUF;
     internal TCIBSGIBSMun fgIBSMun;
@@ -165,6 +166,7 @@ namespace untClasseEnviNFe
   [GeneratedCode("xsd", "2.0.50727.3038")]
   public partial class TCIBSGIBSUF : Object
   {
+      public class MetaTCIBSGIBSUF : Elrevia.Delphi.TClass { public MetaTCIBSGIBSUF() : base(typeof(TCIBSGIBSUF).TypeHandle) { } }
     internal string fpIBSUF;
     internal TDif fgDif;
     internal TDevTrib fgDevTrib;
@@ -297,6 +299,7 @@ namespace untClasseEnviNFe
   [GeneratedCode("xsd", "2.0.50727.3038")]
   public partial class TDif : Object
   {
+      public class MetaTDif : Elrevia.Delphi.TClass { public MetaTDif() : base(typeof(TDif).TypeHandle) { } }
     internal string fpDif;
     internal string fvDif;
 
@@ -405,6 +408,7 @@ namespace untClasseEnviNFe
   [GeneratedCode("xsd", "2.0.50727.3038")]
   public partial class TDevTrib : Object
   {
+      public class MetaTDevTrib : Elrevia.Delphi.TClass { public MetaTDevTrib() : base(typeof(TDevTrib).TypeHandle) { } }
     internal string fpDevTrib;
     internal string fvDevTrib;
 
@@ -513,6 +517,7 @@ namespace untClasseEnviNFe
   [GeneratedCode("xsd", "2.0.50727.3038")]
   public partial class TRed : Object
   {
+      public class MetaTRed : Elrevia.Delphi.TClass { public MetaTRed() : base(typeof(TRed).TypeHandle) { } }
     internal string fpRedAliq;
     internal string fpAliqEfet;
 
@@ -621,6 +626,7 @@ namespace untClasseEnviNFe
   [GeneratedCode("xsd", "2.0.50727.3038")]
   public partial class TCIBSGIBSMun : Object
   {
+      public class MetaTCIBSGIBSMun : Elrevia.Delphi.TClass { public MetaTCIBSGIBSMun() : base(typeof(TCIBSGIBSMun).TypeHandle) { } }
     internal string fpIBSMun;
     internal TDif fgDif;
     internal TDevTrib fgDevTrib;

@@ -17,6 +17,7 @@ namespace untClasseEnviNFe
     [TUnitName("untClasseEnviNFe")]
     public partial class TNFeInfNFeDetImpostoICMSICMSPart
     {
+        public class cq : Elrevia.Delphi.TClass { public cq() : base(typeof(TNFeInfNFeDetImpostoICMSICMSPart).TypeHandle) { } }
         
         internal string forig;
         
@@ -513,6 +514,7 @@ namespace untClasseEnviNFe
     [TUnitName("untClasseEnviNFe")]
     public partial class TNFeInfNFeDetImpostoICMSICMSPrevistoPagtoAntecip
     {
+        public class cr : Elrevia.Delphi.TClass { public cr() : base(typeof(TNFeInfNFeDetImpostoICMSICMSPrevistoPagtoAntecip).TypeHandle) { } }
         
         internal string fvICMSPrevisto;
         
@@ -616,6 +618,7 @@ namespace untClasseEnviNFe
     [TUnitName("untClasseEnviNFe")]
     public partial class TNFeInfNFeDetImpostoICMSICMSSN101
     {
+        public class cs : Elrevia.Delphi.TClass { public cs() : base(typeof(TNFeInfNFeDetImpostoICMSICMSSN101).TypeHandle) { } }
         
         internal string forig;
         
@@ -782,6 +785,7 @@ namespace untClasseEnviNFe
     [TUnitName("untClasseEnviNFe")]
     public partial class TNFeInfNFeDetImpostoICMSICMSSN102
     {
+        public class ct : Elrevia.Delphi.TClass { public ct() : base(typeof(TNFeInfNFeDetImpostoICMSICMSSN102).TypeHandle) { } }
         
         internal string forig;
         

@@ -18,6 +18,7 @@ namespace untClasseEnviNFe
   [Serializable()]
   public partial class TNFeInfNFeDetImpostoICMSICMSSN900
   {
+      public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TNFeInfNFeDetImpostoICMSICMSSN900).TypeHandle) { } }
     internal string forig;
     internal string fcSOSN;
     internal string fmodBC;
@@ -478,6 +479,7 @@ namespace untClasseEnviNFe
   [XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
   public partial class TNFeInfNFeDetImpostoICMSICMSST
   {
+      public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TNFeInfNFeDetImpostoICMSICMSST).TypeHandle) { } }
     internal string forig;
     internal string fcST;
     internal string fvBCSTRet;
@@ -815,6 +817,7 @@ namespace untClasseEnviNFe
   [XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
   public partial class TNFeInfNFeDetImpostoII
   {
+      public class MetaClass : Elrevia.Delphi.TClass { public MetaClass() : base(typeof(TNFeInfNFeDetImpostoII).TypeHandle) { } }
     internal string fvBC;
     internal string fvDespAdu;
     internal string fvII;

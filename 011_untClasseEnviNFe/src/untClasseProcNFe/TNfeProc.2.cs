@@ -18,7 +18,7 @@ namespace untClasseProcNFe
 	[XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
 	[XmlRoot("nfeProc", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
 	[TUnitName("untClasseProcNFe")]
-	public class TNfeProc : TObjetoBase
+	public partial class TNfeProc : TObjetoBase
 	{
 		internal TNFe fNFe;
 

@@ -16,6 +16,7 @@ namespace untClasseRetCancNFe
     [DesignerCategory("code")]
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public partial class TRetCancNFeInfCanc {
+        public class gk : Elrevia.Delphi.TClass { public gk() : base(typeof(TRetCancNFeInfCanc).TypeHandle) { } }
         internal string ftpAmb;
 
         internal string fverAplic;

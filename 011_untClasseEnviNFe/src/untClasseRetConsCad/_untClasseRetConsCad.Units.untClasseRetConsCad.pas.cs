@@ -74,6 +74,7 @@ namespace untClasseRetConsCad
 	[GeneratedCode("xsd", "2.0.50727.42")]
 	public partial class TRetConsCadInfCons
 	{
+		public class iu : Elrevia.Delphi.TClass { public iu() : base(typeof(TRetConsCadInfCons).TypeHandle) { } }
 		internal string fverAplic;
 		internal string fcStat;
 		internal string fxMotivo;

@@ -4,24 +4,20 @@ using System.CodeDom.Compiler;
 using System.Xml.Serialization;
 using Elrevia.Vcl;
 using Elrevia.Delphi;
-using Elrevia.Delphi.System;
 using Elrevia.Delphi.Classes;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using Elrevia.Vcl.Design;
 using System.Reflection;
 using Elrevia.Delphi.Common;
-using Taldara.Vcl;
-using Taldara.Rave.VCL;
-using Elrevia.VCLCom;
 using untClasseRetConsCad.Units;
 namespace untClasseRetConsCad
 {
     [GeneratedCode("xsd", "2.0.50727.42"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe"), TUnitName("untClasseRetConsCad")]
     public partial class TRetConsCadInfConsInfCad
     {
+        public class iu : Elrevia.Delphi.TClass { public iu() : base(typeof(TRetConsCadInfConsInfCad).TypeHandle) { } }
 		internal  string fie;
 
 		internal  string fitem;
@@ -349,6 +345,7 @@ namespace untClasseRetConsCad
     [GeneratedCode("xsd", "2.0.50727.42"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(Namespace="http://www.portalfiscal.inf.br/nfe"), TUnitName("untClasseRetConsCad")]
     public partial class TEndereco
     {
+        public class iv : Elrevia.Delphi.TClass { public iv() : base(typeof(TEndereco).TypeHandle) { } }
 		internal  string fxLgr;
 
 		internal  string fnro;

@@ -8,6 +8,7 @@ namespace untClasseRetEnvEvento
     [Elrevia.Delphi.TUnitNameAttribute("untClasseRetEnvEvento")]
     public partial class TretEventoInfEvento
     {
+        public class hh : Elrevia.Delphi.TClassType { public hh() : base(typeof(TretEventoInfEvento).TypeHandle) { } }
         
         internal string fTpAmb;
         

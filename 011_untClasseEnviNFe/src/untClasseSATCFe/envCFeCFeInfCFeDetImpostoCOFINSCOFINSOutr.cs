@@ -11,6 +11,7 @@ namespace untClasseSATCFe
 	[Serializable, XmlType(AnonymousType = true), GeneratedCode("xsd", "2.0.50727.3038"), TUnitName("untClasseSATCFe"), DesignerCategory("code"), DebuggerStepThrough]
 	public partial class envCFeCFeInfCFeDetImpostoCOFINSCOFINSOutr
 	{
+		public class ko : Elrevia.Delphi.TClass { public ko() : base(typeof(envCFeCFeInfCFeDetImpostoCOFINSCOFINSOutr).TypeHandle) { } }
 		/// <summary>
 		/// CST is kept as a string, so the serializer writes it exactly as set, with no number
 		/// formatting or padding.

@@ -11,6 +11,7 @@ namespace untClasseSATCFe
 	[Serializable, XmlType(AnonymousType = true), GeneratedCode("xsd", "2.0.50727.3038"), TUnitName("untClasseSATCFe"), DesignerCategory("code"), DebuggerStepThrough]
 	public partial class envCFeCFeInfCFeDetImpostoCOFINSCOFINSQtde
 	{
+		public class kp : Elrevia.Delphi.TClass { public kp() : base(typeof(envCFeCFeInfCFeDetImpostoCOFINSCOFINSQtde).TypeHandle) { } }
 		/// <summary>
 		/// Here the quantity base and the per-unit rate are plain fields, not a choice array as in
 		/// the Outr form.

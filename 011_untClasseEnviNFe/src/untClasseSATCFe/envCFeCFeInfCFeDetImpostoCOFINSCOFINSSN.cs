@@ -11,6 +11,7 @@ namespace untClasseSATCFe
 	[Serializable, XmlType(AnonymousType = true), GeneratedCode("xsd", "2.0.50727.3038"), TUnitName("untClasseSATCFe"), DesignerCategory("code"), DebuggerStepThrough]
 	public partial class envCFeCFeInfCFeDetImpostoCOFINSCOFINSSN
 	{
+		public class kq : Elrevia.Delphi.TClass { public kq() : base(typeof(envCFeCFeInfCFeDetImpostoCOFINSCOFINSSN).TypeHandle) { } }
 		/// <summary>
 		/// CST is the only field, so this form's element carries just one child.
 		/// </summary>

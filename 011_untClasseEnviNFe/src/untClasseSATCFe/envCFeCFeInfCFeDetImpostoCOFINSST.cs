@@ -11,6 +11,7 @@ namespace untClasseSATCFe
 	[Serializable, XmlType(AnonymousType = true), GeneratedCode("xsd", "2.0.50727.3038"), TUnitName("untClasseSATCFe"), DesignerCategory("code"), DebuggerStepThrough]
 	public partial class envCFeCFeInfCFeDetImpostoCOFINSST
 	{
+		public class kr : Elrevia.Delphi.TClass { public kr() : base(typeof(envCFeCFeInfCFeDetImpostoCOFINSST).TypeHandle) { } }
 		/// <summary>
 		/// Unlike the Outr form there is no CST here; the content starts with the choice values.
 		/// </summary>

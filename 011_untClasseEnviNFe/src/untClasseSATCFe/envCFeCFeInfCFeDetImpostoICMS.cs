@@ -11,6 +11,7 @@ namespace untClasseSATCFe
 	[Serializable, XmlType(AnonymousType = true), GeneratedCode("xsd", "2.0.50727.3038"), TUnitName("untClasseSATCFe"), DesignerCategory("code"), DebuggerStepThrough]
 	public partial class envCFeCFeInfCFeDetImpostoICMS
 	{
+		public class ks : Elrevia.Delphi.TClass { public ks() : base(typeof(envCFeCFeInfCFeDetImpostoICMS).TypeHandle) { } }
 		/// <summary>
 		/// Holds at most one of the four classes listed on Item. A null leaves the choice element
 		/// out.

@@ -18,6 +18,7 @@ namespace untClasseSATCFe
 	[XmlType(AnonymousType = true)]
 	public partial class envCFeCFeInfCFeDest
 	{
+		public class jz : Elrevia.Delphi.TClass { public jz() : base(typeof(envCFeCFeInfCFeDest).TypeHandle) { } }
 		internal string fitem;
 
 		internal TipoDocumento fitemElementName;
@@ -143,6 +144,7 @@ namespace untClasseSATCFe
 	[XmlType(AnonymousType = true)]
 	public partial class envCFeCFeInfCFeEntrega
 	{
+		public class ka : Elrevia.Delphi.TClass { public ka() : base(typeof(envCFeCFeInfCFeEntrega).TypeHandle) { } }
 		internal string fxLgr;
 
 		internal string fnro;
@@ -309,6 +311,7 @@ namespace untClasseSATCFe
 	[XmlType(AnonymousType = true)]
 	public partial class envCFeCFeInfCFeDet
 	{
+		public class kb : Elrevia.Delphi.TClass { public kb() : base(typeof(envCFeCFeInfCFeDet).TypeHandle) { } }
 		internal envCFeCFeInfCFeDetProd fprod;
 
 		internal envCFeCFeInfCFeDetImposto fimposto;
@@ -446,6 +449,7 @@ namespace untClasseSATCFe
 	[DesignerCategory("code")]
 	public partial class envCFeCFeInfCFeDetProd
 	{
+		public class kc : Elrevia.Delphi.TClass { public kc() : base(typeof(envCFeCFeInfCFeDetProd).TypeHandle) { } }
 		internal string fcProd;
 
 		internal string fcEAN;
@@ -826,6 +830,7 @@ namespace untClasseSATCFe
 	[DesignerCategory("code")]
 	public partial class envCFeCFeInfCFeDetProdObsFiscoDet
 	{
+		public class kd : Elrevia.Delphi.TClass { public kd() : base(typeof(envCFeCFeInfCFeDetProdObsFiscoDet).TypeHandle) { } }
 		internal string fxTextoDet;
 
 		internal string fxCampoDet;

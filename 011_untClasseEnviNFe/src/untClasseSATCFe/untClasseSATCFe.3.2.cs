@@ -15,6 +15,7 @@ namespace untClasseSATCFe
   [TUnitNameAttribute("untClasseSATCFe")]
   public partial class envCFeCFeInfCFeDetImposto
   {
+      public class __ref_Self : Elrevia.Delphi.TClass { public __ref_Self() : base(typeof(envCFeCFeInfCFeDetImposto).TypeHandle) { } }
     
     internal string fvItem12741;
     
@@ -202,6 +203,7 @@ namespace untClasseSATCFe
   [TUnitNameAttribute("untClasseSATCFe")]
   public partial class envCFeCFeInfCFeDetImpostoPIS
   {
+      public class __ref_Self : Elrevia.Delphi.TClass { public __ref_Self() : base(typeof(envCFeCFeInfCFeDetImpostoPIS).TypeHandle) { } }
     
     internal object fitem;
     
@@ -306,6 +308,7 @@ namespace untClasseSATCFe
   [TUnitNameAttribute("untClasseSATCFe")]
   public partial class envCFeCFeInfCFeDetImpostoPISPISAliq
   {
+      public class __ref_Self : Elrevia.Delphi.TClass { public __ref_Self() : base(typeof(envCFeCFeInfCFeDetImpostoPISPISAliq).TypeHandle) { } }
     
     internal string fcST;
     
@@ -453,6 +456,7 @@ namespace untClasseSATCFe
   [TUnitNameAttribute("untClasseSATCFe")]
   public partial class envCFeCFeInfCFeDetImpostoPISPISNT
   {
+      public class __ref_Self : Elrevia.Delphi.TClass { public __ref_Self() : base(typeof(envCFeCFeInfCFeDetImpostoPISPISNT).TypeHandle) { } }
     
     internal string fcST;
     
@@ -552,6 +556,7 @@ namespace untClasseSATCFe
   [TUnitNameAttribute("untClasseSATCFe")]
   public partial class envCFeCFeInfCFeDetImpostoPISPISOutr
   {
+      public class __ref_Self : Elrevia.Delphi.TClass { public __ref_Self() : base(typeof(envCFeCFeInfCFeDetImpostoPISPISOutr).TypeHandle) { } }
     
     internal string fcST;
     

@@ -18,6 +18,7 @@ namespace untClasseSATCFe
     [DesignerCategory("code")]
     public class envCFeCFeInfCFeDetImpostoPISPISQtde
     {
+        public class kj : Elrevia.Delphi.TClass { public kj() : base(typeof(envCFeCFeInfCFeDetImpostoPISPISQtde).TypeHandle) { } }
         internal string fcST;
 
         internal string fqBCProd;
@@ -128,6 +129,7 @@ namespace untClasseSATCFe
     [DesignerCategory("code")]
     public class envCFeCFeInfCFeDetImpostoPISPISSN
     {
+        public class kk : Elrevia.Delphi.TClass { public kk() : base(typeof(envCFeCFeInfCFeDetImpostoPISPISSN).TypeHandle) { } }
         internal string fcST;
 
         [Browsable(false)]
@@ -210,6 +212,7 @@ namespace untClasseSATCFe
     [DesignerCategory("code")]
     public class envCFeCFeInfCFeDetImpostoPISST
     {
+        public class kl : Elrevia.Delphi.TClass { public kl() : base(typeof(envCFeCFeInfCFeDetImpostoPISST).TypeHandle) { } }
         internal string[] fitems;
 
         internal PISSTElementName[] fitemsElementName;
@@ -372,6 +375,7 @@ namespace untClasseSATCFe
     [DesignerCategory("code")]
     public class envCFeCFeInfCFeDetImpostoCOFINS
     {
+        public class km : Elrevia.Delphi.TClass { public km() : base(typeof(envCFeCFeInfCFeDetImpostoCOFINS).TypeHandle) { } }
         internal object fitem;
 
         [Browsable(false)]
@@ -459,6 +463,7 @@ namespace untClasseSATCFe
     [DesignerCategory("code")]
     public class envCFeCFeInfCFeDetImpostoCOFINSCOFINSAliq
     {
+        public class kn : Elrevia.Delphi.TClass { public kn() : base(typeof(envCFeCFeInfCFeDetImpostoCOFINSCOFINSAliq).TypeHandle) { } }
         internal string fcST;
 
         internal string fvBC;
@@ -567,6 +572,7 @@ namespace untClasseSATCFe
     [DesignerCategory("code")]
     public class envCFeCFeInfCFeDetImpostoCOFINSCOFINSNT
     {
+        public class ko : Elrevia.Delphi.TClass { public ko() : base(typeof(envCFeCFeInfCFeDetImpostoCOFINSCOFINSNT).TypeHandle) { } }
         internal string fcST;
 
         [Browsable(false)]

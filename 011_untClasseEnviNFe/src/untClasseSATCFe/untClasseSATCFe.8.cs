@@ -1,8 +1,6 @@
 using System;
 using Elrevia.Delphi;
 using Elrevia.Vcl;
-using Elrevia.Vcl.Forms;
-using Elrevia.Vcl.Graphics;
 
 namespace untClasseSATCFe
 {

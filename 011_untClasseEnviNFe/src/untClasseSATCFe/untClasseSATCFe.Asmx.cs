@@ -11,6 +11,7 @@ namespace untClasseSATCFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [TUnitName("untClasseSATCFe")]
     public partial class envCFeCFeInfCFeDetImpostoICMSICMS00 {
+        public class kt : Elrevia.Delphi.TClass { public kt() : base(typeof(envCFeCFeInfCFeDetImpostoICMSICMS00).TypeHandle) { } }
         
         internal string forig;
         
@@ -140,6 +141,7 @@ namespace untClasseSATCFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [TUnitName("untClasseSATCFe")]
     public partial class envCFeCFeInfCFeDetImpostoICMSICMS40 {
+        public class ku : Elrevia.Delphi.TClass { public ku() : base(typeof(envCFeCFeInfCFeDetImpostoICMSICMS40).TypeHandle) { } }
         
         internal string forig;
         
@@ -243,6 +245,7 @@ namespace untClasseSATCFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [TUnitName("untClasseSATCFe")]
     public partial class envCFeCFeInfCFeDetImpostoICMSICMSSN102 {
+        public class kv : Elrevia.Delphi.TClass { public kv() : base(typeof(envCFeCFeInfCFeDetImpostoICMSICMSSN102).TypeHandle) { } }
         
         internal string forig;
         
@@ -346,6 +349,7 @@ namespace untClasseSATCFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [TUnitName("untClasseSATCFe")]
     public partial class envCFeCFeInfCFeDetImpostoICMSICMSSN900 {
+        public class kw : Elrevia.Delphi.TClass { public kw() : base(typeof(envCFeCFeInfCFeDetImpostoICMSICMSSN900).TypeHandle) { } }
         
         internal string forig;
         
@@ -475,6 +479,7 @@ namespace untClasseSATCFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [TUnitName("untClasseSATCFe")]
     public partial class envCFeCFeInfCFeDetImpostoISSQN {
+        public class kx : Elrevia.Delphi.TClass { public kx() : base(typeof(envCFeCFeInfCFeDetImpostoISSQN).TypeHandle) { } }
         internal string fvDeducISSQN;
 
         internal string fvBC;
@@ -671,6 +676,7 @@ namespace untClasseSATCFe {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [TUnitName("untClasseSATCFe")]
     public partial class envCFeCFeInfCFeTotal {
+        public class ky : Elrevia.Delphi.TClass { public ky() : base(typeof(envCFeCFeInfCFeTotal).TypeHandle) { } }
         
         internal envCFeCFeInfCFeTotalICMSTot fiCMSTot;
         

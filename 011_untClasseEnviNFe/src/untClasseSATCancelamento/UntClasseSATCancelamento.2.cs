@@ -51,7 +51,7 @@ namespace untClasseSATCancelamento
     [DebuggerStepThrough]
     [GeneratedCode("xsd", "2.0.50727.3038")]
     [TUnitName("untClasseSATCancelamento")]
-    public class cancCFeCFeCancInfCFeObsFisco
+    public partial class cancCFeCFeCancInfCFeObsFisco
     {
 
         internal string fxTexto;
@@ -175,45 +175,6 @@ namespace Autenticacao.Units
 			RunClassConstructor(typeof(autenticador).TypeHandle);
 			RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
 			RunClassConstructor(typeof(untClasseConfig.Units.untClasseConfig).TypeHandle);
-			Initialization();
-		}
-
-		public static void Initialization()
-		{
-		}
-	}
-}
-namespace DMDanfe.Units
-{
-	public sealed class DMDanfe
-	{
-		public static TDM DM;
-
-		static DMDanfe()
-		{
-			RunClassConstructor(typeof(DMDanfe).TypeHandle);
-			RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
-			RunClassConstructor(typeof(SysUtils).TypeHandle);
-			RunClassConstructor(typeof(Variants).TypeHandle);
-			RunClassConstructor(typeof(Classes).TypeHandle);
-			RunClassConstructor(typeof(Graphics).TypeHandle);
-			RunClassConstructor(typeof(Controls).TypeHandle);
-			RunClassConstructor(typeof(Forms).TypeHandle);
-			RunClassConstructor(typeof(Dialogs).TypeHandle);
-			RunClassConstructor(typeof(ADONETDb).TypeHandle);
-			RunClassConstructor(typeof(Db).TypeHandle);
-			RunClassConstructor(typeof(Taldara.Rave.Units.RpBase).TypeHandle);
-			RunClassConstructor(typeof(Taldara.Rave.Units.RpSystem).TypeHandle);
-			RunClassConstructor(typeof(Taldara.Rave.Units.RpRave).TypeHandle);
-			RunClassConstructor(typeof(Taldara.Rave.Units.RpDefine).TypeHandle);
-			RunClassConstructor(typeof(Taldara.Rave.Units.RpCon).TypeHandle);
-			RunClassConstructor(typeof(Taldara.Rave.Units.RpConDS).TypeHandle);
-			RunClassConstructor(typeof(Taldara.Rave.Units.RpRenderText).TypeHandle);
-			RunClassConstructor(typeof(Taldara.Rave.Units.RpRenderRTF).TypeHandle);
-			RunClassConstructor(typeof(Taldara.Rave.Units.RpRenderHTML).TypeHandle);
-			RunClassConstructor(typeof(Taldara.Rave.Units.RpRender).TypeHandle);
-			RunClassConstructor(typeof(Taldara.Rave.Units.RpRenderPDF).TypeHandle);
-			RunClassConstructor(typeof(DBClient).TypeHandle);
 			Initialization();
 		}
 

@@ -14,7 +14,7 @@ namespace untClasseSATCancelamento
     [System.Diagnostics.DebuggerStepThroughAttribute]
     [DesignerCategoryAttribute("code")]
     [XmlTypeAttribute(AnonymousType=true)]
-    public class cancCFeCFeCancInfCFeObsFisco
+    public partial class cancCFeCFeCancInfCFeObsFisco
     {
         [ComVisible(false)]
         [CLSCompliantAttribute(false)]

@@ -18,6 +18,7 @@ namespace untClasseSATCancelamento
   [TUnitName("untClasseSATCancelamento")]
   public partial class cancCFeCFeCancInfCFe
   {
+      public class lk : Elrevia.Delphi.TClass { public lk() : base(typeof(cancCFeCFeCancInfCFe).TypeHandle) { } }
     
     [Browsable(false)]
     public string dEmi
@@ -271,6 +272,7 @@ namespace untClasseSATCancelamento
   [TUnitName("untClasseSATCancelamento")]
   public partial class cancCFeCFeCancInfCFeIde
   {
+      public class ll : Elrevia.Delphi.TClass { public ll() : base(typeof(cancCFeCFeCancInfCFeIde).TypeHandle) { } }
     
     [Browsable(false)]
     public string cUF
@@ -555,6 +557,7 @@ namespace untClasseSATCancelamento
   [TUnitName("untClasseSATCancelamento")]
   public partial class cancCFeCFeCancInfCFeEmit
   {
+      public class lm : Elrevia.Delphi.TClass { public lm() : base(typeof(cancCFeCFeCancInfCFeEmit).TypeHandle) { } }
     
     [Browsable(false)]
     public string CNPJ
@@ -736,6 +739,7 @@ namespace untClasseSATCancelamento
   [TUnitName("untClasseSATCancelamento")]
   public partial class cancCFeCFeCancInfCFeEmitEnderEmit
   {
+      public class ln : Elrevia.Delphi.TClass { public ln() : base(typeof(cancCFeCFeCancInfCFeEmitEnderEmit).TypeHandle) { } }
     
     [Browsable(false)]
     public string xLgr
@@ -917,6 +921,7 @@ namespace untClasseSATCancelamento
   [TUnitName("untClasseSATCancelamento")]
   public partial class cancCFeCFeCancInfCFeDest
   {
+      public class lo : Elrevia.Delphi.TClass { public lo() : base(typeof(cancCFeCFeCancInfCFeDest).TypeHandle) { } }
     
     [System.Xml.Serialization.XmlElementAttribute("CNPJ", typeof(string))]
     [System.Xml.Serialization.XmlElementAttribute("CPF", typeof(string))]

@@ -17,7 +17,7 @@ namespace untConfigurador
 	/// admin password (vSenhaADM) and CertificadoSelecionado.
 	/// </summary>
 	[global::Elrevia.Delphi.TUnitNameAttribute("untConfigurador")]
-	public class TfrmConfigurador : TForm
+	public partial class TfrmConfigurador : TForm
 	{
 		public TPanel Panel2;
 		public TSpeedButton sbSalvar;

@@ -1,7 +1,5 @@
 using Elrevia.Delphi;
 using Elrevia.Vcl;
-using Elrevia.Vcl.Forms;
-using Elrevia.Vcl.Graphics;
 
 namespace untConsts
 {

@@ -1,6 +1,6 @@
 namespace untContabilidade {
   [Elrevia.Delphi.TUnitName("untContabilidade")]
-  public class TfrmContabilidade : Elrevia.Vcl.TForm {
+  public partial class TfrmContabilidade : Elrevia.Vcl.TForm {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class hz : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -11,7 +11,7 @@ namespace untContabilidade
 	/// activated.
 	/// </summary>
 	[Elrevia.Delphi.TUnitNameAttribute("untContabilidade")]
-	public class TfrmContabilidade : Elrevia.Vcl.TForm
+	public partial class TfrmContabilidade : Elrevia.Vcl.TForm
 	{
 		
 		public Elrevia.Vcl.TImage imgLogomarca;

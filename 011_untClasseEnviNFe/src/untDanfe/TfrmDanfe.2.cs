@@ -1,6 +1,6 @@
 namespace untDanfe {
   [Elrevia.Delphi.TUnitName("untDanfe")]
-  public class TfrmDanfe : Elrevia.Vcl.TForm {
+  public partial class TfrmDanfe : Elrevia.Vcl.TForm {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ic : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -20,7 +20,7 @@ namespace untDanfe
 	/// for printing, and the rest are listed in NFesNaoImpressas.txt.
 	/// </summary>
 	[TUnitName("untDanfe")]
-	public class TfrmDanfe : TForm
+	public partial class TfrmDanfe : TForm
 	{
 		public TImage imgLogomarca;
 		public TLabel Label2;

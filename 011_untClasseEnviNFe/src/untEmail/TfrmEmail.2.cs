@@ -1,6 +1,6 @@
 namespace untEmail {
   [Elrevia.Delphi.TUnitName("untEmail")]
-  public class TfrmEmail : Elrevia.Vcl.TForm {
+  public partial class TfrmEmail : Elrevia.Vcl.TForm {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ih : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -23,7 +23,7 @@ namespace untEmail
 	/// appends the errors it returns to erros.txt.
 	/// </summary>
 	[TUnitName("untEmail")]
-	public class TfrmEmail : TForm
+	public partial class TfrmEmail : TForm
 	{
 		public TImage imgLogomarca;
 		public TLabel Label2;

@@ -1,6 +1,6 @@
 namespace untEnviaContingencia {
   [Elrevia.Delphi.TUnitName("untEnviaContingencia")]
-  public class TfrmEnviaContingencia : Elrevia.Vcl.TForm {
+  public partial class TfrmEnviaContingencia : Elrevia.Vcl.TForm {
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
     public class ib : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

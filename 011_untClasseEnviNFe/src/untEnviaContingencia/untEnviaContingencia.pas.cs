@@ -14,7 +14,7 @@ using untClasseEnviNFe;
 	/// invoices.
 	/// </summary>
 	[Elrevia.Delphi.TUnitName("untEnviaContingencia")]
-	public class TfrmEnviaContingencia : Elrevia.Vcl.TForm
+	public partial class TfrmEnviaContingencia : Elrevia.Vcl.TForm
 	{
 		public Elrevia.Vcl.TPanel pnlEsquerdaInteiro;
 		public Elrevia.Vcl.TPanel pnlEsquerdoCima;

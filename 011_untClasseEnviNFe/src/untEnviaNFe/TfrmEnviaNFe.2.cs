@@ -1,6 +1,6 @@
 namespace untEnviaNFe {
   [Elrevia.Delphi.TUnitName("untEnviaNFe")]
-  public class TfrmEnviaNFe : Elrevia.Vcl.TForm {
+  public partial class TfrmEnviaNFe : Elrevia.Vcl.TForm {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ii : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

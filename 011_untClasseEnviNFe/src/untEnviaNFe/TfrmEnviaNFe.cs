@@ -11,7 +11,7 @@ namespace untEnviaNFe
 	/// returns status 103, keeps querying the receipt until the status is no longer 105.
 	/// </summary>
 	[TUnitNameAttribute("untEnviaNFe")]
-	public class TfrmEnviaNFe : TForm
+	public partial class TfrmEnviaNFe : TForm
 	{
 		/// <summary>
 		/// Arms the one-shot flag that FormActivate reads.

@@ -1,6 +1,6 @@
 namespace untGerenciadorContabilidade {
   [Elrevia.Delphi.TUnitName("untGerenciadorContabilidade")]
-  public class TfrmGerenciadorContabilidade : Elrevia.Vcl.TForm {
+  public partial class TfrmGerenciadorContabilidade : Elrevia.Vcl.TForm {
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
     public class hy : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

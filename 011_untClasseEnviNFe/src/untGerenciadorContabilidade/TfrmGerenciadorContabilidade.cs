@@ -7,7 +7,7 @@ namespace untGerenciadorContabilidade
     using Elrevia.Vcl.Units;
 
 	[Elrevia.Delphi.TUnitNameAttribute("untGerenciadorContabilidade")]
-	public class TfrmGerenciadorContabilidade : TForm
+	public partial class TfrmGerenciadorContabilidade : TForm
 	{
 		public TLabel Label4;
 		

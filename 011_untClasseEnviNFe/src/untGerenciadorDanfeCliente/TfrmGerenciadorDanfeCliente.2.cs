@@ -1,6 +1,6 @@
 namespace untGerenciadorDanfeCliente {
   [Elrevia.Delphi.TUnitName("untGerenciadorDanfeCliente")]
-  public class TfrmGerenciadorDanfeCliente : Elrevia.Vcl.TForm {
+  public partial class TfrmGerenciadorDanfeCliente : Elrevia.Vcl.TForm {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ia : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -14,7 +14,7 @@ namespace untGerenciadorDanfeCliente {
     using untRotinas;
     
     [TUnitName("untGerenciadorDanfeCliente")]
-    public class TfrmGerenciadorDanfeCliente : TForm {
+    public partial class TfrmGerenciadorDanfeCliente : TForm {
         public TLabel Label4;
         public TLabel Label5;
         public TLabel Label7;

@@ -5,7 +5,7 @@ namespace untGerenciadorEnviar
   /// subfolder. It sends the selected batches and refreshes both lists on a timer.
   /// </summary>
   [Elrevia.Delphi.TUnitName("untGerenciadorEnviar")]
-  public class TfrmGerenciadorEnviar : Elrevia.Vcl.TForm
+  public partial class TfrmGerenciadorEnviar : Elrevia.Vcl.TForm
   {
     public Elrevia.Vcl.TPanel Panel1;
     public Elrevia.Vcl.TPanel Panel2;

@@ -1,6 +1,6 @@
 namespace untGerenciadorInutilizar {
   [Elrevia.Delphi.TUnitName("untGerenciadorInutilizar")]
-  public class TfrmGerenciadorInutilizar : Elrevia.Vcl.TForm {
+  public partial class TfrmGerenciadorInutilizar : Elrevia.Vcl.TForm {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class hs : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

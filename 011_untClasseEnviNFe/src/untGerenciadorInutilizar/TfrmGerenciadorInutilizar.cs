@@ -1,6 +1,6 @@
 namespace untGerenciadorInutilizar
 {
-public class TfrmGerenciadorInutilizar : Elrevia.Vcl.TForm {
+public partial class TfrmGerenciadorInutilizar : Elrevia.Vcl.TForm {
 	public Elrevia.Vcl.TPanel Panel1;
 	
 	public Elrevia.Vcl.TLabel Label1;

@@ -49,7 +49,7 @@ namespace untIntegrador
     /// switch opens one modal dialog or makes one configuration change, then ends the process.
     /// </summary>
     [TUnitName("untIntegrador")]
-    public class TfrmIntegrador : TForm
+    public partial class TfrmIntegrador : TForm
     {
         public TListBox ListBox1;
         public TPanel Panel1;

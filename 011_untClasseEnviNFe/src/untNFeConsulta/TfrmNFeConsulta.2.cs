@@ -1,6 +1,6 @@
 namespace untNFeConsulta {
   [Elrevia.Delphi.TUnitName("untNFeConsulta")]
-  public class TfrmNFeConsulta : Elrevia.Vcl.TForm {
+  public partial class TfrmNFeConsulta : Elrevia.Vcl.TForm {
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
     public class ik : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -21,7 +21,7 @@ using Elrevia.Vcl.Units;
 /// pipe-delimited result line to a text file.
 /// </summary>
 [Elrevia.Delphi.TUnitName("untNFeConsulta")]
-public class TfrmNFeConsulta : Elrevia.Vcl.TForm
+public partial class TfrmNFeConsulta : Elrevia.Vcl.TForm
 {
 	public Elrevia.Vcl.TImage imgLogomarca;
 	public Elrevia.Vcl.TLabel Label1;

@@ -1,6 +1,6 @@
 namespace untNFeConsultaLote {
   [Elrevia.Delphi.TUnitName("untNFeConsultaLote")]
-  public class TfrmNFeConsultaLote : Elrevia.Vcl.TForm {
+  public partial class TfrmNFeConsultaLote : Elrevia.Vcl.TForm {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class il : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -21,7 +21,7 @@ using Elrevia.Vcl.Units;
 /// per processed key to a file of the same name in PastaTXTRetorno.
 /// </summary>
 [Elrevia.Delphi.TUnitName("untNFeConsultaLote")]
-public class TfrmNFeConsultaLote : Elrevia.Vcl.TForm
+public partial class TfrmNFeConsultaLote : Elrevia.Vcl.TForm
 {
 	public Elrevia.Vcl.TLabel lblID;
 	public Elrevia.Vcl.TImage imgLogomarca;

@@ -1,6 +1,6 @@
 namespace untNFeInutilizacao {
   [Elrevia.Delphi.TUnitName("untNFeInutilizacao")]
-  public class TfrmNFeInutilizacao : Elrevia.Vcl.TForm {
+  public partial class TfrmNFeInutilizacao : Elrevia.Vcl.TForm {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ht : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -28,7 +28,7 @@ namespace untNFeInutilizacao
 	}
 
 	[Elrevia.Delphi.TUnitName("untNFeInutilizacao")]
-	public class TfrmNFeInutilizacao : Elrevia.Vcl.TForm
+	public partial class TfrmNFeInutilizacao : Elrevia.Vcl.TForm
 	{
 		public Elrevia.Vcl.TImage imgLogomarca;
 

@@ -1,6 +1,6 @@
 namespace untNFeInutilizacaoLote {
   [Elrevia.Delphi.TUnitName("untNFeInutilizacaoLote")]
-  public class TfrmNFeInutilizacaoLote : Elrevia.Vcl.TForm {
+  public partial class TfrmNFeInutilizacaoLote : Elrevia.Vcl.TForm {
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ij : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -11,7 +11,7 @@ namespace untNFeInutilizacaoLote
 	/// line per range sent. The process ends when the file is done.
 	/// </summary>
 	[TUnitNameAttribute("untNFeInutilizacaoLote")]
-	public class TfrmNFeInutilizacaoLote : TForm
+	public partial class TfrmNFeInutilizacaoLote : TForm
 	{
 		/// <summary>
 		/// Executa ends with Halt, so whichever of FormActivate or FormShow reaches it first is the

@@ -11,7 +11,7 @@ using System.ComponentModel;
 /// properties, so a different combination needs a new instance.
 /// </summary>
 [TUnitName("untRotinas")]
-public class TURLWebServices  {
+public partial class TURLWebServices  {
     /// <summary>
     /// Plain address strings. An empty string is the value this class assigns where a combination
     /// has no address. A field that no step assigns stays null.

@@ -7,9 +7,9 @@ using Elrevia.Vcl;
 namespace untSATCancelarUltimaVenda
 {
     /// <summary>
-    /// Form for cancelling the last sale; this class declares no members, only TForm's.
+    /// Form for cancelling the last sale; its members are in TfrmSATCancelarUltimaVenda.2.cs.
     /// </summary>
-    public class TfrmSATCancelarUltimaVenda : TForm
+    public partial class TfrmSATCancelarUltimaVenda : TForm
     {
     }
 }

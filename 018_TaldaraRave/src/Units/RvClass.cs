@@ -133,7 +133,7 @@ namespace Taldara.Rave.Units
                 new TRaveComponent.RaveComponentClass[]
                 {
                     TRaveComponent.RaveComponentClass.Instance2, 
-                    TRaveControl.ControlFactory.uw, 
+                    TRaveControl.cs.ss, 
                     TRaveContainerControl.TRaveContainerControlClassInfo.containerControlPrototype, 
                     TRaveContainerComponent.ContainerComponentFactory.uv, 
                     TRaveProjectItem.ProjectItemFactory.uu, 

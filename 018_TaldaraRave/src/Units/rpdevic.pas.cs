@@ -61,9 +61,9 @@ namespace Taldara.Rave.Units
 			// Called so that FRPDev is set; a caller-installed device of another type yields null
 			// here.
 			GlobalDevice();
-			if (FRPDev is Taldara.Rave.Units.TRpPrinterDevice)
+			if (FRPDev is Taldara.Rave.TRpPrinterDevice)
 			{
-				_RPDev_result = (Taldara.Rave.Units.TRpPrinterDevice) FRPDev;
+				_RPDev_result = (Taldara.Rave.TRpPrinterDevice) FRPDev;
 			}
 			else
 			{
@@ -91,7 +91,7 @@ namespace Taldara.Rave.Units
 				// Same by-ref object round trip as in RpFont; the field ends up null.
 				object __temp3 = FRPDev;
 				Elrevia.Vcl.Units.SysUtils.FreeAndNil(ref __temp3);
-				FRPDev = (Taldara.Rave.Units.TRPBaseDevice) __temp3;
+				FRPDev = (Taldara.Rave.TRPBaseDevice) __temp3;
 			}
 		}
 		
@@ -104,16 +104,16 @@ namespace Taldara.Rave.Units
 
 		private class DeviceState
 		{
-			private Taldara.Rave.Units.TPrintDialogRec TPrintDialogRec;
-			private Taldara.Rave.Units.TBrushBuf TBrushBuf;
-			private Taldara.Rave.Units.TFontBuf TFontBuf;
-			private Taldara.Rave.Units.TPenBuf TPenBuf;
-			private Taldara.Rave.Units.TRpDeviceMode TRpDeviceMode;
-			private Taldara.Rave.Units.TRPBaseDevice TRPBaseDevice;
-			private Taldara.Rave.Units.TRPRenderDevice TRPRenderDevice;
-			private Taldara.Rave.Units.TRpPrinterDevice TRpPrinterDevice;
-			private Taldara.Rave.Units.TRpPrinterDevice TRPDevice;
-			private Taldara.Rave.Units.TRPPrinterCanvas TRPPrinterCanvas;
+			private Taldara.Rave.TPrintDialogRec TPrintDialogRec;
+			private Taldara.Rave.TBrushBuf TBrushBuf;
+			private Taldara.Rave.TFontBuf TFontBuf;
+			private Taldara.Rave.TPenBuf TPenBuf;
+			private Taldara.Rave.TRpDeviceMode TRpDeviceMode;
+			private Taldara.Rave.TRPBaseDevice TRPBaseDevice;
+			private Taldara.Rave.TRPRenderDevice TRPRenderDevice;
+			private Taldara.Rave.TRpPrinterDevice TRpPrinterDevice;
+			private Taldara.Rave.TRpPrinterDevice TRPDevice;
+			private Taldara.Rave.TRPPrinterCanvas TRPPrinterCanvas;
 		}
 		#endregion
 		

@@ -37,7 +37,7 @@ namespace Taldara.Rave.Units
 			// FreeAndNil takes an object by ref, and a ref argument must match that type exactly,
 			// so each field goes through an object local and is cast back, ending as null.
 			Elrevia.Vcl.Units.SysUtils.FreeAndNil(ref __temp1);
-			FontManager = (Taldara.Rave.Units.TRPFontManager) __temp1;
+			FontManager = (Taldara.Rave.TRPFontManager) __temp1;
 			object __temp2;
 			__temp2 = CriticalSection;
 			Elrevia.Vcl.Units.SysUtils.FreeAndNil(ref __temp2);
@@ -54,10 +54,10 @@ namespace Taldara.Rave.Units
 
 		private class FontRegistry
 		{
-			private Taldara.Rave.Units.TRPBaseFontHandler TRPBaseFontHandler;
-			private Taldara.Rave.Units.TRPTrueTypeFontHandler TRPTrueTypeFontHandler;
-			private Taldara.Rave.Units.TRPNonProportionalFontHandler TRPNonProportionalFontHandler;
-			private Taldara.Rave.Units.TRPFontManager TRPFontManager;
+			private Taldara.Rave.TRPBaseFontHandler TRPBaseFontHandler;
+			private Taldara.Rave.TRPTrueTypeFontHandler TRPTrueTypeFontHandler;
+			private Taldara.Rave.TRPNonProportionalFontHandler TRPNonProportionalFontHandler;
+			private Taldara.Rave.TRPFontManager TRPFontManager;
 		}
 		#endregion
 		

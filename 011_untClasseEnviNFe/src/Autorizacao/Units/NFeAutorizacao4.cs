@@ -10,7 +10,6 @@ using untTestaNTs.Units;
 using untClasseCertificadoDigital.Units;
 using untClasseAssinaturaDigital.Units;
 using untQRCode.Units;
-using LibXmlCS;
 using untConsts.Units;
 
 namespace Autorizacao.Units

@@ -1,35 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Db;
-using DBClient;
-using IBCustomDataSet;
-using IBQuery;
-using iff;
-using RpDefine;
-using RpBase;
-using RpSystem;
-using RpRave;
-using RpCon;
-using RpRender;
-using RpRenderHTML;
-using RpRenderPDF;
-using RpRenderRTF;
-using RpRenderText;
-using RpConDS;
 using Elrevia.Vcl;
 namespace DMCFe.Units
 {
-  using Windows;
-  using Messages;
-  using SysUtils;
-  using Variants;
-  using Classes;
-  using Graphics;
-  using Controls;
-  using Forms;
-  using Dialogs;
-  using RpCon;
-  using RpConDS;
 
   public sealed class DMCFe
   {

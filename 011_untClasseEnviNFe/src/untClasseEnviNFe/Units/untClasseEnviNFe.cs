@@ -10,12 +10,10 @@ using untTestaNTs.Units;
 using untClasseCertificadoDigital.Units;
 using untClasseAssinaturaDigital.Units;
 using untQRCode.Units;
-using LibXmlCS;
 using untConsts.Units;
 using untTrataStrings.Units;
 using Autorizacao.Units;
 using AutorizacaoSVAN.Units;
-using Elrevia.Vcl.Types;
 
 namespace untClasseEnviNFe.Units
 {

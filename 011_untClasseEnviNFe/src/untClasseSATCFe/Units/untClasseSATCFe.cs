@@ -1,14 +1,4 @@
 using System.Windows.Forms;
-using Db;
-using IBCustomDataSet;
-using iff;
-using IBDatabase;
-using IBHeader;
-using IBIntf;
-using IBQuery;
-using IBServices;
-using IBSQL;
-using IBTable;
 using Elrevia.Vcl;
 namespace untClasseSATCFe.Units
 {

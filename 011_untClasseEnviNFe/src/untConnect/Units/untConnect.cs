@@ -3,21 +3,10 @@ using System.Windows.Forms;
 using System.IO;
 using System.Text;
 using System.Xml;
-using Db;
-using IBCustomDataSet;
-using iff;
-using IBDatabase;
-using IBHeader;
-using IBIntf;
-using IBQuery;
-using IBServices;
-using IBSQL;
-using IBTable;
 using Elrevia.Vcl;
 namespace untConnect.Units
 {
   using untClasseConfig;
-  using SysUtils;
   using untConnectString;
 
   public sealed class untConnect

@@ -11,7 +11,6 @@ using untClasseEnviNFe.Units;
 using untClasseEnvEvento.Units;
 using untClasseProcEvento.Units;
 using untClasseProcNFe.Units;
-using untClasseQRCode.Units;
 using untClasseRetConsReciNFe.Units;
 using untClasseRetEnvEvento.Units;
 using untClasseRetEnvNFe.Units;

@@ -6,11 +6,8 @@ using System.Windows.Forms;
 using System.Xml;
 
 using System.Drawing.Printing;
-using frmMensagem.Units;
 using Taldara.Rave;
 using DMDanfe.Units;
-using DMEmail.Units;
-using frmDMEmail.Units;
 using Taldara.Rave.Units;
 
 namespace untRotinas.Units

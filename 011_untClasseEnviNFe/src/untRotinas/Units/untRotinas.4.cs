@@ -14,7 +14,6 @@ using untClasseSATCFe;
 using Quricol.Barcode;
 using untVars.Units;
 using DMCFe.Units;
-using untConfigs.Units;
 using untClasseConfig;
 using Taldara.Rave.Units;
 

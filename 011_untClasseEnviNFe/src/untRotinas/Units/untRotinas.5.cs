@@ -6,15 +6,11 @@ namespace untRotinas.Units
 	using Elrevia.Delphi;
 	using Elrevia.Vcl;
 	
-	using untEnums.Units;
 	
 	using DMDanfe.Units;
 	using untClasseEnviNFe;
 	using untClasseEnviNFe.Units;
-	using untNFeXMLSchemas.Units;
-	using untNFeProtocolo.Units;
 	using untClasseInutNFe.Units;
-	using untTypes.Units;
 	using untClasseConfig;
 	using untClasseConfig.Units;
 	

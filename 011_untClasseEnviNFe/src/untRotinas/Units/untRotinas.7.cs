@@ -7,8 +7,6 @@ using System.IO;
 using Elrevia.Delphi.Units;
 using Elrevia.Vcl;
 using Elrevia.Vcl.Units;
-using untClasseConsConf;
-using untClasseRetConsConf;
 using untClasseConsCad;
 using untClasseRetConsCad;
 using untClasseConsStatServ;
@@ -16,10 +14,6 @@ using untClasseRetConsStatServ;
 using untClasseEnviNFe;
 using untClasseProcNFe;
 using untClasseRetConsReciNFe;
-using untClasseNFeCabecMsg;
-using untClasseRetEnviNFe;
-using untClasseMsgExtratoAPI;
-using untClasseRetMsgExtratoAPI;
 using untClasseBase;
 using untConnect.Units;
 using untClasseConfig.Units;
@@ -28,7 +22,7 @@ using DelphiSystem = Elrevia.Delphi.Units.System;
 
 namespace untRotinas.Units
 {
-  public sealed class untRotinas
+  public sealed partial class untRotinas
   {
     private const int CorAmarela = 0x00FFFF;
     private const int CorBranca = 0xFFFFFF;

@@ -12,6 +12,24 @@ namespace Elrevia.Delphi
             Value = AValue;
         }
 
+        /// <summary>The date and time given by its parts (Millisecond in milliseconds).</summary>
+        public TDateTime(int Year, int Month, int Day, int Hour, int Minute, int Second, int Millisecond)
+        {
+            Value = new DateTime(Year, Month, Day, Hour, Minute, Second, Millisecond).ToOADate();
+        }
+
+        /// <summary>The time of day: the fraction of the value, without its sign.</summary>
+        public TDateTime Time()
+        {
+            return Math.Abs(Value - Math.Truncate(Value));
+        }
+
+        /// <summary>The day of the week, 1 (Sunday) to 7 (Saturday).</summary>
+        public int DayOfWeek()
+        {
+            return (int)((DateTime)this).DayOfWeek + 1;
+        }
+
         public static implicit operator TDateTime(double AValue)
         {
             return new TDateTime(AValue);

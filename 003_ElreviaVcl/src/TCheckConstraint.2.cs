@@ -1,0 +1,10 @@
+namespace Elrevia.Vcl
+{
+	public partial class TCheckConstraint
+	{
+		public partial class CheckConstraintClass
+		{
+			public static CheckConstraintClass fs;
+		}
+	}
+}

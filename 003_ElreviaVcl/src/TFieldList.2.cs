@@ -1,0 +1,10 @@
+namespace Elrevia.Vcl
+{
+	public partial class TFieldList
+	{
+		public partial class TFieldListFactory
+		{
+			public static TFieldListFactory fn;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Elrevia.Vcl
+{
+	public partial class TParams
+	{
+		public partial class TParamsFactory
+		{
+			public static TParamsFactory ft;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace untGeraPDFCCe.Units
+{
+	/// <summary>
+	/// The CC-e PDF form.
+	/// </summary>
+	public sealed partial class untGeraPDFCCe
+	{
+		public static untGeraPDFCCe.TfrmGeraPDFCCe frmGeraPDFCCe;
+	}
+}

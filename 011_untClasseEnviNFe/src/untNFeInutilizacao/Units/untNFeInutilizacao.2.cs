@@ -1,0 +1,10 @@
+namespace untNFeInutilizacao.Units
+{
+	/// <summary>
+	/// The voiding form.
+	/// </summary>
+	public sealed partial class untNFeInutilizacao
+	{
+		public static untNFeInutilizacao.TfrmNFeInutilizacao frmNFeInutilizacao;
+	}
+}

@@ -1,0 +1,10 @@
+namespace untNFeStatusServico.Units
+{
+	/// <summary>
+	/// The service status form.
+	/// </summary>
+	public sealed partial class untNFeStatusServico
+	{
+		public static untNFeStatusServico.TfrmNFeStatusServico frmNFeStatusServico;
+	}
+}

@@ -1,0 +1,56 @@
+using System;
+using System.ComponentModel;
+using Elrevia.Vcl;
+using Xunit;
+
+namespace VisualTests
+{
+    public class TTestForm : TForm
+    {
+        public TPanel Panel1;
+        public TButton Button1;
+        public TLabel Label1;
+        public TPopupMenu PopupMenu1;
+        public TMenuItem N1;
+        public int Created, ButtonClicks, MenuClicks;
+
+        public TTestForm(Component AOwner) : base(AOwner)
+        {
+        }
+
+        public void FormCreate(object Sender) { Created++; }
+        public void Button1Click(object Sender) { ButtonClicks++; }
+        public void N1Click(object Sender) { MenuClicks++; }
+    }
+
+    public class FormTests
+    {
+        [Fact]
+        public void FormFileBuildsControlsAndBindsHandlersByName()
+        {
+            TTestForm form = new TTestForm(null);
+            Assert.Equal(1, form.Created);
+            Assert.Equal("Test form", form.Caption);
+            Assert.Same(form.Panel1, form.Button1.Parent);
+            Assert.Same(form.PopupMenu1, form.Panel1.PopupMenu);
+            Assert.Equal(300, form.Panel1.Width);
+            Assert.Equal("Hello", form.Label1.Caption);
+            form.Show();
+            form.Button1.PerformClick();
+            form.N1.MenuItem.PerformClick();
+            Assert.Equal(1, form.ButtonClicks);
+            Assert.Equal(1, form.MenuClicks);
+            Assert.Same(form.N1, form.PopupMenu1.Items[0]);
+            form.Close();
+        }
+
+        [Fact]
+        public void ShowModalReturnsModalResultOfButtonPressed()
+        {
+            TTestForm form = new TTestForm(null);
+            form.OnShow = delegate { form.Window.BeginInvoke(new Action(form.Button1.PerformClick)); };
+            Assert.Equal(Elrevia.Vcl.Units.Controls.mrOk, form.ShowModal());
+            Assert.Equal(1, form.ButtonClicks);
+        }
+    }
+}
