@@ -15,7 +15,7 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 xml=$(mktemp --suffix=.xml)
-mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml "$xml" "$@"
+mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -xml "$xml" "$@"
 code=$?
 python3 - "$xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
