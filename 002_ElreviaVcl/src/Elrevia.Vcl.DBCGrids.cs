@@ -969,7 +969,7 @@ namespace Elrevia.Vcl
 			UpdateScrollBar();
 		}
 
-		protected internal override Component GetChildParent()
+		public override Component GetChildParent()
 		{
 			Component Result = Panel;
 			return Result;

@@ -352,7 +352,7 @@ namespace Elrevia.Vcl
       Message.Result = THandleHelper.op_Implicit((byte) 1);
     }
 
-    [MessageMethod(Controls.CM_ENABLEDCHANGED)]
+    [MessageMethod(Units.Controls.CM_ENABLEDCHANGED)]
     public virtual void CMEnabledChanged(ref TMessage Message)
     {
       base.CMEnabledChanged(ref Message);

@@ -1,10 +1,10 @@
 namespace Elrevia.Vcl
 {
   using Elrevia.Delphi.System;
-  using Elrevia.Vcl.Controls;
-  using Elrevia.Vcl.Classes;
-  using Elrevia.Vcl.StdCtrls;
-  using Elrevia.Vcl.Messages;
+  using static Elrevia.Vcl.Units.Controls;
+  using static Elrevia.Vcl.Units.Classes;
+  using static Elrevia.Vcl.Units.StdCtrls;
+  using static Elrevia.Vcl.Units.Messages;
   using Elrevia.Vcl.Types;
   using System.Runtime.CompilerServices;
   using Elrevia.Delphi;
@@ -19,7 +19,7 @@ namespace Elrevia.Vcl
       // control.
       Message.Result = 3;
     }
-    protected override void CreateParams(ref TCreateParams Params)
+    protected internal override void CreateParams(ref TCreateParams Params)
     {
       base.CreateParams(ref Params);
       // Assigned rather than combined, so every style inherited from the base class is replaced.

@@ -174,7 +174,7 @@ namespace Elrevia.Vcl
 		/// fire. Otherwise the record is flagged as modified after the base click, so the new
 		/// selection gets written back on post or exit.
 		/// </summary>
-		protected override	void Click(  )
+		protected internal override	void Click(  )
 		{
 			if(FDataLink.Edit())
 			{
@@ -189,7 +189,7 @@ namespace Elrevia.Vcl
 		/// to 40 are the paging, end, home and arrow keys, which move the selection. When edit mode
 		/// cannot be entered the key is zeroed so the selection stays where it is.
 		/// </summary>
-		protected override	void KeyDown( ref ushort Key, TShiftState Shift )
+		protected internal override	void KeyDown( ref ushort Key, TShiftState Shift )
 		{
 			base.KeyDown( ref Key, Shift );
 			switch(Key)
@@ -214,7 +214,7 @@ namespace Elrevia.Vcl
 ;
 		}
 
-		protected override	void KeyPress( ref char Key )
+		protected internal override	void KeyPress( ref char Key )
 		{
 			base.KeyPress( ref Key );
 			switch(Key)
@@ -246,7 +246,7 @@ namespace Elrevia.Vcl
 ;
 		}
 
-		protected override	void Notification( Component AComponent, TOperation Operation )
+		protected internal override	void Notification( Component AComponent, TOperation Operation )
 		{
 			base.Notification( AComponent, Operation );
 			checked

@@ -544,7 +544,7 @@ namespace Elrevia.Vcl {
             return FGrid;
         }
 
-        public TDBGridColumns(TCustomDBGrid Grid, TColumn.ah ColumnClass) : base(ColumnClass) {
+        public TDBGridColumns(TCustomDBGrid Grid, TColumn.MetaTColumn ColumnClass) : base(ColumnClass) {
             FGrid = Grid;
         }
 

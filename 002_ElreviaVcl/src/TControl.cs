@@ -39,6 +39,24 @@ namespace Elrevia.Vcl {
         public TNotifyEvent OnMouseEnter { get; set; }
         public TNotifyEvent OnMouseLeave { get; set; }
         public TNotifyEvent OnResize { get; set; }
+        public TDragMode DragMode { get; set; }
+        public TDragKind DragKind { get; set; }
+        public TCursor DragCursor { get; set; }
+        public TBiDiMode BiDiMode { get; set; }
+        public bool ParentBiDiMode { get; set; }
+        public TSizeConstraints Constraints { get { return FConstraints; } set { } }
+        public TStartDragEvent OnStartDrag { get; set; }
+        public TEndDragEvent OnEndDrag { get; set; }
+        public TDragOverEvent OnDragOver { get; set; }
+        public TDragDropEvent OnDragDrop { get; set; }
+        public TStartDockEvent OnStartDock { get; set; }
+        public TEndDragEvent OnEndDock { get; set; }
+        public TContextPopupEvent OnContextPopup { get; set; }
+        public TMouseActivateEvent OnMouseActivate { get; set; }
+        public TMouseWheelEvent OnMouseWheel { get; set; }
+        public TMouseWheelUpDownEvent OnMouseWheelUp { get; set; }
+        public TMouseWheelUpDownEvent OnMouseWheelDown { get; set; }
+        TSizeConstraints FConstraints;
 
         static TControl() {
             RuntimeHelpers.RunClassConstructor(typeof(Units.Controls).TypeHandle);
@@ -48,6 +66,9 @@ namespace Elrevia.Vcl {
             FWindow = CreateWindowControl();
             Owners.Add(FWindow, this);
             FFont = new TFont();
+            FConstraints = new TSizeConstraints(this);
+            DragCursor = TCursor.crDrag;
+            ParentBiDiMode = true;
             FFont.OnChange = FontChanged;
             FColor = TColor.clBtnFace;
             FWindow.Click += delegate { if (!FDestroying && WindowClickEvents) Click(); };
@@ -60,6 +81,9 @@ namespace Elrevia.Vcl {
             };
             FWindow.MouseMove += delegate(object s, System.Windows.Forms.MouseEventArgs e) {
                 MouseMove(Units.Controls.ShiftState(System.Windows.Forms.Control.ModifierKeys, e.Button), e.X, e.Y);
+            };
+            FWindow.MouseWheel += delegate(object s, System.Windows.Forms.MouseEventArgs e) {
+                DoMouseWheel(Units.Controls.ShiftState(System.Windows.Forms.Control.ModifierKeys, e.Button), e.Delta, new TPoint(e.X, e.Y));
             };
             FWindow.MouseEnter += delegate { if (OnMouseEnter != null) OnMouseEnter(this); };
             FWindow.MouseLeave += delegate { if (OnMouseLeave != null) OnMouseLeave(this); };
@@ -388,6 +412,62 @@ namespace Elrevia.Vcl {
 
         /// <summary>A message no message method handles: the window's own processing, if it is the window's message.</summary>
         public virtual void DefaultHandler(ref object Message) {
+        }
+
+        /// <summary>Whether the form writer would store the property: it differs from what the parent gives.</summary>
+        public bool stored_Font() { return !FParentFont; }
+        public bool stored_Color() { return !FParentColor; }
+        public bool stored_ShowHint() { return !ParentShowHint; }
+        public bool stored_BiDiMode() { return !ParentBiDiMode; }
+        public bool stored_Visible() { return true; }
+        public bool stored_Enabled() { return true; }
+        public bool stored_Caption() { return true; }
+        public bool stored_OnClick() { return true; }
+        public bool stored_Anchors() { return FAnchors != (TAnchors.akLeft | TAnchors.akTop); }
+
+        /// <summary>Runs Action on this control when the action takes it as its target.</summary>
+        public virtual bool ExecuteAction(TBasicAction Action) {
+            if (Action.HandlesTarget(this)) {
+                Action.ExecuteTarget(this);
+                return true;
+            }
+            return false;
+        }
+
+        public virtual bool UpdateAction(TBasicAction Action) {
+            if (Action.HandlesTarget(this)) {
+                Action.UpdateTarget(this);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>The wheel: OnMouseWheel, then DoMouseWheelDown/Up by the sign of the turn.</summary>
+        protected internal virtual bool DoMouseWheel(TShiftState Shift, int WheelDelta, TPoint MousePos) {
+            bool handled = false;
+            if (OnMouseWheel != null) {
+                OnMouseWheel(this, Shift, WheelDelta, MousePos, ref handled);
+            }
+            if (!handled) {
+                handled = WheelDelta < 0 ? DoMouseWheelDown(Shift, MousePos) : DoMouseWheelUp(Shift, MousePos);
+            }
+            return handled;
+        }
+
+        protected internal virtual bool DoMouseWheelDown(TShiftState Shift, TPoint MousePos) {
+            bool handled = false;
+            if (OnMouseWheelDown != null) {
+                OnMouseWheelDown(this, Shift, MousePos, ref handled);
+            }
+            return handled;
+        }
+
+        protected internal virtual bool DoMouseWheelUp(TShiftState Shift, TPoint MousePos) {
+            bool handled = false;
+            if (OnMouseWheelUp != null) {
+                OnMouseWheelUp(this, Shift, MousePos, ref handled);
+            }
+            return handled;
         }
 
         protected internal virtual void Click() {

@@ -8,7 +8,7 @@ namespace Elrevia.Vcl {
     [TUnitName("Elrevia.Vcl.StdCtrls")]
     public class TCustomCheckBox : TButtonControl {
         bool FAllowGrayed;
-        TAlignment FAlignment = TAlignment.taRightJustify;
+        TLeftRight FAlignment = TLeftRight.taRightJustify;
 
         public TCustomCheckBox(Component AOwner) : base(AOwner) {
             SetBounds(0, 0, 97, 17);
@@ -34,9 +34,9 @@ namespace Elrevia.Vcl {
             get { return (TCheckBoxState)(int)Box.CheckState; }
             set { Box.CheckState = (System.Windows.Forms.CheckState)(int)value; }
         }
-        public TAlignment Alignment {
+        public TLeftRight Alignment {
             get { return FAlignment; }
-            set { FAlignment = value; Box.CheckAlign = value == TAlignment.taLeftJustify ? System.Drawing.ContentAlignment.MiddleRight : System.Drawing.ContentAlignment.MiddleLeft; }
+            set { FAlignment = value; Box.CheckAlign = value == TLeftRight.taLeftJustify ? System.Drawing.ContentAlignment.MiddleRight : System.Drawing.ContentAlignment.MiddleLeft; }
         }
 
         protected internal virtual void Toggle() {

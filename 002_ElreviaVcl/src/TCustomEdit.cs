@@ -22,7 +22,10 @@ namespace Elrevia.Vcl {
             return new System.Windows.Forms.TextBox();
         }
 
-        internal System.Windows.Forms.TextBox Box { get { return (System.Windows.Forms.TextBox)FWindow; } }
+        internal System.Windows.Forms.TextBoxBase Box { get { return (System.Windows.Forms.TextBoxBase)FWindow; } }
+
+        /// <summary>The window as a plain text box (null for a rich edit).</summary>
+        internal System.Windows.Forms.TextBox TextBox { get { return FWindow as System.Windows.Forms.TextBox; } }
 
         protected internal virtual void Change() {
             Modified = true;
@@ -34,7 +37,7 @@ namespace Elrevia.Vcl {
         public bool Modified { get { return Box.Modified; } set { Box.Modified = value; } }
         public int MaxLength { get { return Box.MaxLength == 32767 ? 0 : Box.MaxLength; } set { Box.MaxLength = value <= 0 ? 32767 : value; } }
         public bool ReadOnly { get { return Box.ReadOnly; } set { Box.ReadOnly = value; } }
-        public char PasswordChar { get { return Box.PasswordChar; } set { Box.PasswordChar = value; } }
+        public char PasswordChar { get { return TextBox == null ? '\0' : TextBox.PasswordChar; } set { if (TextBox != null) TextBox.PasswordChar = value; } }
         public TBorderStyle BorderStyle {
             get { return Box.BorderStyle == System.Windows.Forms.BorderStyle.None ? TBorderStyle.bsNone : TBorderStyle.bsSingle; }
             set { Box.BorderStyle = value == TBorderStyle.bsNone ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D; }
@@ -43,7 +46,7 @@ namespace Elrevia.Vcl {
             get { return FCharCase; }
             set {
                 FCharCase = value;
-                Box.CharacterCasing = value == TEditCharCase.ecUpperCase ? System.Windows.Forms.CharacterCasing.Upper
+                if (TextBox != null) TextBox.CharacterCasing = value == TEditCharCase.ecUpperCase ? System.Windows.Forms.CharacterCasing.Upper
                     : value == TEditCharCase.ecLowerCase ? System.Windows.Forms.CharacterCasing.Lower : System.Windows.Forms.CharacterCasing.Normal;
             }
         }

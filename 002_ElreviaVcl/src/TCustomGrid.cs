@@ -228,5 +228,31 @@ namespace Elrevia.Vcl {
                 default: return;
             }
         }
+
+        /// <summary>The hooks of cell editing and column moving a descendant grid overrides (the base grid has no editor).</summary>
+        protected internal virtual TInplaceEdit CreateEditor() {
+            TInplaceEdit editor = new TInplaceEdit(this);
+            editor.FGrid = this;
+            return editor;
+        }
+
+        protected internal virtual bool CanEditAcceptKey(char Key) { return true; }
+        protected internal virtual bool CanEditModify() { return true; }
+        protected internal virtual bool CanEditShow() { return (FOptions & TGridOptions.goEditing) != 0 && (FOptions & TGridOptions.goRowSelect) == 0; }
+        protected internal virtual string GetEditText(int ACol, int ARow) { return ""; }
+        protected internal virtual void SetEditText(int ACol, int ARow, string Value) { }
+        protected internal virtual string GetEditMask(int ACol, int ARow) { return ""; }
+        protected internal virtual int GetEditLimit() { return 0; }
+        protected internal virtual TEditStyle GetEditStyle(int ACol, int ARow) { return TEditStyle.esSimple; }
+        protected internal virtual void ColumnMoved(int FromIndex, int ToIndex) { }
+        protected internal virtual bool BeginColumnDrag(ref int Origin, ref int Destination, TPoint MousePt) { return true; }
+        protected internal virtual bool CheckColumnDrag(ref int Origin, ref int Destination, TPoint MousePt) { return true; }
+        protected internal virtual bool EndColumnDrag(ref int Origin, ref int Destination, TPoint MousePt) { return true; }
+        protected internal virtual void TimedScroll(TGridScrollDirection Direction) { }
+        protected internal virtual void DefineProperties(TFiler Filer) { }
+        protected internal virtual void CalcSizingState(int X, int Y, ref TGridState State, ref int Index, ref int SizingPos, ref int SizingOfs, ref TGridDrawInfo FixedInfo) {
+            State = TGridState.gsNormal;
+            Index = -1;
+        }
     }
 }

@@ -1099,7 +1099,7 @@ namespace Elrevia.Vcl
 			FDataLink.Field.Text = GetComboText();
 		}
 
-		[MessageMethod(45082u)]
+		[MessageMethod(45082)]
 		public virtual void CMEnter(ref TWMNoParams Message)
 		{
 			base.CMEnter(ref Message);
@@ -1111,7 +1111,7 @@ namespace Elrevia.Vcl
 			}
 		}
 
-		[MessageMethod(45083u)]
+		[MessageMethod(45083)]
 		public virtual void CMExit(ref TWMNoParams Message)
 		{
 			try

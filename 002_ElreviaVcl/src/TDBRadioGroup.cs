@@ -79,7 +79,7 @@ namespace Elrevia.Vcl
         /// Does nothing while SetValue is changing the selection. Otherwise the value written back
         /// would loop back into SetValue.
         /// </summary>
-        protected override void Click()
+        protected internal override void Click()
         {
             if (!this.FInSetValue)
             {
@@ -104,7 +104,7 @@ namespace Elrevia.Vcl
         /// Backspace (8) and space (32) put the link into edit mode before the value changes.
         /// Escape (27) resets the link, discarding the pending change to this field.
         /// </summary>
-        protected override void KeyPress(ref char Key)
+        protected internal override void KeyPress(ref char Key)
         {
             base.KeyPress(ref Key);
             switch (Key)
@@ -124,7 +124,7 @@ namespace Elrevia.Vcl
         /// Permission to change the selection is whatever Edit returns, and asking also enters edit
         /// mode.
         /// </summary>
-        protected override bool CanModify()
+        protected internal override bool CanModify()
         {
             return this.FDataLink.Edit();
         }
@@ -133,7 +133,7 @@ namespace Elrevia.Vcl
         /// When the bound data source component is being removed, the link is detached so it holds
         /// no reference to a component that is going away.
         /// </summary>
-        protected override void Notification(Component AComponent, TOperation Operation)
+        protected internal override void Notification(Component AComponent, TOperation Operation)
         {
             base.Notification(AComponent, Operation);
             if (Operation == TOperation.opRemove)

@@ -283,7 +283,7 @@ namespace Elrevia.Vcl
             return GetDataLink();
         }
 
-        protected override void Change()
+        protected internal override void Change()
         {
             if (FMemoLoaded) FDataLink.Modified();
             // The first Change after a load only marks the content as loaded; later changes report
@@ -297,7 +297,7 @@ namespace Elrevia.Vcl
         /// Watches keys that alter text without producing a character, and enters edit mode before
         /// the editor applies them.
         /// </summary>
-        protected override void KeyDown(ref ushort Key, TShiftState Shift)
+        protected internal override void KeyDown(ref ushort Key, TShiftState Shift)
         {
             base.KeyDown(ref Key, Shift);
             if (FMemoLoaded)
@@ -312,7 +312,7 @@ namespace Elrevia.Vcl
         /// <summary>
         /// Filters typed characters against the field and starts editing for keys that change text.
         /// </summary>
-        protected override void KeyPress(ref char Key)
+        protected internal override void KeyPress(ref char Key)
         {
             base.KeyPress(ref Key);
             if (FMemoLoaded)
@@ -357,7 +357,7 @@ namespace Elrevia.Vcl
             }
         }
 
-        protected override void Loaded()
+        protected internal override void Loaded()
         {
             base.Loaded();
             // At design time the field value or component name is shown as soon as streaming ends,
@@ -365,7 +365,7 @@ namespace Elrevia.Vcl
             if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0) DataChange(this);
         }
 
-        protected override void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
+        protected internal override void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
         {
             base.Notification(AComponent, Operation);
             // Clears the data source when that component is removed, so no reference to a freed

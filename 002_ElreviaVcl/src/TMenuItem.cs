@@ -12,7 +12,7 @@ namespace Elrevia.Vcl {
         internal System.Windows.Forms.Menu.MenuItemCollection FTarget;
         readonly System.Windows.Forms.MenuItem FItem;
         TMenuItem FParent;
-        ushort FShortCut;
+        TShortCut FShortCut;
         public string Hint = "";
         public int ImageIndex = -1;
         public int GroupIndex;
@@ -34,7 +34,7 @@ namespace Elrevia.Vcl {
         public bool Visible { get { return FItem.Visible; } set { FItem.Visible = value; } }
         public bool Default { get { return FItem.DefaultItem; } set { FItem.DefaultItem = value; } }
         public bool RadioItem { get { return FItem.RadioCheck; } set { FItem.RadioCheck = value; } }
-        public ushort ShortCut { get { return FShortCut; } set { FShortCut = value; FItem.Shortcut = Units.Menus.ToShortcut(value); } }
+        public TShortCut ShortCut { get { return FShortCut; } set { FShortCut = value; FItem.Shortcut = Units.Menus.ToShortcut(value); } }
 
         public TMenuItem Parent { get { return FParent; } }
         public int Count { get { return FItems.Count; } }

@@ -17,6 +17,13 @@ namespace Elrevia.Vcl {
         public bool ParentCtl3D = true;
         public TImeMode ImeMode = TImeMode.imDontCare;
         public string ImeName = "";
+        public TBevelEdges BevelEdges = TBevelEdges.beLeft | TBevelEdges.beTop | TBevelEdges.beRight | TBevelEdges.beBottom;
+        public TBevelCut BevelInner = TBevelCut.bvRaised;
+        public TBevelCut BevelOuter = TBevelCut.bvLowered;
+        public TBevelKind BevelKind;
+        public TBevelWidth BevelWidth = 1;
+
+        public bool stored_Ctl3D() { return !ParentCtl3D; }
 
         public TNotifyEvent OnEnter { get; set; }
         public TNotifyEvent OnExit { get; set; }

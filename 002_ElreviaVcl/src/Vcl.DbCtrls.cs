@@ -151,7 +151,7 @@ public class TDBCheckBox
       // A non-Exception object thrown from other code arrives wrapped; the inner object is
       // unwrapped so the recorded exception object is the one actually thrown.
       System.Object ExceptObj = E is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)E).WrappedException : E;
-      Elrevia.Delphi.Units.System.ExceptObject = ExceptObj;
+      Elrevia.Delphi.Units.System.ExceptionObject = ExceptObj;
       this.SetFocus();
       throw;
     }

@@ -11,6 +11,8 @@ namespace Elrevia.Vcl
 	[Elrevia.Delphi.TUnitNameAttribute("Elrevia.Vcl.Db")]
 	public class TADTField : Elrevia.Vcl.TObjectField
 	{
+		internal int FTotalSize;
+
 		/// <summary>
 		/// A zero FTotalSize means the total has not been computed. Resetting it on any change to
 		/// FFields makes the next GetSize recount.

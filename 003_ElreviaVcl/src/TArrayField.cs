@@ -57,6 +57,7 @@ namespace Elrevia.Vcl
       [ComVisible(false)]
       public class ArrayFieldFactory : TObjectField.ObjectFieldFactory
       {
+          public static ArrayFieldFactory ArrayFieldClassRef;
           public ArrayFieldFactory()
           {
               FInstanceTypeHandle = typeof(TArrayField).TypeHandle;

@@ -246,7 +246,7 @@ namespace Elrevia.Vcl
 					if (result)
 					{
 						// Storage holds the OLE currency form, the value times 10000 as Int64.
-						Value = Currency.FromOACurrency(Marshal.ReadInt64(P));
+						Value = Currency.FromScaled(Marshal.ReadInt64(P));
 					}
 				}
 				finally
@@ -282,7 +282,7 @@ namespace Elrevia.Vcl
 				try
 				{
 					// 12.34 is written as 123400.
-					Marshal.WriteInt64(P, Value.ToOACurrency());
+					Marshal.WriteInt64(P, Value.Value);
 					SetData(P, false);
 				}
 				finally

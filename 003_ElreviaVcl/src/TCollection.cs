@@ -25,7 +25,7 @@ namespace Elrevia.Vcl {
             FItemClass = ItemClass;
         }
 
-        public TCollection(Type ItemClass) : this(Elrevia.Delphi.Units.System.GetMetaType(ItemClass.TypeHandle)) {
+        public TCollection(Type ItemClass) : this((__na21253d601aa31a4612b438b)Elrevia.Delphi.Units.System.GetMetaType(ItemClass.TypeHandle)) {
         }
 
         public virtual void Dispose() {

@@ -115,9 +115,10 @@ namespace Elrevia.Vcl
 
 		#region Data access
 
-		protected internal void AccessError(string TypeName)
+		protected internal Exception AccessError(string TypeName)
 		{
 			Db.DatabaseErrorFmt(ResStr(DBConsts.SFieldAccessError), new object[] { DisplayName, TypeName }, null);
+			return null;
 		}
 
 		protected internal void CheckInactive()

@@ -25,7 +25,7 @@ namespace Elrevia.Vcl
 			{
 				Update();
 			}
-			return Objects[Index] as TFieldDef;
+			return get_Objects(Index) as TFieldDef;
 		}
 
 		/// <remarks>

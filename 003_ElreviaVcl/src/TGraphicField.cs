@@ -32,6 +32,7 @@ namespace Elrevia.Vcl
       [ComVisible(false)]
       public class GraphicFieldFactory : TBlobField.BlobFieldFactory
       {
+          public static GraphicFieldFactory GraphicFieldClassRef;
           public GraphicFieldFactory()
           {
               FInstanceTypeHandle = typeof(TGraphicField).TypeHandle;

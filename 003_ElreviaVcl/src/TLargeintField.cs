@@ -17,6 +17,14 @@ namespace Elrevia.Vcl
 	[Elrevia.Delphi.TUnitNameAttribute("Elrevia.Vcl.Db")]
 	public class TLargeintField : Elrevia.Vcl.TNumericField
 	{
+		internal long FMinValue;
+		internal long FMaxValue;
+
+		public TLargeintField(Component AOwner) : base(AOwner)
+		{
+			SetDataType(TFieldType.ftLargeint);
+		}
+
 		/// <summary>
 		/// Both bounds are inclusive. The values are passed to RangeError as double.
 		/// </summary>

@@ -14,6 +14,8 @@ namespace Elrevia.Vcl
   [TUnitName("Elrevia.Vcl.Db")]
   public partial class TReferenceField : TDataSetField
   {
+      internal string FReferenceTableName = "";
+
       [return: Variant]
       protected internal override object GetAsVariant()
       {
@@ -80,6 +82,7 @@ namespace Elrevia.Vcl
       [CLSCompliant(false)]
       public class ReferenceFieldFactory : TDataSetField.DataSetFieldFactory
       {
+          public static ReferenceFieldFactory ReferenceFieldClassRef;
           public ReferenceFieldFactory()
           {
               FInstanceTypeHandle = typeof(TReferenceField).TypeHandle;

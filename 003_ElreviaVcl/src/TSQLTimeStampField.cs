@@ -239,6 +239,7 @@ namespace Elrevia.Vcl {
       [CLSCompliant(false)]
       public class SqlTimeStampFieldFactory : TField.FieldClass
       {
+          public static SqlTimeStampFieldFactory SqlTimeStampFieldClassRef;
           public SqlTimeStampFieldFactory()
           {
               FInstanceTypeHandle = typeof(TSQLTimeStampField).TypeHandle;

@@ -281,6 +281,12 @@ namespace Elrevia.Vcl {
             Text = Encoding.Default.GetString(b);
         }
 
+        public virtual void LoadFromStream(TStream Stream, Encoding AEncoding) {
+            byte[] b = new byte[Stream.Size - Stream.Position];
+            Stream.ReadBuffer(b, b.Length);
+            Text = AEncoding.GetString(b);
+        }
+
         public virtual void SaveToStream(TStream Stream) {
             byte[] b = Encoding.Default.GetBytes(Text);
             Stream.WriteBuffer(b, b.Length);

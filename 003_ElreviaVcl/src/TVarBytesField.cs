@@ -9,6 +9,8 @@ using Elrevia.Vcl.Units;
 namespace Elrevia.Vcl {
   [TUnitName("Elrevia.Vcl.Db")]
   public partial class TVarBytesField : Elrevia.Vcl.TBytesField {
+    internal int FActualSize;
+
 
     /// <summary>
     /// Size counts only the payload bytes; the record buffer holds two more, so Size 16 gives a

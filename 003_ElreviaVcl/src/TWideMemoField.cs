@@ -99,6 +99,7 @@ namespace Elrevia.Vcl
       [ComVisible(false)]
       public class WideMemoFieldFactory : TBlobField.BlobFieldFactory
       {
+          public static WideMemoFieldFactory WideMemoFieldClassRef;
           public WideMemoFieldFactory()
           {
               FInstanceTypeHandle = typeof(TWideMemoField).TypeHandle;

@@ -170,8 +170,8 @@ namespace Taldara.Rave
 				// A non-Exception object thrown through the runtime arrives wrapped, and this line
 				// takes out the inner object.
 				object E_ = E is System.Runtime.CompilerServices.RuntimeWrappedException ? (E as System.Runtime.CompilerServices.RuntimeWrappedException).WrappedException : E;
-				Elrevia.Delphi.Units.System.ExceptObject = E_;
-				Elrevia.Delphi.Units.System.ExceptObject = null;
+				Elrevia.Delphi.Units.System.ExceptionObject = E_;
+				Elrevia.Delphi.Units.System.ExceptionObject = null;
 			}
 			this.SyncRan = true;
 		}

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using Elrevia.Delphi;
 using Elrevia.Vcl;
 using Taldara.Rave;
+using _TClass = Elrevia.Delphi.b;
 
 namespace Taldara.Rave
 {

@@ -297,46 +297,46 @@ namespace Taldara.Rave
         {
           // Event-object properties are skipped so the copy does not share this control's event
           // handlers.
-          if (TPropInfoHelper.TypeKind(P) != TTypeKind.tkClass || !TObjectHelper.InheritsFrom(TypInfo.GetTypeData(TPropInfoHelper.TypeInfo(P)).ClassType(), TRaveEvent.dn.tn)) 
+          if (TPropInfoHelper.TypeKind(P) != Elrevia.Vcl.TTypeKind.tkClass || !TObjectHelper.InheritsFrom(TypInfo.GetTypeData(TPropInfoHelper.TypeInfo(P)).ClassType(), TRaveEvent.dn.tn)) 
           {
             switch (TPropInfoHelper.TypeKind(P)) 
             {
-              case TTypeKind.tkEnumeration :
+              case Elrevia.Vcl.TTypeKind.tkEnumeration :
                 TypInfo.SetOrdProp(Dest, P, TypInfo.GetOrdProp(this, P));
                 break;
-              case TTypeKind.tkSet :
+              case Elrevia.Vcl.TTypeKind.tkSet :
                 TypInfo.SetOrdProp(Dest, P, TypInfo.GetOrdProp(this, P));
                 break;
-              case TTypeKind.tkClass :
+              case Elrevia.Vcl.TTypeKind.tkClass :
                 // Object-valued properties are set as references, so Dest points at the same
                 // sub-object instances.
                 TypInfo.SetObjectProp(Dest, P, TypInfo.GetObjectProp(this, P, null), true);
                 break;
-              case TTypeKind.tkWChar :
+              case Elrevia.Vcl.TTypeKind.tkWChar :
                 TypInfo.SetOrdProp(Dest, P, TypInfo.GetOrdProp(this, P));
                 break;
-              case TTypeKind.tkInteger :
+              case Elrevia.Vcl.TTypeKind.tkInteger :
                 TypInfo.SetOrdProp(Dest, P, TypInfo.GetOrdProp(this, P));
                 break;
-              case TTypeKind.tkChar :
+              case Elrevia.Vcl.TTypeKind.tkChar :
                 TypInfo.SetOrdProp(Dest, P, TypInfo.GetOrdProp(this, P));
                 break;
-              case TTypeKind.tkFloat :
+              case Elrevia.Vcl.TTypeKind.tkFloat :
                 TypInfo.SetFloatProp(Dest, P, TypInfo.GetFloatProp(this, P));
                 break;
-              case TTypeKind.tkString :
+              case Elrevia.Vcl.TTypeKind.tkString :
                 TypInfo.SetStrProp(Dest, P, TypInfo.GetStrProp(this, P));
                 break;
-              case TTypeKind.tkLString :
+              case Elrevia.Vcl.TTypeKind.tkLString :
                 TypInfo.SetStrProp(Dest, P, TypInfo.GetStrProp(this, P));
                 break;
-              case TTypeKind.tkWString :
+              case Elrevia.Vcl.TTypeKind.tkWString :
                 TypInfo.SetStrProp(Dest, P, TypInfo.GetStrProp(this, P));
                 break;
-              case TTypeKind.tkVariant :
+              case Elrevia.Vcl.TTypeKind.tkVariant :
                 TypInfo.SetVariantProp(Dest, P, TypInfo.GetVariantProp(this, P));
                 break;
-              case TTypeKind.tkMethod :
+              case Elrevia.Vcl.TTypeKind.tkMethod :
                 TypInfo.SetMethodProp(Dest, P, TypInfo.GetMethodProp(this, P));
                 break;
             }

@@ -103,7 +103,7 @@ namespace Taldara.Rave
         /// FullName follows the new name only when the comparison with the current Name gives 0.
         /// Otherwise a FullName set separately is kept.
         /// </summary>
-        protected internal override void SetName([In] [Elrevia.Vcl.TComponentName] System.String NewName)
+        protected internal override void SetName([In] [Elrevia.Delphi.TComponentName] System.String NewName)
         {
             if (Elrevia.Delphi.Units.System.__n5c13c701d68c16d38d30a747(FullName, Name) == 0)
             {

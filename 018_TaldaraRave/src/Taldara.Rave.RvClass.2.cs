@@ -69,7 +69,7 @@ namespace Taldara.Rave
 			for (int index = 0; index <= lastIndex; index++)
 			{
 				MemberInfo propInfo = propInfos[index];
-				if (TPropInfoHelper.TypeKind(propInfo) == TTypeKind.tkClass)
+				if (TPropInfoHelper.TypeKind(propInfo) == Elrevia.Vcl.TTypeKind.tkClass)
 				{
 					object instance = TypInfo.GetObjectProp(this, propInfo, (ClassRef)null);
 					if (instance != null)
@@ -1144,7 +1144,7 @@ namespace Taldara.Rave
 
 		protected internal TComponentSite GetSiteObject()
 		{
-			return TComponentHelper.GetSiteObject(this);
+			return (TComponentSite)TComponentHelper.GetSiteObject(this);
 		}
 
 		protected internal void HandleDisposed(object Sender, EventArgs Args)
@@ -1314,7 +1314,7 @@ namespace Taldara.Rave
 
 		public TComponentEnumerator GetEnumerator()
 		{
-			return TComponentHelper.GetEnumerator(this);
+			return new TComponentEnumerator(TComponentHelper.GetEnumerator(this));
 		}
 
 		public virtual string GetNamePath()

@@ -320,10 +320,10 @@ namespace Taldara.Rave
                 // Read-only properties are never saved, even when they are marked stored.
                 if (((PropInfo as PropertyInfo).GetSetMethod() == null) || !TypInfo.IsStoredProp(Instance, PropInfo)) return;
             }
-            TTypeKind PropInfo_Type = TTypeInfoHelper.TypeKind(TPropInfoHelper.TypeInfo(PropInfo));
+            Elrevia.Vcl.TTypeKind PropInfo_Type = TTypeInfoHelper.TypeKind(TPropInfoHelper.TypeInfo(PropInfo));
             switch (PropInfo_Type)
             {
-            case TTypeKind.tkInteger:
+            case Elrevia.Vcl.TTypeKind.tkInteger:
                 int IntVal = TypInfo.GetOrdProp(Instance, PropInfo);
                 if (IntVal != TypInfo.GetOrdPropDefault(PropInfo))
                 {
@@ -331,7 +331,7 @@ namespace Taldara.Rave
                     WriteInteger(IntVal);
                 }
                 break;
-            case TTypeKind.tkChar:
+            case Elrevia.Vcl.TTypeKind.tkChar:
                 IntVal = TypInfo.GetOrdProp(Instance, PropInfo);
                 if (IntVal != TypInfo.GetOrdPropDefault(PropInfo))
                 {
@@ -339,7 +339,7 @@ namespace Taldara.Rave
                     WriteChar((char) IntVal);
                 }
                 break;
-            case TTypeKind.tkEnumeration:
+            case Elrevia.Vcl.TTypeKind.tkEnumeration:
                 IntVal = TypInfo.GetOrdProp(Instance, PropInfo);
                 if (IntVal != TypInfo.GetOrdPropDefault(PropInfo))
                 {
@@ -348,11 +348,11 @@ namespace Taldara.Rave
                 }
                 break;
             // Floats have no default check and are always written, even when the value is zero.
-            case TTypeKind.tkFloat:
+            case Elrevia.Vcl.TTypeKind.tkFloat:
                 WritePropName(PropInfo);
                 WriteFloat(TypInfo.GetFloatProp(Instance, PropInfo));
                 break;
-            case TTypeKind.tkString:
+            case Elrevia.Vcl.TTypeKind.tkString:
                 {
                     string StrVal = TypInfo.GetStrProp(Instance, PropInfo);
                     // Null and empty strings are both left out, so an empty string can't be saved
@@ -364,7 +364,7 @@ namespace Taldara.Rave
                     }
                 }
                 break;
-            case TTypeKind.tkSet:
+            case Elrevia.Vcl.TTypeKind.tkSet:
                 IntVal = TypInfo.GetOrdProp(Instance, PropInfo);
                 if (IntVal != TypInfo.GetOrdPropDefault(PropInfo))
                 {
@@ -383,7 +383,7 @@ namespace Taldara.Rave
                     		StreamHelper.Write("");
                 }
                 break;
-            case TTypeKind.tkClass:
+            case Elrevia.Vcl.TTypeKind.tkClass:
 
                 {
                     object ObjVal = TypInfo.GetObjectProp(Instance, PropInfo, (ClassRef) null);
@@ -443,8 +443,8 @@ namespace Taldara.Rave
                     else RvDefine.RaveError(RpDefine.Trans("Attempt to write invalid class type."));
                 }
                 break;
-            case TTypeKind.tkLString:
-            case TTypeKind.tkWString:
+            case Elrevia.Vcl.TTypeKind.tkLString:
+            case Elrevia.Vcl.TTypeKind.tkWString:
                 {
                     string StrVal = TypInfo.GetStrProp(Instance, PropInfo);
                     if (!string.IsNullOrEmpty(StrVal))
@@ -457,7 +457,7 @@ namespace Taldara.Rave
             default:
                 // Only a variant property named Tag is quietly skipped; any other unsupported kind
                 // raises an error.
-                if (!((PropInfo_Type == TTypeKind.tkVariant) && string.CompareOrdinal(PropInfo.Name, "Tag") == 0)) RvDefine.RaveError(RpDefine.Trans("Attempt to write invalid property type.  TTypeKind = " + SysUtils.IntToStr((sbyte) (byte) PropInfo_Type)));
+                if (!((PropInfo_Type == Elrevia.Vcl.TTypeKind.tkVariant) && string.CompareOrdinal(PropInfo.Name, "Tag") == 0)) RvDefine.RaveError(RpDefine.Trans("Attempt to write invalid property type.  TTypeKind = " + SysUtils.IntToStr((sbyte) (byte) PropInfo_Type)));
                 break;
             }
         }

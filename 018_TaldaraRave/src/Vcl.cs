@@ -319,14 +319,14 @@ namespace Taldara.Rave
         /// Name, Tag and the other standard members live in framework-held state. This class only
         /// forwards to TComponentHelper.
         /// </summary>
-        [return: Elrevia.Vcl.TComponentName]
+        [return: Elrevia.Delphi.TComponentName]
         protected internal string GetName()
         {
             return Elrevia.Vcl.TComponentHelper.GetName(this);
         }
 
         [System.Runtime.InteropServices.ComVisible(false)]
-        [return: Elrevia.Vcl.TComponentName]
+        [return: Elrevia.Delphi.TComponentName]
         public string get_Name()
         {
             return GetName();
@@ -336,7 +336,7 @@ namespace Taldara.Rave
         /// SetName is virtual. The explicit IVclComponent.SetName and set_Name both route through
         /// it, so an override also applies to renames made by the framework.
         /// </summary>
-        protected internal virtual void SetName([System.Runtime.InteropServices.In][Elrevia.Vcl.TComponentName] string NewName)
+        protected internal virtual void SetName([System.Runtime.InteropServices.In][Elrevia.Delphi.TComponentName] string NewName)
         {
             Elrevia.Vcl.TComponentHelper.SetName(this, NewName);
         }
@@ -347,13 +347,13 @@ namespace Taldara.Rave
         /// overrides.
         /// </summary>
         [System.Runtime.InteropServices.ComVisible(false)]
-        void Elrevia.Vcl.IVclComponent.SetName([System.Runtime.InteropServices.In][Elrevia.Vcl.TComponentName] string NewName)
+        void Elrevia.Vcl.IVclComponent.SetName([System.Runtime.InteropServices.In][Elrevia.Delphi.TComponentName] string NewName)
         {
             SetName(NewName);
         }
 
         [System.Runtime.InteropServices.ComVisible(false)]
-        public void set_Name([System.Runtime.InteropServices.In][Elrevia.Vcl.TComponentName] string NewName)
+        public void set_Name([System.Runtime.InteropServices.In][Elrevia.Delphi.TComponentName] string NewName)
         {
             SetName(NewName);
         }
@@ -396,7 +396,7 @@ namespace Taldara.Rave
             Elrevia.Vcl.TComponentHelper.SetTag(this, Value);
         }
 
-        protected internal void ChangeName([System.Runtime.InteropServices.In][Elrevia.Vcl.TComponentName] string NewName)
+        protected internal void ChangeName([System.Runtime.InteropServices.In][Elrevia.Delphi.TComponentName] string NewName)
         {
             Elrevia.Vcl.TComponentHelper.ChangeName(this, NewName);
         }
@@ -461,7 +461,7 @@ namespace Taldara.Rave
 
         protected internal Elrevia.Vcl.TComponentSite GetSiteObject()
         {
-            return Elrevia.Vcl.TComponentHelper.GetSiteObject(this);
+            return (Elrevia.Vcl.TComponentSite)Elrevia.Vcl.TComponentHelper.GetSiteObject(this);
         }
 
         protected internal void HandleDisposed([System.Runtime.InteropServices.In] object Sender, [System.Runtime.InteropServices.In] System.EventArgs Args)
@@ -669,7 +669,7 @@ namespace Taldara.Rave
         
         public Elrevia.Vcl.TComponentEnumerator GetEnumerator()
         {
-            return Elrevia.Vcl.TComponentHelper.GetEnumerator(this);
+            return new Elrevia.Vcl.TComponentEnumerator(Elrevia.Vcl.TComponentHelper.GetEnumerator(this));
         }
         
         public virtual System.ComponentModel.Component GetParentComponent()

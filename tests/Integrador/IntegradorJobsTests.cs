@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Security.Cryptography.Xml;
 using System.Xml;
@@ -13,8 +12,8 @@ using Xunit;
 namespace Tests.Integrador
 {
     /// <summary>The jobs of the Integrador layer under the forms, each through the program's own classes.</summary>
-    [Collection("Integrador")]
-    public sealed class IntegradorJobsTests
+    [Collection("FormatGlobals")]
+    public sealed class IntegradorJobsTests : IClassFixture<IntegradorSetup>
     {
         // 35 (SP) 2612 12345678000195 55 001 000000123 1 00000042, check digit 9.
         private const string Key = "35261212345678000195550010000001231000000429";

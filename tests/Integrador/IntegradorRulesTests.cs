@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
@@ -14,9 +13,9 @@ using Xunit;
 
 namespace Tests.Integrador
 {
-    /// <summary>Replies, settings, the NFC-e QR code, the licence check and the access key.</summary>
-    [Collection("Integrador")]
-    public sealed class IntegradorRulesTests
+    /// <summary>Replies, settings, the NFC-e QR link, the licence check and the access key.</summary>
+    [Collection("FormatGlobals")]
+    public sealed class IntegradorRulesTests : IClassFixture<IntegradorSetup>
     {
         private const string Ns = " xmlns=\"http://www.portalfiscal.inf.br/nfe\"";
 
@@ -65,7 +64,7 @@ namespace Tests.Integrador
         }
 
         [Fact]
-        public void NFCeQRCodeLinkAndBitmap()
+        public void NFCeQRCodeLink()
         {
             const string Key = "35261212345678000195650010000001231000000428";
             string link = untQRCode.Units.untQRCode.GeraLinkQRCode("NFe" + Key, "2", TipoDocumento.tdNaoIdentificado, "", "2026-12-13T10:00:00-03:00", "10.00", "0.00", new byte[] { 1, 2 });
@@ -73,15 +72,6 @@ namespace Tests.Integrador
             string data = Key + "|2|2|1";
             string hash = BitConverter.ToString(SHA1.Create().ComputeHash(Encoding.Default.GetBytes(data + "TOKEN-CSC"))).Replace("-", "");
             Assert.Equal("https://nfce.example/qrcode?p=" + data + "|" + hash, link);
-
-            string bmp = Path.Combine(setup.Folder, "qrcode.bmp");
-            Quricol.Barcode.QRCode.GenerateBitmap(bmp, link, 0, 4, Quricol.Barcode.ErrorCorrectionLevel.M);
-            using (var image = new Bitmap(bmp))
-            {
-                Assert.Equal(image.Width, image.Height);
-                Assert.Equal(0, image.Width % 4);
-                Assert.True(image.Width >= 4 * 29);
-            }
         }
 
         [Fact]

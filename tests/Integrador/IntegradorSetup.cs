@@ -1,38 +1,33 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Security.Cryptography.X509Certificates;
 using untClasseConfig;
 using Xunit;
 
 namespace Tests.Integrador
 {
     /// <summary>
-    /// One working folder, one test certificate (made with openssl) and one Integrador.cfg for the
-    /// whole Integrador area. The program keeps its settings beside the running executable.
+    /// One working folder, one test certificate (made with openssl) and one Integrador.cfg for a test
+    /// class. The program keeps its settings beside the running executable, and its date format is a
+    /// global of SysUtils: the classes run in the FormatGlobals collection, one test at a time.
     /// </summary>
     public sealed class IntegradorSetup : IDisposable
     {
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "integrador-" + Guid.NewGuid().ToString("N"));
         public readonly string CfgFile;
-        public readonly X509Certificate2 Certificate;
         private readonly string savedCfg;
-        private readonly string savedDirectory = Directory.GetCurrentDirectory();
+        private readonly string savedDateSeparator = Elrevia.Vcl.Units.SysUtils.DateSeparator;
+        private readonly string savedShortDateFormat = Elrevia.Vcl.Units.SysUtils.ShortDateFormat;
 
         public IntegradorSetup()
         {
             Directory.CreateDirectory(Folder);
-            // As Integrador.Main sets them before anything runs.
-            Elrevia.Vcl.Units.SysUtils.ThousandSeparator = ".";
-            Elrevia.Vcl.Units.SysUtils.DecimalSeparator = ",";
+            // As Integrador.Main sets it before anything runs.
             Elrevia.Vcl.Units.SysUtils.DateSeparator = "-";
             Elrevia.Vcl.Units.SysUtils.ShortDateFormat = "yyyy-MM-dd";
-            // The signing routines cut "file:///" down to a path without its first slash.
-            Directory.SetCurrentDirectory("/");
             string pfx = Path.Combine(Folder, "cert.pfx");
             Run("req -x509 -newkey rsa:2048 -nodes -days 2 -subj \"/CN=EMPRESA TESTE LTDA:12345678000195\" -keyout key.pem -out cert.pem");
             Run("pkcs12 -export -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1 -inkey key.pem -in cert.pem -out cert.pfx -passout pass:teste");
-            Certificate = new X509Certificate2(pfx, "teste");
 
             CfgFile = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "Integrador.cfg");
             if (File.Exists(CfgFile))
@@ -69,7 +64,8 @@ namespace Tests.Integrador
 
         public void Dispose()
         {
-            Directory.SetCurrentDirectory(savedDirectory);
+            Elrevia.Vcl.Units.SysUtils.DateSeparator = savedDateSeparator;
+            Elrevia.Vcl.Units.SysUtils.ShortDateFormat = savedShortDateFormat;
             File.Delete(CfgFile);
             if (savedCfg != null)
             {
@@ -77,10 +73,5 @@ namespace Tests.Integrador
             }
             Directory.Delete(Folder, true);
         }
-    }
-
-    [CollectionDefinition("Integrador")]
-    public sealed class IntegradorCollection : ICollectionFixture<IntegradorSetup>
-    {
     }
 }

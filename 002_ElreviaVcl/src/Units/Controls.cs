@@ -21,6 +21,10 @@ namespace Elrevia.Vcl.Units {
         public const int mrNoToAll = 9;
         public const int mrYesToAll = 10;
 
+        public const int CM_ENABLEDCHANGED = Messages.CM_ENABLEDCHANGED;
+        public const int CM_ENTER = Messages.CM_ENTER;
+        public const int CM_EXIT = Messages.CM_EXIT;
+
         public const TCursor crDefault = TCursor.crDefault;
         public const TCursor crArrow = TCursor.crArrow;
         public const TCursor crHourGlass = TCursor.crHourGlass;

@@ -12,15 +12,16 @@ namespace Elrevia.Vcl.Units {
         }
 
         /// <summary>A shortcut from a key and shift state (key in the low byte, scShift/scCtrl/scAlt above).</summary>
-        public static ushort ShortCut(ushort Key, TShiftState Shift) {
+        public static TShortCut ShortCut(ushort Key, TShiftState Shift) {
             int result = Key & 0xFF;
             if ((Shift & TShiftState.ssShift) != 0) result |= 0x2000;
             if ((Shift & TShiftState.ssCtrl) != 0) result |= 0x4000;
             if ((Shift & TShiftState.ssAlt) != 0) result |= 0x8000;
-            return (ushort)result;
+            return (TShortCut)result;
         }
 
-        internal static System.Windows.Forms.Shortcut ToShortcut(ushort ShortCut) {
+        internal static System.Windows.Forms.Shortcut ToShortcut(TShortCut Value) {
+            int ShortCut = (int)Value;
             System.Windows.Forms.Keys keys = (System.Windows.Forms.Keys)(ShortCut & 0xFF);
             if ((ShortCut & 0x2000) != 0) keys |= System.Windows.Forms.Keys.Shift;
             if ((ShortCut & 0x4000) != 0) keys |= System.Windows.Forms.Keys.Control;

@@ -39,5 +39,10 @@ namespace Elrevia.Vcl.Units {
         static Messages() {
             RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
         }
+
+        /// <summary>The message a DefaultHandler received (as object) as a TMessage.</summary>
+        public static TMessage UnwrapMessage(object Message) {
+            return Message is TMessage ? (TMessage)Message : new TMessage();
+        }
     }
 }

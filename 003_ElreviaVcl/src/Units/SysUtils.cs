@@ -132,6 +132,10 @@ namespace Elrevia.Vcl.Units {
             Thread.Sleep(Milliseconds);
         }
 
+        public static void Sleep(uint Milliseconds) {
+            Thread.Sleep((int)Milliseconds);
+        }
+
         public static void Beep() {
         }
 
@@ -261,6 +265,16 @@ namespace Elrevia.Vcl.Units {
         }
 
         public static string DequotedStr(string S) { return AnsiDequotedStr(S, '\''); }
+
+        /// <summary>The quoted text starting at the 1-based position P, unquoted; P moves past the closing quote.</summary>
+        public static string DequotedStr(string S, char AQuote, ref int P) {
+            string rest = (S ?? "").Substring(System.Math.Min(System.Math.Max(P - 1, 0), (S ?? "").Length));
+            string result = AnsiDequotedStr(rest, AQuote);
+            int end = 1;
+            while (end < rest.Length && !(rest[end] == AQuote && (end + 1 >= rest.Length || rest[end + 1] != AQuote))) end += rest[end] == AQuote ? 2 : 1;
+            P += System.Math.Min(end + 1, rest.Length);
+            return result;
+        }
 
         public static string StringReplace(string S, string OldPattern, string NewPattern, TReplaceFlags Flags) {
             if (string.IsNullOrEmpty(S) || string.IsNullOrEmpty(OldPattern)) return S ?? "";

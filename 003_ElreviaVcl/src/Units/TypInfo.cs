@@ -10,7 +10,7 @@ namespace Elrevia.Vcl.Units {
     /// bool stored_Name member that says otherwise, and its default is its [DefaultValue].
     /// </summary>
     [TUnitName("Elrevia.Vcl.TypInfo")]
-    public sealed class TypInfo {
+    public sealed partial class TypInfo {
         const BindingFlags Published = BindingFlags.Public | BindingFlags.Instance;
 
         public static MemberInfo[] GetPropInfos(Type TypeInfo) {

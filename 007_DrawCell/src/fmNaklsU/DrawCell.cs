@@ -7,72 +7,8 @@ using Elrevia.Vcl;
 namespace fmNaklsU
 {
     [TUnitName("fmNaklsU")]
-    public class TfmNakls : TForm
+    public partial class TfmNakls : TForm
     {
-        #region Published
-        public TPanel Panel1;
-        public TPanel Panel2;
-        public TSplitter Splitter1;
-        public TPanel Panel3;
-        public TDBGrid DBGrid1;
-        public TDBGrid DBGrid2;
-        public TDBNavigator DBNavigator1;
-        public TBitBtn BitBtn1;
-        public TDatabase DB;
-        public TTable NAKLS;
-        public TIntegerField NAKLSNaklId;
-        public TDateField NAKLSNDate;
-        public TDateField NAKLSNRetDate;
-        public TSmallintField NAKLSNType;
-        public TSmallintField NAKLSNFirm;
-        public TFloatField NAKLSNCoeff;
-        public TCurrencyField NAKLSNSum;
-        public TCurrencyField NAKLSNPayedSum;
-        public TCurrencyField NAKLSNRetSum;
-        public TDataSource DataSource1;
-        public TDataSource DataSource2;
-        public TTable FIRMS;
-        public TAutoIncField FIRMSFirmID;
-        public TStringField FIRMSFName;
-        public TStringField FIRMSFAddress;
-        public TStringField FIRMSFCity;
-        public TStringField FIRMSFPhone;
-        public TStringField FIRMSFEMail;
-        public TStringField FIRMSFPerson;
-        public TCurrencyField FIRMSFFinDelta;
-        public TCurrencyField FIRMSFChgDelta;
-        public TFloatField FIRMSFCoeff;
-        public TSmallintField FIRMSFRetDays;
-        public TTable BOOKS;
-        public TAutoIncField BOOKSBookID;
-        public TStringField BOOKSBName;
-        public TStringField BOOKSBAuthor;
-        public TStringField BOOKSBPublish;
-        public TSmallintField BOOKSBYear;
-        public TSmallintField BOOKSBPages;
-        public TStringField BOOKSBISBN;
-        public TSmallintField BOOKSBStand;
-        public TSmallintField BOOKSBQuan;
-        public TCurrencyField BOOKSBPrice;
-        public TCurrencyField BOOKSBOpt;
-        public TCurrencyField BOOKSBRozn;
-        public TTable TYPES;
-        public TSmallintField TYPESTypeID;
-        public TStringField TYPESTName;
-        public TStringField NAKLSFirm;
-        public TStringField NAKLSType;
-        public TTable Move;
-        public TAutoIncField MoveMoveID;
-        public TIntegerField MoveNaklID;
-        public TIntegerField MoveMBook;
-        public TSmallintField MoveMQuan;
-        public TCurrencyField MoveMPrice;
-        public TStringField MoveName;
-        public TStringField MoveAuthor;
-        public TStringField MovePublish;
-        public TPopupMenu PopupMenu1;
-        public TMenuItem N1;
-        #endregion
         public void DBGrid1DrawColumnCell(object Sender, TRect Rect, int DataCol, TColumn Column, TGridDrawState State)
         {
              // A note counts as settled when its total equals paid plus returned sums; only such
@@ -118,25 +54,12 @@ namespace fmNaklsU
         }
 
         /// <summary>
-        /// Display text for a book line joins title, author and publisher with slashes; the first
-        /// separator has a trailing space and the second does not.
-        /// </summary>
-        public void MOVENameGetText(TField Sender, ref string Text, bool DisplayText)
-        {
-            Text = MoveName.Value + "/ " + MoveAuthor.Value + "/" + MovePublish.Value;
-        }
-
-        /// <summary>
         /// Forces the unit's static constructor to run first, so the units this form depends on are
         /// initialised before the class is used.
         /// </summary>
         static TfmNakls()
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(fmNaklsU.Units.fmNaklsU).TypeHandle);
-        }
-
-        public TfmNakls(System.ComponentModel.Component AOwner) : base(AOwner)
-        {
         }
 
         [CLSCompliant(false)]
@@ -179,16 +102,6 @@ __n42ae3995bb5a27f8201ec102 i)
                 return result;
             }
 
-        }
-
-        /// <summary>
-        /// CreateNew constructor: builds the form without loading its stored design.
-        /// </summary>
-        [TIdentifier("CreateNew")]
-        public TfmNakls(System.ComponentModel.Component AOwner, [DefaultParameterValue((int)0)]
-int Dummy, [DefaultParameterValue(__n42ae3995bb5a27f8201ec102.Default), In]
-__n42ae3995bb5a27f8201ec102 i) : base(AOwner, Dummy, i)
-        {
         }
 
     }

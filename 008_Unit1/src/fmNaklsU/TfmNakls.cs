@@ -27,7 +27,7 @@ namespace fmNaklsU
     /// NAKLSType, book lines of the current invoice in DBGrid2 from the Move table.
     /// </summary>
     [Elrevia.Delphi.TUnitName("fmNaklsU")]
-    public class TfmNakls : TForm
+    public partial class TfmNakls : TForm
     {
         public TPanel Panel1;
         public TPanel Panel2;

@@ -55,7 +55,7 @@ namespace untClasseCancNFe
       {
         XML = this.AssinarRaiz(XML, this.finfCanc.fid);
         string baseUri = XML.BaseURI;
-        string filePath = (baseUri != null && baseUri.Length > 8) ? baseUri.Substring(8) : string.Empty;
+        string filePath = (baseUri != null && baseUri.Length > 8) ? new System.Uri(baseUri).LocalPath : string.Empty;
         XmlTextWriter xmlTextWriter = new XmlTextWriter(filePath, new UTF8Encoding());
         XML.WriteTo(xmlTextWriter);
         xmlTextWriter.Close();

@@ -97,7 +97,7 @@ public class TEnvEvento : untClasseBase.TObjetoBase {
 		System.Xml.XmlTextWriter writer;
 		if (CopiaTexto(XML.BaseURI,8,1) == "/")
 		{
-			writer = new System.Xml.XmlTextWriter(CopiaTexto(XML.BaseURI,9,XML.BaseURI.Length),new System.Text.UTF8Encoding(false));
+			writer = new System.Xml.XmlTextWriter(new System.Uri(XML.BaseURI).LocalPath,new System.Text.UTF8Encoding(false));
 		}else
 		{
 			writer = new System.Xml.XmlTextWriter(CopiaTexto(XML.BaseURI,6,XML.BaseURI.Length),new System.Text.UTF8Encoding(false));
@@ -118,19 +118,19 @@ public class TEnvEvento : untClasseBase.TObjetoBase {
 			CfgObj = ((untClasseConfig.TConfig) (CfgObj.GerarObjeto()));
 			untClasseEnvEvento.TEnvEvento EnvEventoObj = new untClasseEnvEvento.TEnvEvento();
 			EnvEventoObj = ((untClasseEnvEvento.TEnvEvento) (EnvEventoObj.GerarObjeto(XML)));
-			CfgObj.PastaXMLRemessa = string.Concat(CfgObj.PastaXMLRemessa,"\\",CopiaTexto((EnvEventoObj.evento[I]).infEvento.dhEvento,1,4));
+			CfgObj.PastaXMLRemessa = string.Concat(CfgObj.PastaXMLRemessa,"/",CopiaTexto((EnvEventoObj.evento[I]).infEvento.dhEvento,1,4));
 			if (!Elrevia.Vcl.Units.SysUtils.DirectoryExists(CfgObj.PastaXMLRemessa))
 			{
 				Elrevia.Vcl.Units.SysUtils.CreateDir(CfgObj.PastaXMLRemessa);
 			}
 			
-			CfgObj.PastaXMLRemessa = string.Concat(CfgObj.PastaXMLRemessa,"\\",CopiaTexto((EnvEventoObj.evento[I]).infEvento.dhEvento,6,2));
+			CfgObj.PastaXMLRemessa = string.Concat(CfgObj.PastaXMLRemessa,"/",CopiaTexto((EnvEventoObj.evento[I]).infEvento.dhEvento,6,2));
 			if (!Elrevia.Vcl.Units.SysUtils.DirectoryExists(CfgObj.PastaXMLRemessa))
 			{
 				Elrevia.Vcl.Units.SysUtils.CreateDir(CfgObj.PastaXMLRemessa);
 			}
 			
-			CfgObj.PastaXMLRemessa = string.Concat(CfgObj.PastaXMLRemessa,"\\",CopiaTexto((EnvEventoObj.evento[I]).infEvento.dhEvento,9,2));
+			CfgObj.PastaXMLRemessa = string.Concat(CfgObj.PastaXMLRemessa,"/",CopiaTexto((EnvEventoObj.evento[I]).infEvento.dhEvento,9,2));
 			if (!Elrevia.Vcl.Units.SysUtils.DirectoryExists(CfgObj.PastaXMLRemessa))
 			{
 				Elrevia.Vcl.Units.SysUtils.CreateDir(CfgObj.PastaXMLRemessa);
@@ -172,11 +172,11 @@ public class TEnvEvento : untClasseBase.TObjetoBase {
 			reference.Uri = string.Concat("#",Id);
 			reference.AddTransform(new System.Security.Cryptography.Xml.XmlDsigEnvelopedSignatureTransform());
 			reference.AddTransform(new System.Security.Cryptography.Xml.XmlDsigC14NTransform());
-			System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(string.Concat(CfgObj.PastaXMLRemessa,"\\",string.Concat(CopiaTexto(Id,3,(Id == null) ? 0 : Id.Length),"-",Sufixo,".xml")),new System.Text.UTF8Encoding(false));
+			System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(string.Concat(CfgObj.PastaXMLRemessa,"/",string.Concat(CopiaTexto(Id,3,(Id == null) ? 0 : Id.Length),"-",Sufixo,".xml")),new System.Text.UTF8Encoding(false));
 			XML.DocumentElement.GetElementsByTagName("evento").Item(I).WriteTo(writer);
 			writer.Close();
 			System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
-			xmlDoc.Load(string.Concat(CfgObj.PastaXMLRemessa,"\\",string.Concat(CopiaTexto(Id,3,(Id == null) ? 0 : Id.Length),"-",Sufixo,".xml")));
+			xmlDoc.Load(string.Concat(CfgObj.PastaXMLRemessa,"/",string.Concat(CopiaTexto(Id,3,(Id == null) ? 0 : Id.Length),"-",Sufixo,".xml")));
 			signedXml = new System.Security.Cryptography.Xml.SignedXml(xmlDoc);
 			signedXml.SigningKey = Certificado.PrivateKey;
 			signedXml.AddReference(reference);
@@ -185,7 +185,7 @@ public class TEnvEvento : untClasseBase.TObjetoBase {
 			signedXml.KeyInfo.AddClause(new System.Security.Cryptography.Xml.KeyInfoX509Data(Certificado));
 			XML.DocumentElement.GetElementsByTagName("evento").Item(I).AppendChild(XML.ImportNode(signedXml.GetXml(),true));
 			result = XML;
-			writer = new System.Xml.XmlTextWriter(string.Concat(CfgObj.PastaXMLRemessa,"\\",string.Concat(CopiaTexto(Id,3,(Id == null) ? 0 : Id.Length),"-",Sufixo,".xml")),new System.Text.UTF8Encoding(false));
+			writer = new System.Xml.XmlTextWriter(string.Concat(CfgObj.PastaXMLRemessa,"/",string.Concat(CopiaTexto(Id,3,(Id == null) ? 0 : Id.Length),"-",Sufixo,".xml")),new System.Text.UTF8Encoding(false));
 			XML.DocumentElement.GetElementsByTagName("evento").Item(I).WriteTo(writer);
 			writer.Close();
 			Elrevia.Delphi.TObjectHelper.Free(signedXml);

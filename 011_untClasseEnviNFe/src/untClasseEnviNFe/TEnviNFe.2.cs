@@ -165,7 +165,7 @@ namespace untClasseEnviNFe {
 
             if (XML.BaseURI.Substring(7, 1) == "/")
             {
-                XMLDoCte = new System.Xml.XmlTextWriter(XML.BaseURI.Substring(8), (new System.Text.UTF8Encoding()));
+                XMLDoCte = new System.Xml.XmlTextWriter(new System.Uri(XML.BaseURI).LocalPath, (new System.Text.UTF8Encoding()));
             }
             else
             {
@@ -189,13 +189,13 @@ namespace untClasseEnviNFe {
 
             if (Config.GetTipoEmissao().Substring(0, 1) == "2")
             {
-                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "\\contingencia";
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/contingencia";
 
                 if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
                     Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
                 }
-                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "\\nfe";
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/nfe";
 
                 if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
@@ -204,13 +204,13 @@ namespace untClasseEnviNFe {
             }
             else if (Config.GetTipoEmissao().Substring(0, 1) == "9")
             {
-                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "\\contingencia";
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/contingencia";
 
                 if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
                     Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
                 }
-                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "\\nfce";
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/nfce";
 
                 if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
@@ -219,13 +219,13 @@ namespace untClasseEnviNFe {
             }
             else if (Config.GetTipoEmissao().Substring(0, 1) == "4")
             {
-                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "\\contingencia";
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/contingencia";
 
                 if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
                     Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
                 }
-                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "\\epec";
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/epec";
 
                 if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
@@ -234,19 +234,19 @@ namespace untClasseEnviNFe {
             }
             else
             {
-                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "\\" + ClasseEnviaNfe.NFe[I].infNFe.ide.dhEmi.Substring(0, 4);
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/" + ClasseEnviaNfe.NFe[I].infNFe.ide.dhEmi.Substring(0, 4);
 
                 if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
                     Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
                 }
-                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "\\" + ClasseEnviaNfe.NFe[I].infNFe.ide.dhEmi.Substring(5, 2);
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/" + ClasseEnviaNfe.NFe[I].infNFe.ide.dhEmi.Substring(5, 2);
 
                 if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
                     Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
                 }
-                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "\\" + ClasseEnviaNfe.NFe[I].infNFe.ide.dhEmi.Substring(8, 2);
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/" + ClasseEnviaNfe.NFe[I].infNFe.ide.dhEmi.Substring(8, 2);
 
                 if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
@@ -261,7 +261,7 @@ namespace untClasseEnviNFe {
             Reference.AddTransform(new System.Security.Cryptography.Xml.XmlDsigEnvelopedSignatureTransform());
             Reference.AddTransform(new System.Security.Cryptography.Xml.XmlDsigC14NTransform());
 
-            System.Xml.XmlTextWriter XMLDoCte = new System.Xml.XmlTextWriter(Config.PastaXMLRemessa + "\\" + cNF.Substring(3) + "-nfe.xml", (new System.Text.UTF8Encoding()));
+            System.Xml.XmlTextWriter XMLDoCte = new System.Xml.XmlTextWriter(Config.PastaXMLRemessa + "/" + cNF.Substring(3) + "-nfe.xml", (new System.Text.UTF8Encoding()));
 
             XML.DocumentElement.GetElementsByTagName("NFe").Item(I).WriteTo(XMLDoCte);
 
@@ -270,7 +270,7 @@ namespace untClasseEnviNFe {
             System.Xml.XmlDocument XML2 = new System.Xml.XmlDocument();
 
 
-            XML2.Load(Config.PastaXMLRemessa + "\\" + cNF.Substring(3) + "-nfe.xml");
+            XML2.Load(Config.PastaXMLRemessa + "/" + cNF.Substring(3) + "-nfe.xml");
 
             System.Security.Cryptography.Xml.SignedXml SignedXml = new System.Security.Cryptography.Xml.SignedXml(XML2);
 
@@ -296,9 +296,9 @@ namespace untClasseEnviNFe {
                 XML2 = new System.Xml.XmlDocument();
                 XML2.LoadXml(SignedXml.GetXml().OuterXml);
 
-                XML2.Save(Config.PastaXMLRemessa + "\\tmpqr.xml");
+                XML2.Save(Config.PastaXMLRemessa + "/tmpqr.xml");
 
-                XmlTextReader = new System.Xml.XmlTextReader(Config.PastaXMLRemessa + "\\tmpqr.xml");
+                XmlTextReader = new System.Xml.XmlTextReader(Config.PastaXMLRemessa + "/tmpqr.xml");
 
                 XmlTextReader.ReadToFollowing("DigestValue");
                 XmlTextReader.Read();
@@ -314,14 +314,14 @@ namespace untClasseEnviNFe {
                 Elrevia.Delphi.TObjectHelper.Free(XmlTextReader);
                 Elrevia.Delphi.TObjectHelper.Free(XML2);
 
-                Elrevia.Vcl.Units.SysUtils.DeleteFile(Config.PastaXMLRemessa + "\\tmpqr.xml");
+                Elrevia.Vcl.Units.SysUtils.DeleteFile(Config.PastaXMLRemessa + "/tmpqr.xml");
 
                 ClasseEnviaNfe.NFe[I].infNFeSupl = new TNFeInfNFeSupl();
                 ClasseEnviaNfe.NFe[I].infNFeSupl.qrCode = new TqrCodeCDATA();
                 ClasseEnviaNfe.NFe[I].infNFeSupl.qrCode.Url = MinEcoQrCode;
                 ClasseEnviaNfe.NFe[I].infNFeSupl.urlChave = Config.URLNFCeConsultaPublica;
-                ClasseEnviaNfe.RecriaXML(XML.BaseURI.Substring(8));
-                XML.Load(XML.BaseURI.Substring(8));
+                ClasseEnviaNfe.RecriaXML(new System.Uri(XML.BaseURI).LocalPath);
+                XML.Load(new System.Uri(XML.BaseURI).LocalPath);
             };
 
             XML.DocumentElement.GetElementsByTagName("NFe").Item(I).AppendChild(XML.ImportNode(SignedXml.GetXml(), true));
@@ -331,7 +331,7 @@ namespace untClasseEnviNFe {
 
             System.Xml.XmlDocument Result = XML;
 
-            XMLDoCte = new System.Xml.XmlTextWriter(Config.PastaXMLRemessa + "\\" + cNF.Substring(3) + "-nfe.xml", (new System.Text.UTF8Encoding()));
+            XMLDoCte = new System.Xml.XmlTextWriter(Config.PastaXMLRemessa + "/" + cNF.Substring(3) + "-nfe.xml", (new System.Text.UTF8Encoding()));
 
             XML.DocumentElement.GetElementsByTagName("NFe").Item(I).WriteTo(XMLDoCte);
 

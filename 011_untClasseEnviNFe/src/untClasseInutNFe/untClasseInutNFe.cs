@@ -55,7 +55,7 @@ namespace untClasseInutNFe
             System.Xml.XmlTextWriter XmlWriter;
             if (0 < StringUtils.Pos("/", StringUtils.Copy(XML.BaseURI, 8, 1)))
             {
-                XmlWriter = new System.Xml.XmlTextWriter(StringUtils.Copy(XML.BaseURI, 9, (XML.BaseURI == null) ? 0 : XML.BaseURI.Length), new System.Text.UTF8Encoding());
+                XmlWriter = new System.Xml.XmlTextWriter(new System.Uri(XML.BaseURI).LocalPath, new System.Text.UTF8Encoding());
             }
             else
             {

@@ -91,6 +91,9 @@ namespace untClasseSATCancelamento
         }
     }
 }
+// A repeat of Elrevia.Vcl.Units.Windows: the build keeps the one copy in Elrevia.Vcl (002 Units/Windows.cs),
+// which holds these members too.
+#if INTEGRADOR_WINDOWS_COPY
 namespace Elrevia.Vcl.Units
 {
 	internal sealed class Windows
@@ -149,6 +152,7 @@ namespace Elrevia.Vcl.Units
 		}
 	}
 }
+#endif
 namespace untConsts.Units
 {
 	public sealed class untConsts

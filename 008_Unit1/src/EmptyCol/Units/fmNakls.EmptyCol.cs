@@ -24,7 +24,7 @@ using Unit2.Units;
 namespace EmptyCol.Units
 {
     /// <summary>
-    /// Program start holder; ExeEntry builds the invoice form as the main form and runs the message
+    /// Program start holder; Main builds the invoice form as the main form and runs the message
     /// loop.
     /// </summary>
     public sealed class EmptyCol
@@ -34,7 +34,7 @@ namespace EmptyCol.Units
         /// VCL forms and dialogs need a single-threaded apartment.
         /// </summary>
         [STAThread]
-        public static void ExeEntry()
+        public static void Main()
         {
             Forms.Application.Initialize();
             object mainForm = fmNaklsU.Units.fmNaklsU.fmNakls;

@@ -38,6 +38,15 @@ namespace untConnect.Units
 
 
     /// <summary>
+    /// The connector beside the program, in its Connect folder, by its full path.
+    /// </summary>
+    private static string ConnectExe()
+    {
+      return Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Connect", "Connect.exe");
+    }
+
+
+    /// <summary>
     /// Removes every double quote, so a path cannot close the quotes placed around it on the
     /// command line and split into extra arguments. Null passes through unchanged, and
     /// string.Concat then treats it as empty.
@@ -68,15 +77,13 @@ namespace untConnect.Units
       try
       {
         Process = new System.Diagnostics.Process();
-        Process.StartInfo.FileName = "Connect\\Connect.exe";
+        Process.StartInfo.FileName = ConnectExe();
         // The connector reads its arguments by position: a fixed token, modelo, funcao, the first
         // character of the emission type, then the quoted remessa and retorno paths. Keep this
         // order.
         Process.StartInfo.Arguments = string.Concat(new string[] { "SENHA_PLACEHOLDER ", modelo, " ", funcao, " ", FirstChar(Config.GetTipoEmissao()), " \"", StripQuotes(remessa), "\"", " \"", StripQuotes(retorno), "\"" });
         Process.StartInfo.UseShellExecute = false;
         Process.EnableRaisingEvents = false;
-        // The relative executable path is resolved against the current directory, not the folder
-        // of this assembly.
         Process.Start();
         Process.WaitForExit();
         responseDocument = new System.Xml.XmlDocument();
@@ -100,7 +107,7 @@ namespace untConnect.Units
     {
       System.Diagnostics.Process Process = new System.Diagnostics.Process();
 
-      Process.StartInfo.FileName = "Connect\\Connect.exe";
+      Process.StartInfo.FileName = ConnectExe();
       Process.StartInfo.Arguments = string.Concat("SENHA_PLACEHOLDER email \"", StripQuotes(arquivo), "\"");
       Process.StartInfo.UseShellExecute = false;
       Process.EnableRaisingEvents = false;
@@ -119,7 +126,7 @@ namespace untConnect.Units
 
       bool result;
 
-      Process.StartInfo.FileName = "Connect\\Connect.exe";
+      Process.StartInfo.FileName = ConnectExe();
       Process.StartInfo.Arguments = "SENHA_PLACEHOLDER googleauth void";
       Process.StartInfo.UseShellExecute = false;
       Process.EnableRaisingEvents = false;
@@ -159,7 +166,7 @@ namespace untConnect.Units
 
       Process = new System.Diagnostics.Process();
 
-      Process.StartInfo.FileName = "Connect\\Connect.exe";
+      Process.StartInfo.FileName = ConnectExe();
       Process.StartInfo.Arguments = string.Concat("SENHA_PLACEHOLDER recover \"", StripQuotes(recoverfilename), "\"");
       Process.StartInfo.UseShellExecute = false;
       Process.EnableRaisingEvents = false;

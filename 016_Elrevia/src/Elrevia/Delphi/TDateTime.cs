@@ -24,6 +24,21 @@ namespace Elrevia.Delphi
             return Math.Abs(Value - Math.Truncate(Value));
         }
 
+        public int Year()
+        {
+            return ((DateTime)this).Year;
+        }
+
+        public int Month()
+        {
+            return ((DateTime)this).Month;
+        }
+
+        public int Day()
+        {
+            return ((DateTime)this).Day;
+        }
+
         /// <summary>The day of the week, 1 (Sunday) to 7 (Saturday).</summary>
         public int DayOfWeek()
         {

@@ -23,6 +23,17 @@ namespace Elrevia.Delphi
             FInstanceTypeHandle = ATypeHandle;
         }
 
+        public __na21253d601aa31a4612b438b(Type AType)
+        {
+            FInstanceTypeHandle = AType.TypeHandle;
+        }
+
+        /// <summary>typeof(X) stands for the class reference of X.</summary>
+        public static implicit operator __na21253d601aa31a4612b438b(Type AType)
+        {
+            return AType == null ? null : Elrevia.Delphi.Units.System.GetMetaType(AType.TypeHandle);
+        }
+
         public void SetInstanceType(RuntimeTypeHandle ATypeHandle)
         {
             FInstanceTypeHandle = ATypeHandle;

@@ -15,6 +15,12 @@ namespace Elrevia.Delphi
         {
         }
 
+        /// <summary>A class reference stands for its class where a System.Type is expected.</summary>
+        public static implicit operator Type(b AClass)
+        {
+            return AClass == null ? null : AClass.InstanceType;
+        }
+
         /// <summary>The metaclass the class itself nests, when it has one of another type than this.</summary>
         private __na21253d601aa31a4612b438b OwnMetaClass()
         {

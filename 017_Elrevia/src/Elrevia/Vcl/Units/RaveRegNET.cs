@@ -16,13 +16,6 @@ using Taldara.Rave.Units;
 namespace Elrevia.Vcl.Units
 {
 
-internal sealed class Windows
-{
-    static Windows()
-    {
-    }
-}
-
 internal sealed class ShellAPI
 {
     [DllImport(@"shell32.dll", SetLastError = true, CharSet = CharSet.Auto), SuppressUnmanagedCodeSecurity]

@@ -1,0 +1,14 @@
+using System;
+using Elrevia.Delphi;
+
+namespace Elrevia.Vcl {
+    /// <summary>The type data TypInfo.GetTypeData gives for a property's type: its class (class kinds) and the element type of a set.</summary>
+    public class TTypeData {
+        readonly Type FType;
+        public TTypeData(Type AType) { FType = AType; }
+        /// <summary>The class reference of a class-kind type.</summary>
+        public b ClassType() { return Elrevia.Delphi.Units.System.GetMetaType(FType.TypeHandle); }
+        /// <summary>The enumeration a set type is made of (a [Flags] enum is its own element type).</summary>
+        public Type CompType() { return FType; }
+    }
+}
