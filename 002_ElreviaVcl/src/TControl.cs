@@ -276,11 +276,13 @@ namespace Elrevia.Vcl {
                 return;
             }
             if (FParent != null) {
+                FParent.ControlListChange(false, this);
                 FParent.FControls.Remove(this);
                 FParent.Realign();
             }
             FParent = AParent;
             if (AParent != null) {
+                AParent.ControlListChange(true, this);
                 AParent.FControls.Add(this);
                 AParent.FWindow.Controls.Add(FWindow);
                 FWindow.BringToFront();

@@ -81,6 +81,12 @@ namespace Elrevia.Vcl {
             }
         }
 
+        /// <summary>Handles a message of the combo box's own parts (ComboWnd); what it leaves takes the window's course.</summary>
+        protected internal virtual void ComboWndProc(ref TMessage Message, IntPtr ComboWnd, IntPtr ComboProc) {
+            object message = Message;
+            DefaultHandler(ref message);
+        }
+
         public void Clear() {
             FItems.Clear();
             Box.Text = "";

@@ -27,7 +27,7 @@ namespace Elrevia.Vcl {
         }
 
         /// <summary>Paints the window on the device context DC (the canvas's).</summary>
-        protected internal virtual void PaintWindow(IntPtr DC) {
+        protected internal override void PaintWindow(IntPtr DC) {
             FCanvas.Font = Font;
             FCanvas.Brush.Color = Units.Graphics.FromColor(FWindow.BackColor);
             Paint();

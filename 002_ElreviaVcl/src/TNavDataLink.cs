@@ -35,12 +35,12 @@ namespace Elrevia.Vcl
         /// FNavigator is cleared before base teardown, so any notification raised during teardown
         /// is not forwarded to the navigator.
         /// </summary>
-        public override void  Destroy()
+        public override void  Dispose()
         {
             if (!Disposed_)
             {
                 FNavigator = null;
-                base.Destroy();
+                base.Dispose();
                 Disposed_ = true;
             }
         }

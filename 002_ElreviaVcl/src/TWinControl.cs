@@ -91,6 +91,24 @@ namespace Elrevia.Vcl {
         protected internal virtual void DestroyWnd() {
         }
 
+        /// <summary>Paints the window on the device context DC; windows with a canvas draw on it.</summary>
+        protected internal virtual void PaintWindow(IntPtr DC) {
+        }
+
+        /// <summary>Runs when Child is put into (Inserting) or taken out of this control.</summary>
+        protected internal virtual void ControlListChange(bool Inserting, TControl Child) {
+        }
+
+        /// <summary>Adds the windowed children to List in tab order, each followed by its own.</summary>
+        public virtual void GetTabOrderList(TList List) {
+            List<TControl> children = FControls.FindAll(c => c is TWinControl);
+            children.Sort((a, b) => ((TWinControl)a).TabOrder.CompareTo(((TWinControl)b).TabOrder));
+            foreach (TWinControl child in children) {
+                List.Add(child);
+                child.GetTabOrderList(List);
+            }
+        }
+
         public void RecreateWnd() {
             FWindow.Invalidate();
         }

@@ -149,8 +149,7 @@ namespace Elrevia.Vcl
 				{
 					size = Convert.ToInt32(schema.Rows[i]["ColumnSize"]);
 				}
-				bool required = schema != null && schema.Columns.Contains("AllowDBNull") && schema.Rows[i]["AllowDBNull"] is bool && !(bool)schema.Rows[i]["AllowDBNull"];
-				FieldDefs.Add(Reader.GetName(i), type, size, required);
+				FieldDefs.Add(Reader.GetName(i), type, size, false);
 			}
 		}
 

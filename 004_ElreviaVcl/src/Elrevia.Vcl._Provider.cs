@@ -6,7 +6,7 @@ namespace Elrevia.Vcl {
     using Elrevia.Delphi;
     using Elrevia.Vcl.Design;
     using Elrevia.Vcl.Units;
-    using Elrevia.Vcl.TypInfo;
+    using TypInfo = Elrevia.Vcl.Units.TypInfo;
     
     
     [Elrevia.Delphi.TUnitNameAttribute("Elrevia.Vcl.Provider")]

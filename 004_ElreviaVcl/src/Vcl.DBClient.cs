@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using Elrevia.Delphi;
 namespace Elrevia.Vcl
 {
   public partial class TCustomClientDataSet : TDataSet

@@ -3,6 +3,12 @@ namespace DMCFe
   [Elrevia.Delphi.TUnitNameAttribute("DMCFe")]
   public partial class TDM2 : Elrevia.Vcl.TDataModule
   {
+      /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+      public sealed class MetaTDM2 : global::Elrevia.Delphi.TClass
+      {
+          public static readonly MetaTDM2 Instance = new MetaTDM2();
+          public MetaTDM2() : base(typeof(TDM2).TypeHandle) { }
+      }
     public Taldara.Rave.TRvProject RvProject1;
     
     public Taldara.Rave.TRvSystem RvSystem1;

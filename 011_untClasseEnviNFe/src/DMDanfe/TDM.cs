@@ -16,6 +16,12 @@ namespace DMDanfe
 	[Elrevia.Delphi.TUnitName("DMDanfe")]
 	public class TDM : TDataModule
 	{
+		/// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+		public sealed class MetaTDM : global::Elrevia.Delphi.TClass
+		{
+			public static readonly MetaTDM Instance = new MetaTDM();
+			public MetaTDM() : base(typeof(TDM).TypeHandle) { }
+		}
 		/// <summary>
 		/// Invoice header table. Only columns typed TFloatField or TDateTimeField reach the report
 		/// as numbers or dates. Every TStringField prints exactly as filled, with no numeric

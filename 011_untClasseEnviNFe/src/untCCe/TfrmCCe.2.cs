@@ -1,6 +1,15 @@
 namespace untCCe {
   [Elrevia.Delphi.TUnitName("untCCe")]
   public partial class TfrmCCe : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one ig's class constructor sets.</summary>
+    public static ig yz;
+    public sealed class MetaTfrmCCe
+    {
+        public static ig Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ig).TypeHandle); return yz; }
+        }
+    }
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ig : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -1,6 +1,15 @@
 namespace untCadConsultaCadastro {
   [Elrevia.Delphi.TUnitName("untCadConsultaCadastro")]
   public partial class TfrmCadConsultaCadastro : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one io's class constructor sets.</summary>
+    public static io zf;
+    public sealed class MetaTfrmCadConsultaCadastro
+    {
+        public static io Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(io).TypeHandle); return zf; }
+        }
+    }
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class io : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

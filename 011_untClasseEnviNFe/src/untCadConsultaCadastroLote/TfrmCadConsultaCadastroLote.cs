@@ -22,6 +22,12 @@ namespace untCadConsultaCadastroLote
     [TUnitName("untCadConsultaCadastroLote")]
     public class TfrmCadConsultaCadastroLote : TForm
     {
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+        public sealed class MetaTfrmCadConsultaCadastroLote : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        {
+            public static readonly MetaTfrmCadConsultaCadastroLote Instance = new MetaTfrmCadConsultaCadastroLote();
+            public MetaTfrmCadConsultaCadastroLote() : base(typeof(TfrmCadConsultaCadastroLote).TypeHandle) { }
+        }
             public TLabel lblID;
             public TImage imgLogomarca;
             public TLabel Label1;

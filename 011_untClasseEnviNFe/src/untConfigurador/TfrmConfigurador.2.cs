@@ -19,6 +19,12 @@ namespace untConfigurador
 	[global::Elrevia.Delphi.TUnitNameAttribute("untConfigurador")]
 	public partial class TfrmConfigurador : TForm
 	{
+		/// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+		public sealed class MetaTfrmConfigurador : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		{
+			public static readonly MetaTfrmConfigurador Instance = new MetaTfrmConfigurador();
+			public MetaTfrmConfigurador() : base(typeof(TfrmConfigurador).TypeHandle) { }
+		}
 		public TPanel Panel2;
 		public TSpeedButton sbSalvar;
 		public TSpeedButton sbCancelar;

@@ -1,6 +1,15 @@
 namespace untContabilidade {
   [Elrevia.Delphi.TUnitName("untContabilidade")]
   public partial class TfrmContabilidade : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one hz's class constructor sets.</summary>
+    public static hz yv;
+    public sealed class MetaTfrmContabilidade
+    {
+        public static hz Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(hz).TypeHandle); return yv; }
+        }
+    }
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class hz : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

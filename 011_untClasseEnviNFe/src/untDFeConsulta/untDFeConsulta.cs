@@ -14,6 +14,12 @@ namespace untDFeConsulta
 	[Elrevia.Delphi.TUnitNameAttribute("untDFeConsulta")]
 	public class TfrmDFeConsulta : Elrevia.Vcl.TForm
 	{
+		/// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+		public sealed class MetaTfrmDFeConsulta : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		{
+			public static readonly MetaTfrmDFeConsulta Instance = new MetaTfrmDFeConsulta();
+			public MetaTfrmDFeConsulta() : base(typeof(TfrmDFeConsulta).TypeHandle) { }
+		}
 		public Elrevia.Vcl.TImage imgLogomarca;
 		public Elrevia.Vcl.TLabel lblConsultando;
 		public Elrevia.Vcl.TLabel lblAguarde;

@@ -1,6 +1,15 @@
 namespace untDanfe {
   [Elrevia.Delphi.TUnitName("untDanfe")]
   public partial class TfrmDanfe : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one ic's class constructor sets.</summary>
+    public static ic yy;
+    public sealed class MetaTfrmDanfe
+    {
+        public static ic Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ic).TypeHandle); return yy; }
+        }
+    }
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ic : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -1,6 +1,15 @@
 namespace untEmail {
   [Elrevia.Delphi.TUnitName("untEmail")]
   public partial class TfrmEmail : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one ih's class constructor sets.</summary>
+    public static ih za;
+    public sealed class MetaTfrmEmail
+    {
+        public static ih Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ih).TypeHandle); return za; }
+        }
+    }
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ih : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -1,6 +1,15 @@
 namespace untEnviaContingencia {
   [Elrevia.Delphi.TUnitName("untEnviaContingencia")]
   public partial class TfrmEnviaContingencia : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one ib's class constructor sets.</summary>
+    public static ib yx;
+    public sealed class MetaTfrmEnviaContingencia
+    {
+        public static ib Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ib).TypeHandle); return yx; }
+        }
+    }
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
     public class ib : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

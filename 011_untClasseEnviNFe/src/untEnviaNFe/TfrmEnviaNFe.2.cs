@@ -1,6 +1,15 @@
 namespace untEnviaNFe {
   [Elrevia.Delphi.TUnitName("untEnviaNFe")]
   public partial class TfrmEnviaNFe : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one ii's class constructor sets.</summary>
+    public static ii zb;
+    public sealed class MetaTfrmEnviaNFe
+    {
+        public static ii Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ii).TypeHandle); return zb; }
+        }
+    }
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ii : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -8,6 +8,12 @@ namespace untGeraPDF
     [Elrevia.Delphi.TUnitNameAttribute("untGeraPDF")]
     public class TfrmGeraPDF : Elrevia.Vcl.TForm
     {
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+        public sealed class MetaTfrmGeraPDF : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        {
+            public static readonly MetaTfrmGeraPDF Instance = new MetaTfrmGeraPDF();
+            public MetaTfrmGeraPDF() : base(typeof(TfrmGeraPDF).TypeHandle) { }
+        }
         public Elrevia.Vcl.TImage imgLogomarca;
         public Elrevia.Vcl.TLabel Label2;
         public Elrevia.Vcl.TLabel lblAguarde;

@@ -14,6 +14,12 @@ namespace untGeraPDFCCe
     [TUnitName("untGeraPDFCCe")]
     public class TfrmGeraPDFCCe : TForm
     {
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+        public sealed class MetaTfrmGeraPDFCCe : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        {
+            public static readonly MetaTfrmGeraPDFCCe Instance = new MetaTfrmGeraPDFCCe();
+            public MetaTfrmGeraPDFCCe() : base(typeof(TfrmGeraPDFCCe).TypeHandle) { }
+        }
         public TImage imgLogomarca;
         public TLabel Label2;
         public TLabel lblAguarde;

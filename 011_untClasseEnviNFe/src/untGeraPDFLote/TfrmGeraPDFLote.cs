@@ -15,6 +15,12 @@ namespace untGeraPDFLote
     [TUnitName("untGeraPDFLote")]
     public class TfrmGeraPDFLote : TForm
     {
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+        public sealed class MetaTfrmGeraPDFLote : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        {
+            public static readonly MetaTfrmGeraPDFLote Instance = new MetaTfrmGeraPDFLote();
+            public MetaTfrmGeraPDFLote() : base(typeof(TfrmGeraPDFLote).TypeHandle) { }
+        }
         public TPanel pnlData;
         public TPanel pnlArquivo;
         public TLabel lblData;

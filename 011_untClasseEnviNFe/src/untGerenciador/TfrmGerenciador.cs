@@ -19,6 +19,12 @@ namespace untGerenciador
     [TUnitName("untGerenciador")]
     public class TfrmGerenciador : TForm
     {
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+        public sealed class MetaTfrmGerenciador : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        {
+            public static readonly MetaTfrmGerenciador Instance = new MetaTfrmGerenciador();
+            public MetaTfrmGerenciador() : base(typeof(TfrmGerenciador).TypeHandle) { }
+        }
         public TLabel Label1;
         public TPanel pnlEnviar;
         public TImage Image1;

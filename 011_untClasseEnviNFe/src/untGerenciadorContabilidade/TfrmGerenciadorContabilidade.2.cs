@@ -1,6 +1,15 @@
 namespace untGerenciadorContabilidade {
   [Elrevia.Delphi.TUnitName("untGerenciadorContabilidade")]
   public partial class TfrmGerenciadorContabilidade : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one hy's class constructor sets.</summary>
+    public static hy yu;
+    public sealed class MetaTfrmGerenciadorContabilidade
+    {
+        public static hy Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(hy).TypeHandle); return yu; }
+        }
+    }
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
     public class hy : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -1,6 +1,15 @@
 namespace untGerenciadorDanfeCliente {
   [Elrevia.Delphi.TUnitName("untGerenciadorDanfeCliente")]
   public partial class TfrmGerenciadorDanfeCliente : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one ia's class constructor sets.</summary>
+    public static ia yw;
+    public sealed class MetaTfrmGerenciadorDanfeCliente
+    {
+        public static ia Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ia).TypeHandle); return yw; }
+        }
+    }
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ia : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -10,6 +10,15 @@ namespace untGerenciadorEnviar
     [TUnitName("untGerenciadorEnviar")]
     public partial class TfrmGerenciadorEnviar : TForm {
         
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one fx's class constructor sets.</summary>
+        public static fx wq;
+        public sealed class MetaTfrmGerenciadorEnviar
+        {
+            public static fx Instance
+            {
+                get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(fx).TypeHandle); return wq; }
+            }
+        }
         [ComVisible(false)]
         [CLSCompliant(false)]
         public partial class fx : TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

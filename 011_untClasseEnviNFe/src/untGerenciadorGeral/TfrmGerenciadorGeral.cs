@@ -28,6 +28,12 @@ using untWSAcbr.Units;
 namespace untGerenciadorGeral {
 	[TUnitName("untGerenciadorGeral")]
 	public class TfrmGerenciadorGeral : TForm {
+		/// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+		public sealed class MetaTfrmGerenciadorGeral : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		{
+			public static readonly MetaTfrmGerenciadorGeral Instance = new MetaTfrmGerenciadorGeral();
+			public MetaTfrmGerenciadorGeral() : base(typeof(TfrmGerenciadorGeral).TypeHandle) { }
+		}
 		public TPanel Panel1;
 		public TLabel lblTitulo;
 		public TPanel pnlSair;

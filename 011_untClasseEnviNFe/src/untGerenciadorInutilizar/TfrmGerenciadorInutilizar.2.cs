@@ -1,6 +1,15 @@
 namespace untGerenciadorInutilizar {
   [Elrevia.Delphi.TUnitName("untGerenciadorInutilizar")]
   public partial class TfrmGerenciadorInutilizar : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one hs's class constructor sets.</summary>
+    public static hs yo;
+    public sealed class MetaTfrmGerenciadorInutilizar
+    {
+        public static hs Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(hs).TypeHandle); return yo; }
+        }
+    }
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class hs : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

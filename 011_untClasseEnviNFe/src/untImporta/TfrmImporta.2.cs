@@ -12,6 +12,12 @@ namespace untImporta
 {
 	public partial class TfrmImporta : TForm
 	{
+		/// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+		public sealed class MetaTfrmImporta : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		{
+			public static readonly MetaTfrmImporta Instance = new MetaTfrmImporta();
+			public MetaTfrmImporta() : base(typeof(TfrmImporta).TypeHandle) { }
+		}
 		internal void Executa()
 		{
             // The TXT name is derived only when no name was set beforehand, so a caller-supplied

@@ -51,6 +51,12 @@ namespace untIntegrador
     [TUnitName("untIntegrador")]
     public partial class TfrmIntegrador : TForm
     {
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+        public sealed class MetaTfrmIntegrador : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        {
+            public static readonly MetaTfrmIntegrador Instance = new MetaTfrmIntegrador();
+            public MetaTfrmIntegrador() : base(typeof(TfrmIntegrador).TypeHandle) { }
+        }
         public TListBox ListBox1;
         public TPanel Panel1;
         public TLabel Label2;

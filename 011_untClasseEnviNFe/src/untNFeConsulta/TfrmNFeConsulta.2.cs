@@ -1,6 +1,15 @@
 namespace untNFeConsulta {
   [Elrevia.Delphi.TUnitName("untNFeConsulta")]
   public partial class TfrmNFeConsulta : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one ik's class constructor sets.</summary>
+    public static ik zd;
+    public sealed class MetaTfrmNFeConsulta
+    {
+        public static ik Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ik).TypeHandle); return zd; }
+        }
+    }
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
     public class ik : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -1,6 +1,15 @@
 namespace untNFeConsultaLote {
   [Elrevia.Delphi.TUnitName("untNFeConsultaLote")]
   public partial class TfrmNFeConsultaLote : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one il's class constructor sets.</summary>
+    public static il ze;
+    public sealed class MetaTfrmNFeConsultaLote
+    {
+        public static il Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(il).TypeHandle); return ze; }
+        }
+    }
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class il : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

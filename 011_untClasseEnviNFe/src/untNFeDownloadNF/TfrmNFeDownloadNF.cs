@@ -54,6 +54,12 @@ namespace untNFeDownloadNF
     [TUnitName("untNFeDownloadNF")]
     public class TfrmNFeDownloadNF : TForm
     {
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+        public sealed class MetaTfrmNFeDownloadNF : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        {
+            public static readonly MetaTfrmNFeDownloadNF Instance = new MetaTfrmNFeDownloadNF();
+            public MetaTfrmNFeDownloadNF() : base(typeof(TfrmNFeDownloadNF).TypeHandle) { }
+        }
         #region Properties
         /// <summary>
         /// TImage - delphi class TImage

@@ -1,6 +1,15 @@
 namespace untNFeInutilizacao {
   [Elrevia.Delphi.TUnitName("untNFeInutilizacao")]
   public partial class TfrmNFeInutilizacao : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one ht's class constructor sets.</summary>
+    public static ht yp;
+    public sealed class MetaTfrmNFeInutilizacao
+    {
+        public static ht Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ht).TypeHandle); return yp; }
+        }
+    }
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ht : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -1,6 +1,15 @@
 namespace untNFeInutilizacaoLote {
   [Elrevia.Delphi.TUnitName("untNFeInutilizacaoLote")]
   public partial class TfrmNFeInutilizacaoLote : Elrevia.Vcl.TForm {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one ij's class constructor sets.</summary>
+    public static ij zc;
+    public sealed class MetaTfrmNFeInutilizacaoLote
+    {
+        public static ij Instance
+        {
+            get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ij).TypeHandle); return zc; }
+        }
+    }
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public class ij : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -15,6 +15,15 @@ namespace untNFeRecepcao
     [TUnitName("untNFeRecepcao")]
     public partial class TfrmNFeRecepcao : TForm {
         
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm: the one fy's class constructor sets.</summary>
+        public static fy wr;
+        public sealed class MetaTfrmNFeRecepcao
+        {
+            public static fy Instance
+            {
+                get { global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(fy).TypeHandle); return wr; }
+            }
+        }
         [ComVisible(false)]
         [CLSCompliant(false)]
         public partial class fy : TForm.__n5b1e0a34e8ae09a62a0eb5a3 {

@@ -17,6 +17,12 @@ namespace untNFeRetRecepcao
     /// </summary>
     public class TfrmNFeRetRecepcao : TForm
     {
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+        public sealed class MetaTfrmNFeRetRecepcao : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        {
+            public static readonly MetaTfrmNFeRetRecepcao Instance = new MetaTfrmNFeRetRecepcao();
+            public MetaTfrmNFeRetRecepcao() : base(typeof(TfrmNFeRetRecepcao).TypeHandle) { }
+        }
         public TImage imgLogomarca;
         public TLabel lblConectando;
         public TLabel lblAguarde;

@@ -12,6 +12,12 @@ namespace untNFeStatusServico
 	[Elrevia.Delphi.TUnitNameAttribute("untNFeStatusServico")]
 	public class TfrmNFeStatusServico : Elrevia.Vcl.TForm 
 	{
+		/// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+		public sealed class MetaTfrmNFeStatusServico : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		{
+			public static readonly MetaTfrmNFeStatusServico Instance = new MetaTfrmNFeStatusServico();
+			public MetaTfrmNFeStatusServico() : base(typeof(TfrmNFeStatusServico).TypeHandle) { }
+		}
 		public Elrevia.Vcl.TImage imgLogomarca;
 		public Elrevia.Vcl.TLabel lblConectando;
 		public Elrevia.Vcl.TLabel lblAguarde;

@@ -23,6 +23,12 @@ namespace untRecepcaoEvento
 	[Elrevia.Delphi.TUnitName("untRecepcaoEvento")]
 	public class TfrmRecepcaoEvento : Elrevia.Vcl.TForm
 	{
+		/// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+		public sealed class MetaTfrmRecepcaoEvento : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		{
+			public static readonly MetaTfrmRecepcaoEvento Instance = new MetaTfrmRecepcaoEvento();
+			public MetaTfrmRecepcaoEvento() : base(typeof(TfrmRecepcaoEvento).TypeHandle) { }
+		}
 		public Elrevia.Vcl.TImage imgLogomarca;
 		public Elrevia.Vcl.TLabel lblConectando;
 		public Elrevia.Vcl.TLabel lblAguarde;

@@ -20,6 +20,12 @@ namespace untRecuperaRetorno
 [Elrevia.Delphi.TUnitNameAttribute("untRecuperaRetorno")]
 public class TfrmRecuperaRetorno : TForm
 {
+    /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+    public sealed class MetaTfrmRecuperaRetorno : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+    {
+        public static readonly MetaTfrmRecuperaRetorno Instance = new MetaTfrmRecuperaRetorno();
+        public MetaTfrmRecuperaRetorno() : base(typeof(TfrmRecuperaRetorno).TypeHandle) { }
+    }
 	/// <summary>
 	/// Standard Windows close message, posted rather than calling Close so the close runs after the
 	/// current handler returns.

@@ -11,6 +11,12 @@ namespace untRecuperaRetornoLote
 	[TUnitName("untRecuperaRetornoLote")]
 	public class TfrmRecuperaRetornoLote : Elrevia.Vcl.TForm
 	{
+		/// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+		public sealed class MetaTfrmRecuperaRetornoLote : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		{
+			public static readonly MetaTfrmRecuperaRetornoLote Instance = new MetaTfrmRecuperaRetornoLote();
+			public MetaTfrmRecuperaRetornoLote() : base(typeof(TfrmRecuperaRetornoLote).TypeHandle) { }
+		}
 	public Elrevia.Vcl.TLabel lblRecuperando;
 	public Elrevia.Vcl.TImage imgLogomarca;
 	public Elrevia.Vcl.TLabel Label1;

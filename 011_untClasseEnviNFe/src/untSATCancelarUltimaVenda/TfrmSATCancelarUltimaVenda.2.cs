@@ -3,6 +3,12 @@ namespace untSATCancelarUltimaVenda
   [Elrevia.Delphi.TUnitNameAttribute("untSATCancelarUltimaVenda")]
   public partial class TfrmSATCancelarUltimaVenda : Elrevia.Vcl.TForm
   {
+      /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+      public sealed class MetaTfrmSATCancelarUltimaVenda : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+      {
+          public static readonly MetaTfrmSATCancelarUltimaVenda Instance = new MetaTfrmSATCancelarUltimaVenda();
+          public MetaTfrmSATCancelarUltimaVenda() : base(typeof(TfrmSATCancelarUltimaVenda).TypeHandle) { }
+      }
     public Elrevia.Vcl.TImage imgLogomarca;
     
     public Elrevia.Vcl.TLabel lblConectando;

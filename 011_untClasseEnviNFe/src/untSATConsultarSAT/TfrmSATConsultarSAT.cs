@@ -20,6 +20,12 @@ namespace untSATConsultarSAT
     [TUnitName("untSATConsultarSAT")]
     public class TfrmSATConsultarSAT : TForm
     {
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+        public sealed class MetaTfrmSATConsultarSAT : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        {
+            public static readonly MetaTfrmSATConsultarSAT Instance = new MetaTfrmSATConsultarSAT();
+            public MetaTfrmSATConsultarSAT() : base(typeof(TfrmSATConsultarSAT).TypeHandle) { }
+        }
         public TImage imgLogomarca;
         public TLabel lblConectando;
         public TLabel lblAguarde;

@@ -20,6 +20,12 @@ namespace untSATConsultarStatusOperacional
     [TUnitName("untSATConsultarStatusOperacional")]
     public class TfrmSATConsultarStatusOperacional : TForm
     {
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+        public sealed class MetaTfrmSATConsultarStatusOperacional : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        {
+            public static readonly MetaTfrmSATConsultarStatusOperacional Instance = new MetaTfrmSATConsultarStatusOperacional();
+            public MetaTfrmSATConsultarStatusOperacional() : base(typeof(TfrmSATConsultarStatusOperacional).TypeHandle) { }
+        }
         public TImage imgLogomarca;
         public TLabel lblConectando;
         public TLabel lblAguarde;

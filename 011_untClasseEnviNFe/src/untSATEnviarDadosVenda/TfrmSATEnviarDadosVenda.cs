@@ -16,6 +16,12 @@ namespace untSATEnviarDadosVenda {
   /// </summary>
   [Elrevia.Delphi.TUnitNameAttribute("untSATEnviarDadosVenda")]
   public class TfrmSATEnviarDadosVenda : Elrevia.Vcl.TForm {
+      /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+      public sealed class MetaTfrmSATEnviarDadosVenda : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+      {
+          public static readonly MetaTfrmSATEnviarDadosVenda Instance = new MetaTfrmSATEnviarDadosVenda();
+          public MetaTfrmSATEnviarDadosVenda() : base(typeof(TfrmSATEnviarDadosVenda).TypeHandle) { }
+      }
     public Elrevia.Vcl.TImage imgLogomarca;
     public Elrevia.Vcl.TLabel lblConectando;
     public Elrevia.Vcl.TLabel lblAguarde;

@@ -10,6 +10,12 @@ namespace untValidador
 	[TUnitName("untValidador")]
 	public partial class TfrmValidador : TForm
 	{
+		/// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+		public sealed class MetaTfrmValidador : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		{
+			public static readonly MetaTfrmValidador Instance = new MetaTfrmValidador();
+			public MetaTfrmValidador() : base(typeof(TfrmValidador).TypeHandle) { }
+		}
 		public global::Elrevia.Vcl.TImage imgLogomarca;
 		public global::Elrevia.Vcl.TLabel Label1;
 		public global::Elrevia.Vcl.TLabel lblAguarde;

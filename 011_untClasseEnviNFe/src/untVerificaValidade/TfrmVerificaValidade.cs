@@ -8,6 +8,12 @@ namespace untVerificaValidade
     [Elrevia.Delphi.TUnitNameAttribute("untVerificaValidade")]
     public class TfrmVerificaValidade : Elrevia.Vcl.TForm
     {
+        /// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+        public sealed class MetaTfrmVerificaValidade : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        {
+            public static readonly MetaTfrmVerificaValidade Instance = new MetaTfrmVerificaValidade();
+            public MetaTfrmVerificaValidade() : base(typeof(TfrmVerificaValidade).TypeHandle) { }
+        }
         public Elrevia.Vcl.TGauge Gauge1;
         public Elrevia.Vcl.TImage imgLogomarca;
         public Elrevia.Vcl.TLabel Label1;

@@ -33,6 +33,12 @@ namespace untVisualizador
 	[TUnitName("untVisualizador")]
 	public class TfrmVisualizador : TForm
 	{
+		/// <summary>The class reference the start and the dispatcher pass to CreateForm.</summary>
+		public sealed class MetaTfrmVisualizador : global::Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		{
+			public static readonly MetaTfrmVisualizador Instance = new MetaTfrmVisualizador();
+			public MetaTfrmVisualizador() : base(typeof(TfrmVisualizador).TypeHandle) { }
+		}
 		public TLabel Label13;
 		
 		public TLabel Label14;
