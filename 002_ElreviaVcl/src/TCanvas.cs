@@ -63,6 +63,11 @@ namespace Elrevia.Vcl {
                 }
                 return FHandle;
             }
+            set {
+                // Setting a device context draws on the graphics of the canvas it stands for; zero detaches.
+                TCanvas canvas = FromHandle(value);
+                FGraphics = canvas == null || canvas == this ? null : canvas.Graphics;
+            }
         }
 
         /// <summary>The canvas a device-context number stands for, or null.</summary>

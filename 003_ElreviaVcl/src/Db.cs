@@ -510,6 +510,7 @@ namespace Elrevia.Vcl
 		string PSGetCommandText();
 		TPSCommandType PSGetCommandType();
 		TIndexDef PSGetDefaultOrder();
+		TIndexDefs PSGetIndexDefs(TIndexOptions IndexTypes);
 		string PSGetKeyFields();
 		TParams PSGetParams();
 		string PSGetQuoteChar();
@@ -526,6 +527,7 @@ namespace Elrevia.Vcl
 		void PSSetParams(TParams AParams);
 		void PSSetCommandText([In] string CommandText);
 		void PSStartTransaction();
+		bool PSUpdateRecord(TUpdateKind UpdateKind, TDataSet Delta);
 	}
 	[TUnitName("Elrevia.Vcl.DBCommon")]
 	public enum IDENTIFIEROption : byte

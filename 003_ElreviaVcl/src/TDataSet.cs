@@ -140,7 +140,7 @@ namespace Elrevia.Vcl
 			Dispose();
 		}
 
-		public void Destroy()
+		public virtual void Destroy()
 		{
 			Dispose();
 		}
@@ -1466,7 +1466,7 @@ namespace Elrevia.Vcl
 			DoOnCalcFields();
 		}
 
-		public void RefreshInternalCalcFields(IntPtr Buffer)
+		public virtual void RefreshInternalCalcFields(IntPtr Buffer)
 		{
 			CalculateFields(Buffer);
 		}

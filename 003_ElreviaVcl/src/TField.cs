@@ -682,15 +682,7 @@ namespace Elrevia.Vcl
 		internal object GetStateValue(TDataSetState State)
 		{
 			CheckDataSet();
-			TDataSetState saveState = FDataSet.SetTempState(State);
-			try
-			{
-				return Value;
-			}
-			finally
-			{
-				FDataSet.RestoreState(saveState);
-			}
+			return FDataSet.GetStateFieldValue(State, this);
 		}
 
 		public void AssignValue(object Value)
@@ -938,7 +930,7 @@ namespace Elrevia.Vcl
 
 		public bool IsIndexField
 		{
-			get { return FIsIndexField; }
+			get { return FDataSet != null ? FDataSet.GetIsIndexField(this) : FIsIndexField; }
 		}
 
 		public int FieldNo

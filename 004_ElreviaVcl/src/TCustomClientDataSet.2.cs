@@ -308,7 +308,7 @@ namespace Elrevia.Vcl {
       if (FCloneSource != null) FCloneSource.ProviderEOF = Value;
     }
 
-    protected internal override void SetRecNo(int Value) {
+    public override void SetRecNo(int Value) {
       CheckBrowseMode();
       if (Value != RecNo) {
         DoBeforeScroll();
@@ -390,7 +390,7 @@ namespace Elrevia.Vcl {
       }
     }
 
-    protected internal override void UpdateIndexDefs() {
+    public override void UpdateIndexDefs() {
       DSProps Props = default(DSProps);
       Props.__Initialize__();
       TIndexDef IndexDef;

@@ -692,7 +692,7 @@ public partial class TCustomClientDataSet : TDataSet
 		return ((TCDSRecInfo)Marshal.PtrToStructure(new IntPtr(Buffer.ToInt32() + FRecInfoOfs), typeof(TCDSRecInfo))).BookmarkFlag;
 	}
 
-	protected internal override bool GetCanModify()
+	public override bool GetCanModify()
 	{
 		int result = (FCanModify ? 1 : 0);
 		if (ReadOnly) {
@@ -701,7 +701,7 @@ public partial class TCustomClientDataSet : TDataSet
 		return (byte)result != 0;
 	}
 
-	protected internal override TDataSource GetDataSource()
+	public override TDataSource GetDataSource()
 	{
 		TDataSource dataSource = FMasterLink.DataSource;
 		return dataSource;
@@ -836,7 +836,7 @@ public partial class TCustomClientDataSet : TDataSet
 		return result;
 	}
 
-	protected internal override int GetRecordCount()
+	public override int GetRecordCount()
 	{
 		int Count = default(int);
 		ushort status;
@@ -853,7 +853,7 @@ public partial class TCustomClientDataSet : TDataSet
 		return Count;
 	}
 
-	protected internal override int GetRecNo()
+	public override int GetRecNo()
 	{
 		CheckActive();
 		int result;
@@ -872,7 +872,7 @@ public partial class TCustomClientDataSet : TDataSet
 		return result;
 	}
 
-	protected internal override ushort GetRecordSize()
+	protected internal override int GetRecordSize()
 	{
 		ushort result = (ushort)FRecordSize;
 		return result;

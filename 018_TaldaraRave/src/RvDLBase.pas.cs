@@ -11,7 +11,7 @@ using Taldara.Rave.Units;
 namespace Taldara.Rave
 {
 	[TUnitName("Taldara.Rave.RvDLBase")]
-	public abstract class TDLBaseDriver: IDisposable
+	public abstract partial class TDLBaseDriver: IDisposable
 	{
 
 		protected internal string FDataSource;

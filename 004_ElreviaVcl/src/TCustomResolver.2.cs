@@ -1,0 +1,11 @@
+namespace Elrevia.Vcl
+{
+	/// <summary>The per-record work each resolver does its own way: applying an update, delete or insert, and reading the conflicting record.</summary>
+	public abstract partial class TCustomResolver
+	{
+		protected internal abstract void DoUpdate(TUpdateTree Tree);
+		protected internal abstract void DoDelete(TUpdateTree Tree);
+		protected internal abstract void DoInsert(TUpdateTree Tree);
+		protected internal abstract void InitializeConflictBuffer(TUpdateTree Tree);
+	}
+}
