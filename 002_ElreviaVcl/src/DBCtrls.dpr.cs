@@ -287,9 +287,9 @@ namespace Elrevia.Vcl {
         FDataLink.Control = this;
         // The data link drives this control through three callbacks: new record data, edit-state
         // changes and write-back requests.
-        FDataLink.set_OnDataChange(new TNotifyEvent(DataChange));
-        FDataLink.set_OnEditingChange(new TNotifyEvent(EditingChange));
-        FDataLink.set_OnUpdateData(new TNotifyEvent(UpdateData));
+        FDataLink.OnDataChange = new TNotifyEvent(DataChange);
+        FDataLink.OnEditingChange = new TNotifyEvent(EditingChange);
+        FDataLink.OnUpdateData = new TNotifyEvent(UpdateData);
         FPaintControl = new TPaintControl(this, "EDIT");
     }
     public override void Destroy() {

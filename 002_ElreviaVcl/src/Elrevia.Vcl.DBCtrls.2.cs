@@ -124,7 +124,7 @@ namespace Elrevia.Vcl
     internal void InitButtons()
     {
       Assembly executingAssembly = Assembly.GetExecutingAssembly();
-      this.MinBtnSize = Types.Point(20, 18);
+      this.MinBtnSize = Units.Types.Point(20, 18);
       int x = 0;
       TNavigateBtn index = TNavigateBtn.nbFirst;
       do
@@ -349,7 +349,7 @@ namespace Elrevia.Vcl
     [MessageMethod(Messages.WM_GETDLGCODE)]
     public virtual void WMGetDlgCode(ref TWMNoParams Message)
     {
-      Message.Result = THandleHelper.op_Implicit((byte) 1);
+      Message.Result = new IntPtr(1);
     }
 
     [MessageMethod(Units.Controls.CM_ENABLEDCHANGED)]
@@ -554,7 +554,7 @@ namespace Elrevia.Vcl
       this.Buttons = new TNavButton[10];
       // The panel accepts no child controls and shows no caption.
       this.ControlStyle = this.ControlStyle & ~(TControlStyle.csAcceptsControls | TControlStyle.csSetCaption) | TControlStyle.csOpaque;
-      if (!Controls.NewStyleControls)
+      if (!Units.Controls.NewStyleControls)
         this.ControlStyle = this.ControlStyle | TControlStyle.csFramed;
       this.FDataLink = new TNavDataLink(this);
       // All 10 buttons are visible by default, which matches DefaultValue 1023 on VisibleButtons.
@@ -659,7 +659,7 @@ namespace Elrevia.Vcl
             break;
           case TNavigateBtn.nbDelete:
             // Delete runs unless confirmation is on and the user picks Cancel.
-            if (!this.FConfirmDelete || Dialogs.MessageDlg(Elrevia.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (VDBConsts), "Elrevia.Vcl.VDBConsts:SDeleteRecordQuestion"), TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbOK | TMsgDlgButtons.mbCancel, 0) != Controls.mrCancel)
+            if (!this.FConfirmDelete || Dialogs.MessageDlg(Elrevia.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof (VDBConsts), "Elrevia.Vcl.VDBConsts:SDeleteRecordQuestion"), TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbOK | TMsgDlgButtons.mbCancel, 0) != Units.Controls.mrCancel)
             {
               dataSet.Delete();
               break;

@@ -46,6 +46,16 @@ namespace Elrevia.Vcl {
             }
         }
 
+        /// <summary>Loads the bitmap ResName shipped in AAssembly under BaseName (the resource BaseName.ResName.bmp).</summary>
+        public void LoadFromResourceName(string ResName, string BaseName, System.Reflection.Assembly AAssembly, System.Globalization.CultureInfo Culture) {
+            using (Stream stream = AAssembly.GetManifestResourceStream(BaseName + "." + ResName + ".bmp")) {
+                if (stream == null) {
+                    throw new System.Resources.MissingManifestResourceException(BaseName + "." + ResName + ".bmp");
+                }
+                LoadFromStream(stream);
+            }
+        }
+
         public override void LoadFromStream(Stream Stream) {
             using (System.Drawing.Image image = System.Drawing.Image.FromStream(Stream)) {
                 FBitmap = new System.Drawing.Bitmap(image);

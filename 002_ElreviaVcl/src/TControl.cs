@@ -12,7 +12,7 @@ namespace Elrevia.Vcl {
     /// events. Each control has a WinForms control as its window, made when the control is made.
     /// </summary>
     [TUnitName("Elrevia.Vcl.Controls")]
-    public class TControl : Component, IVclComponent {
+    public partial class TControl : Component, IVclComponent {
         static readonly ConditionalWeakTable<System.Windows.Forms.Control, TControl> Owners = new ConditionalWeakTable<System.Windows.Forms.Control, TControl>();
 
         protected internal readonly System.Windows.Forms.Control FWindow;

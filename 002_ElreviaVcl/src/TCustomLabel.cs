@@ -21,6 +21,7 @@ namespace Elrevia.Vcl {
         public bool AutoSize { get { return FAutoSize; } set { FAutoSize = value; AdjustBounds(); } }
         public bool WordWrap { get { return FWordWrap; } set { FWordWrap = value; AdjustBounds(); } }
         public bool Transparent { get { return FTransparent; } set { FTransparent = value; Invalidate(); } }
+        public bool stored_Transparent() { return FTransparent; }
         public TTextLayout Layout { get { return FLayout; } set { FLayout = value; Invalidate(); } }
 
         /// <summary>The text the label shows.</summary>

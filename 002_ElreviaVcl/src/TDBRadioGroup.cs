@@ -324,8 +324,8 @@ namespace Elrevia.Vcl
         {
             this.FDataLink = new TFieldDataLink();
             this.FDataLink.Control = ((TWinControl)(this));
-            this.FDataLink.set_OnDataChange(((TNotifyEvent)(this.DataChange)));
-            this.FDataLink.set_OnUpdateData(((TNotifyEvent)(this.UpdateData)));
+            this.FDataLink.OnDataChange = ((TNotifyEvent)(this.DataChange));
+            this.FDataLink.OnUpdateData = ((TNotifyEvent)(this.UpdateData));
             this.FValues = ((TStrings)(new TStringList()));
             return;
         }

@@ -385,9 +385,9 @@ namespace Elrevia.Vcl
             FDataLink.Control = this;
             // The data link drives display, read-only state and write-back through these three
             // handlers.
-            FDataLink.set_OnDataChange(new TNotifyEvent(DataChange));
-            FDataLink.set_OnEditingChange(new TNotifyEvent(EditingChange));
-            FDataLink.set_OnUpdateData(new TNotifyEvent(UpdateData));
+            FDataLink.OnDataChange = new TNotifyEvent(DataChange);
+            FDataLink.OnEditingChange = new TNotifyEvent(EditingChange);
+            FDataLink.OnUpdateData = new TNotifyEvent(UpdateData);
         }
 
         public override void Destroy()

@@ -69,7 +69,7 @@ namespace Elrevia.Vcl
       else
       {
         if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) != 0)
-          Result = Name;
+          Result = TComponentHelper.get_Name(this);
         else
           Result = "";
       }
@@ -170,7 +170,7 @@ namespace Elrevia.Vcl
       // ties data changes to this label.
       FDataLink = new TFieldDataLink();
       FDataLink.Control = this;
-      FDataLink.set_OnDataChange(DataChange);
+      FDataLink.OnDataChange = DataChange;
     }
     
     public override void Destroy()

@@ -47,12 +47,12 @@ namespace Elrevia.Vcl
             if (Windows.GetFocus() == Parent.Handle
                 && @FIndex == ((TDBNavigator)Parent).FocusedButton)
             {
-                 TRect R = Types.Bounds(0, 0, Width, Height);
+                 TRect R = Units.Types.Bounds(0, 0, Width, Height);
                 Windows.InflateRect(ref R, - 3, - 3);
                 // The rectangle shifts by one pixel while pressed so that it follows the sunken
                 // face.
                 if (FState == TButtonState.bsDown)
-                    Types.OffsetRect(ref R, 1, 1);
+                    Units.Types.OffsetRect(ref R, 1, 1);
                 Canvas.Brush.Style = TBrushStyle.bsSolid;
                 Font.Color = TColor.clBtnShadow;
                 Windows.DrawFocusRect(Canvas.Handle, ref R);

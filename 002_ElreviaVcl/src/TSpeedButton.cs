@@ -15,6 +15,7 @@ namespace Elrevia.Vcl {
         public int Margin = -1;
         public int Spacing = 4;
         public int NumGlyphs = 1;
+        internal TButtonState FState;
         public bool Transparent = true;
 
         public TSpeedButton(Component AOwner) : base(AOwner) {
@@ -48,12 +49,14 @@ namespace Elrevia.Vcl {
 
         protected internal override void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y) {
             FPressed = Button == TMouseButton.mbLeft;
+            FState = FPressed ? TButtonState.bsDown : FState;
             Invalidate();
             base.MouseDown(Button, Shift, X, Y);
         }
 
         protected internal override void MouseUp(TMouseButton Button, TShiftState Shift, int X, int Y) {
             FPressed = false;
+            FState = FDown ? TButtonState.bsExclusive : TButtonState.bsUp;
             Invalidate();
             base.MouseUp(Button, Shift, X, Y);
         }

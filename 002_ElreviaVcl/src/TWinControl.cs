@@ -9,7 +9,7 @@ using Elrevia.Delphi;
 namespace Elrevia.Vcl {
     /// <summary>A control that has its own window, holds child controls and takes the focus and the keyboard.</summary>
     [TUnitName("Elrevia.Vcl.Controls")]
-    public class TWinControl : TControl {
+    public partial class TWinControl : TControl {
         internal readonly List<TControl> FControls = new List<TControl>();
         int FAlignDisabled;
         bool FAligning;

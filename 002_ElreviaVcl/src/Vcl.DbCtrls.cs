@@ -222,8 +222,8 @@ public class TDBCheckBox
     FDataLink.Control = this;
     // The data link calls DataChange when the record or field changes and UpdateData when the
     // record is posted; both rely on FDataLink.Field being bound.
-    FDataLink.set_OnDataChange(this.DataChange);
-    FDataLink.set_OnUpdateData(this.UpdateData);
+    FDataLink.OnDataChange = this.DataChange;
+    FDataLink.OnUpdateData = this.UpdateData;
     FPaintControl = new TPaintControl(this, "BUTTON");
     FPaintControl.Ctl3DButton = true;
   }

@@ -879,7 +879,6 @@ namespace Elrevia.Vcl
             TField result = ((TField)(FindItem(Name, false)));
             return result;
         }
-        [IndexerName("Fields")]
         [Browsable(false)]
         public TField this[int Index]
         {
@@ -950,7 +949,6 @@ namespace Elrevia.Vcl
             TCheckConstraint result = base.Add() as TCheckConstraint;
             return result;
         }
-        [IndexerName("Items")]
         [Browsable(false)]
         public TCheckConstraint this[int Index]
         {

@@ -219,6 +219,11 @@ namespace Elrevia.Vcl
 		[CLSCompliant(false), ComVisible(false)]
 		public partial class BlobFieldFactory : TField.FieldClass
 		{
+			public override bool IsBlob()
+			{
+				return true;
+			}
+
 			public static FieldClass BlobFieldClassRef;
 
 			static BlobFieldFactory()

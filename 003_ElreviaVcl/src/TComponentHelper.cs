@@ -71,9 +71,9 @@ namespace Elrevia.Vcl {
             return d.Owner == null ? -1 : Of(d.Owner).Components.IndexOf(Self);
         }
 
-        public static IEnumerator<Component> GetEnumerator(Component Self) {
+        public static TComponentEnumerator GetEnumerator(Component Self) {
             List<Component> l = Of(Self).Components;
-            return (l == null ? new List<Component>() : new List<Component>(l)).GetEnumerator();
+            return new TComponentEnumerator((l == null ? new List<Component>() : new List<Component>(l)).GetEnumerator());
         }
 
         public static string get_Name(Component Self) { return Of(Self).Name; }
@@ -118,6 +118,7 @@ namespace Elrevia.Vcl {
         public static int GetTag(Component Self) { return Of(Self).Tag; }
         public static void set_Tag(Component Self, int Value) { Of(Self).Tag = Value; }
         public static void SetTag(Component Self, int Value) { Of(Self).Tag = Value; }
+        public static void SetTag(Component Self, object Value) { SetTag(Self, Convert.ToInt32(Value)); }
 
         public static Component FindComponent(Component Self, string AName) {
             if (Self == null || string.IsNullOrEmpty(AName)) return null;
@@ -175,10 +176,11 @@ namespace Elrevia.Vcl {
             if (o.FreeNotifies != null) o.FreeNotifies.Remove(Self);
         }
 
-        public static void ReferenceInterface(Component Self, object I, TOperation Operation) {
+        public static bool ReferenceInterface(Component Self, object I, TOperation Operation) {
             Component c = I as Component;
-            if (c == null) return;
+            if (c == null) return false;
             if (Operation == TOperation.opInsert) FreeNotification(c, Self); else RemoveFreeNotification(c, Self);
+            return true;
         }
 
         public static bool IsImplementorOf(Component Self, object I) { return I == (object)Self; }
@@ -235,11 +237,12 @@ namespace Elrevia.Vcl {
         }
 
         public static string GetNamePath(Component Self) { return Of(Self).Name; }
-        public static object GetSiteObject(Component Self) { return Self.Site; }
+        public static TComponentSite GetSiteObject(Component Self) { return Self.Site as TComponentSite; }
         public static bool UpdateAction(Component Self, TBasicAction Action) { return false; }
         public static bool ExecuteAction(Component Self, TBasicAction Action) { return false; }
-        public static void UpdateRegistry(Component Self, bool Register, string ClassID, string ProgID) { }
+        public static void UpdateRegistry(object Self, bool Register, string ClassID, string ProgID) { }
         public static void HandleDisposed(Component Self) { }
+        public static void HandleDisposed(Component Self, object Sender, EventArgs Args) { HandleDisposed(Self); }
         public static void ChangeComponentName(Component Self, string NewName) { set_Name(Self, NewName); }
 
         // ---- a component's own versions of the virtual methods

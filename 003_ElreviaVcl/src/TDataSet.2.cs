@@ -64,6 +64,91 @@ namespace Elrevia.Vcl
 			TComponentHelper.DefineProperties(this, Filer);
 		}
 
+		public string Name
+		{
+			get { return TComponentHelper.get_Name(this); }
+			set { TComponentHelper.set_Name(this, value); }
+		}
+
+		public void FreeNotification(Component AComponent)
+		{
+			TComponentHelper.FreeNotification(this, AComponent);
+		}
+
+		/// <summary>The record buffer past the last one in use, for work on a record outside the ring.</summary>
+		public IntPtr TempBuffer()
+		{
+			return FRecordCount < FBuffers.Length ? FBuffers[FRecordCount] : IntPtr.Zero;
+		}
+
+		internal TFieldDefList FFieldDefList;
+
+		/// <summary>The field defs by full name, nested defs included.</summary>
+		public TFieldDefList FieldDefList
+		{
+			get
+			{
+				if (FFieldDefList == null) FFieldDefList = new TFieldDefList(this);
+				return FFieldDefList;
+			}
+		}
+
+		/// <summary>The nested datasets and the datasets linked to this one as their master.</summary>
+		public virtual void GetDetailDataSets(TList List)
+		{
+			List.Clear();
+			for (int i = 0; i < FNestedDataSets.Count; i++)
+				List.Add(FNestedDataSets[i]);
+			for (int i = 0; i < FDataSources.Count; i++)
+			{
+				TDataSource source = (TDataSource)FDataSources[i];
+				for (int j = 0; j < source.FDataLinks.Count; j++)
+				{
+					TDetailDataLink link = source.FDataLinks[j] as TDetailDataLink;
+					if (link != null && link.DetailDataSet != null && List.IndexOf(link.DetailDataSet) < 0)
+						List.Add(link.DetailDataSet);
+				}
+			}
+		}
+
+		/// <summary>The master and detail fields linking this dataset to its master; none for a dataset without a master link.</summary>
+		public virtual void GetDetailLinkFields(TList MasterFields, TList DetailFields)
+		{
+		}
+
+		/// <summary>Copies Src into Dest (no character set conversion here) and gives its length.</summary>
+		public virtual int Translate(string Src, ref string Dest, bool ToOem)
+		{
+			Dest = Src ?? "";
+			return Dest.Length;
+		}
+
+		/// <summary>Reads the blob of field FieldNo of the current record into Buffer (grown as needed) and gives its size.</summary>
+		public virtual int GetBlobFieldData(int FieldNo, ref byte[] Buffer)
+		{
+			TField field = FieldByNumber(FieldNo);
+			TStream stream = CreateBlobStream(field, TBlobStreamMode.bmRead);
+			if (stream == null) return 0;
+			try
+			{
+				int size = (int)stream.Size;
+				if (Buffer == null || Buffer.Length < size) Buffer = new byte[size];
+				stream.ReadBuffer(Buffer, size);
+				return size;
+			}
+			finally
+			{
+				stream.Free();
+			}
+		}
+
+		/// <summary>Opens the dataset a nested dataset lives in, so the nested one has its data.</summary>
+		protected internal void OpenParentDataSet(TDataSet ParentDataSet)
+		{
+			if (ParentDataSet != null && !ParentDataSet.Active)
+				ParentDataSet.Open();
+		}
+
 		#region IProviderSupport
 
 		protected internal virtual void PSEndTransaction(bool Commit) { }

@@ -1466,7 +1466,7 @@ namespace Elrevia.Vcl
 			DoOnCalcFields();
 		}
 
-		public virtual void RefreshInternalCalcFields(IntPtr Buffer)
+		protected internal virtual void RefreshInternalCalcFields(IntPtr Buffer)
 		{
 			CalculateFields(Buffer);
 		}

@@ -27,5 +27,14 @@ namespace Elrevia.Vcl
 		public TBcd AsBCD { get { return GetAsBCD(); } set { SetAsBCD(value); } }
 		public TBcd AsFMTBCD { get { return GetAsBCD(); } set { SetAsBCD(value); } }
 		public TSQLTimeStamp AsSQLTimeStamp { get { return GetAsSqlTimeStamp(); } set { SetAsSQLTimeStamp(value); } }
+
+		/// <summary>The class-side IsBlob of the field classes: true for the blob field classes.</summary>
+		public class BlobField : Elrevia.Delphi.ObjectClassType
+		{
+			public virtual bool IsBlob()
+			{
+				return false;
+			}
+		}
 	}
 }

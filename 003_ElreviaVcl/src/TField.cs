@@ -1208,7 +1208,7 @@ namespace Elrevia.Vcl
 		#region Class reference
 
 		[CLSCompliant(false), ComVisible(false)]
-		public partial class FieldClass : ObjectClassType
+		public partial class FieldClass : BlobField
 		{
 			/// <summary>The shared class references of the field classes, set by each class's own constructor.</summary>
 			public static FieldClass ey, FieldClassRef;

@@ -75,7 +75,11 @@ namespace Elrevia.Vcl
 			return FindItem(Name, false) as TFieldDef;
 		}
 
-		[System.Runtime.CompilerServices.IndexerName("FieldDefs")]
+		public TFieldDef get_FieldDefs(int Index)
+		{
+			return GetFieldDef(Index);
+		}
+
 		[System.ComponentModel.Browsable(false)]
 		public TFieldDef this[int Index]
 		{

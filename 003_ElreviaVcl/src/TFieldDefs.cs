@@ -46,6 +46,11 @@ namespace Elrevia.Vcl
 			RuntimeHelpers.RunClassConstructor(typeof(Db).TypeHandle);
 		}
 
+		public new TFieldDef get_Items(int Index)
+		{
+			return (TFieldDef)GetItem(Index);
+		}
+
 		public new TFieldDef this[int Index]
 		{
 			get { return (TFieldDef)GetItem(Index); }

@@ -119,6 +119,12 @@ namespace Elrevia.Vcl
 			return (TField)FList[Index];
 		}
 
+		/// <summary>The list itself, so Fields[i] reads as the indexed property it stands for.</summary>
+		public TFields Fields
+		{
+			get { return this; }
+		}
+
 		public int IndexOf(TField Field)
 		{
 			return FList.IndexOf(Field);

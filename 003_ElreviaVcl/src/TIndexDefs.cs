@@ -132,7 +132,11 @@ namespace Elrevia.Vcl
 			NewIndex.Options = Options;
 		}
 		
-		[IndexerName("Items")]
+		public new TIndexDef get_Items(System.Int32 Index)
+		{
+			return GetIndexDef(Index);
+		}
+
 		[Browsable(false)]
 		#region Property access methods
 		public TIndexDef this[System.Int32 Index]

@@ -12,6 +12,24 @@ namespace Elrevia.Vcl
 	[TUnitName("Elrevia.Vcl.DBClient")]
 	public class TAggregate : TCollectionItem
 	{
+		internal bool Disposed_;
+
+		/// <summary>The class reference of TAggregate: it creates aggregates inside a TAggregates collection.</summary>
+		public class AggregateFactory : TCollectionItem.CollectionItemClass
+		{
+			public static readonly AggregateFactory dl = new AggregateFactory();
+
+			public AggregateFactory()
+			{
+				FInstanceTypeHandle = typeof(TAggregate).TypeHandle;
+			}
+
+			public override object CreateInstance(TCollection Collection)
+			{
+				return new TAggregate(Collection);
+			}
+		}
+
 		internal string FExpression;
 		internal DSFLDDesc FFldDesc;
 		internal TAggCursor FAggHandle;

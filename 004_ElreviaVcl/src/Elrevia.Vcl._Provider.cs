@@ -21,7 +21,7 @@ namespace Elrevia.Vcl {
         private object GetData() {
             // The flag set is narrowed to a byte and widened to an int, which is the shape that
             // GetRecords expects for its Options argument.
-            Elrevia.Vcl.Units.TGetRecordOptions Flags = TGetRecordOptions.grMetaData;
+            Elrevia.Vcl.TGetRecordOptions Flags = TGetRecordOptions.grMetaData;
             object result;
             int OutCount;
             // Goes through the public GetRecords overload, so the before and after record hooks
@@ -97,7 +97,7 @@ namespace Elrevia.Vcl {
             this.DoBeforeGetRecords(Count, Options, CommandText, ref Params, ref OwnerData);
             // The client sends Options as a plain int. Only its low byte is converted to the
             // TGetRecordOptions set, so bits above the first eight are dropped.
-            object result = this.InternalGetRecords(Count, out RecsOut, ((Elrevia.Vcl.Units.TGetRecordOptions)(byte)Elrevia.Delphi.Units.System.ConvertSet((ulong)(byte)(Options), 1, 0, 1, 0)), CommandText, ref Params);
+            object result = this.InternalGetRecords(Count, out RecsOut, ((Elrevia.Vcl.TGetRecordOptions)(byte)Elrevia.Delphi.Units.System.ConvertSet((ulong)(byte)(Options), 1, 0, 1, 0)), CommandText, ref Params);
             // The after hook runs before the parameters are gathered, so it cannot see the Params
             // value the caller finally receives.
             this.DoAfterGetRecords(ref OwnerData);
@@ -573,7 +573,7 @@ namespace Elrevia.Vcl {
             // No try/finally here: if InternalRowRequest throws, the after hook does not run. The
             // same holds in Execute and GetParams.
             this.DoBeforeRowRequest(ref OwnerData);
-            object result = this.InternalRowRequest(Row, ((Elrevia.Vcl.Units.TFetchOptions)(byte)Elrevia.Delphi.Units.System.ConvertSet((ulong)(byte)(RequestType), 1, 0, 1, 0)));
+            object result = this.InternalRowRequest(Row, ((Elrevia.Vcl.TFetchOptions)(byte)Elrevia.Delphi.Units.System.ConvertSet((ulong)(byte)(RequestType), 1, 0, 1, 0)));
             this.DoAfterRowRequest(ref OwnerData);
             return result;
         }

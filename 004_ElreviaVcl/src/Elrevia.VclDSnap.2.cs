@@ -710,7 +710,7 @@ namespace Elrevia.Vcl
     }
 
     [return: Variant]
-    private static System.Object ReadFieldValue([In]ref FieldRequest Request, [In]TCustomClientDataSet Self, System.IntPtr Buffer)
+    private static System.Object ReadFieldValue([In]ref FieldState Request, [In]TCustomClientDataSet Self, System.IntPtr Buffer)
     {
       System.Object Result = default(System.Object);
       System.Int32 IsBlank = 0;
@@ -792,7 +792,7 @@ namespace Elrevia.Vcl
       return Result;
     }
 
-    private static System.Boolean IsDeltaSource([In]ref FilerContext Context, [In]TCustomClientDataSet Self)
+    private static System.Boolean IsDeltaSource([In]ref FilerHolder Context, [In]TCustomClientDataSet Self)
     {
       System.Boolean Result = default(System.Boolean);
       TCustomClientDataSet ASiblingDataSet = default(TCustomClientDataSet);

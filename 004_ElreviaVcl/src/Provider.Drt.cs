@@ -9,6 +9,9 @@ namespace Elrevia.Vcl
     [Elrevia.Delphi.TUnitName("Elrevia.Vcl.Provider")]
     public class TDataSetResolver : TCustomResolver
     {
+        internal string FBookmark;
+        internal bool FOpened;
+
         protected internal TDataSetProvider Provider
         {
             get
@@ -208,6 +211,8 @@ namespace Elrevia.Vcl
         [System.Runtime.InteropServices.ComVisible(false)]
         public class ResolverFactory : TCustomResolver.ResolverClass
         {
+            public static ResolverFactory FactoryInstance;
+
             public ResolverFactory()
             {
                 FInstanceTypeHandle = typeof(TDataSetResolver).TypeHandle;

@@ -874,6 +874,8 @@ namespace Elrevia.Vcl
 		[ComVisible(false)]
 		public class ResolverClass : DelphiClassFactory
 		{
+			public static readonly ResolverClass dy = new ResolverClass();
+
 			public ResolverClass()
 			{
 				FInstanceTypeHandle = typeof(TCustomResolver).TypeHandle;

@@ -122,9 +122,17 @@ namespace Elrevia.Vcl
 			}
 		}
 
+		protected internal bool Disposed_;
+
+		public virtual void Dispose()
+		{
+			Disposed_ = true;
+			FIDSWriter = null;
+		}
+
 		public void Free()
 		{
-			FIDSWriter = null;
+			Dispose();
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace Elrevia.Vcl
             public DataSetProviderFactory()
             {
                 base.FInstanceTypeHandle = typeof(TDataSetProvider).TypeHandle;
-                base.FClassParent = BaseProviderFactory.dx;
+                base.FClassParent = BaseProviderFactory.defaultInstance;
             }
             static DataSetProviderFactory()
             {

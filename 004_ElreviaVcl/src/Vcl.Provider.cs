@@ -1071,6 +1071,8 @@ namespace Elrevia.Vcl
     [ComVisible(false)]
     public class ResolverFactory : TCustomResolver.ResolverClass
     {
+      public static ResolverFactory ec;
+
       /// <summary>
       /// Creates the shared factory instance and forces TSQLResolver's static initialisation to
       /// run.

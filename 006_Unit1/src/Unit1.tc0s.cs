@@ -14,6 +14,9 @@ namespace Unit1
 		public partial class MetaClass
 			: Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
 		{
+			/// <summary>The class reference of TForm1 that Main hands to CreateForm.</summary>
+			public static MetaClass e;
+
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TForm1).TypeHandle;

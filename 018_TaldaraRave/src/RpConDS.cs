@@ -302,7 +302,7 @@ namespace Taldara.Rave
         /// Drops the reference when the linked dataset is removed, so a destroyed component is
         /// never used.
         /// </summary>
-        protected override void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
+        protected internal override void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
         {
             base.Notification(AComponent, Operation);
             if (Operation == Elrevia.Vcl.TOperation.opRemove && object.Equals(AComponent, FDataSet))
@@ -366,7 +366,7 @@ namespace Taldara.Rave
 	[TUnitName(@"Taldara.Rave.RpConBDE")]
 	public partial class TRvTableConnection : TRvCustomDataSetConnection
 	{
-		protected override void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
+		protected internal override void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
 		{
 			base.Notification(AComponent, Operation);
 			if ((Operation == TOperation.opRemove) && object.Equals(AComponent, FTable))
@@ -527,7 +527,7 @@ namespace Taldara.Rave
 	[TUnitName(@"Taldara.Rave.RpConBDE")]
 	public partial class TRvQueryConnection : TRvCustomDataSetConnection
 	{
-		protected override void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
+		protected internal override void Notification(System.ComponentModel.Component AComponent, TOperation Operation)
 		{
 			base.Notification(AComponent, Operation);
 			// Assigning null through the property also goes through SetQuery.

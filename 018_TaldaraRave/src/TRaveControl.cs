@@ -28,7 +28,7 @@ namespace Taldara.Rave
 
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public class cs : TRaveComponent.RaveComponentClass
+    public partial class cs : TRaveComponent.RaveComponentClass
     {
       public static cs ss;
       public override object __n44d8890f883820620ec58307(Component AOwner)

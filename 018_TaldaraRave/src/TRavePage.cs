@@ -288,7 +288,7 @@ namespace Taldara.Rave
             Result = FPaperSize == 256 || FPaperSize == -1;
             return Result;
         }
-        public override void PrepareModule()
+        protected internal override void PrepareModule()
         {
             RvClass.RavePrepareModule(this);
         }

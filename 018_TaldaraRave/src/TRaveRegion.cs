@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using Elrevia.Vcl;
 using Elrevia.Delphi;
 using Elrevia.Delphi.Classes;
-using Elrevia.Vcl.Classes;
 using Elrevia.Delphi.Units;
 using Elrevia.Vcl.Units;
 using Taldara.Rave;
@@ -170,7 +169,7 @@ namespace Taldara.Rave
     /// <summary>
     /// A region accepts only band components as children.
     /// </summary>
-    protected internal override bool AcceptChild([TAliasType(typeof(__na21253d601aa31a4612b438b))] __na21253d601aa31a4612b438b NewChild)
+    protected internal override bool AcceptChild([TAliasType(typeof(ClassRef))] ClassRef NewChild)
     {
       bool Result = (bool)(TObjectHelper.InheritsFrom(NewChild, TRaveBand.jw.zr)
       );

@@ -1,5 +1,6 @@
 namespace Taldara.Rave
 {
+	using Elrevia.Delphi;
 	using Elrevia.Vcl;
 	using Taldara.Rave.Units;
 	using System;

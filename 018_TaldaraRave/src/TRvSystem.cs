@@ -3,6 +3,7 @@ using System.IO;
 using System.ComponentModel;
 using System.Runtime;
 using System.Runtime.InteropServices;
+using Elrevia.Delphi;
 using Elrevia.Vcl;
 using Elrevia.Vcl.Units;
 using System.Runtime.CompilerServices;

@@ -207,4 +207,28 @@ namespace Taldara.Rave
     {
         public string Name;
     }
+
+    /// <summary>What the driver's query editor gets: the connection, the query and the driver's entry points.</summary>
+    [TUnitName("Taldara.Rave.RvDLCommon")]
+    public struct TDLQueryEditor
+    {
+        public int ConnectionHandle;
+        public string QueryCommand;
+        public string QueryStruct;
+        public TDLGetTablesProc GetTablesProc;
+        public TDLGetFieldsProc GetFieldsProc;
+        public TDLConnectionCloseProc ConnectionCloseProc;
+        public TDLConnectionConfigureProc ConnectionConfigureProc;
+        public TDLConnectionOpenProc ConnectionOpenProc;
+        public TDLGetErrorTextProc GetErrorTextProc;
+        public TDLInformationProc InformationProc;
+        public TDLResultSetCloseProc ResultSetCloseProc;
+        public TDLResultSetEOFProc ResultSetEOFProc;
+        public TDLResultSetFirstProc ResultSetFirstProc;
+        public TDLResultSetGetRowProc ResultSetGetRowProc;
+        public TDLResultSetNextProc ResultSetNextProc;
+        public TDLResultSetOpenProc ResultSetOpenProc;
+        public TDLResultSetSetFilterProc ResultSetSetFilterProc;
+        public TDLResultSetSetSortProc ResultSetSetSortProc;
+    }
 }

@@ -882,7 +882,7 @@ namespace Taldara.Rave {
     /// Abstraction for security components.
     /// </summary>
     [TUnitNameAttribute("Taldara.Rave.RvSecurity")]
-    public abstract class TRaveBaseSecurity : TRaveDataObject {
+    public abstract partial class TRaveBaseSecurity : TRaveDataObject {
         [CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
         public class BaseSecurityFactory : TRaveDataObject.DataObjectFactory {

@@ -9,6 +9,18 @@ using Elrevia.Delphi;
 namespace Elrevia.Vcl.Units {
     /// <summary>The Controls unit: modal results, cursors and the control helpers.</summary>
     public sealed partial class Controls {
+        /// <summary>The controls draw in the style of the newer Windows shells (no extra frames).</summary>
+        public static bool NewStyleControls = true;
+
+        /// <summary>Swaps left and right alignment for right-to-left reading; centred stays.</summary>
+        public static void ChangeBiDiModeAlignment(ref TAlignment Alignment) {
+            if (Alignment == TAlignment.taLeftJustify) {
+                Alignment = TAlignment.taRightJustify;
+            } else if (Alignment == TAlignment.taRightJustify) {
+                Alignment = TAlignment.taLeftJustify;
+            }
+        }
+
         public const int mrNone = 0;
         public const int mrOk = 1;
         public const int mrCancel = 2;
