@@ -129,7 +129,7 @@ namespace Elrevia.Vcl {
       FDataLink.Edit();
       object Msg = Message;
       DefaultHandler(ref Msg);
-      Message = Msg as TMessage;
+      Message = (TMessage)Msg;
     }
     [MessageMethodAttribute(Units.Messages.WM_PASTE)]
     [UIPermissionAttribute(SecurityAction.LinkDemand, Clipboard = UIPermissionClipboard.AllClipboard)]
@@ -138,7 +138,7 @@ namespace Elrevia.Vcl {
       FDataLink.Edit();
       object Msg = Message;
       DefaultHandler(ref Msg);
-      Message = Msg as TMessage;
+      Message = (TMessage)Msg;
     }
     [MessageMethodAttribute(Units.Messages.WM_UNDO)]
     public virtual void WMUndo( ref TMessage Message ) {
@@ -146,7 +146,7 @@ namespace Elrevia.Vcl {
       FDataLink.Edit();
       object Msg = Message;
       DefaultHandler(ref Msg);
-      Message = Msg as TMessage;
+      Message = (TMessage)Msg;
     }
     [MessageMethodAttribute(Units.Controls.CM_ENTER)]
     public virtual void CMEnter( ref TWMNoParams Message ) {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Elrevia.Delphi;
 using Elrevia.Vcl.Units;
+using TWndClassInfo = Elrevia.Vcl.TWndClass;
 
 namespace Elrevia.Vcl
 {
@@ -43,7 +44,7 @@ namespace Elrevia.Vcl
 			TabStop = true;
 			FDataLink = new TDBCtrlGridLink(this);
 			FCanvas = new TCanvas();
-			FPanel = new TDBCtrlPanel(this, TDBCtrlPanel.bh.Item0);
+			FPanel = new TDBCtrlPanel(this, TDBCtrlPanel.bh.ee);
 			FColCount = 1;
 			FRowCount = 3;
 			FPanelWidth = 200;

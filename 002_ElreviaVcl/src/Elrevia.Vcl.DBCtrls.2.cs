@@ -25,7 +25,7 @@ namespace Elrevia.Vcl
     internal TNavigateBtn FocusedButton;
     internal bool FConfirmDelete;
     internal bool FFlat;
-    protected internal TNavButton[] Buttons;
+    protected internal TNavButton[] Buttons = new TNavButton[10];
 
     internal string BtnHintId(TNavigateBtn AButton)
     {

@@ -17,7 +17,7 @@ namespace Elrevia.Vcl
     {
       // This result keeps a click from activating the popup, so focus stays in the owning lookup
       // control.
-      Message.Result = 3;
+      Message.Result = (System.IntPtr)3;
     }
     protected internal override void CreateParams(ref TCreateParams Params)
     {
@@ -35,7 +35,7 @@ namespace Elrevia.Vcl
     : 
     base(AOwner)
     {
-      this.@ControlStyle |= (Elrevia.Vcl.Controls.TControlStyle.@csNoDesignVisible|Elrevia.Vcl.Controls.TControlStyle.@csReplicatable);
+      this.@ControlStyle |= (TControlStyle.@csNoDesignVisible|TControlStyle.@csReplicatable);
       FPopup = true;
     }
     static TPopupDataList()

@@ -191,9 +191,6 @@ namespace Elrevia.Vcl {
         nbRefresh = 9,
     }
 
-    [Elrevia.Delphi.TUnitNameAttribute("Elrevia.Vcl.DBCGrids")]
-    public delegate void TPaintPanelEvent(TDBCtrlGrid DBCtrlGrid, int Index);
-
     [Elrevia.Delphi.TUnitNameAttribute("Elrevia.Vcl.DBGrids")]
     public partial class TColumnTitle : System.MarshalByRefObject, System.IDisposable, Elrevia.Vcl.__n55dcf512b8b3d981086a5e3e {
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using Elrevia.Delphi;
+using TWndClassInfo = Elrevia.Vcl.TWndClass;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;

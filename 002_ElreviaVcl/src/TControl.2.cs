@@ -7,7 +7,7 @@ namespace Elrevia.Vcl {
     /// The control state flags and the base message methods that controls' own message methods pass on to:
     /// each hands the message being handled to the window's own processing.
     /// </summary>
-    public partial class TControl {
+    public partial class TControl : IControl {
         protected internal bool Disposed_;
 
         public TControlState ControlState { get; set; }
@@ -39,5 +39,50 @@ namespace Elrevia.Vcl {
         public virtual void CMExit(ref TMessage Message) { DefaultMessage(Message.Msg); }
         public virtual void CMFontChanged(ref TMessage Message) { DefaultMessage(Message.Msg); }
         public virtual void CMColorChanged(ref TMessage Message) { DefaultMessage(Message.Msg); }
+        public virtual void CMBiDiModeChanged(ref TMessage Message) { DefaultMessage(Message.Msg); }
+        public virtual void CMParentFontChanged(ref TCMParentFontChanged Message) { DefaultMessage(Message.Msg); }
+        public virtual void WMIMEStartComp(ref TMessage Message) { DefaultMessage(Message.Msg); }
+        public void CMExit(ref TWMNoParams Message) { DefaultMessage(Message.Msg); }
+
+        TPopupMenu IControl.GetPopupMenu() { return PopupMenu; }
+
+        public void Free() {
+            TObjectHelper.Free(this);
+        }
+
+        /// <summary>Ends whatever the mouse is doing on this control (a capture, a drag).</summary>
+        public void SendCancelMode(TControl Sender) {
+            MouseCapture = false;
+        }
+
+        /// <summary>Tells the designer of the root component, when there is one, that the control changed.</summary>
+        public void UpdateDesigner() {
+            IDesignerNotify designer = TPersistentHelper.GetRootDesigner(this);
+            if (designer != null) {
+                designer.Modified();
+            }
+        }
+
+        /// <summary>The form class ManualFloat puts the control on (a dock form when none is set).</summary>
+        public TWinControl.MetaTWinControl FloatingDockSiteClass { get; set; }
+
+        /// <summary>Takes the control off its parent onto a floating form at ScreenPos.</summary>
+        public bool ManualFloat(TRect ScreenPos) {
+            __na21253d601aa31a4612b438b siteClass = FloatingDockSiteClass ?? TCustomDockForm.MetaTCustomDockForm.Instance;
+            TWinControl site = (TWinControl)Activator.CreateInstance(Type.GetTypeFromHandle(siteClass.FInstanceTypeHandle), new object[] { TComponentHelper.get_Owner(this) });
+            site.BoundsRect = ScreenPos;
+            Parent = site;
+            SetBounds(0, 0, site.ClientWidth, site.ClientHeight);
+            return true;
+        }
+
+        /// <summary>Starts dragging the control: a dock-kind control floats off, another is dragged as data.</summary>
+        public void BeginDrag(bool Immediate, int Threshold) {
+            if (DragKind == TDragKind.dkDock) {
+                ManualFloat(new TRect(ClientToScreen(new TPoint(0, 0)).X, ClientToScreen(new TPoint(0, 0)).Y, ClientToScreen(new TPoint(Width, Height)).X, ClientToScreen(new TPoint(Width, Height)).Y));
+            } else {
+                FWindow.DoDragDrop(this, System.Windows.Forms.DragDropEffects.Move);
+            }
+        }
     }
 }

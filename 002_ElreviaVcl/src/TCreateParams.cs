@@ -11,8 +11,8 @@ namespace Elrevia.Vcl {
     [TUnitName("Elrevia.Vcl.Controls")]
     public struct TCreateParams {
         public string Caption;
-        public int Style;
-        public int ExStyle;
+        public uint Style;
+        public uint ExStyle;
         public int X, Y, Width, Height;
         public IntPtr WndParent;
         public IntPtr Param;

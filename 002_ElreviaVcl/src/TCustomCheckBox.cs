@@ -39,6 +39,21 @@ namespace Elrevia.Vcl {
             set { FAlignment = value; Box.CheckAlign = value == TLeftRight.taLeftJustify ? System.Drawing.ContentAlignment.MiddleRight : System.Drawing.ContentAlignment.MiddleLeft; }
         }
 
+        public bool WordWrap { get { return Box.AutoEllipsis == false && !Box.AutoSize; } set { Box.AutoSize = !value; } }
+
+        /// <summary>The action the check box runs when clicked (in place of OnClick).</summary>
+        public TBasicAction Action { get; set; }
+
+        public bool stored_Checked() { return Action == null; }
+
+        protected internal override void Click() {
+            if (Action != null && OnClick == null) {
+                Action.Execute();
+            } else {
+                base.Click();
+            }
+        }
+
         protected internal virtual void Toggle() {
             Checked = !Checked;
         }

@@ -52,6 +52,13 @@ namespace Elrevia.Vcl {
         }
 
         public TEditCharCase CharCase { get { return FCharCase; } set { FCharCase = value; } }
+        public bool AutoComplete = true;
+        public bool AutoDropDown;
+        public TDrawItemEvent OnDrawItem { get; set; }
+        public TMeasureItemEvent OnMeasureItem { get; set; }
+
+        /// <summary>The window of the combo box's edit part: the combo box's own (WinForms keeps the edit inside it).</summary>
+        public IntPtr EditHandle { get { return Box.Handle; } }
 
         protected internal virtual void SetStyle(TComboBoxStyle Value) {
             Style = Value;

@@ -50,6 +50,7 @@ namespace Elrevia.Vcl {
                     : value == TEditCharCase.ecLowerCase ? System.Windows.Forms.CharacterCasing.Lower : System.Windows.Forms.CharacterCasing.Normal;
             }
         }
+        public bool HideSelection { get { return Box.HideSelection; } set { Box.HideSelection = value; } }
         public int SelStart { get { return Box.SelectionStart; } set { Box.SelectionStart = value; } }
         public int SelLength { get { return Box.SelectionLength; } set { Box.SelectionLength = value; } }
         public string SelText { get { return Box.SelectedText; } set { Box.SelectedText = value; } }

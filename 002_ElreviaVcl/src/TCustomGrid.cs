@@ -9,7 +9,7 @@ namespace Elrevia.Vcl {
     /// the mouse and the keyboard, and DrawCell for each visible cell.
     /// </summary>
     [TUnitName("Elrevia.Vcl.Grids")]
-    public class TCustomGrid : TCustomControl {
+    public partial class TCustomGrid : TCustomControl {
         int FColCount = 5, FRowCount = 5, FFixedCols = 1, FFixedRows = 1, FCol = 1, FRow = 1, FTopRow = 1, FLeftCol = 1;
         int FDefaultColWidth = 64, FDefaultRowHeight = 24, FGridLineWidth = 1;
         readonly List<int> FColWidths = new List<int>(), FRowHeights = new List<int>();
@@ -81,18 +81,24 @@ namespace Elrevia.Vcl {
             get {
                 int x = 0, count = 0;
                 for (int c = 0; c < FFixedCols; c++) x += get_ColWidths(c) + FGridLineWidth;
-                for (int c = FLeftCol; c < FColCount && x + get_ColWidths(c) <= ClientWidth; c++) { x += get_ColWidths(c) + FGridLineWidth; count++; }
+                for (int c = FLeftCol; c < FColCount && x + get_ColWidths(c) <= ClientWidth; c++) { x += ColExtent(c); count++; }
                 return count;
             }
         }
 
         int ColLeft(int ACol) {
             int x = 0;
-            for (int c = 0; c < Math.Min(ACol, FFixedCols); c++) x += get_ColWidths(c) + FGridLineWidth;
+            for (int c = 0; c < Math.Min(ACol, FFixedCols); c++) x += ColExtent(c);
             if (ACol < FFixedCols) return x;
             if (ACol < FLeftCol) return -1;
-            for (int c = FLeftCol; c < ACol; c++) x += get_ColWidths(c) + FGridLineWidth;
+            for (int c = FLeftCol; c < ACol; c++) x += ColExtent(c);
             return x;
+        }
+
+        /// <summary>The room column ACol takes with its line; a hidden column (width below 0) takes none.</summary>
+        int ColExtent(int ACol) {
+            int w = get_ColWidths(ACol);
+            return w < 0 ? 0 : w + FGridLineWidth;
         }
 
         int RowTop(int ARow) {
@@ -107,7 +113,7 @@ namespace Elrevia.Vcl {
         /// <summary>The cell's rectangle in client coordinates; empty when it is scrolled out.</summary>
         public TRect CellRect(int ACol, int ARow) {
             int x = ColLeft(ACol), y = RowTop(ARow);
-            if (x < 0 || y < 0 || ACol >= FColCount || ARow >= FRowCount) return new TRect(0, 0, 0, 0);
+            if (x < 0 || y < 0 || ACol >= FColCount || ARow >= FRowCount || get_ColWidths(ACol) < 0) return new TRect(0, 0, 0, 0);
             return new TRect(x, y, x + get_ColWidths(ACol), y + get_RowHeights(ARow));
         }
 
@@ -115,7 +121,7 @@ namespace Elrevia.Vcl {
         public TGridCoord MouseCoord(int X, int Y) {
             TGridCoord coord = new TGridCoord { X = -1, Y = -1 };
             for (int c = 0; c < FColCount; c++) {
-                if (c >= FFixedCols && c < FLeftCol) continue;
+                if ((c >= FFixedCols && c < FLeftCol) || get_ColWidths(c) < 0) continue;
                 int x = ColLeft(c);
                 if (x > ClientWidth) break;
                 if (X >= x && X < x + get_ColWidths(c) + FGridLineWidth) { coord.X = c; break; }
@@ -143,16 +149,7 @@ namespace Elrevia.Vcl {
 
         /// <summary>Makes ACol, ARow the current cell (when it may be selected) and scrolls it into view.</summary>
         public void FocusCell(int ACol, int ARow) {
-            ACol = Math.Max(FFixedCols, Math.Min(ACol, FColCount - 1));
-            ARow = Math.Max(FFixedRows, Math.Min(ARow, FRowCount - 1));
-            if ((ACol == FCol && ARow == FRow) || !SelectCell(ACol, ARow)) return;
-            FCol = ACol;
-            FRow = ARow;
-            if (FRow < FTopRow) TopRow = FRow;
-            else if (FRow >= FTopRow + Math.Max(1, VisibleRowCount)) TopRow = FRow - Math.Max(1, VisibleRowCount) + 1;
-            if (FCol < FLeftCol) LeftCol = FCol;
-            else if (FCol >= FLeftCol + Math.Max(1, VisibleColCount)) LeftCol = FCol - Math.Max(1, VisibleColCount) + 1;
-            Invalidate();
+            MoveColRow(ACol, ARow, true, true);
         }
 
         protected internal virtual void TopLeftChanged() {
@@ -177,7 +174,7 @@ namespace Elrevia.Vcl {
                 int y = RowTop(r);
                 if (y >= ClientHeight) break;
                 for (int c = 0; c < FColCount; c++) {
-                    if (c >= FFixedCols && c < FLeftCol) continue;
+                    if ((c >= FFixedCols && c < FLeftCol) || get_ColWidths(c) < 0) continue;
                     int x = ColLeft(c);
                     if (x >= ClientWidth) break;
                     TRect rect = new TRect(x, y, x + get_ColWidths(c), y + get_RowHeights(r));
@@ -209,6 +206,10 @@ namespace Elrevia.Vcl {
 
         protected internal override void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y) {
             if (CanFocus()) SetFocus();
+            if (Button == TMouseButton.mbLeft && StartSizing(X, Y)) {
+                base.MouseDown(Button, Shift, X, Y);
+                return;
+            }
             TGridCoord coord = MouseCoord(X, Y);
             if (Button == TMouseButton.mbLeft && coord.X >= FFixedCols && coord.Y >= FFixedRows) FocusCell(coord.X, coord.Y);
             base.MouseDown(Button, Shift, X, Y);
@@ -253,6 +254,20 @@ namespace Elrevia.Vcl {
         protected internal virtual void CalcSizingState(int X, int Y, ref TGridState State, ref int Index, ref int SizingPos, ref int SizingOfs, ref TGridDrawInfo FixedInfo) {
             State = TGridState.gsNormal;
             Index = -1;
+            CalcFixedInfo(ref FixedInfo);
+            // A column is sized by dragging its right edge within the fixed (title) rows.
+            if ((FOptions & TGridOptions.goColSizing) == 0 || Y >= FixedInfo.Vert.FixedBoundary) return;
+            for (int c = 0; c < FColCount; c++) {
+                TRect r = CellRect(c, 0);
+                if (r.Right <= r.Left) continue;
+                if (Math.Abs(X - r.Right) <= 2) {
+                    State = TGridState.gsColSizing;
+                    Index = c;
+                    SizingPos = r.Right;
+                    SizingOfs = r.Right - X;
+                    return;
+                }
+            }
         }
     }
 }

@@ -36,6 +36,14 @@ namespace Elrevia.Vcl {
             set { Box.SelectionMode = value ? System.Windows.Forms.SelectionMode.MultiExtended : System.Windows.Forms.SelectionMode.One; }
         }
         public TListBoxStyle Style { get { return FStyle; } set { FStyle = value; } }
+        public bool AutoComplete = true;
+        public bool IntegralHeight { get { return Box.IntegralHeight; } set { Box.IntegralHeight = value; } }
+        public TBorderStyle BorderStyle {
+            get { return Box.BorderStyle == System.Windows.Forms.BorderStyle.None ? TBorderStyle.bsNone : TBorderStyle.bsSingle; }
+            set { Box.BorderStyle = value == TBorderStyle.bsNone ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D; }
+        }
+        public TDrawItemEvent OnDrawItem { get; set; }
+        public TMeasureItemEvent OnMeasureItem { get; set; }
 
         public bool get_Selected(int Index) {
             return Box.GetSelected(Index);

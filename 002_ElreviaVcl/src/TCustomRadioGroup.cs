@@ -8,7 +8,7 @@ namespace Elrevia.Vcl {
     [TUnitName("Elrevia.Vcl.ExtCtrls")]
     public class TCustomRadioGroup : TCustomGroupBox {
         readonly TStringList FItems = new TStringList();
-        readonly System.Collections.Generic.List<System.Windows.Forms.RadioButton> FButtons = new System.Collections.Generic.List<System.Windows.Forms.RadioButton>();
+        readonly System.Collections.Generic.List<TRadioButton> FButtons = new System.Collections.Generic.List<TRadioButton>();
         int FItemIndex = -1, FColumns = 1;
         bool FUpdating;
 
@@ -36,23 +36,22 @@ namespace Elrevia.Vcl {
         protected internal override bool WindowClickEvents { get { return false; } }
 
         void Rebuild() {
-            foreach (System.Windows.Forms.RadioButton button in FButtons) {
-                FWindow.Controls.Remove(button);
-                button.Dispose();
+            foreach (TRadioButton button in FButtons) {
+                button.Destroy();
             }
             FButtons.Clear();
             for (int i = 0; i < FItems.Count; i++) {
-                System.Windows.Forms.RadioButton button = new System.Windows.Forms.RadioButton();
-                button.Text = FItems[i];
+                TRadioButton button = new TRadioButton(this);
+                button.Caption = FItems[i];
                 int index = i;
-                button.CheckedChanged += delegate {
+                ((System.Windows.Forms.RadioButton)button.Window).CheckedChanged += delegate {
                     if (!FUpdating && button.Checked) {
                         FItemIndex = index;
                         Click();
                     }
                 };
                 FButtons.Add(button);
-                FWindow.Controls.Add(button);
+                button.Parent = this;
             }
             ItemIndex = FItemIndex < FItems.Count ? FItemIndex : -1;
             ArrangeButtons();
@@ -65,6 +64,13 @@ namespace Elrevia.Vcl {
             for (int i = 0; i < FButtons.Count; i++) {
                 FButtons[i].SetBounds(8 + (i / rows) * width, top + (i % rows) * height, width, Math.Min(height, 20));
             }
+        }
+
+        public bool ParentBackground { get; set; }
+
+        /// <summary>The radio button of item Index.</summary>
+        public TRadioButton get_Buttons(int Index) {
+            return FButtons[Index];
         }
 
         protected internal virtual bool CanModify() {

@@ -7,6 +7,14 @@ namespace Elrevia.Vcl {
     public partial class TDBGridColumns {
         internal TCustomDBGrid FGrid;
 
+        /// <summary>A changed column (or the whole set) lays the grid out again, unless the grid is loading.</summary>
+        protected internal override void Update(TCollectionItem Item) {
+            if (FGrid == null || (TComponentHelper.get_ComponentState(FGrid) & TComponentState.csLoading) != 0) {
+                return;
+            }
+            FGrid.LayoutChanged();
+        }
+
         /// <summary>The wrapper component SaveToStream/LoadFromStream write and read the columns under.</summary>
         internal class d : Component {
             public TDBGridColumns Columns { get; set; }

@@ -315,7 +315,7 @@ namespace Elrevia.Vcl
         {
             int result;
             IntPtr DC = Windows.GetDC(IntPtr.Zero);
-            IntPtr SaveFont = Windows.SelectObject(DC, Font.Handle);
+            IntPtr SaveFont = Windows.SelectObject(DC, Font.Handle.ToHfont());
             tagTEXTMETRIC TextMetricSys;
             Windows.GetTextMetrics(DC, out TextMetricSys);
             Windows.SelectObject(DC, SaveFont);

@@ -217,7 +217,7 @@ namespace Elrevia.Vcl
             BeginEditing();
             object tempref_Message = Message;
             DefaultHandler(ref tempref_Message);
-            Message = tempref_Message as TMessage;
+            Message = (TMessage)tempref_Message;
         }
 
         [MessageMethod(Elrevia.Vcl.Units.Messages.WM_PASTE)]
@@ -227,7 +227,7 @@ namespace Elrevia.Vcl
             BeginEditing();
             object tempref_Message = Message;
             DefaultHandler(ref tempref_Message);
-            Message = tempref_Message as TMessage;
+            Message = (TMessage)tempref_Message;
         }
 
         [MessageMethod(45082)]

@@ -48,5 +48,9 @@ namespace Elrevia.Vcl {
         public int Width { get { return System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width; } }
         public int Height { get { return System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height; } }
         public int PixelsPerInch { get { return 96; } }
+
+        /// <summary>The layout name and handle of the system's default input language.</summary>
+        public string DefaultIme { get { return System.Windows.Forms.InputLanguage.DefaultInputLanguage.LayoutName; } }
+        public IntPtr DefaultKbLayout { get { return System.Windows.Forms.InputLanguage.DefaultInputLanguage.Handle; } }
     }
 }

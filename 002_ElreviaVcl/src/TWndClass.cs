@@ -9,7 +9,7 @@ using Elrevia.Delphi;
 namespace Elrevia.Vcl {
     [TUnitName("Elrevia.Vcl.Controls")]
     public struct TWndClass {
-        public int style;
+        public uint style;
         public IntPtr lpfnWndProc;
         public int cbClsExtra, cbWndExtra;
         public IntPtr hInstance, hIcon, hCursor, hbrBackground;

@@ -202,7 +202,7 @@ namespace Elrevia.Vcl
 				// link's own write does not trigger a refresh of itself.
 				if (!FUpdating) 
 				{
-					RecordChanged((TField) Info);
+					RecordChanged(Info as TField);
 				}
 				break;
 			case TDataEvent.deDataSetChange:

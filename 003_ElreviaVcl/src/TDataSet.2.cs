@@ -50,7 +50,7 @@ namespace Elrevia.Vcl
 		}
 
 		/// <summary>Copies the current record into Buffer; false when the dataset cannot.</summary>
-		public virtual bool GetCurrentRecord(IntPtr Buffer)
+		public virtual bool GetCurrentRecord(nint Buffer)
 		{
 			return false;
 		}
@@ -109,6 +109,20 @@ namespace Elrevia.Vcl
 						List.Add(link.DetailDataSet);
 				}
 			}
+		}
+
+		/// <summary>A new list with copies of the index defs whose options include one of IndexTypes (all of them when IndexTypes is empty).</summary>
+		public TIndexDefs GetIndexDefs(TIndexDefs IndexDefs, TIndexOptions IndexTypes)
+		{
+			if (IndexDefs == null) return null;
+			IndexDefs.Update();
+			TIndexDefs result = new TIndexDefs(this);
+			for (int i = 0; i < IndexDefs.Count; i++)
+			{
+				if (IndexTypes == 0 || (IndexDefs[i].Options & IndexTypes) != 0)
+					result.AddIndexDef().Assign(IndexDefs[i]);
+			}
+			return result;
 		}
 
 		/// <summary>The master and detail fields linking this dataset to its master; none for a dataset without a master link.</summary>

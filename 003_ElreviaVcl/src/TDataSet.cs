@@ -754,6 +754,7 @@ namespace Elrevia.Vcl
 		public TCheckConstraints Constraints
 		{
 			get { return FConstraints; }
+			set { FConstraints.Assign(value); }
 		}
 
 		/// <summary>The values of the fields named in FieldName: one value, or an object[] for several names.</summary>

@@ -29,7 +29,12 @@ namespace Elrevia.Vcl
 		public TSQLTimeStamp AsSQLTimeStamp { get { return GetAsSqlTimeStamp(); } set { SetAsSQLTimeStamp(value); } }
 
 		/// <summary>The class-side IsBlob of the field classes: true for the blob field classes.</summary>
-		public class BlobField : Elrevia.Delphi.ObjectClassType
+		public static string ClassName(BlobField Self)
+		{
+			return Elrevia.Delphi.TObjectHelper.ClassName(Self);
+		}
+
+		public class BlobField : Elrevia.Delphi.b
 		{
 			public virtual bool IsBlob()
 			{

@@ -42,6 +42,8 @@ namespace Elrevia.Vcl {
         }
 
         public void ReadBuffer(ref byte[] Buffer, int Count) { ReadBuffer(Buffer, Count); }
+        public void ReadBuffer(ref int Buffer, int Count) { byte[] b = new byte[4]; ReadBuffer(b, Count); Buffer = BitConverter.ToInt32(b, 0); }
+        public int Write(int Buffer, int Count) { return Write(BitConverter.GetBytes(Buffer), 0, Count); }
 
         public void WriteBuffer(byte[] Buffer, int Count) {
             if (Count != 0 && Write(Buffer, 0, Count) != Count) throw new EStreamError(Consts.SWriteError);

@@ -55,8 +55,8 @@ public partial class TCustomClientDataSet : TDataSet
     // A fresh buffer is marked as inserted with no record number until it is posted.
     structure.BookmarkFlag = TBookmarkFlag.bfInserted;
     structure.RecordNumber = -1;
-    structure.Attribute = (ushort) 4;
-    Marshal.StructureToPtr((object) structure, (IntPtr) (Buffer.ToInt32() + this.FRecInfoOfs), false);
+    structure.Attribute = (byte) 4;
+    Marshal.StructureToPtr((object) structure, (IntPtr) (Buffer.ToInt64() + this.FRecInfoOfs), false);
   }
 
   protected internal override void InternalAddRecord(IntPtr Buffer, bool Append)
@@ -158,7 +158,7 @@ public partial class TCustomClientDataSet : TDataSet
     {
       int length = (int) (size - 4U);
       byte[] numArray = new byte[length < 0 ? 0 : length];
-      Marshal.Copy((IntPtr) (ptr.ToInt32() + 4), numArray, 0, (int) (size - 4U));
+      Marshal.Copy((IntPtr) (ptr.ToInt64() + 4), numArray, 0, (int) (size - 4U));
       return (object) VariantHelper.op_Implicit(numArray);
     }
     switch (dataType)
@@ -423,7 +423,7 @@ public partial class TCustomClientDataSet : TDataSet
         RecsOut1 = -1;
       TDataPacketWrapper dataPacketWrapper = new TDataPacketWrapper();
       int RecsOut2;
-      dataPacketWrapper.FPacket = this.DoGetRecords(RecsOut1, out RecsOut2, (byte) s.Options, "", (object) OleVariantHelper.op_Implicit((object) Variants.Unassigned()));
+      dataPacketWrapper.FPacket = this.DoGetRecords(RecsOut1, out RecsOut2, (byte) TGetRecordOptions.grReset, "", (object) OleVariantHelper.op_Implicit((object) Variants.Unassigned()));
       // If fewer rows than requested came back, the provider has no more rows.
       this.ProviderEOF = RecsOut2 != RecsOut1;
       this.DSBase.Reset();

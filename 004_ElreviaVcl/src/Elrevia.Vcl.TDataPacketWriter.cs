@@ -410,7 +410,7 @@ namespace Elrevia.Vcl
 							try
 							{
 								Marshal.WriteInt32(Chunk, (int) MStream.Size);
-								Marshal.Copy(MStream.Memory, 0, (System.IntPtr)(Chunk.ToInt32() + 4), (int) MStream.Size);
+								Marshal.Copy(MStream.Memory, 0, (System.IntPtr)(Chunk.ToInt64() + 4), (int) MStream.Size);
 								System.IntPtr szName = Marshal.StringToHGlobalAnsi("FIELDPROPS");
 								try
 								{

@@ -384,7 +384,7 @@ namespace Elrevia.Vcl
         // The record attribute byte sits FRecInfoOfs bytes past the start of the record buffer;
         // bit 8 is tested before 2 and 4, so a record with several bits set reports usModified
         // first.
-        Attr = ((TCDSRecInfo)Marshal.PtrToStructure((System.IntPtr)(KBuffer.ToInt32() + FRecInfoOfs), typeof(TCDSRecInfo))).Attribute;
+        Attr = ((TCDSRecInfo)Marshal.PtrToStructure((System.IntPtr)(KBuffer.ToInt64() + FRecInfoOfs), typeof(TCDSRecInfo))).Attribute;
         if ((Attr & 8) != 0)
           Result = TUpdateStatus.usModified;
         else if ((Attr & 2) != 0)
@@ -891,12 +891,12 @@ namespace Elrevia.Vcl
             System.IntPtr TypeNamePtr;
             // The type name is passed as a null-terminated byte string in its own native buffer,
             // freed after the call.
-            byte[] TypeName = Elrevia.Delphi.Units.System.BytesOf(System.String.Concat(ConstraintTypeInfo.TypeStr[(System.Byte)ConstraintType], "\0"));
+            byte[] TypeName = Elrevia.Delphi.Units.System.BytesOf(System.String.Concat(ConstraintDescriptors.TypeStr[(System.Byte)ConstraintType], "\0"));
             TypeNamePtr = Marshal.AllocHGlobal(TypeName != null ? TypeName.Length : 0);
             try
             {
               Marshal.Copy(TypeName, 0, TypeNamePtr, TypeName != null ? TypeName.Length : 0);
-              Self.Check(Self.DSBase.AddOptParameter(0u, TypeNamePtr, (System.UInt32)ConstraintTypeInfo.Attr, (System.UInt32)Len, AttrBuf));
+              Self.Check(Self.DSBase.AddOptParameter(0u, TypeNamePtr, (System.UInt32)ConstraintDescriptors.Attr, (System.UInt32)Len, AttrBuf));
             }
             finally
             {

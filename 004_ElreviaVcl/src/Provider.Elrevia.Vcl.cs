@@ -876,6 +876,11 @@ namespace Elrevia.Vcl
 		{
 			public static readonly ResolverClass dy = new ResolverClass();
 
+			public static ResolverClass ClassInstance
+			{
+				get { return dy; }
+			}
+
 			public ResolverClass()
 			{
 				FInstanceTypeHandle = typeof(TCustomResolver).TypeHandle;

@@ -59,7 +59,7 @@ namespace Elrevia.Vcl {
       bool Result=false;
       // The range is pushed to the cursor only when the requested start or end key differs from
       // the one last applied. The return value tells the caller whether anything changed.
-      if (!Elrevia.Vcl.Units.DBClient.KeyBuffersEqual(FKeyBuffers[(int) TKeyIndex.kiRangeStart], FKeyBuffers[(int) TKeyIndex.kiRangeStartCurrent], FRecordSize) || !Elrevia.Vcl.Units.DBClient.KeyBuffersEqual(FKeyBuffers[(int) TKeyIndex.kiRangeEnd], FKeyBuffers[(int) TKeyIndex.kiRangeEndCurrent], FRecordSize)) {
+      if (!Elrevia.Vcl.Units.DBClient.KeyBuffersEqual(FKeyBuffers[(int) TKeyIndex.kiRangeStart], FKeyBuffers[(int) TKeyIndex.kiCurRangeStart], FRecordSize) || !Elrevia.Vcl.Units.DBClient.KeyBuffersEqual(FKeyBuffers[(int) TKeyIndex.kiRangeEnd], FKeyBuffers[(int) TKeyIndex.kiCurRangeEnd], FRecordSize)) {
         // The rest of the data is fetched from the provider first, so the range applies to all
         // records and not just the ones loaded so far.
         CheckProviderEOF();
@@ -75,8 +75,8 @@ namespace Elrevia.Vcl {
         // true value for LongBool.
         Check(DSCursor.SetRange((uint) StartKey.FieldCount, KeyData, StartKey.Exclusive ? (LongBool) 0 : (LongBool) (-1), KeyData2, EndKey.Exclusive ? (LongBool) 0 : (LongBool) (-1)));
         // Saving the applied keys as current lets the next call skip an unchanged range.
-        CopyKeyBuffer(FKeyBuffers[(int) TKeyIndex.kiRangeStart], ref FKeyBuffers[(int) TKeyIndex.kiRangeStartCurrent]);
-        CopyKeyBuffer(FKeyBuffers[(int) TKeyIndex.kiRangeEnd], ref FKeyBuffers[(int) TKeyIndex.kiRangeEndCurrent]);
+        CopyKeyBuffer(FKeyBuffers[(int) TKeyIndex.kiRangeStart], ref FKeyBuffers[(int) TKeyIndex.kiCurRangeStart]);
+        CopyKeyBuffer(FKeyBuffers[(int) TKeyIndex.kiRangeEnd], ref FKeyBuffers[(int) TKeyIndex.kiCurRangeEnd]);
         // The lookup cursor reflects the old range and has to be rebuilt.
         DestroyLookupCursor();
         Result = true;
@@ -209,7 +209,7 @@ namespace Elrevia.Vcl {
       FKeyBuffer = KeyIndex;
       // The chosen key buffer is saved into kiCurrent, so that cancelling set-key mode can restore
       // it.
-      CopyKeyBuffer(FKeyBuffers[(int) FKeyBuffer], ref FKeyBuffers[(int) TKeyIndex.kiCurrent]);
+      CopyKeyBuffer(FKeyBuffers[(int) FKeyBuffer], ref FKeyBuffers[(int) TKeyIndex.kiSave]);
       if (Clear) InitKeyBuffer(ref FKeyBuffers[(int) FKeyBuffer]);
       base.SetState(TDataSetState.dsSetKey);
       base.SetModified(FKeyBuffers[(int) FKeyBuffer].Modified);
@@ -453,7 +453,7 @@ namespace Elrevia.Vcl {
         // An optional four-byte length prefix comes before the packet bytes, so a reader knows how
         // many bytes to read.
         if (WriteSize) Stream.Write(DataSize, 4);
-        Stream.Write(OleVariantHelper.op_Implicit(vTemp), DataSize);
+        Stream.Write((byte[]) OleVariantHelper.op_Implicit(vTemp), DataSize);
         // While the dataset is open the saved packet is only a temporary copy and is dropped. When
         // closed, it is kept as the data.
         if (Active) ClearSavedPacket();

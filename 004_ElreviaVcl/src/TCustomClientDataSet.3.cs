@@ -470,8 +470,8 @@ namespace Elrevia.Vcl
             FRanged = false;
             FBufferManager = new TDBBufferList();
             FMasterLink = new TMasterDataLink(this);
-            FMasterLink.OnMasterChange = new TNotifyEvent(MasterChanged);
-            FMasterLink.OnMasterDisable = new TNotifyEvent(MasterDisabled);
+            FMasterLink.OnMasterChange += new TNotifyEvent(MasterChanged);
+            FMasterLink.OnMasterDisable += new TNotifyEvent(MasterDisabled);
             // A PacketRecords of -1 means every record is requested at once; together with
             // FFetchOnDemand, more records and blobs are pulled from the provider as they are
             // needed.

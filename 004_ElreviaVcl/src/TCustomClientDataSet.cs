@@ -410,11 +410,11 @@ namespace Elrevia.Vcl {
 					// Each aggregate value sits at FAggFieldsOfs plus its own RecBufOfs within the
 					// record buffer. The first byte is a blank flag, 0 for a value and 1 for
 					// blank, and the value itself starts one byte later.
-					IntPtr aggBuf = new IntPtr(Buffer.ToInt32() + FAggFieldsOfs + aggregate.RecBufOfs);
+					IntPtr aggBuf = new IntPtr(Buffer.ToInt64() + FAggFieldsOfs + aggregate.RecBufOfs);
 					// A value is written as present only when the aggregate is active, the cursor
 					// call returns 0 and the cursor reports it as not blank; any other outcome
 					// marks it blank.
-					if (aggregate.InUse && aggregate.Active && DSCursor.GetAggregateValue(aggregate.AggHandle, new IntPtr(aggBuf.ToInt32() + 1), ref blank) == 0 && (int)blank == 0)
+					if (aggregate.InUse && aggregate.Active && DSCursor.GetAggregateValue(aggregate.AggHandle, new IntPtr(aggBuf.ToInt64() + 1), ref blank) == 0 && (int)blank == 0)
 						Marshal.WriteByte(aggBuf, 0);
 					else
 						Marshal.WriteByte(aggBuf, 1);
@@ -660,7 +660,7 @@ namespace Elrevia.Vcl {
 				int parentBookmarkSize = FParentDataSet.BookmarkSize;
 				byte[] bookmark = new byte[parentBookmarkSize < 0 ? 0 : parentBookmarkSize];
 				IntPtr parentBuffer = FParentDataSet.ActiveBuffer();
-				Marshal.Copy(new IntPtr(parentBuffer.ToInt32() + FParentDataSet.FBookmarkOfs), bookmark, 0, FParentDataSet.BookmarkSize);
+				Marshal.Copy(new IntPtr(parentBuffer.ToInt64() + FParentDataSet.FBookmarkOfs), bookmark, 0, FParentDataSet.BookmarkSize);
 				if (!Elrevia.Vcl.Units.DBClient.SameBookmarkBits(FLastParentBM, bookmark)) {
 					if (FetchOnDemand)
 						CheckDetailRecords();
@@ -670,7 +670,7 @@ namespace Elrevia.Vcl {
 					parentBookmarkSize = FParentDataSet.BookmarkSize;
 					FLastParentBM = new byte[parentBookmarkSize < 0 ? 0 : parentBookmarkSize];
 					parentBuffer = FParentDataSet.ActiveBuffer();
-					Marshal.Copy(new IntPtr(parentBuffer.ToInt32() + FParentDataSet.FBookmarkOfs), FLastParentBM, 0, FParentDataSet.BookmarkSize);
+					Marshal.Copy(new IntPtr(parentBuffer.ToInt64() + FParentDataSet.FBookmarkOfs), FLastParentBM, 0, FParentDataSet.BookmarkSize);
 				} else {
 					// For the same parent record the cursor is only resynchronised, which keeps
 					// the detail's current position.

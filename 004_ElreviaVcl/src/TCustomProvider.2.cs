@@ -22,6 +22,11 @@ namespace Elrevia.Vcl
 		internal bool FExported;
 		protected internal bool Disposed_;
 
+		public partial class ProviderClass
+		{
+			public static ProviderClass defaultInstance;
+		}
+
 		[return: OleVariant]
 		protected internal abstract object InternalApplyUpdates([System.Runtime.InteropServices.In, OleVariant] object Delta, int MaxErrors, out int ErrorCount);
 	}

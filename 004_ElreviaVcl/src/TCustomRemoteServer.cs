@@ -32,6 +32,11 @@ namespace Elrevia.Vcl
 
 		public int ClientCount { get { return FClients.Count; } }
 
+		public void FreeNotification(Component AComponent)
+		{
+			TComponentHelper.FreeNotification(this, AComponent);
+		}
+
 		/// <summary>The application server; a remote server with none set has nothing to connect to.</summary>
 		public virtual IAppServer GetServer()
 		{

@@ -33,7 +33,7 @@ namespace Elrevia.Vcl
 		{
 			if (FOldRecBuf != IntPtr.Zero)
 			{
-				FreeRecordBuffer(ref FOldRecBuf);
+				((TDataSet)this).FreeRecordBuffer(ref FOldRecBuf);
 				FOldRecBuf = IntPtr.Zero;
 			}
 			FCurValues.Clear();
@@ -62,7 +62,7 @@ namespace Elrevia.Vcl
 			FNewValuesModified = false;
 			TUpdateStatus status = UpdateStatus();
 			if (status == TUpdateStatus.usUnmodified || status == TUpdateStatus.usDeleted)
-				GetCurrentRecord(FOldRecBuf);
+				((TDataSet)this).GetCurrentRecord(FOldRecBuf);
 			if (CheckModified && status == TUpdateStatus.usUnmodified)
 			{
 				int no = RecNo;

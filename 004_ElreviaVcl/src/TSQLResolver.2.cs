@@ -3,6 +3,9 @@ namespace Elrevia.Vcl
 	/// <summary>Which delta fields the generated SQL sets and which it tests in its WHERE clause.</summary>
 	public partial class TSQLResolver
 	{
+		internal TStringList FSQL;
+		internal TParams FParams;
+
 		/// <summary>Data fields marked pfInUpdate that are writable, not hidden, of a type a statement can set, and given a new value.</summary>
 		protected internal bool UseFieldInUpdate(TField Field)
 		{

@@ -689,7 +689,7 @@ public partial class TCustomClientDataSet : TDataSet
 
 	protected internal override TBookmarkFlag GetBookmarkFlag(IntPtr Buffer)
 	{
-		return ((TCDSRecInfo)Marshal.PtrToStructure(new IntPtr(Buffer.ToInt32() + FRecInfoOfs), typeof(TCDSRecInfo))).BookmarkFlag;
+		return ((TCDSRecInfo)Marshal.PtrToStructure(new IntPtr(Buffer.ToInt64() + FRecInfoOfs), typeof(TCDSRecInfo))).BookmarkFlag;
 	}
 
 	public override bool GetCanModify()
@@ -815,7 +815,7 @@ public partial class TCustomClientDataSet : TDataSet
 			cursor.GetRecordAttribute(ref recInfo.Attribute);
 			// The record info and the bookmark are stored in the record buffer at their own
 			// offsets.
-			Marshal.StructureToPtr(recInfo, new IntPtr(((IntPtr)Buffer).ToInt32() + FRecInfoOfs), fDeleteOld: false);
+			Marshal.StructureToPtr(recInfo, new IntPtr(((IntPtr)Buffer).ToInt64() + FRecInfoOfs), fDeleteOld: false);
 			GetCalcFields(Buffer);
 			Check(cursor.GetCurrentBookMark((IntPtr)((IntPtr)Buffer + FBookmarkOfs)));
 			result = TGetResult.grOK;
@@ -867,7 +867,7 @@ public partial class TCustomClientDataSet : TDataSet
 			} else {
 				ptr = ActiveBuffer();
 			}
-			result = ((TCDSRecInfo)Marshal.PtrToStructure(new IntPtr(ptr.ToInt32() + FRecInfoOfs), typeof(TCDSRecInfo))).RecordNumber;
+			result = ((TCDSRecInfo)Marshal.PtrToStructure(new IntPtr(ptr.ToInt64() + FRecInfoOfs), typeof(TCDSRecInfo))).RecordNumber;
 		}
 		return result;
 	}

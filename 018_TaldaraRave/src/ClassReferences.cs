@@ -195,4 +195,12 @@ namespace Taldara.Rave
             }
         }
     }
+
+    public partial class TRvRenderPreview
+    {
+        public partial class RenderPreviewClassInfo
+        {
+            public static RenderPreviewClassInfo Instance2;
+        }
+    }
 }

@@ -668,8 +668,10 @@ namespace Taldara.Rave
       }
       
       [CLSCompliant(false), ComVisible(false)]
-      public class ff: TRvRenderCanvas.ez
+      public class ff: TRvRenderCanvas.RenderCanvasClassInfo
       {
+         public static ff ve;
+
          static ff()
          {
             ve = new ff();
@@ -679,7 +681,7 @@ namespace Taldara.Rave
          public ff()
          {
             FInstanceTypeHandle = typeof(TRvRenderPrinter).TypeHandle;
-            FClassParent = TRvRenderCanvas.ez.uy;
+            FClassParent = TRvRenderCanvas.RenderCanvasClassInfo.Instance;
          }
 
          public override System.Object __n44d8890f883820620ec58307(Component AOwner)

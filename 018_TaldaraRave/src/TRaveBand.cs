@@ -7,6 +7,7 @@ using Elrevia.Vcl;
 using Elrevia.Vcl.Units;
 using Taldara.Rave.Units;
 using RpDefine = Taldara.Rave.Units.RpDefine;
+using TComponentNameAttribute = Elrevia.Delphi.TComponentNameAttribute;
 
 namespace Taldara.Rave
 {

@@ -10,6 +10,7 @@ using Elrevia.Delphi.Units;
 using Elrevia.Vcl.Units;
 using Taldara.Rave;
 using Taldara.Rave.Units;
+using TComponentNameAttribute = Elrevia.Delphi.TComponentNameAttribute;
 
 // Component model unit for report components.
 

@@ -17,6 +17,8 @@ namespace Taldara.Rave
         [global::System.CLSCompliantAttribute(false)]
         public new class fb : TRpComponent.RpComponentClass
         {
+            public static fb va;
+
             /// <summary>
             /// Class reference for TRPRender; the factory method below builds a renderer for a
             /// given owner.

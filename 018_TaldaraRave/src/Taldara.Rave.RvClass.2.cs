@@ -7,6 +7,7 @@ using Elrevia.Delphi;
 using Elrevia.Vcl;
 using Elrevia.Vcl.Units;
 using Taldara.Rave.Units;
+using TComponentNameAttribute = Elrevia.Delphi.TComponentNameAttribute;
 
 namespace Taldara.Rave
 {

@@ -74,7 +74,7 @@ namespace Unit1
     /// <summary>
     /// Matches the CreateNew constructor; Dummy and i pass through unchanged.
     /// </summary>
-    public override object CreateOverride(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue((Elrevia.Vcl.TCreateParams)0)]Elrevia.Vcl.TCreateParams i)
+    public override object CreateOverride(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In]Elrevia.Vcl.TCreateParams i)
     {
       object result = new TForm1(AOwner, Dummy, i);
       return result;
@@ -93,7 +93,7 @@ namespace Unit1
         }
 
         [Elrevia.Delphi.TIdentifier("CreateNew")]
-        public TForm1(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue((Elrevia.Vcl.TCreateParams)0)]Elrevia.Vcl.TCreateParams i):base(AOwner, Dummy, i)
+        public TForm1(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In]Elrevia.Vcl.TCreateParams i):base(AOwner, Dummy, i)
         {
         }
     }

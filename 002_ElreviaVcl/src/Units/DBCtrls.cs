@@ -23,6 +23,25 @@ namespace Elrevia.Vcl.Units
 		public const byte SpaceSize = 5;
 		#endregion /* const */
 
+		/// <summary>Whether two variants hold the same value (numbers by value); false where they can't be compared.</summary>
+		public static bool VarEquals(object V1, object V2)
+		{
+			try
+			{
+				if (V1 == null || V2 == null || V1 is DBNull || V2 is DBNull)
+					return (V1 == null && V2 == null) || (V1 is DBNull && V2 is DBNull);
+				if (V1 is IConvertible && V2 is IConvertible && !(V1 is string) && !(V2 is string) && !(V1 is DateTime) && !(V2 is DateTime))
+					return Convert.ToDecimal(V1) == Convert.ToDecimal(V2);
+				if (V1 is string || V2 is string)
+					return string.Equals(Convert.ToString(V1), Convert.ToString(V2), StringComparison.Ordinal);
+				return V1.Equals(V2);
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+		}
+
 		// Initialization code for this unit
 		public static new void __Init__() 
 		{

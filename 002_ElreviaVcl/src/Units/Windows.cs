@@ -44,15 +44,13 @@ namespace Elrevia.Vcl.Units
 		/// </summary>
 		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern int ExcludeClipRect([Elrevia.Vcl.THandle] nint DC, int LeftRect, int TopRect, int RightRect, int BottomRect);
-		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern uint GetNearestColor([Elrevia.Vcl.THandle] nint DC, uint p2);
+		internal static partial uint GetNearestColor([Elrevia.Vcl.THandle] nint DC, uint p2);
 		/// <summary>
 		/// Auto selects the W entry point on NT-based systems, where the character fields of the
 		/// text metric are two bytes wide instead of one. The structure's own character set has to
 		/// match, or later fields are read at the wrong offsets.
 		/// </summary>
-		[DllImport("gdi32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool GetTextMetrics([Elrevia.Vcl.THandle] nint DC, out tagTEXTMETRIC TM);
+		internal static partial LongBool GetTextMetrics([Elrevia.Vcl.THandle] nint DC, out tagTEXTMETRIC TM);
 		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool GetWindowOrgEx([Elrevia.Vcl.THandle] nint DC, out Elrevia.Vcl.TPoint Point);
 		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
@@ -113,10 +111,8 @@ namespace Elrevia.Vcl.Units
 		internal static extern nint CreateWindowEx(uint dwExStyle, string lpClassName, string lpWindowName, uint dwStyle, int X, int Y, int nWidth, int nHeight, [Elrevia.Vcl.THandle] nint hWndParent, [Elrevia.Vcl.THandle] nint hMenu, [Elrevia.Vcl.THandle] nint hInstance, IntPtr lpParam);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool DestroyWindow([Elrevia.Vcl.THandle] nint hWnd);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool DrawEdge([Elrevia.Vcl.THandle] nint hdc, ref TRect qrc, uint edge, uint grfFlags);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool DrawFocusRect([Elrevia.Vcl.THandle] nint hDC, [In] ref TRect lprc);
+		internal static partial LongBool DrawEdge([Elrevia.Vcl.THandle] nint hdc, ref TRect qrc, uint edge, uint grfFlags);
+		internal static partial LongBool DrawFocusRect([Elrevia.Vcl.THandle] nint hDC, [In] ref TRect lprc);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool DrawFrameControl([Elrevia.Vcl.THandle] nint DC, [In] ref TRect Rect, uint uType, uint uState);
 		/// <summary>
@@ -137,9 +133,8 @@ namespace Elrevia.Vcl.Units
 		/// Each GetDC needs a ReleaseDC for the same window. Results of CreateCompatibleDC go to
 		/// DeleteDC instead.
 		/// </summary>
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
-		internal static extern nint GetDC([Elrevia.Vcl.THandle] nint hWnd);
+		internal static partial nint GetDC([Elrevia.Vcl.THandle] nint hWnd);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
 		internal static extern nint GetFocus();
@@ -153,20 +148,16 @@ namespace Elrevia.Vcl.Units
 		/// cbSize and fMask must be set before the call, because the structure passes by ref and
 		/// only the masked members are filled.
 		/// </summary>
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool GetScrollInfo([Elrevia.Vcl.THandle] nint hWnd, int BarFlag, ref tagSCROLLINFO ScrollInfo);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern int GetSystemMetrics(int nIndex);
+		internal static partial LongBool GetScrollInfo([Elrevia.Vcl.THandle] nint hWnd, int BarFlag, ref tagSCROLLINFO ScrollInfo);
+		internal static partial int GetSystemMetrics(int nIndex);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
 		internal static extern nint GetWindow([Elrevia.Vcl.THandle] nint hWnd, uint uCmd);
 		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
 		internal static extern nint GetWindowLong([Elrevia.Vcl.THandle] nint hWnd, int nIndex);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool InflateRect(ref TRect lprc, int dx, int dy);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool InvalidateRect([Elrevia.Vcl.THandle] nint hWnd, [In] ref TRect lpRect, LongBool bErase);
+		internal static partial LongBool InflateRect(ref TRect lprc, int dx, int dy);
+		internal static partial LongBool InvalidateRect([Elrevia.Vcl.THandle] nint hWnd, [In] ref TRect lpRect, LongBool bErase);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool IsChild([Elrevia.Vcl.THandle] nint hWndParent, [Elrevia.Vcl.THandle] nint hWnd);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
@@ -186,8 +177,7 @@ namespace Elrevia.Vcl.Units
 		internal static extern int MapWindowPoints([Elrevia.Vcl.THandle] nint hWndFrom, [Elrevia.Vcl.THandle] nint hWndTo, ref TRect lpPoints, uint cPoints);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool MessageBeep(uint uType);
-		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool PeekMessage(out tagMSG lpMsg, [Elrevia.Vcl.THandle] nint hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg);
+		internal static partial LongBool PeekMessage(out tagMSG lpMsg, [Elrevia.Vcl.THandle] nint hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg);
 		public static partial LongBool PostMessage([Elrevia.Vcl.THandle] nint hWnd, uint Msg, [Elrevia.Vcl.THandle] nint wParam, [Elrevia.Vcl.THandle] nint lParam);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern void PostQuitMessage(int nExitCode);
@@ -198,15 +188,13 @@ namespace Elrevia.Vcl.Units
 		internal static extern LongBool RedrawWindow([Elrevia.Vcl.THandle] nint hWnd, IntPtr lprcUpdate, [Elrevia.Vcl.THandle] nint hrgnUpdate, uint flags);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool ReleaseCapture();
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern int ReleaseDC([Elrevia.Vcl.THandle] nint hWnd, [Elrevia.Vcl.THandle] nint hDC);
+		internal static partial int ReleaseDC([Elrevia.Vcl.THandle] nint hWnd, [Elrevia.Vcl.THandle] nint hDC);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool ScreenToClient([Elrevia.Vcl.THandle] nint hWnd, ref TPoint lpPoint);
 		/// <summary>
 		/// prcUpdate is a raw pointer. Pass IntPtr.Zero when the uncovered rectangle is not needed.
 		/// </summary>
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool ScrollWindowEx([Elrevia.Vcl.THandle] nint hWnd, int dx, int dy, [In] ref TRect prcScroll, [In] ref TRect prcClip, [Elrevia.Vcl.THandle] nint hrgnUpdate, IntPtr prcUpdate, uint flags);
+		internal static partial LongBool ScrollWindowEx([Elrevia.Vcl.THandle] nint hWnd, int dx, int dy, [In] ref TRect prcScroll, [In] ref TRect prcClip, [Elrevia.Vcl.THandle] nint hrgnUpdate, IntPtr prcUpdate, uint flags);
 		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
 		internal static extern nint SendMessage([Elrevia.Vcl.THandle] nint hWnd, uint Msg, [Elrevia.Vcl.THandle] nint wParam, [Elrevia.Vcl.THandle] nint lParam);
@@ -218,8 +206,7 @@ namespace Elrevia.Vcl.Units
 		/// <summary>
 		/// Returns the new scroll position, not a success flag.
 		/// </summary>
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern int SetScrollInfo([Elrevia.Vcl.THandle] nint hWnd, int BarFlag, [In] ref tagSCROLLINFO ScrollInfo, LongBool Redraw);
+		internal static partial int SetScrollInfo([Elrevia.Vcl.THandle] nint hWnd, int BarFlag, [In] ref tagSCROLLINFO ScrollInfo, LongBool Redraw);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool SetScrollRange([Elrevia.Vcl.THandle] nint hWnd, int nBar, int nMinPos, int nMaxPos, LongBool bRedraw);
 		/// <summary>
@@ -241,13 +228,11 @@ namespace Elrevia.Vcl.Units
 		internal static extern IntPtr SetWindowLong([Elrevia.Vcl.THandle] nint hWnd, int nIndex, TFNWndProc dwNewLong);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool SetWindowPos([Elrevia.Vcl.THandle] nint hWnd, [Elrevia.Vcl.THandle] nint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool ValidateRect([Elrevia.Vcl.THandle] nint hWnd, [In] ref TRect lpRect);
+		internal static partial LongBool ValidateRect([Elrevia.Vcl.THandle] nint hWnd, [In] ref TRect lpRect);
 		/// <summary>
 		/// IntPtr.Zero validates the whole client area, removing all of it from the update region.
 		/// </summary>
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool ValidateRect([Elrevia.Vcl.THandle] nint hWnd, IntPtr lpRect);
+		internal static partial LongBool ValidateRect([Elrevia.Vcl.THandle] nint hWnd, IntPtr lpRect);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
 		internal static extern nint WindowFromPoint(TPoint Point);

@@ -80,7 +80,7 @@ namespace Elrevia.Vcl.Units
 					classes[(int)TFieldType.ftWideMemo] = new TWideMemoField.WideMemoFieldFactory();
 					classes[(int)TFieldType.ftGuid] = new TGuidField.GuidFieldInfo();
 					classes[(int)TFieldType.ftTimeStamp] = new TSQLTimeStampField.SqlTimeStampFieldFactory();
-					classes[(int)TFieldType.ftFMTBcd] = classes[(int)TFieldType.ftBCD];
+					classes[(int)TFieldType.ftFMTBcd] = new TFMTBCDField.FMTBCDFieldFactory();
 					classes[(int)TFieldType.ftADT] = new TADTField.AdtFieldInfo();
 					classes[(int)TFieldType.ftArray] = new TArrayField.ArrayFieldFactory();
 					classes[(int)TFieldType.ftReference] = new TReferenceField.ReferenceFieldFactory();

@@ -19,6 +19,12 @@ namespace Elrevia.Vcl.Units {
 
         public static object VarFMTBcdCreate(double AValue) { return (TBcd)AValue; }
 
+        /// <summary>A BCD variant from its text, rounded to Scale decimals; Precision is the digit count it is meant to fit.</summary>
+        public static object VarFMTBcdCreate(string AValue, ushort Precision, ushort Scale) {
+            TBcd value = TBcd.op_Implicit(AValue);
+            return new TBcd(System.Math.Round((decimal)value, System.Math.Min((int)Scale, 28)));
+        }
+
         public static bool VarIsFMTBcd(object AValue) { return AValue is TBcd; }
 
         public static TBcd VarToBcd(object AValue) { return TBcd.op_Implicit(AValue); }

@@ -240,6 +240,10 @@ namespace Elrevia.Vcl.Units {
             return S.IndexOf(Substr, StringComparison.Ordinal) + 1;
         }
 
+        public static string QuotedStr(string S, char Quote) {
+            return Quote + (S ?? "").Replace(Quote.ToString(), new string(Quote, 2)) + Quote;
+        }
+
         public static string QuotedStr(string S) {
             return "'" + (S ?? "").Replace("'", "''") + "'";
         }

@@ -329,7 +329,7 @@ namespace Elrevia.Vcl.Units
                     Strs = Marshal.ReadIntPtr(Buffer);
                     // Buffer holds a pointer to a 16-bit length followed by the UTF-16 characters,
                     // so the text starts 2 bytes in.
-                    result = Marshal.PtrToStringUni(new IntPtr(Strs.ToInt32() + 2), Marshal.ReadInt16(Strs));
+                    result = Marshal.PtrToStringUni(new IntPtr(Strs.ToInt64() + 2), Marshal.ReadInt16(Strs));
                     break;
                 case TFieldType.ftTimeStamp:
                     result = SqlTimSt.VarSQLTimeStampCreate((TSQLTimeStamp)Marshal.PtrToStructure(Buffer, typeof(TSQLTimeStamp)));
@@ -414,7 +414,7 @@ namespace Elrevia.Vcl.Units
                         ErrCopy = ErrCopy.Substring(0, Len);
                 }
 
-                Marshal.Copy(Elrevia.Delphi.Units.System.BytesOf(ErrCopy), 0, new IntPtr(Mem.ToInt32() + TotalSize), Len);
+                Marshal.Copy(Elrevia.Delphi.Units.System.BytesOf(ErrCopy), 0, new IntPtr(Mem.ToInt64() + TotalSize), Len);
                 Offset = Offset - Len;
             }
 
@@ -433,7 +433,7 @@ namespace Elrevia.Vcl.Units
             // The parser data is cut to whatever space is left after the header and the message.
             if (ExprParser.DataSize < Offset)
                 Offset = ExprParser.DataSize;
-            Marshal.Copy(ExprParser.FilterData, 0, new IntPtr(Mem.ToInt32() + TotalSize + Len), Offset);
+            Marshal.Copy(ExprParser.FilterData, 0, new IntPtr(Mem.ToInt64() + TotalSize + Len), Offset);
             // Example: header 12, message 6 and parser data 40 give a Size of 58.
             Size = Offset + TotalSize + Len;
         }

@@ -45,7 +45,7 @@ namespace Elrevia
 						// This window owns the block once the message arrives. It is freed whether
 						// or not the event was delivered or filtered out, so each trace message is
 						// released exactly once.
-						Marshal.FreeHGlobal(new System.IntPtr(Message.LParam));
+						Marshal.FreeHGlobal(Message.LParam);
 						break;
 					// Message 45089 frees the component from inside its own window procedure.
 					case 45089:
@@ -604,6 +604,7 @@ namespace Elrevia
 			System.CLSCompliantAttribute(false)]
 			public class MetaClass : Elrevia.Delphi.__na21253d601aa31a4612b438b
 			{
+				public static MetaClass gn;
 				public MetaClass()
 				: base()
 				{

@@ -119,6 +119,8 @@ namespace Unit1
 		[System.Runtime.InteropServices.ComVisible(false)]
 		public class TForm1Meta : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
 		{
+			public static TForm1Meta e;
+
 			public TForm1Meta() : base()
 			{
 				// Ties this metaclass to TForm1 so that creating through it yields a TForm1

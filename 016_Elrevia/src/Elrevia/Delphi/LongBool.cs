@@ -25,6 +25,21 @@ namespace Elrevia.Delphi
             return AValue.Value != 0;
         }
 
+        public static explicit operator int(LongBool AValue)
+        {
+            return AValue.Value;
+        }
+
+        public static bool operator ==(LongBool L, int R)
+        {
+            return L.Value == R;
+        }
+
+        public static bool operator !=(LongBool L, int R)
+        {
+            return L.Value != R;
+        }
+
         public static bool operator ==(LongBool L, LongBool R)
         {
             return (L.Value != 0) == (R.Value != 0);

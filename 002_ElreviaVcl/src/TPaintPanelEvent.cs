@@ -1,0 +1,4 @@
+namespace Elrevia.Vcl {
+    [Elrevia.Delphi.TUnitNameAttribute("Elrevia.Vcl.DBCGrids")]
+    public delegate void TPaintPanelEvent(TDBCtrlGrid DBCtrlGrid, int Index);
+}

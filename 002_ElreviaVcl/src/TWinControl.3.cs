@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using Elrevia.Delphi;
+
+namespace Elrevia.Vcl {
+    /// <summary>
+    /// The members of TWinControl the data-aware controls name: painting the window's children on a device
+    /// context, the tab order walk, and the right-to-left extended style.
+    /// </summary>
+    public partial class TWinControl {
+        /// <summary>Paints the window for a WM_PAINT message: the window's own painting, which calls PaintWindow.</summary>
+        public void PaintHandler(ref TWMPaint Message) {
+            object message = new TMessage(Message.Msg, Message.DC, Message.PaintStruct);
+            DefaultHandler(ref message);
+        }
+
+        /// <summary>Draws the control and its children at (X, Y) on the canvas the device context DC stands for.</summary>
+        public void PaintTo(IntPtr DC, int X, int Y) {
+            TCanvas canvas = TCanvas.FromHandle(DC);
+            if (canvas == null || FWindow.Width <= 0 || FWindow.Height <= 0) {
+                return;
+            }
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(FWindow.Width, FWindow.Height)) {
+                FWindow.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                canvas.Graphics.DrawImage(bitmap, X, Y);
+            }
+        }
+
+        /// <summary>Puts the windowed children's tab orders in a row from 0 in their present order.</summary>
+        protected internal void FixupTabList() {
+            List<TControl> children = FControls.FindAll(c => c is TWinControl);
+            children.Sort((a, b) => ((TWinControl)a).TabOrder.CompareTo(((TWinControl)b).TabOrder));
+            for (int i = 0; i < children.Count; i++) {
+                ((TWinControl)children[i]).TabOrder = i;
+            }
+        }
+
+        /// <summary>The control after (or before) CurControl in this control's tab order, wrapping round; null if none.</summary>
+        protected internal TWinControl FindNextControl(TWinControl CurControl, bool GoForward, bool CheckTabStop, bool CheckParent) {
+            TList list = new TList();
+            GetTabOrderList(list);
+            int count = list.Count;
+            if (count == 0) {
+                return null;
+            }
+            int start = list.IndexOf(CurControl);
+            if (start < 0) {
+                start = GoForward ? count - 1 : 0;
+            }
+            int i = start;
+            do {
+                i = GoForward ? (i + 1) % count : (i + count - 1) % count;
+                TWinControl control = (TWinControl)list[i];
+                if (control != CurControl && control.CanFocus() && (!CheckTabStop || control.TabStop)
+                    && (!CheckParent || control.Parent == this)) {
+                    return control;
+                }
+            } while (i != start);
+            return null;
+        }
+
+        /// <summary>Adds the right-to-left reading extended style when the control reads right to left.</summary>
+        public void AddBiDiModeExStyle(ref uint ExStyle) {
+            if (UseRightToLeftAlignment()) {
+                ExStyle |= 0x1000 | 0x2000; // WS_EX_RIGHT | WS_EX_RTLREADING
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+extern alias TransDemo;
+
+using System.Windows.Forms;
+using Elrevia.Vcl;
+using Xunit;
+using TForm1 = TransDemo::Unit1.TForm1;
+
+namespace Tests.IB
+{
+	/// <summary>019 (TransDemo) through its form: accounts 1-3 in DEB and CRED.</summary>
+	public class TransDemoTests
+	{
+		[Fact]
+		public void GridsShowDebAndCredInOneTransaction()
+		{
+			using (TForm1 form = new TForm1(null))
+			{
+				Assert.Same(form.DEB.Transaction, form.CRED.Transaction);
+				Assert.True(form.IBTransaction1.InTransaction);
+				Assert.Equal(3, form.DEB.RecordCount);
+				Assert.Equal(1000.0, form.DEBSUMM.AsFloat);
+				Assert.Equal(3, form.CRED.RecordCount);
+				form.CRED.Next();
+				Assert.Equal(300.0, form.CREDSUMM.AsFloat);
+			}
+		}
+
+		[Fact]
+		public void ActivatingTheFormFocusesTheSpinEdit()
+		{
+			using (TForm1 form = new TForm1(null))
+			using (Form other = new Form())
+			{
+				form.Show();
+				Application.DoEvents();
+				form.Button1.SetFocus();
+				other.Show();
+				other.Activate();
+				Application.DoEvents();
+				((Form)form.Window).Activate();
+				Application.DoEvents();
+				Assert.True(form.SpinEdit1.Focused());
+			}
+		}
+	}
+}
