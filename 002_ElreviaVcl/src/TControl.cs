@@ -373,21 +373,35 @@ namespace Elrevia.Vcl {
         /// </summary>
         public void Dispatch(ref object Message) {
             TMessage message = (TMessage)Message;
-            for (Type type = GetType(); type != null; type = type.BaseType) {
-                foreach (MethodInfo method in type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
-                    MessageMethodAttribute attribute = (MessageMethodAttribute)Attribute.GetCustomAttribute(method, typeof(MessageMethodAttribute));
-                    ParameterInfo[] parameters = method.GetParameters();
-                    if (attribute == null || attribute.Message != message.Msg || parameters.Length != 1) {
-                        continue;
-                    }
-                    Type recordType = parameters[0].ParameterType.IsByRef ? parameters[0].ParameterType.GetElementType() : parameters[0].ParameterType;
-                    object[] args = new object[] { ToRecord(message, recordType) };
-                    method.Invoke(this, args);
-                    Message = FromRecord(args[0], message);
-                    return;
-                }
+            MethodInfo method;
+            if (MessageMethods(GetType()).TryGetValue(message.Msg, out method)) {
+                ParameterInfo parameter = method.GetParameters()[0];
+                Type recordType = parameter.ParameterType.IsByRef ? parameter.ParameterType.GetElementType() : parameter.ParameterType;
+                object[] args = new object[] { ToRecord(message, recordType) };
+                method.Invoke(this, args);
+                Message = FromRecord(args[0], message);
+                return;
             }
             DefaultHandler(ref Message);
+        }
+
+        static readonly System.Collections.Concurrent.ConcurrentDictionary<Type, Dictionary<int, MethodInfo>> messageMethods =
+            new System.Collections.Concurrent.ConcurrentDictionary<Type, Dictionary<int, MethodInfo>>();
+
+        /// <summary>The message methods of a class by message id, the most derived class's method first; found once per class.</summary>
+        static Dictionary<int, MethodInfo> MessageMethods(Type ControlType) {
+            return messageMethods.GetOrAdd(ControlType, t => {
+                Dictionary<int, MethodInfo> methods = new Dictionary<int, MethodInfo>();
+                for (Type type = t; type != null; type = type.BaseType) {
+                    foreach (MethodInfo method in type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
+                        MessageMethodAttribute attribute = (MessageMethodAttribute)Attribute.GetCustomAttribute(method, typeof(MessageMethodAttribute));
+                        if (attribute != null && method.GetParameters().Length == 1 && !methods.ContainsKey(attribute.Message)) {
+                            methods.Add(attribute.Message, method);
+                        }
+                    }
+                }
+                return methods;
+            });
         }
 
         static object ToRecord(TMessage Message, Type RecordType) {

@@ -14,6 +14,12 @@ namespace Elrevia.Vcl
 		/// <summary>A field's value as seen in the given state (dsOldValue, dsCurValue, dsNewValue ...).</summary>
 		protected internal virtual object GetStateFieldValue(TDataSetState State, TField Field)
 		{
+			return InheritedGetStateFieldValue(State, Field);
+		}
+
+		/// <summary>The dataset's own reading of a field in a state, for descendants whose override reads the buffer of that state.</summary>
+		internal object InheritedGetStateFieldValue(TDataSetState State, TField Field)
+		{
 			TDataSetState saveState = SetTempState(State);
 			try
 			{

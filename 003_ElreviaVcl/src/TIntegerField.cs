@@ -77,6 +77,14 @@ namespace Elrevia.Vcl
 			return result;
 		}
 
+		/// <summary>The field's value as an integer (the typed Value of the VCL's TIntegerField).</summary>
+		[Browsable(false)]
+		public new int Value
+		{
+			get { return GetAsInteger(); }
+			set { SetAsInteger(value); }
+		}
+
 		protected internal override long GetAsLargeint()
 		{
 			return GetAsInteger();

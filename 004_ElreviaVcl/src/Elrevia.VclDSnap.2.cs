@@ -724,7 +724,7 @@ namespace Elrevia.Vcl
       else if (IsBlank == 1)
         Result = Elrevia.Vcl.Units.Variants.Null();
       else
-        Result = Self.GetStateFieldValue(Request.State, Request.Field);
+        Result = Self.InheritedGetStateFieldValue(Request.State, Request.Field);
       return Result;
     }
 

@@ -1150,7 +1150,7 @@ namespace Elrevia.Vcl
                     // state. In any other state the field reads as null.
                     if (CurState >= TDataSetState.dsBrowse && CurState <= TDataSetState.dsInsert || CurState == TDataSetState.dsCalcFields)
                     {
-                        RecBuf = (IntPtr)((int)RecBuf + FRecordSize + Field.Offset);
+                        RecBuf = RecBuf + FRecordSize + Field.Offset;
                         // The first byte at that offset is the not-null flag, and the value
                         // follows it. For DataSize 4, source bytes 1..4 go to Buffer bytes 0..3.
                         i = Marshal.ReadByte(RecBuf) != 0;

@@ -355,7 +355,7 @@ namespace Elrevia.Vcl
                 // restarts the sent-row count, so the next packet is built from scratch.
                 if (Count == 0 || (Options & TGetRecordOptions.grMetaData) != 0)
                 {
-                    PacketDataSet.Free();
+                    PacketDataSet?.Free();
                     PacketDataSet = (TPacketDataSet)null;
                     FRecordsSent = 0;
                 }

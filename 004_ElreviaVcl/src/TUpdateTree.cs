@@ -69,6 +69,7 @@ namespace Elrevia.Vcl
 		public void InitData(TDataSet ASource)
 		{
 			FSourceDS = ASource;
+			if (FDeltaDS == null) return;
 			FResolver.InitTreeData(this);
 			TList details = new TList();
 			ASource.GetDetailDataSets(details);

@@ -12,11 +12,11 @@ namespace Taldara.Rave
 	/// RavePostNetBarCode - implements TRavePostNetBarCode
 	/// </summary>
 	[TUnitName("Taldara.Rave.RvCsBars")]
-	public class TRavePostNetBarCode : TRaveBaseBarCode
+	public partial class TRavePostNetBarCode : TRaveBaseBarCode
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class ih : TRaveBaseBarCode.ii
+		public partial class ih : TRaveBaseBarCode.ii
 		{
 			public ih()
 				: base()

@@ -44,7 +44,7 @@ namespace Taldara.Rave
 	}
 
 	[TUnitName("Taldara.Rave.RpDefine")]
-	public class TPosition
+	public partial class TPosition
 	{
 		/// <summary>
 		/// Class reference whose CreateInstance returns a new TPosition.
@@ -73,7 +73,7 @@ namespace Taldara.Rave
 	}
 
 	[TUnitName("Taldara.Rave.RpDefine")]
-	public class TTab
+	public partial class TTab
 	{
 		/// <summary>
 		/// Class reference whose CreateInstance returns a new TTab.
@@ -102,7 +102,7 @@ namespace Taldara.Rave
 	}
 
 	[TUnitName("Taldara.Rave.RpDefine")]
-	public class TSaveFont
+	public partial class TSaveFont
 	{
 		/// <summary>
 		/// Class reference whose CreateInstance returns a new TSaveFont.
@@ -160,7 +160,7 @@ namespace Taldara.Rave
 	}
 
 	[TUnitName("Taldara.Rave.RpDefine")]
-	public class TLineList
+	public partial class TLineList
 	{
 		/// <summary>
 		/// Class reference whose CreateInstance returns a new TLineList.

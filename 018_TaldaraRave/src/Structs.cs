@@ -189,7 +189,7 @@ namespace Taldara.Rave
 	/// <summary>
 	/// Bit = 1 &lt;&lt; TRaveComponentStyle ordinal, so rcsReflecting (ordinal 3) is 8.
 	/// </summary>
-	[Serializable, Flags, Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RvClass"), Elrevia.Delphi.TSetElementTypeAttribute(typeof(TRaveComponentStyle))] public enum TRaveComponentStyleSet : byte { rcsContainer = 1, rcsInvisible = 2, rcsLoading = 4, rcsReflecting = 8 }
+	[Serializable, Flags, Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RvClass"), Elrevia.Delphi.TSetElementTypeAttribute(typeof(TRaveComponentStyle))] public enum TRaveComponentStyleSet : byte { rcsContainer = 1, rcsInvisible = 2, rcsLoading = 4, rcsReflecting = 8, rcsCopying = 16 }
 	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RpDefine")] public enum TRaveConnectionError : byte { ceAbort, ceInform, cePrompt }
 	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RvDirectDataView")] public enum TRaveDataAction : byte { daOpen, daClose }
 	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RvDirectDataView")] public enum TRaveDataResult : byte { drContinue, drAbort, drPause }

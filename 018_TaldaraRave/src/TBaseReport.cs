@@ -4789,7 +4789,7 @@ namespace Taldara.Rave
 			public ReportClassFactory():base()
 			{
 				FInstanceTypeHandle = typeof(TBaseReport).TypeHandle;
-				FClassParent = TRPBaseComponent.RaveBaseComponentFactory.sg;
+				FClassParent = TRPBaseComponent.RaveBaseComponentFactory.sharedInstance;
 			}
 			static ReportClassFactory()
 			{

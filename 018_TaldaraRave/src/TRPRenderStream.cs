@@ -13,7 +13,7 @@ namespace Taldara.Rave
     /// be counted (the PDF cross-reference table rests on that).
     /// </summary>
     [TUnitName("Taldara.Rave.RpRender")]
-    public class TRPRenderStream : TRPRender
+    public partial class TRPRenderStream : TRPRender
     {
         protected internal TStream FActiveStream;
 

@@ -12,7 +12,7 @@ using TComponentNameAttribute = Elrevia.Delphi.TComponentNameAttribute;
 namespace Taldara.Rave
 {
 	[TUnitName("Taldara.Rave.RvCsRpt")]
-	public class TRaveBand : TRaveContainerControl
+	public partial class TRaveBand : TRaveContainerControl
 	{
 		protected internal override void SetParent(TRaveComponent Value)
 		{
@@ -896,7 +896,7 @@ namespace Taldara.Rave
 			
 			protected internal override bool AcceptParent([TAliasType(typeof(ClassRef))] ClassRef NewParent)
 			{
-				bool Result = TObjectHelper.InheritsFrom(NewParent, (ClassRef)TRaveRegion.TRaveRegionMetaClass.yd);
+				bool Result = TObjectHelper.InheritsFrom(NewParent, (ClassRef)TRaveRegion.jv.zq);
 				return Result;
 			}
 			

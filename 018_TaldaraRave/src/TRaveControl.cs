@@ -297,7 +297,7 @@ namespace Taldara.Rave
         {
           // Event-object properties are skipped so the copy does not share this control's event
           // handlers.
-          if (TPropInfoHelper.TypeKind(P) != Elrevia.Vcl.TTypeKind.tkClass || !TObjectHelper.InheritsFrom(TypInfo.GetTypeData(TPropInfoHelper.TypeInfo(P)).ClassType(), TRaveEvent.dn.tn)) 
+          if (TPropInfoHelper.TypeKind(P) != Elrevia.Vcl.TTypeKind.tkClass || !TObjectHelper.InheritsFrom(TypInfo.GetTypeData(TPropInfoHelper.TypeInfo(P)).ClassType(), TRaveEvent.TRaveEventClassInfo.eventPrototype)) 
           {
             switch (TPropInfoHelper.TypeKind(P)) 
             {

@@ -193,7 +193,7 @@ namespace Taldara.Rave
 			public MetaTRaveDataCycle()
 			{
 				FInstanceTypeHandle = typeof(TRaveDataCycle).TypeHandle;
-				FClassParent = TRaveComponent.RaveComponentClass.Instance;
+				FClassParent = TRaveComponent.RaveComponentClass.Instance2;
 			}
 
 			static MetaTRaveDataCycle()

@@ -140,7 +140,7 @@ namespace Taldara.Rave
       public DataMemoFactory()
       {
         FInstanceTypeHandle = typeof(TRaveDataMemo).TypeHandle;
-        FClassParent = TRaveMemo.jb.xz;
+        FClassParent = TRaveMemo.jb.yw;
       }
       static DataMemoFactory()
       {

@@ -156,7 +156,7 @@ namespace Taldara.Rave
       public GraphicBaseFactory()
       {
         this.FInstanceTypeHandle = typeof(TRaveGraphicBase).TypeHandle;
-        this.FClassParent = TRaveControl.cs.ControlInstance;
+        this.FClassParent = TRaveControl.cs.ss;
       }
       
       static  GraphicBaseFactory()

@@ -720,7 +720,7 @@ namespace Taldara.Rave
 			public MetaTRaveIterateBand()
 			{
 				FInstanceTypeHandle = typeof(TRaveIterateBand).TypeHandle;
-				FClassParent = TRaveBand.BandMetaClass.Instance;
+				FClassParent = TRaveBand.BandMetaClass.bandPrototype;
 			}
 
 			static MetaTRaveIterateBand()

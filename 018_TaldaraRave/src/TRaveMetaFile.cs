@@ -9,7 +9,7 @@ namespace Taldara.Rave
 	using System.Runtime.InteropServices;
 
 	[TUnitNameAttribute("Taldara.Rave.RvCsStd")]
-	public class TRaveMetaFile : TRaveGraphicImage
+	public partial class TRaveMetaFile : TRaveGraphicImage
 	{
 		[ComVisibleAttribute(false), CLSCompliantAttribute(false)]
 		public partial class jl

@@ -227,7 +227,7 @@ namespace Taldara.Rave
         }
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class PageFactory : TRaveProjectItem.ProjectItemFactory
+        public partial class PageFactory : TRaveProjectItem.ProjectItemFactory
         {
             /// <summary>
             /// Single shared factory, created by the static constructor below.

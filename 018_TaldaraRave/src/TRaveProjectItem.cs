@@ -205,7 +205,7 @@ namespace Taldara.Rave
         }
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class ProjectItemFactory : TRaveContainerComponent.ContainerComponentFactory
+        public partial class ProjectItemFactory : TRaveContainerComponent.ContainerComponentFactory
         {
             public static new ProjectItemFactory Instance;
             public ProjectItemFactory() : base()

@@ -317,7 +317,7 @@ namespace Taldara.Rave
                     TRaveComponent target;
                     // A rename entry takes precedence over a lookup by name; a reference whose
                     // target cannot be found is silently dropped.
-                    if (RenameRefList != null && RenameRefList.Find(ForwardRefList[index], ref renameIndex))
+                    if (RenameRefList != null && RenameRefList.Find(ForwardRefList[index], out renameIndex))
                     {
                         target = RenameRefList.get_Objects(renameIndex) as TRaveComponent;
                     }
@@ -366,7 +366,7 @@ namespace Taldara.Rave
         {
             string fullName = TComponentHelper.get_Name(TComponentHelper.get_Owner(Target)) + "." + Target.Name;
             int index = 0;
-            if (ForwardRefList != null && ForwardRefList.Find(fullName, ref index))
+            if (ForwardRefList != null && ForwardRefList.Find(fullName, out index))
             {
                 do
                 {
@@ -629,10 +629,10 @@ namespace Taldara.Rave
         {
             WriteContext context = new WriteContext();
             context.StreamHelper = StreamHelper;
-            context.StreamHelper.Write((AnsiChar)(byte)Signature[0]);
-            context.StreamHelper.Write((AnsiChar)(byte)Signature[1]);
-            context.StreamHelper.Write((AnsiChar)(byte)Signature[2]);
-            context.StreamHelper.Write((AnsiChar)(byte)Signature[3]);
+            context.StreamHelper.WriteByte((byte)Signature[0]);
+            context.StreamHelper.WriteByte((byte)Signature[1]);
+            context.StreamHelper.WriteByte((byte)Signature[2]);
+            context.StreamHelper.WriteByte((byte)Signature[3]);
             // Saving always writes the newest format, so the module block is always present in
             // saved files.
             FVersion = 40005;

@@ -172,7 +172,7 @@ namespace Taldara.Rave
     /// </summary>
     protected internal override bool AcceptChild([TAliasType(typeof(ClassRef))] ClassRef NewChild)
     {
-      bool Result = (bool)(TObjectHelper.InheritsFrom(NewChild, TRaveBand.jw.zr)
+      bool Result = (bool)(TObjectHelper.InheritsFrom(NewChild, TRaveBand.BandMetaClass.bandPrototype)
       );
       return Result;
     }
@@ -473,7 +473,7 @@ namespace Taldara.Rave
       public jv()
       {
         FInstanceTypeHandle = typeof(TRaveRegion).TypeHandle;
-        FClassParent = TRaveContainerControl.TRaveContainerControlClassInfo.uq;
+        FClassParent = TRaveContainerControl.TRaveContainerControlClassInfo.containerControlPrototype;
       }
       static jv()
       {

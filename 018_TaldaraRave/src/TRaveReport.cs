@@ -21,7 +21,7 @@ namespace Taldara.Rave
 			public ReportFactory()
 			{
 				FInstanceTypeHandle = typeof(Taldara.Rave.TRaveReport).TypeHandle;
-				FClassParent = Taldara.Rave.TRaveProjectItem.ProjectItemFactory.uu;
+				FClassParent = Taldara.Rave.TRaveProjectItem.ProjectItemFactory.Instance;
 			}
 			
 			
@@ -42,7 +42,7 @@ namespace Taldara.Rave
 				return Result;
 			}
 			
-		} // class ReportFactory
+		} // partial class ReportFactory
 		
 		
 		static TRaveReport()

@@ -163,8 +163,9 @@ namespace Taldara.Rave
 		}
 
 		/// <summary>
-		/// Reads a size prefix and then that many bytes into RaveBlob. An existing blob is cleared
-		/// first so that old bytes never trail the new ones.
+		/// Reads a size prefix, the timestamp and then that many bytes into RaveBlob (the layout
+		/// WriteRaveBlob writes). An existing blob is cleared first so that old bytes never trail
+		/// the new ones.
 		/// </summary>
 		protected internal void ReadRaveBlob(TStream Stream)
 		{
@@ -176,19 +177,20 @@ namespace Taldara.Rave
 			{
 				RaveBlob.Clear();
 			}
-			int Size = 0;
-			Stream.Read(ref Size);
+			int Size = Stream.ReadInteger();
+			byte[] Stamp = new byte[8];
+			Stream.ReadBuffer(Stamp, 8);
+			FRaveBlobDateTime = (TDateTime)BitConverter.ToDouble(Stamp, 0);
 			RaveBlob.CopyFrom(Stream, Size);
 		}
 		/// <summary>
-		/// Writes the size, then the timestamp as a double, then the bytes. ReadRaveBlob reads only
-		/// the size before copying, so the two layouts differ.
+		/// Writes the size, then the timestamp as a double, then the bytes.
 		/// </summary>
 		protected internal void WriteRaveBlob(TStream Stream)
 		{
 			int Size = (int)(RaveBlob.Size);
-			Stream.Write(Size);
-			Stream.Write((double)(FRaveBlobDateTime));
+			Stream.WriteInteger(Size);
+			Stream.Write(BitConverter.GetBytes((double)(FRaveBlobDateTime)));
 			// Rewinds so that the whole blob is copied no matter where an earlier read left the
 			// position.
 			RaveBlob.Position = 0;

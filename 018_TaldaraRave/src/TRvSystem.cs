@@ -39,7 +39,7 @@ namespace Taldara.Rave
 			public SystemFactory() : base()
 			{
 				 FInstanceTypeHandle = typeof(Taldara.Rave.TRvSystem).TypeHandle;
-				 FClassParent = Taldara.Rave.TRPBaseComponent.RaveBaseComponentFactory.Instance;
+				 FClassParent = Taldara.Rave.TRPBaseComponent.RaveBaseComponentFactory.sharedInstance;
 			}
 			
 			public override object CreateInstance(Component AOwner)

@@ -26,7 +26,7 @@ namespace Taldara.Rave
             public fb() : base()
             {
                 FInstanceTypeHandle = typeof(TRPRender).TypeHandle ;
-                FClassParent = TRpComponent.RpComponentClass.sm;
+                FClassParent = TRpComponent.RpComponentClass.sharedInstance;
             }
 
             static fb()

@@ -475,11 +475,11 @@ namespace Taldara.Rave
 			// set to true.
 			if (string.IsNullOrEmpty(givenBaseName))
 			{
-				result.set_Name((Project as TRaveProjectManager).GetUniqueName(ABaseName, (TRaveComponent)TComponentHelper.get_Owner(result), false));
+				result.Name = (Project as TRaveProjectManager).GetUniqueName(ABaseName, (TRaveComponent)TComponentHelper.get_Owner(result), false);
 			}
 			else
 			{
-				result.set_Name((Project as TRaveProjectManager).GetUniqueName(givenBaseName + "|" + ABaseName, (TRaveComponent)TComponentHelper.get_Owner(result), true));
+				result.Name = (Project as TRaveProjectManager).GetUniqueName(givenBaseName + "|" + ABaseName, (TRaveComponent)TComponentHelper.get_Owner(result), true);
 			}
 
 			if (result is TRaveControl)
@@ -1041,17 +1041,19 @@ namespace Taldara.Rave
 			return TComponentHelper.GetName(this);
 		}
 
-		[return: TComponentName]
-		public string get_Name()
+		[TComponentName]
+		public string Name
 		{
-			string result;
-			result = GetName();
-			return result;
-		}
-
-		public void set_Name([System.Runtime.InteropServices.In] [TComponentName] string NewName)
-		{
-			SetName(NewName);
+			get
+			{
+				string result;
+				result = GetName();
+				return result;
+			}
+			set
+			{
+				SetName(value);
+			}
 		}
 
 		public bool stored_Name()

@@ -24,6 +24,9 @@ namespace Taldara.Rave
             FStream = AStream;
         }
 
+        /// <summary>The compression the stream's blocks are written with; 0 = none, the only one written here.</summary>
+        public byte CompressMethod;
+
         public TStream Stream
         {
             get { return FStream; }

@@ -26,7 +26,7 @@ namespace Taldara.Rave
       public SectionMirrorClassFactory()
       {
         FInstanceTypeHandle = (typeof(Taldara.Rave.TRaveDataMirrorSection)).TypeHandle;
-        FClassParent = (TRaveSection.jg.xt);
+        FClassParent = (TRaveSection.jg.zb);
       }
       
       static SectionMirrorClassFactory()

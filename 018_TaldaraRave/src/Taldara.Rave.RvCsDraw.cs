@@ -8,7 +8,7 @@ namespace Taldara.Rave
 	using Elrevia.Delphi;
 	
 	[TUnitName(@"Taldara.Rave.RvCsDraw")]
-	public class TRaveLine : TRaveGraphicBase
+	public partial class TRaveLine : TRaveGraphicBase
 	{
 		/// <summary>
 		/// Cursor value -3 is the cross cursor shown while hovering over a line's end handles.
@@ -489,7 +489,7 @@ namespace Taldara.Rave
 				FInstanceTypeHandle = typeof(TRaveLine).TypeHandle;
 				// The parent factory links this factory into the class hierarchy. Subclass
 				// factories point at this one through Instance2.
-				FClassParent = Taldara.Rave.TRaveGraphicBase.GraphicBaseFactory.yj;
+				FClassParent = Taldara.Rave.TRaveGraphicBase.GraphicBaseFactory.GraphicBaseInstance;
 			}
 
 			static TRaveLineFactory()
@@ -721,7 +721,7 @@ namespace Taldara.Rave
 	}
 
 	[TUnitName(@"Taldara.Rave.RvCsDraw")]
-	public class TRaveSurface : TRaveGraphicBase
+	public partial class TRaveSurface : TRaveGraphicBase
 	{
 		protected internal override void SetBackColor(TColor Value)
 		{
@@ -860,7 +860,7 @@ namespace Taldara.Rave
 			public TRaveSurfaceFactory() : base()
 			{
 				FInstanceTypeHandle = typeof(TRaveSurface).TypeHandle;
-				FClassParent = Taldara.Rave.TRaveGraphicBase.GraphicBaseFactory.yj;
+				FClassParent = Taldara.Rave.TRaveGraphicBase.GraphicBaseFactory.GraphicBaseInstance;
 			}
 
 			static TRaveSurfaceFactory()
@@ -879,7 +879,7 @@ namespace Taldara.Rave
 	}
 	
 	[TUnitName(@"Taldara.Rave.RvCsDraw")]
-	public class TRaveRectangle : TRaveSurface
+	public partial class TRaveRectangle : TRaveSurface
 	{
 		protected internal void SetHRadius(double Value)
 		{

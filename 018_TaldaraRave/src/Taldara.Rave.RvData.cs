@@ -454,7 +454,7 @@ namespace Taldara.Rave {
             }
             public DataObjectFactory() {
                 FInstanceTypeHandle = typeof(TRaveDataObject).TypeHandle;
-                FClassParent = TRaveProjectItem.ProjectItemFactory.uu;
+                FClassParent = TRaveProjectItem.ProjectItemFactory.Instance;
             }
             
             static public readonly DataObjectFactory dataObjectPrototype = new DataObjectFactory();
@@ -837,10 +837,10 @@ namespace Taldara.Rave {
     /// Base for events with simple parameters.
     /// </summary>
     [TUnitNameAttribute("Taldara.Rave.RvClass")]
-    public class TRaveSimpleEvent : TRaveEvent {
+    public partial class TRaveSimpleEvent : TRaveEvent {
         [CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        public class SimpleEventFactory : TRaveEvent.TRaveEventClassInfo {
+        public partial class SimpleEventFactory : TRaveEvent.TRaveEventClassInfo {
             static SimpleEventFactory() {
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TRaveSimpleEvent).TypeHandle);
             }

@@ -982,7 +982,7 @@ namespace Taldara.Rave
             public jg()
             {
                 FInstanceTypeHandle = typeof(TRaveSection).TypeHandle;
-                FClassParent = TRaveContainerControl.TRaveContainerControlClassInfo.uq;
+                FClassParent = TRaveContainerControl.TRaveContainerControlClassInfo.containerControlPrototype;
             }
 
             public override System.Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)

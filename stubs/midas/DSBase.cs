@@ -42,6 +42,7 @@ namespace Elrevia.Vcl.Midas
 		internal readonly Dictionary<string, uint> FOptTypes = new Dictionary<string, uint>();
 		internal bool FLogChanges = true;
 		internal bool FReadOnly;
+		internal bool FIsDelta;
 		internal int FNextId = 1;
 		internal event Action Changed;
 
@@ -115,7 +116,7 @@ namespace Elrevia.Vcl.Midas
 
 		public ushort AppendData(IntPtr Packet, LongBool bEof)
 		{
-			return MidasEngine.ErrNotSupported;
+			return DataPacket.Read(this, Packet);
 		}
 
 		public ushort GetOptParameter(uint iNo, uint iFldNo, ref IntPtr ppName, ref uint piType, ref uint piLen, ref IntPtr ppValue)
@@ -182,16 +183,51 @@ namespace Elrevia.Vcl.Midas
 			return 0;
 		}
 
+		/// <summary>
+		/// The change log as a delta dataset: deleted records (their last values), inserted records,
+		/// and for each modified record its original row followed by its modified row.
+		/// </summary>
 		public ushort GetDelta(out IDSBase DsDelta)
 		{
-			DsDelta = null;
-			return MidasEngine.ErrNotSupported;
+			DSBase delta = new DSBase();
+			delta.FFields = (DSFLDDesc[])FFields.Clone();
+			delta.Layout();
+			delta.FIsDelta = true;
+			foreach (KeyValuePair<string, byte[]> p in FOptParams[0])
+			{
+				delta.FOptParams[0].Add(p);
+				delta.FOptTypes[p.Key] = FOptTypes[p.Key];
+			}
+			foreach (DSChange change in FLog)
+			{
+				if (!change.Deleted || FRecords.Contains(change.Record) || change.OldAttr == DSIntf.dsRecNew) continue;
+				DSRecord deleted = delta.NewRecord(change.Record.Original ?? change.OldData);
+				deleted.Attr = DSIntf.dsRecDeleted;
+				delta.FRecords.Add(deleted);
+			}
+			foreach (DSRecord r in FRecords)
+			{
+				if (r.Attr == DSIntf.dsRecUnmodified) continue;
+				if (r.Attr == DSIntf.dsRecModified && r.Original != null)
+				{
+					DSRecord original = delta.NewRecord(r.Original);
+					original.Attr = DSIntf.dsRecOrg;
+					original.Blobs = r.Blobs;
+					delta.FRecords.Add(original);
+				}
+				DSRecord changed = delta.NewRecord(r.Data);
+				changed.Attr = r.Attr;
+				changed.Blobs = r.Blobs;
+				delta.FRecords.Add(changed);
+			}
+			DsDelta = delta;
+			return 0;
 		}
 
 		public ushort StreamDS(out IntPtr Packet)
 		{
-			Packet = IntPtr.Zero;
-			return MidasEngine.ErrNotSupported;
+			Packet = DataPacket.Write(this);
+			return 0;
 		}
 
 		/// <summary>Merges the change log: the changed records become the original data.</summary>
@@ -258,7 +294,7 @@ namespace Elrevia.Vcl.Midas
 				case DSProp.dspropRECORDSINDS: Marshal.WriteInt32(piPropValue, FRecords.Count); return 0;
 				case DSProp.dspropGETSAVEPOINT: Marshal.WriteInt32(piPropValue, FLog.Count); return 0;
 				case DSProp.dspropDATAHASCHANGED: Marshal.WriteInt32(piPropValue, FLog.Count > 0 ? 1 : 0); return 0;
-				case DSProp.dspropISDELTA: Marshal.WriteInt32(piPropValue, 0); return 0;
+				case DSProp.dspropISDELTA: Marshal.WriteInt32(piPropValue, FIsDelta ? 1 : 0); return 0;
 				case DSProp.dspropXML_STREAMMODE: Marshal.WriteInt32(piPropValue, 0); return 0;
 				default: return MidasEngine.ErrNotSupported;
 			}

@@ -16,11 +16,13 @@ namespace Elrevia.Vcl.Midas
 		internal int FIndexKeys;
 		internal DSRecord FCurrent;
 		internal int FPosKind; // 0 BOF, 1 on record, 2 EOF, 3 crack before FCurrent
-		internal readonly Dictionary<IntPtr, pfDSFilter> FFilters = new Dictionary<IntPtr, pfDSFilter>();
-		internal readonly Dictionary<IntPtr, int> FFilterData = new Dictionary<IntPtr, int>();
+		internal readonly Dictionary<IntPtr, Func<DSRecord, bool>> FFilters = new Dictionary<IntPtr, Func<DSRecord, bool>>();
 		internal readonly Dictionary<IntPtr, Dictionary<int, byte[]>> FBufferBlobs = new Dictionary<IntPtr, Dictionary<int, byte[]>>();
 		internal int FNextFilter = 1;
 		internal pfCHANGECallBack FNotify;
+		internal byte[] FRangeStart, FRangeEnd;
+		internal bool FRangeStartIncl, FRangeEndIncl;
+		internal int FRangeKeys;
 
 		/// <summary>The records the cursor walks: in index order, without those the filters reject.</summary>
 		internal List<DSRecord> View()
@@ -39,26 +41,49 @@ namespace Elrevia.Vcl.Midas
 				});
 				view = order.ConvertAll(p => p.Value);
 			}
+			if (FRangeKeys > 0 && FIndex.HasValue)
+			{
+				DSIDXDesc index = FIndex.Value;
+				view.RemoveAll(r =>
+				{
+					int start = FRangeStart == null ? 1 : FieldValues.CompareKeys(FBase.FFields, index, r.Data, FRangeStart, FRangeKeys);
+					int end = FRangeEnd == null ? -1 : FieldValues.CompareKeys(FBase.FFields, index, r.Data, FRangeEnd, FRangeKeys);
+					return start < 0 || start == 0 && !FRangeStartIncl || end > 0 || end == 0 && !FRangeEndIncl;
+				});
+			}
 			if (FFilters.Count > 0) view.RemoveAll(r => !Accepted(r));
 			return view;
 		}
 
 		bool Accepted(DSRecord Record)
 		{
+			foreach (Func<DSRecord, bool> filter in FFilters.Values)
+				if (!filter(Record)) return false;
+			return true;
+		}
+
+		/// <summary>Asks the client's filter callback about a record, handing it a copy of the record in a buffer.</summary>
+		bool CallBack(pfDSFilter Filter, int ClientData, DSRecord Record)
+		{
 			IntPtr buffer = Marshal.AllocHGlobal(FBase.FRecSize + 4096);
 			try
 			{
 				Marshal.Copy(Record.Data, 0, buffer, Record.Data.Length);
 				FBufferBlobs[buffer] = Record.Blobs;
-				foreach (KeyValuePair<IntPtr, pfDSFilter> filter in FFilters)
-					if (!filter.Value(FFilterData[filter.Key], buffer)) return false;
-				return true;
+				return Filter(ClientData, buffer);
 			}
 			finally
 			{
 				FBufferBlobs.Remove(buffer);
 				Marshal.FreeHGlobal(buffer);
 			}
+		}
+
+		static byte[] Program(IntPtr pCanExpr, uint iLen)
+		{
+			byte[] program = new byte[iLen];
+			if (iLen > 0) Marshal.Copy(pCanExpr, program, 0, (int)iLen);
+			return program;
 		}
 
 		public ushort InitCursor(IDSBase DataSet)
@@ -369,19 +394,38 @@ namespace Elrevia.Vcl.Midas
 			return 0;
 		}
 
-		public ushort AddFilter(IntPtr pcanExpr, uint iLen, ref IntPtr hFilter) { return MidasEngine.ErrNotSupported; }
+		/// <summary>Adds a filter expression (TExprParser's form): records it rejects leave the cursor's view.</summary>
+		public ushort AddFilter(IntPtr pcanExpr, uint iLen, ref IntPtr hFilter)
+		{
+			ExprEvaluator expression = new ExprEvaluator(Program(pcanExpr, iLen));
+			hFilter = new IntPtr(FNextFilter++);
+			FFilters[hFilter] = r => expression.Accepts(FBase, r.Data);
+			return 0;
+		}
 
 		public ushort DropFilter(IntPtr hFilter)
 		{
 			FFilters.Remove(hFilter);
-			FFilterData.Remove(hFilter);
 			return 0;
 		}
 
-		public ushort SetRange(uint iFields, IntPtr pKey1, LongBool bKey1Incl, IntPtr pKey2, LongBool bKey2Incl) { return MidasEngine.ErrNotSupported; }
+		/// <summary>Limits the view to the records whose first iFields index keys lie between the two key records.</summary>
+		public ushort SetRange(uint iFields, IntPtr pKey1, LongBool bKey1Incl, IntPtr pKey2, LongBool bKey2Incl)
+		{
+			if (!FIndex.HasValue) return MidasEngine.ErrNotSupported;
+			FRangeStart = pKey1 == IntPtr.Zero ? null : Bytes(pKey1);
+			FRangeEnd = pKey2 == IntPtr.Zero ? null : Bytes(pKey2);
+			FRangeStartIncl = bKey1Incl;
+			FRangeEndIncl = bKey2Incl;
+			FRangeKeys = (int)iFields;
+			MoveToBOF();
+			return 0;
+		}
 
 		public ushort DropRange()
 		{
+			FRangeKeys = 0;
+			FRangeStart = FRangeEnd = null;
 			return 0;
 		}
 
@@ -427,8 +471,8 @@ namespace Elrevia.Vcl.Midas
 		public ushort AddFilterCallBack(uint iClientData, pfDSFilter pfFilter, ref IntPtr hFilter)
 		{
 			hFilter = new IntPtr(FNextFilter++);
-			FFilters[hFilter] = pfFilter;
-			FFilterData[hFilter] = (int)iClientData;
+			int clientData = (int)iClientData;
+			FFilters[hFilter] = r => CallBack(pfFilter, clientData, r);
 			return 0;
 		}
 
@@ -459,7 +503,22 @@ namespace Elrevia.Vcl.Midas
 			return 0;
 		}
 
-		public ushort LocateWithFilter(IntPtr pCanExpr, uint iLen) { return MidasEngine.ErrNotSupported; }
+		/// <summary>Moves to the next record after the current position for which the expression holds.</summary>
+		public ushort LocateWithFilter(IntPtr pCanExpr, uint iLen)
+		{
+			ExprEvaluator expression = new ExprEvaluator(Program(pCanExpr, iLen));
+			List<DSRecord> view = View();
+			for (int i = Math.Max(Position(view) + (FPosKind == 3 ? 0 : 1), 0); i < view.Count; i++)
+			{
+				if (expression.Accepts(FBase, view[i].Data))
+				{
+					FCurrent = view[i];
+					FPosKind = 1;
+					return 0;
+				}
+			}
+			return MidasEngine.ErrNoRecord;
+		}
 		public ushort AddAggregate(uint iFlds, uint iCanLen, IntPtr pCanExpr, ref int hAgg) { return MidasEngine.ErrNotSupported; }
 		public ushort DropAggregate(int hAgg) { return 0; }
 		public ushort GetAggregateValue(int hAgg, IntPtr pValue, ref LongBool bBlank) { return MidasEngine.ErrNotSupported; }

@@ -1,4 +1,4 @@
-// Stand-in for midas.dll, the native cursor engine behind DSIntf (IDSBase, IDSCursor): a managed
+// Stand-in for midas.dll, the native cursor engine behind DSIntf (IDSBase, IDSCursor, IDSWriter): a managed
 // engine that keeps the records of client datasets in memory. DSIntf.CheckDbClient registers it
 // through RegisterMidasLib, where the real program would load midas.dll.
 using System;
@@ -7,7 +7,7 @@ using Elrevia.Vcl.Units;
 
 namespace Elrevia.Vcl.Midas
 {
-	/// <summary>The class objects of the engine: DSBase and DSCursor objects by their DSIntf class ids.</summary>
+	/// <summary>The class objects of the engine: DSBase, DSCursor and DSWriter objects by their DSIntf class ids.</summary>
 	public class MidasEngine : IClassFactory
 	{
 		internal const ushort ErrBOF = 0x2201, ErrEOF = 0x2202, ErrNoRecord = 0x2204, ErrNotSupported = 0x3E0F, ErrInvalid = 0x2905;
@@ -21,7 +21,7 @@ namespace Elrevia.Vcl.Midas
 
 		public static IClassFactory DllGetClassObject(Guid CLSID, Guid IID)
 		{
-			if (CLSID != new Guid(DSIntf.CLSID_DSBase) && CLSID != new Guid(DSIntf.CLSID_DSCursor))
+			if (CLSID != new Guid(DSIntf.CLSID_DSBase) && CLSID != new Guid(DSIntf.CLSID_DSCursor) && CLSID != new Guid(DSIntf.CLSID_DSWriter))
 				throw new COMException("Class not registered", unchecked((int)0x80040154));
 			return new MidasEngine(CLSID);
 		}
@@ -29,6 +29,7 @@ namespace Elrevia.Vcl.Midas
 		public void CreateInstance(object unkOuter, Guid iid, out object obj)
 		{
 			if (FClassId == new Guid(DSIntf.CLSID_DSBase)) obj = new DSBase();
+			else if (FClassId == new Guid(DSIntf.CLSID_DSWriter)) obj = new DSWriter();
 			else obj = new DSCursor();
 		}
 

@@ -1,5 +1,7 @@
 extern alias TransDemo;
 
+using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Elrevia.Vcl;
 using Xunit;
@@ -25,20 +27,16 @@ namespace Tests.IB
 			}
 		}
 
+		/// <summary>The window's activation (WinForms Activated) reaches FormActivate through the form file's OnActivate.</summary>
 		[Fact]
 		public void ActivatingTheFormFocusesTheSpinEdit()
 		{
 			using (TForm1 form = new TForm1(null))
-			using (Form other = new Form())
 			{
 				form.Show();
-				Application.DoEvents();
 				form.Button1.SetFocus();
-				other.Show();
-				other.Activate();
-				Application.DoEvents();
-				((Form)form.Window).Activate();
-				Application.DoEvents();
+				Assert.False(form.SpinEdit1.Focused());
+				typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.Window, new object[] { EventArgs.Empty });
 				Assert.True(form.SpinEdit1.Focused());
 			}
 		}

@@ -8,7 +8,7 @@ namespace Elrevia.Vcl.Units {
     using System.Security;
     
     
-    internal sealed class ActiveX {
+    internal sealed partial class ActiveX {
         
         /// <summary>
         /// Forces the units this one depends on to initialize first, so their static state is ready
@@ -36,41 +36,36 @@ namespace Elrevia.Vcl.Units {
         /// the array length must be twice cDims. For example, one dimension of 10 elements from 0
         /// is cDims 1 with { 10, 0 }.
         /// </summary>
-        [DllImport("oleaut32.dll", PreserveSig=true, SetLastError=false, CharSet=CharSet.Unicode, ExactSpelling=false, EntryPoint="SafeArrayCreate")]
         [SuppressUnmanagedCodeSecurity()]
-        internal static extern nint SafeArrayCreate(ushort vt, int cDims, [In] params int[] rgsabound);
+        internal static partial nint SafeArrayCreate(ushort vt, int cDims, [In] params int[] rgsabound);
         
         /// <summary>
         /// The HRESULT is returned rather than thrown because PreserveSig is true, so callers must
         /// check it. Destroying an array that is still locked by SafeArrayAccessData fails.
         /// </summary>
-        [DllImport("oleaut32.dll", PreserveSig=true, SetLastError=false, CharSet=CharSet.Unicode, ExactSpelling=false, EntryPoint="SafeArrayDestroy")]
         [SuppressUnmanagedCodeSecurity()]
         [return: Elrevia.Vcl.HRESULT()]
-        internal static extern int SafeArrayDestroy(nint psa);
+        internal static partial int SafeArrayDestroy(nint psa);
         
         /// <summary>
         /// nDim is 1-based. The value is the upper bound, not the count, so 10 elements from lower
         /// bound 0 give 9.
         /// </summary>
-        [DllImport("oleaut32.dll", PreserveSig=true, SetLastError=false, CharSet=CharSet.Unicode, ExactSpelling=false, EntryPoint="SafeArrayGetUBound")]
         [SuppressUnmanagedCodeSecurity()]
         [return: Elrevia.Vcl.HRESULT()]
-        internal static extern int SafeArrayGetUBound(nint psa, int nDim, out int lUbound);
+        internal static partial int SafeArrayGetUBound(nint psa, int nDim, out int lUbound);
         
         /// <summary>
         /// Locks the array and returns a pointer to its data. Each successful call must be paired
         /// with SafeArrayUnaccessData before the array is destroyed.
         /// </summary>
-        [DllImport("oleaut32.dll", PreserveSig=true, SetLastError=false, CharSet=CharSet.Unicode, ExactSpelling=false, EntryPoint="SafeArrayAccessData")]
         [SuppressUnmanagedCodeSecurity()]
         [return: Elrevia.Vcl.HRESULT()]
-        internal static extern int SafeArrayAccessData(nint psa, out nint pvData);
+        internal static partial int SafeArrayAccessData(nint psa, out nint pvData);
         
-        [DllImport("oleaut32.dll", PreserveSig=true, SetLastError=false, CharSet=CharSet.Unicode, ExactSpelling=false, EntryPoint="SafeArrayUnaccessData")]
         [SuppressUnmanagedCodeSecurity()]
         [return: Elrevia.Vcl.HRESULT()]
-        internal static extern int SafeArrayUnaccessData(nint psa);
+        internal static partial int SafeArrayUnaccessData(nint psa);
         
         /// <summary>
         /// Holds field names for OLE type aliases. Nothing in this file reads the fields.

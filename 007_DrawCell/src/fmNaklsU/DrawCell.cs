@@ -76,6 +76,8 @@ namespace fmNaklsU
                 base.FClassParent = Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
             }
 
+            internal static Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3 e;
+
             static MetaTfmNakls()
             {
                 e = new TfmNakls.MetaTfmNakls();

@@ -90,11 +90,11 @@ object fmNakls: TfmNakls
     end
   end
   object Splitter1: TSplitter
+    Align = alTop
     Left = 0
     Top = 256
     Width = 752
     Height = 4
-    Align = alTop
   end
   object Panel3: TPanel
     Left = 0

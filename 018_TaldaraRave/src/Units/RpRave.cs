@@ -87,7 +87,7 @@ public sealed class RpRave {
         }}
         finally{((TStream)F).Free();}
         if (MyProject.FOnDesignerSave != null) {
-            (MyProject.FOnDesignerSave)(((object)MyProject));
+            MyProject.FOnDesignerSave.Invoke(((object)MyProject));
         }
     }
     /// <summary>
@@ -108,7 +108,7 @@ public sealed class RpRave {
         }}
         finally{((TStream)F).Free();}
         if (MyProject.FOnDesignerSaveAs != null) {
-            (MyProject.FOnDesignerSaveAs)(((object)MyProject));
+            MyProject.FOnDesignerSaveAs.Invoke(((object)MyProject));
         }
     }
     public static void InitRaveModule() {}

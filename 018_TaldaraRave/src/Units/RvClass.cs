@@ -127,7 +127,7 @@ namespace Taldara.Rave.Units
             RegisterRaveComponents("", 
                 new TRaveComponent.RaveComponentClass[]
                 {
-                    TRavePage.PageFactory.ut
+                    TRavePage.PageFactory.Instance
                 });
             RegisterRaveModuleClasses("RvClass", 
                 new TRaveComponent.RaveComponentClass[]
@@ -135,9 +135,9 @@ namespace Taldara.Rave.Units
                     TRaveComponent.RaveComponentClass.Instance2, 
                     TRaveControl.cs.ss, 
                     TRaveContainerControl.TRaveContainerControlClassInfo.containerControlPrototype, 
-                    TRaveContainerComponent.ContainerComponentFactory.uv, 
-                    TRaveProjectItem.ProjectItemFactory.uu, 
-                    TRavePage.PageFactory.ut
+                    TRaveContainerComponent.ContainerComponentFactory.Instance, 
+                    TRaveProjectItem.ProjectItemFactory.Instance, 
+                    TRavePage.PageFactory.Instance
                 });
         }
 

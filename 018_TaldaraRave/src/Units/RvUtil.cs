@@ -143,5 +143,22 @@ namespace Taldara.Rave.Units
         {
             return Math.Round(Value, Digits).ToString(CultureInfo.CurrentCulture);
         }
+
+        /// <summary>
+        /// Stops the report that Component takes part in: the project's running output is
+        /// aborted; with no report running the failure is raised as a Rave error.
+        /// </summary>
+        public static void AbortReport(TRaveComponent Component)
+        {
+            TRaveProjectManager Project = Component == null ? null : Component.Project as TRaveProjectManager;
+            if (Project != null && Project.BaseReport != null)
+            {
+                Project.BaseReport.Abort();
+            }
+            else
+            {
+                RvDefine.RaveError(RpDefine.Trans("Report aborted by ") + (Component == null ? "" : Component.Name));
+            }
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace Taldara.Rave.Units
     {
       // These are the seven drawing shapes, registered under the "Graphics" palette group with the
       // translated caption "Drawing".
-      TRaveComponent.RaveComponentClass[] fkTemp = new TRaveComponent.RaveComponentClass[] { TRaveLine.TRaveLineFactory.Instance2, TRaveHLine.THLineFactory.Instance2, TRaveVLine.TVLineFactory.Instance2, TRaveRectangle.TRaveRectangleFactory.Instance2, TRaveSquare.SquareFactory.yp, TRaveEllipse.EllipseFactory.yq, TRaveCircle.CircleFactory.yr };
+      TRaveComponent.RaveComponentClass[] fkTemp = new TRaveComponent.RaveComponentClass[] { TRaveLine.TRaveLineFactory.Instance2, TRaveHLine.THLineFactory.Instance2, TRaveVLine.TVLineFactory.Instance2, TRaveRectangle.TRaveRectangleFactory.Instance2, TRaveSquare.SquareFactory.Instance2, TRaveEllipse.EllipseFactory.Instance2, TRaveCircle.CircleFactory.Instance2 };
       RvClass.RegisterRaveComponents("Graphics", RpDefine.Trans(@"Drawing"), "RvCsDraw", fkTemp);
     }
 

@@ -20,7 +20,7 @@ namespace Taldara.Rave.Units
     public static void RaveRegister()
     {
       // These are the seven standard components; they appear in the "Standard" palette group.
-      TRaveComponent.RaveComponentClass[] fkTemp = new TRaveComponent.RaveComponentClass[] { TRaveText.TextFactory.xr, TRaveMemo.MemoFactory.xz, TRaveSection.SectionFactory.xt, TRaveBitmap.BitmapFactory.xw, TRaveMetaFile.MetaFileFactory.xx, TRaveFontMaster.FontMasterClassInfo.xo, TRavePageNumInit.PageNumInitClassInfo.xp };
+      TRaveComponent.RaveComponentClass[] fkTemp = new TRaveComponent.RaveComponentClass[] { TRaveText.TextFactory.xr, TRaveMemo.jb.yw, TRaveSection.jg.zb, TRaveBitmap.ji.zd, TRaveMetaFile.jl.zg, TRaveFontMaster.FontMasterClassInfo.xo, TRavePageNumInit.jm.zh };
       RvClass.RegisterRaveComponents(RpDefine.Trans(@"Standard"), "Standard", "RvCsStd", fkTemp);
     }
 
