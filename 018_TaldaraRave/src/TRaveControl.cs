@@ -124,7 +124,7 @@ namespace Taldara.Rave
     /// </summary>
     protected internal void SetMirror(TRaveControl Value)
     {
-      if (Value == default(TRaveControl) || ClassType().InstanceType().IsInstanceOfType(Value) || Value.ClassType().InstanceType().IsInstanceOfType(this)) 
+      if (Value == default(TRaveControl) || ClassType().InstanceType.IsInstanceOfType(Value) || Value.ClassType().InstanceType.IsInstanceOfType(this)) 
       {
         if (!Equals(Value, FMirror)) 
         {
@@ -214,18 +214,18 @@ namespace Taldara.Rave
     [return: HRGN]
     protected internal uint SetClipped(TCanvas Canvas)
     {
-      uint Result = Elrevia.Vcl.Units.Windows.CreateRectRgn(0, 0, 1, 1);
+      uint Result = (uint) Elrevia.Vcl.Units.Windows.CreateRectRgn(0, 0, 1, 1);
       // GetClipRgn returns 0 or less when the canvas has no clip region or the call fails. The
       // empty placeholder is then freed and 0 is returned.
-      if (Elrevia.Vcl.Units.Windows.GetClipRgn(Canvas.Handle, Result) <= 0) 
+      if (Elrevia.Vcl.Units.Windows.GetClipRgn(Canvas.Handle, (IntPtr) Result) <= 0) 
       {
-        Elrevia.Vcl.Units.Windows.DeleteObject(Result);
+        Elrevia.Vcl.Units.Windows.DeleteObject((IntPtr) Result);
         Result = 0;
       }
-      uint TempRgn = Elrevia.Vcl.Units.Windows.CreateRectRgn(XI2D(PageLeft), YI2D(PageTop), XI2D(PageRight) + 1, YI2D(PageBottom) + 1);
+      uint TempRgn = (uint) Elrevia.Vcl.Units.Windows.CreateRectRgn(XI2D(PageLeft), YI2D(PageTop), XI2D(PageRight) + 1, YI2D(PageBottom) + 1);
       // Mode 1 intersects the new rectangle with the existing clip region.
-      Elrevia.Vcl.Units.Windows.ExtSelectClipRgn(Canvas.Handle, TempRgn, 1);
-      Elrevia.Vcl.Units.Windows.DeleteObject(TempRgn);
+      Elrevia.Vcl.Units.Windows.ExtSelectClipRgn(Canvas.Handle, (IntPtr) TempRgn, 1);
+      Elrevia.Vcl.Units.Windows.DeleteObject((IntPtr) TempRgn);
       return Result;
     }
 
@@ -235,10 +235,10 @@ namespace Taldara.Rave
     /// </summary>
     protected internal void SetUnclipped(TCanvas Canvas, [HRGN]uint SaveRgn)
     {
-      Elrevia.Vcl.Units.Windows.SelectClipRgn(Canvas.Handle, SaveRgn);
+      Elrevia.Vcl.Units.Windows.SelectClipRgn(Canvas.Handle, (IntPtr) SaveRgn);
       if (SaveRgn != 0) 
       {
-        Elrevia.Vcl.Units.Windows.DeleteObject(SaveRgn);
+        Elrevia.Vcl.Units.Windows.DeleteObject((IntPtr) SaveRgn);
       }
     }
 
@@ -274,11 +274,11 @@ namespace Taldara.Rave
       System.Reflection.MemberInfo P;
       int i;
       MarshalByRefObject Src;
-      if (ClassType().InstanceType().IsInstanceOfType(Dest)) 
+      if (ClassType().InstanceType.IsInstanceOfType(Dest)) 
       {
         Src = this;
       }
-      else if (TObjectHelper.ClassType(Dest).InstanceType().IsInstanceOfType(this)) // Can also copy Classes!!!
+      else if (TObjectHelper.ClassType(Dest).InstanceType.IsInstanceOfType(this)) // Can also copy Classes!!!
       {
         Src = Dest;
       }

@@ -101,15 +101,15 @@ namespace Taldara.Rave
 			ref double PaintTop, 
 			bool Truncate = false)
 		{
-			uint SaveFont = unchecked((uint) (MakeFont()));
+			IntPtr SaveFont = (IntPtr) (MakeFont());
 			// SelectObject hands back the font it replaced, and that font is put back at the end.
-			SaveFont = Windows.SelectObject(unchecked((uint) (Handle)), SaveFont);
+			SaveFont = Windows.SelectObject((IntPtr) (Handle), SaveFont);
 			int SaveColor;
 			if (FFontMirror != null) 
 			{
 				SaveColor = unchecked(
 					(int) (Windows.SetTextColor(
-						unchecked((uint) (Handle)), 
+						(IntPtr) (Handle), 
 						unchecked((uint) (Graphics.ColorToRGB(RvUtil.ModColor(FFontMirror.Font.Color)))))));
 				PaintTop = PaintTop + System.Math.Abs(FFontMirror.Font.Size) / 60.0;
 			}
@@ -117,23 +117,23 @@ namespace Taldara.Rave
 			{
 				SaveColor = unchecked(
 					(int) (Windows.SetTextColor(
-						unchecked((uint) (Handle)), 
+						(IntPtr) (Handle), 
 						unchecked((uint) (Graphics.ColorToRGB(RvUtil.ModColor(FFont.Color)))))));
 				PaintTop = PaintTop + System.Math.Abs(FFont.Size) / 60.0;
 			}
 			tagTEXTMETRIC TextMetric;
-			Windows.GetTextMetrics(unchecked((uint) (Handle)), out TextMetric);
+			Windows.GetTextMetrics((IntPtr) (Handle), out TextMetric);
 			// The baseline sits one descent above the line's bottom, so descenders stay inside the
 			// line.
 			int BaseLine = YI2D(PaintTop) - TextMetric.tmDescent;
 			// Empty or null text draws nothing, but the font is still restored and deleted below.
 			if (System.String.CompareOrdinal(Text ?? "", "") != 0) 
 			{
-				Windows.SetBkMode(unchecked((uint) (Handle)), Windows.TRANSPARENT);
+				Windows.SetBkMode((IntPtr) (Handle), Windows.TRANSPARENT);
 				int OldAlignment = unchecked(
 					(int) (Windows.SetTextAlign(
-						unchecked((uint) (Handle)), 
-						unchecked((uint) (bj.Justify[(int) ((byte) (FontJustify))] | Windows.TA_BASELINE | 0)))));
+						(IntPtr) (Handle), 
+						unchecked((uint) (JustifyTable.Justify[(int) ((byte) (FontJustify))] | Windows.TA_BASELINE | 0)))));
 				// The bracketed form sets the text between "[" and "]" at the edges. Each bracket
 				// resets the alignment so it sits flush with its edge.
 				if (BracketText) 
@@ -149,25 +149,25 @@ namespace Taldara.Rave
 							string tmp;
 							tmp = Text;
 							Windows.TextOut(
-								unchecked((uint) (Handle)), 
+								(IntPtr) (Handle), 
 								Xpos, 
 								BaseLine, 
 								tmp, 
 								tmp != null ? tmp.Length : 0);
 
-							Windows.SetTextAlign(unchecked((uint) (Handle)), Windows.TA_BASELINE);
+							Windows.SetTextAlign((IntPtr) (Handle), Windows.TA_BASELINE);
 							tmp = "[";
 							Windows.TextOut(
-								unchecked((uint) (Handle)), 
+								(IntPtr) (Handle), 
 								Xl, 
 								BaseLine, 
 								tmp, 
 								tmp != null ? tmp.Length : 0);
 
-							Windows.SetTextAlign(unchecked((uint) (Handle)), Windows.TA_BASELINE | Windows.TA_RIGHT);
+							Windows.SetTextAlign((IntPtr) (Handle), Windows.TA_BASELINE | Windows.TA_RIGHT);
 							tmp = "]";
 							Windows.TextOut(
-								unchecked((uint) (Handle)), 
+								(IntPtr) (Handle), 
 								Xr, 
 								BaseLine, 
 								tmp, 
@@ -179,16 +179,16 @@ namespace Taldara.Rave
 						{
 							string tmp = Text + "]";
 							Windows.TextOut(
-								unchecked((uint) (Handle)), 
+								(IntPtr) (Handle), 
 								Xr, 
 								BaseLine, 
 								tmp, 
 								tmp != null ? tmp.Length : 0);
 
-							Windows.SetTextAlign(unchecked((uint) (Handle)), Windows.TA_BASELINE);
+							Windows.SetTextAlign((IntPtr) (Handle), Windows.TA_BASELINE);
 							tmp = "[";
 							Windows.TextOut(
-								unchecked((uint) (Handle)), 
+								(IntPtr) (Handle), 
 								Xl, 
 								BaseLine, 
 								tmp, 
@@ -200,16 +200,16 @@ namespace Taldara.Rave
 						{
 							string tmp = "[" + Text;
 							Windows.TextOut(
-								unchecked((uint) (Handle)), 
+								(IntPtr) (Handle), 
 								Xl, 
 								BaseLine, 
 								tmp, 
 								tmp != null ? tmp.Length : 0);
 
-							Windows.SetTextAlign(unchecked((uint) (Handle)), Windows.TA_BASELINE | Windows.TA_RIGHT);
+							Windows.SetTextAlign((IntPtr) (Handle), Windows.TA_BASELINE | Windows.TA_RIGHT);
 							tmp = "]";
 							Windows.TextOut(
-								unchecked((uint) (Handle)), 
+								(IntPtr) (Handle), 
 								Xr, 
 								BaseLine, 
 								tmp, 
@@ -241,7 +241,7 @@ namespace Taldara.Rave
 						}
 					}
 					Windows.TextOut(
-						unchecked((uint) (Handle)), 
+						(IntPtr) (Handle), 
 						Xpos, 
 						BaseLine, 
 						Text, 
@@ -249,12 +249,12 @@ namespace Taldara.Rave
 
 				}
 				// The color is restored only inside this branch, because only this branch uses it.
-				Windows.SetTextAlign(unchecked((uint) (Handle)), unchecked((uint) (OldAlignment)));
-				Windows.SetTextColor(unchecked((uint) (Handle)), unchecked((uint) (SaveColor)));
+				Windows.SetTextAlign((IntPtr) (Handle), unchecked((uint) (OldAlignment)));
+				Windows.SetTextColor((IntPtr) (Handle), unchecked((uint) (SaveColor)));
 			}
 			// Swaps the original font back in, and gets back this method's font so it can be
 			// deleted.
-			SaveFont = Windows.SelectObject(unchecked((uint) (Handle)), SaveFont);
+			SaveFont = Windows.SelectObject((IntPtr) (Handle), SaveFont);
 			Windows.DeleteObject(SaveFont);
 			return;
 		}

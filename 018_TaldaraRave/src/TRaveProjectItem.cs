@@ -17,7 +17,7 @@ namespace Taldara.Rave
         /// module held before is freed first. If reading or rebuilding throws, the item is flagged
         /// for compilation instead of failing the load.
         /// </summary>
-        protected internal void ReadModule([In] Elrevia.Vcl.TReader Reader)
+        protected internal void ReadModule([In] Elrevia.Vcl.TStream Reader)
         {
             Elrevia.Vcl.TMemoryStream Stream;
             System.Int32 Count = 0;
@@ -33,12 +33,12 @@ namespace Taldara.Rave
             {
                 try
                 {
-                    Reader.Read(ref Count, 4);
+                    Reader.ReadBuffer(ref Count, 4);
                     Stream.SetSize(Count);
                     // A negative count gives an empty buffer instead of an exception here.
                     Buffer = new System.Byte[Count < 0 ? 0 : Count];
                     Reader.Read(ref Buffer, Count);
-                    Stream.Read(ref Buffer, 0, Count);
+                    Stream.Write(Buffer, 0, Count);
                     Stream.Position = 0;
                     Module = RvClass.CreateRaveModule(Stream, this, this);
                 }
@@ -57,7 +57,7 @@ namespace Taldara.Rave
         /// Writes a 4-byte size followed by the module bytes, the layout ReadModule expects. It is
         /// only called when a module exists, as DefineProperties decides.
         /// </summary>
-        protected internal void WriteModule([In] Elrevia.Vcl.TWriter Writer)
+        protected internal void WriteModule([In] Elrevia.Vcl.TStream Writer)
         {
             Elrevia.Vcl.TMemoryStream Stream = new Elrevia.Vcl.TMemoryStream();
             try
@@ -80,7 +80,7 @@ namespace Taldara.Rave
         {
             base.DefineProperties(Filer);
             // The Module property is written only when a module is present.
-            Filer.DefineProperty("Module", new Elrevia.Vcl.TReaderProc(ReadModule), new Elrevia.Vcl.TWriterProc(WriteModule), (Module != null));
+            Filer.DefineBinaryProperty("Module", new Elrevia.Vcl.TStreamProc(ReadModule), new Elrevia.Vcl.TStreamProc(WriteModule), (Module != null));
         }
         /// <summary>
         /// Active only changes through Open and Close, which also notify RvClass.

@@ -1166,7 +1166,7 @@ namespace Taldara.Rave
                     // Data objects carry their class name so the loader can pick the right
                     // factory.
                     if (TagKind == TTagKind.tkDataObject)
-                        context.StreamHelper.Write(TRaveComponent.ClassName(TObjectHelper.ClassType(List[index] as TRaveDataObject) as TRaveDataObject.DataObjectFactory));
+                        context.StreamHelper.Write(TRaveComponent.ClassName(Elrevia.Delphi.Units.System.__nef0726f7190bd53527b35cfc(List[index]) as TRaveDataObject.DataObjectFactory));
                     context.StreamHelper.StartWriteBlock();
                     (List[index] as TRaveProjectItem).SaveToStreamHelper(context.StreamHelper);
                     context.StreamHelper.FinishWriteBlock();

@@ -1,4 +1,4 @@
-namespace Taldara.Rave
+﻿namespace Taldara.Rave
 {
 	using Elrevia.Delphi;
 	using Elrevia.Vcl;
@@ -721,11 +721,10 @@ namespace Taldara.Rave
 		{
 			string result;
 			Elrevia.Vcl.TFormatSettings vSettings = default(Elrevia.Vcl.TFormatSettings);
-			vSettings.__Initialize__();
 			Elrevia.Vcl.Units.SysUtils.GetLocaleFormatSettings(1033, ref vSettings);
 			vSettings.ShortDateFormat = "yyyy/mm/dd";
 			vSettings.LongDateFormat = "hh:mm:ss";
-			string S = Elrevia.Vcl.Units.SysUtils.DateTimeToStr(Value, vSettings);
+			string S = Elrevia.Vcl.Units.SysUtils.FormatDateTime(vSettings.ShortDateFormat + " hh:nn:ss", Value);
 			result = CopyStr(S, 1, 4) + CopyStr(S, 6, 2) + CopyStr(S, 9, 2);
 			result = result + CopyStr(S, 12, 2) + CopyStr(S, 15, 2) + CopyStr(S, 18, 2);
 			return result;

@@ -47,6 +47,8 @@ namespace Taldara.Rave
         public double Y;
         public TPrintJustify Justify;
         public TFont Font;
+        public int Col;
+        public string Data;
 
         public void Free()
         {

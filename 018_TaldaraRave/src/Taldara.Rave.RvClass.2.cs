@@ -331,7 +331,7 @@ namespace Taldara.Rave
 					if (AOwner != null)
 					{
 						FProject = (TRaveProjectItem)TRaveComponent.FindOwner(AOwner, TRaveProjectManager.ProjectManagerFactory.Instance);
-						FReport = (TRaveProjectItem)TRaveComponent.FindOwner(AOwner, TRaveReport.ReportFactory.Instance);
+						FReport = (TRaveReport)TRaveComponent.FindOwner(AOwner, TRaveReport.ReportFactory.Instance);
 					}
 				}
 			}
@@ -1466,7 +1466,7 @@ namespace Taldara.Rave
 			Component result;
 			// The search starts at the given owner itself and then climbs the owner chain. It
 			// returns the first component of the requested class, or null when the top is reached.
-			if (AOwnerClass.InstanceType().IsInstanceOfType(AOwner))
+			if (AOwnerClass.InstanceType.IsInstanceOfType(AOwner))
 			{
 				result = AOwner;
 			}

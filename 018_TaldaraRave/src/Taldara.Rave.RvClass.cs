@@ -230,7 +230,7 @@ namespace Taldara.Rave
                 // be set before any properties are written.
                 FRootOwner = (TRaveComponent) TComponentHelper.get_Owner(Value);
                 Local_sh.WriteByte(0);
-                Local_sh.Write(TRaveComponent.ClassName(TObjectHelper.ClassType(Value) as TRaveComponent.RaveComponentClass));
+                Local_sh.Write(TRaveComponent.ClassName(Elrevia.Delphi.Units.System.__nef0726f7190bd53527b35cfc(Value) as TRaveComponent.RaveComponentClass));
                 Local_sh.Write(Value.Name);
                 WriteProperties(Value);
                 if (DoChildren)
@@ -549,7 +549,7 @@ namespace Taldara.Rave
                 // saved as "A.B". A leading "*" marks classes whose UseMaster returns true.
                 if (!Equals(Self.RootOwner, TComponentHelper.get_Owner(C1)) && !Equals(Self.RootOwner.Project as TRaveProjectManager, TComponentHelper.get_Owner(C1)))
                     Result = TComponentHelper.get_Name(TComponentHelper.get_Owner(C1)) + "." + Result;
-                if (C1 is TRaveComponent && (TObjectHelper.ClassType(C1 as TRaveComponent) as TRaveComponent.RaveComponentClass).UseMaster()) Result = "*" + Result;
+                if (C1 is TRaveComponent && (Elrevia.Delphi.Units.System.__nef0726f7190bd53527b35cfc(C1) as TRaveComponent.RaveComponentClass).UseMaster()) Result = "*" + Result;
             }
             return Result;
         }

@@ -328,7 +328,7 @@ namespace Taldara.Rave
 
             Height = 2.0;
             Width = 3.0;
-            FMailMergeItems = new bm();
+            FMailMergeItems = new InternalPersistentList();
             FExpandParent = true;
         }
 

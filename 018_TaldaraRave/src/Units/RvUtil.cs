@@ -104,6 +104,15 @@ namespace Taldara.Rave.Units
             return Result.Trim();
         }
 
+        /// <summary>CutWord for callers that keep the delimiter as a char ('\0' at the end of Value).</summary>
+        public static string CutWord(ref string Value, ref char Delim, string Delims)
+        {
+            string D = "";
+            string Result = CutWord(ref Value, ref D, Delims);
+            Delim = D.Length > 0 ? D[0] : '\0';
+            return Result;
+        }
+
         public static bool SameStr(string S1, string S2)
         {
             return string.Equals(S1 ?? "", S2 ?? "", StringComparison.OrdinalIgnoreCase);

@@ -85,7 +85,7 @@ namespace Elrevia.Vcl.Units {
 	//----------------------------------------------------------------------------------------------------------------
 
 
-	internal sealed class Windows
+	internal sealed partial class Windows
 	{
 	/// <summary>
 	/// Imports without string parameters use Ansi, which has no effect on them. Imports marked Auto
