@@ -7,7 +7,7 @@ using Elrevia.Delphi;
 
 namespace Elrevia.Vcl {
     [TUnitName("Elrevia.Vcl.Graphics")]
-    public class TBrush : TGraphicsObject {
+    public partial class TBrush : TGraphicsObject {
         TColor FColor = TColor.clWhite;
         TBrushStyle FStyle;
 

@@ -7,7 +7,7 @@ using Elrevia.Delphi;
 
 namespace Elrevia.Vcl {
     [TUnitName("Elrevia.Vcl.Graphics")]
-    public class TFont : TGraphicsObject {
+    public partial class TFont : TGraphicsObject {
         string FName = "Tahoma";
         int FSize = 8;
         TColor FColor = TColor.clWindowText;

@@ -574,7 +574,7 @@ namespace Elrevia.Vcl
 							}
 							finally
 							{
-								IndexDefs.Free();
+								IndexDefs?.Free();
 							}
 						}
 						finally

@@ -208,7 +208,7 @@ namespace Taldara.Rave
                 FInstanceTypeHandle = typeof(TRaveCalcOp).TypeHandle;
                 FClassParent = CalcVariableFactory.VariableInstance;
             }
-            static TRaveCalcOp.CalcOpFactory OpInstance;
+            internal static TRaveCalcOp.CalcOpFactory OpInstance;
             static CalcOpFactory()
             {
                 OpInstance = new TRaveCalcOp.CalcOpFactory();
@@ -659,7 +659,7 @@ namespace Taldara.Rave
                 FInstanceTypeHandle = typeof(TRaveCalcTotal).TypeHandle;
                 FClassParent = TRaveCalcVariable.CalcVariableFactory.VariableInstance;
             }
-            static TRaveCalcTotal.CalcTotalFactory TotalInstance;
+            internal static TRaveCalcTotal.CalcTotalFactory TotalInstance;
             static CalcTotalFactory()
             {
                 TotalInstance = new TRaveCalcTotal.CalcTotalFactory();
@@ -1063,7 +1063,7 @@ namespace Taldara.Rave
                 FInstanceTypeHandle = typeof(TRaveCalcController).TypeHandle;
                 FClassParent = TRaveComponent.RaveComponentClass.Instance2;
             }
-            static TRaveCalcController.CalcControllerFactory ControllerInstance;
+            internal static TRaveCalcController.CalcControllerFactory ControllerInstance;
             static CalcControllerFactory()
             {
                 ControllerInstance = new TRaveCalcController.CalcControllerFactory();

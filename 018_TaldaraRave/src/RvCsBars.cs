@@ -860,7 +860,7 @@ namespace Taldara.Rave
   }
   
   [TUnitNameAttribute("Taldara.Rave.RvCsBars")]
-  public class TRaveI2of5BarCode : TRaveBaseBarCode
+  public partial class TRaveI2of5BarCode : TRaveBaseBarCode
   {
     protected internal override TRPBarsBase CreateBarCodeClass() 
     {
@@ -887,7 +887,7 @@ namespace Taldara.Rave
   }
   
   [TUnitNameAttribute("Taldara.Rave.RvCsBars")]
-  public class TRaveCode39BarCode : TRaveBaseBarCode
+  public partial class TRaveCode39BarCode : TRaveBaseBarCode
   {
     /// <summary>
     /// Uses the as cast, so this assumes FBarCode is the TRPBarsCode39 made by CreateBarCodeClass.

@@ -7,7 +7,7 @@ using Taldara.Rave.Units;
 namespace Taldara.Rave
 {
 	[TUnitName("Taldara.Rave.RpMemo")]
-	public class TMemoBuf : TBaseMemoBuf, IDisposable
+	public partial class TMemoBuf : TBaseMemoBuf, IDisposable
 	{
 		protected internal double FMaxHeight;
 		protected internal int FBufferInc;

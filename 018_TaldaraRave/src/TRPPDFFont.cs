@@ -17,6 +17,7 @@ namespace Taldara.Rave
         public TFontCharset FontCharset;
         public int[] FontWidths = new int[256];
         protected internal string FObjectName;
+        protected internal TRPPDFFontFile FFontFile;
 
         public TRPPDFFont(object AOwner) : base(AOwner)
         {
@@ -64,6 +65,12 @@ namespace Taldara.Rave
             RvRenderPDF.PrintLn("endobj");
             RvRenderPDF.PrintLn("");
             RvRenderPDF.ActiveStream.Position = 0;
+        }
+
+        /// <summary>The embedded font program; null for the standard fonts.</summary>
+        public TRPPDFFontFile FontFile
+        {
+            get { return FFontFile; }
         }
 
         public string ObjectName

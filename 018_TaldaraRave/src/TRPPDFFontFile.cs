@@ -42,6 +42,15 @@ namespace Taldara.Rave
             }
         }
 
+        /// <summary>AText as the hexadecimal string of its UTF-16 codes, the form a font with Identity encoding takes.</summary>
+        public string ToUnicodeStr(string AText)
+        {
+            System.Text.StringBuilder Hex = new System.Text.StringBuilder();
+            foreach (char Ch in AText ?? "")
+                Hex.Append(((int)Ch).ToString("X4"));
+            return Hex.ToString();
+        }
+
         protected internal override void InitData()
         {
             if (!RvRenderPDF.BufferDocument)

@@ -14,7 +14,6 @@ namespace Taldara.Rave
     public class TRPPDFFontTrueType : TRPPDFFont
     {
         protected internal TRPPDFFontDescriptor FDescriptor;
-        protected internal TRPPDFFontFile FFontFile;
         protected internal int FAscent = 905;
         protected internal int FDescent = -212;
 
@@ -92,11 +91,6 @@ namespace Taldara.Rave
         public TRPPDFFontDescriptor Descriptor
         {
             get { return FDescriptor; }
-        }
-
-        public TRPPDFFontFile FontFile
-        {
-            get { return FFontFile; }
         }
 
         public bool IsEmbeddingAllowed

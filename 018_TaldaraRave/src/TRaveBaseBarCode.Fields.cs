@@ -11,6 +11,7 @@ namespace Taldara.Rave
         protected internal string FDataField;
         protected internal TRaveBaseDataView FDataView;
         protected internal string FOldText;
+        protected internal TCanvas FCanvas;
 
         /// <summary>The encoder of the barcode type, made once by the constructor.</summary>
         protected internal abstract TRPBarsBase CreateBarCodeClass();

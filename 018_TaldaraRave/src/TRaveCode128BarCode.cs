@@ -8,7 +8,7 @@ namespace Taldara.Rave
 	// TRaveCode128BarCode class
 	// -----------------------------------------------------------------------------
 	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RvCsBars")]
-	public class TRaveCode128BarCode 
+	public partial class TRaveCode128BarCode 
 		: Taldara.Rave.TRaveBaseBarCode
 	{
 		/// <summary>

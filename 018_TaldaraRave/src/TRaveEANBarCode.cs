@@ -8,7 +8,7 @@ namespace Taldara.Rave
 	// TRaveEANBarCode class
 	// -----------------------------------------------------------------------------
 	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RvCsBars")]
-	public class TRaveEANBarCode 
+	public partial class TRaveEANBarCode 
 		: Taldara.Rave.TRaveBaseBarCode
 	{
 		/// <summary>

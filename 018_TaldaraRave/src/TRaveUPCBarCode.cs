@@ -8,7 +8,7 @@ namespace Taldara.Rave
 	// TRaveUPCBarCode class
 	// -----------------------------------------------------------------------------
 	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RvCsBars")]
-	public class TRaveUPCBarCode 
+	public partial class TRaveUPCBarCode 
 		: Taldara.Rave.TRaveBaseBarCode
 	{
 		/// <summary>

@@ -1294,7 +1294,7 @@
 			try
 			{
 				MS = new Elrevia.Vcl.TMemoryStream();
-				AGraphic.SaveToStream(MS);
+				AGraphic.SaveToStream(Elrevia.Vcl.TStreamToCLRStream.GetStream(MS));
 				MS.@Position = 0L;
 				Bmp = System.Drawing.Image.FromStream(Elrevia.Vcl.TStreamToCLRStream.GetStream(MS)) as System.Drawing.Bitmap;
 				Name = AddJPG(Bmp, Converter.ReuseGraphic);
@@ -1316,7 +1316,7 @@
 			try
 			{
 				MS = new Elrevia.Vcl.TMemoryStream();
-				AGraphic.SaveToStream(MS);
+				AGraphic.SaveToStream(Elrevia.Vcl.TStreamToCLRStream.GetStream(MS));
 				MS.@Position = 0L;
 				Bmp = System.Drawing.Image.FromStream(Elrevia.Vcl.TStreamToCLRStream.GetStream(MS)) as System.Drawing.Bitmap;
 				Name = AddJPG(Bmp, Converter.ReuseGraphic);
@@ -1356,7 +1356,7 @@
 				b.Height = R.Bottom;
 				b.Canvas.StretchDraw(R, AGraphic);
 				MS = new Elrevia.Vcl.TMemoryStream();
-				b.SaveToStream(MS);
+				b.SaveToStream(Elrevia.Vcl.TStreamToCLRStream.GetStream(MS));
 				MS.@Position = 0L;
 				Bmp = System.Drawing.Image.FromStream(Elrevia.Vcl.TStreamToCLRStream.GetStream(MS)) as System.Drawing.Bitmap;
 				Name = AddJPG(Bmp, Converter.ReuseGraphic);
@@ -1392,7 +1392,7 @@
 				R.Bottom = b.Height;
 				b.Canvas.StretchDraw(R, AGraphic);
 				MS = new Elrevia.Vcl.TMemoryStream();
-				b.SaveToStream(MS);
+				b.SaveToStream(Elrevia.Vcl.TStreamToCLRStream.GetStream(MS));
 				MS.@Position = 0L;
 				Bmp = System.Drawing.Image.FromStream(Elrevia.Vcl.TStreamToCLRStream.GetStream(MS)) as System.Drawing.Bitmap;
 				Name = AddJPG(Bmp, Converter.ReuseGraphic);
@@ -1852,6 +1852,8 @@
 					(Font as TRPPDFFontComposite).Descendant.SetID(ID);
 					ID++;
 					(Font as TRPPDFFontComposite).Descriptor.SetID(ID);
+					ID++;
+					(Font as TRPPDFFontComposite).Unicode.SetID(ID);
 				}
 			}
 			for (I = 0; I < PatternList.Count; I++)

@@ -78,6 +78,6 @@ namespace Taldara.Rave
         public int Copies;
         public bool Collate;
         public bool PrintToFile;
-        public int Options;
+        public Elrevia.Vcl.TPrintDialogOptions Options;
     }
 }

@@ -32,7 +32,7 @@ public sealed class RvCsBars {
     {
         // All six bar code types share the "BarCodes" group, which is created here with its
         // translated caption and the module name in one call.
-        RvClass.RegisterRaveComponents("BarCodes",RpDefine.Trans("Bar Code"),"RVCsBars",new TRaveComponent.RaveComponentClass[]{ TRavePostNetBarCode.PostNetBarCodeFactory.Instance, TRaveI2of5BarCode.I2of5BarCodeFactory.Instance, TRaveCode39BarCode.Code39BarCodeFactory.Instance, TRaveCode128BarCode.Code128BarCodeFactory.Instance, TRaveUPCBarCode.UpcBarCodeFactory.Instance, TRaveEANBarCode.EanBarCodeFactory.Instance });
+        RvClass.RegisterRaveComponents("BarCodes",RpDefine.Trans("Bar Code"),"RVCsBars",new TRaveComponent.RaveComponentClass[]{ TRavePostNetBarCode.ih.ye, TRaveI2of5BarCode.I2of5BarCodeFactory.Instance, TRaveCode39BarCode.Code39BarCodeFactory.Instance, TRaveCode128BarCode.Code128BarCodeFactory.Instance, TRaveUPCBarCode.UpcBarCodeFactory.Instance, TRaveEANBarCode.EanBarCodeFactory.Instance });
     }
     public static void InitRaveBarsModule() {}
 }
