@@ -7,7 +7,7 @@ using Elrevia.Delphi;
 
 namespace Elrevia.Vcl {
     [TUnitName("Elrevia.Vcl.Graphics")]
-    public class TBitmap : TGraphic {
+    public partial class TBitmap : TGraphic {
         System.Drawing.Bitmap FBitmap;
         TCanvas FCanvas;
         public TColor TransparentColor = TColor.clDefault;

@@ -12,7 +12,7 @@ namespace Elrevia.Vcl {
     /// this canvas.
     /// </summary>
     [TUnitName("Elrevia.Vcl.Graphics")]
-    public class TCanvas : MarshalByRefObject {
+    public partial class TCanvas : MarshalByRefObject {
         static readonly Dictionary<IntPtr, TCanvas> Handles = new Dictionary<IntPtr, TCanvas>();
         static int NextHandle = 0x4C000;
 

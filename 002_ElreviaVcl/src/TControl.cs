@@ -428,6 +428,10 @@ namespace Elrevia.Vcl {
 
         /// <summary>A message no message method handles: the window's own processing, if it is the window's message.</summary>
         public virtual void DefaultHandler(ref object Message) {
+            TControlWindow window = FWindow as TControlWindow;
+            if (window != null) {
+                window.DefaultProc();
+            }
         }
 
         /// <summary>Whether the form writer would store the property: it differs from what the parent gives.</summary>

@@ -158,10 +158,13 @@ namespace Elrevia.Vcl {
             }
         }
 
-        public override void DefaultHandler(ref object Message) {
-            TControlWindow window = FWindow as TControlWindow;
-            if (window != null) {
-                window.DefaultProc();
+        /// <summary>Reads the control from its form file with aligning held off: Align and bounds come in any order, the children are aligned once read.</summary>
+        protected internal override void ReadState(TReader Reader) {
+            DisableAlign();
+            try {
+                base.ReadState(Reader);
+            } finally {
+                EnableAlign();
             }
         }
 

@@ -16,7 +16,7 @@ namespace Elrevia.Vcl
 	/// SQL, keyed by the table's primary key.
 	/// </summary>
 	[TUnitName("Elrevia.Vcl.DBTables")]
-	public class TBDEDataSet : TDataSet, IVclComponent
+	public partial class TBDEDataSet : TDataSet
 	{
 		/// <summary>What a record buffer holds: the row's values, calculated/lookup values, its row id and flag.</summary>
 		internal sealed class TRecBuf
@@ -654,52 +654,6 @@ namespace Elrevia.Vcl
 				}
 			}
 		}
-
-		#endregion
-
-		#region Loading from a form file
-
-		void IVclComponent.Loaded()
-		{
-			TComponentHelper.Loaded(this);
-			Loaded();
-		}
-
-		/// <summary>
-		/// Reads the dataset and its persistent fields; a field object written inside the dataset's
-		/// object in the form file belongs to this dataset.
-		/// </summary>
-		void IVclComponent.ReadState(TReader Reader)
-		{
-			BeginLoading();
-			TComponentHelper.ReadState(this, Reader);
-			Component owner = TComponentHelper.get_Owner(this);
-			if (owner != null)
-			{
-				for (int i = 0; i < TComponentHelper.get_ComponentCount(owner); i++)
-				{
-					TField field = TComponentHelper.get_Components(owner, i) as TField;
-					if (field != null && field.DataSet == null && TComponentHelper.GetParentComponent(field) == this)
-					{
-						field.DataSet = this;
-					}
-				}
-			}
-		}
-
-		void IVclComponent.SetName(string NewName) { TComponentHelper.SetName(this, NewName); }
-		void IVclComponent.GetChildren(TGetChildProc Proc, Component Root) { }
-		Component IVclComponent.GetChildOwner() { return null; }
-		Component IVclComponent.GetChildParent() { return this; }
-		void IVclComponent.Notification(Component AComponent, TOperation Operation) { TComponentHelper.Notification(this, AComponent, Operation); }
-		void IVclComponent.PaletteCreated() { }
-		void IVclComponent.SetChildOrder(Component Child, int Order) { }
-		void IVclComponent.Updated() { TComponentHelper.Updated(this); }
-		void IVclComponent.Updating() { TComponentHelper.Updating(this); }
-		void IVclComponent.ValidateContainer(Component AComponent) { TComponentHelper.ValidateContainer(this, AComponent); }
-		void IVclComponent.ValidateInsert(Component AComponent) { }
-		void IVclComponent.ValidateRename(Component AComponent, string CurName, string NewName) { TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
-		void IVclComponent.WriteState(TWriter Writer) { TComponentHelper.WriteState(this, Writer); }
 
 		#endregion
 	}

@@ -26,7 +26,7 @@ namespace Elrevia.Vcl
 	/// values as objects says so through IsManaged and the object forms of GetFieldData/SetFieldData.
 	/// </summary>
 	[TUnitName("Elrevia.Vcl.Db")]
-	public partial class TDataSet : Component, IDisposable
+	public partial class TDataSet : Component, IDisposable, IVclComponent
 	{
 		internal TFields FFields;
 		internal TFields FAggFields;
@@ -502,6 +502,52 @@ namespace Elrevia.Vcl
 			get { return FState != TDataSetState.dsInactive && FState != TDataSetState.dsOpening; }
 			set { SetActive(value); }
 		}
+
+		#endregion
+
+		#region Loading from a form file
+
+		void IVclComponent.Loaded()
+		{
+			TComponentHelper.Loaded(this);
+			Loaded();
+		}
+
+		/// <summary>
+		/// Reads the dataset and its persistent fields; a field object written inside the dataset's
+		/// object in the form file belongs to this dataset.
+		/// </summary>
+		void IVclComponent.ReadState(TReader Reader)
+		{
+			BeginLoading();
+			TComponentHelper.ReadState(this, Reader);
+			Component owner = TComponentHelper.get_Owner(this);
+			if (owner != null)
+			{
+				for (int i = 0; i < TComponentHelper.get_ComponentCount(owner); i++)
+				{
+					TField field = TComponentHelper.get_Components(owner, i) as TField;
+					if (field != null && field.DataSet == null && TComponentHelper.GetParentComponent(field) == this)
+					{
+						field.DataSet = this;
+					}
+				}
+			}
+		}
+
+		void IVclComponent.SetName(string NewName) { TComponentHelper.SetName(this, NewName); }
+		void IVclComponent.GetChildren(TGetChildProc Proc, Component Root) { }
+		Component IVclComponent.GetChildOwner() { return null; }
+		Component IVclComponent.GetChildParent() { return this; }
+		void IVclComponent.Notification(Component AComponent, TOperation Operation) { TComponentHelper.Notification(this, AComponent, Operation); }
+		void IVclComponent.PaletteCreated() { }
+		void IVclComponent.SetChildOrder(Component Child, int Order) { }
+		void IVclComponent.Updated() { TComponentHelper.Updated(this); }
+		void IVclComponent.Updating() { TComponentHelper.Updating(this); }
+		void IVclComponent.ValidateContainer(Component AComponent) { TComponentHelper.ValidateContainer(this, AComponent); }
+		void IVclComponent.ValidateInsert(Component AComponent) { }
+		void IVclComponent.ValidateRename(Component AComponent, string CurName, string NewName) { TComponentHelper.ValidateRename(this, AComponent, CurName, NewName); }
+		void IVclComponent.WriteState(TWriter Writer) { TComponentHelper.WriteState(this, Writer); }
 
 		#endregion
 

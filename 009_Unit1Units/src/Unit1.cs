@@ -58,12 +58,12 @@ namespace CtrlGrid.Units
 			RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.SysUtils).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.Forms).TypeHandle);
-			// Initializing Unit1 here ensures the form unit is ready before CtrlGridCode touches
+			// Initializing Unit1 here ensures the form unit is ready before Main touches
 			// Form1.
 			RuntimeHelpers.RunClassConstructor(typeof(Unit1.Units.Unit1).TypeHandle);
 		}
 		[STAThreadAttribute]
-		public static void CtrlGridCode() {
+		public static void Main() {
 			// Initialize must precede CreateForm, and Run must come last, because Run blocks in
 			// the message loop until the main form closes.
 			Application.Initialize();
@@ -127,6 +127,7 @@ namespace Unit1 {
 		[CLSCompliant(false)]
 		[ComVisible(false)]
 		public partial class Meta : TForm.__n5b1e0a34e8ae09a62a0eb5a3 {
+			public static TForm1.Meta Instance;
 			public Meta() {
 				FInstanceTypeHandle = typeof(TForm1).TypeHandle;
 				FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;

@@ -138,6 +138,7 @@ namespace Taldara.Rave
 		/// prints.
 		/// </summary>
 		public TBandPrintLoc PrintLoc;
+		public TRaveIterateBand ControllerBand;
 
 		public void Free()
 		{

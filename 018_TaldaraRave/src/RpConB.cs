@@ -62,7 +62,7 @@ namespace Taldara.Rave
 				do
 				{
 					Result = this.FConnectList[i] as TRvCustomConnection;
-					if (Units.RpDefine.RaveCompareText(Result.Name, ConnectName) == 0)
+					if (Units.RpDefine.RaveCompareText(Result.get_Name(), ConnectName) == 0)
 					{
 						return Result;
 					}

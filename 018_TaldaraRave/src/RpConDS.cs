@@ -226,7 +226,7 @@ namespace Taldara.Rave
 						// The bookmark is freed right after it is used. It is only valid while
 						// InitActive is true, and the same bookmark must not be freed twice.
 						FDataSet.GotoBookmark(SaveBookmark);
-						FDataSet.FreeBookmark(ref SaveBookmark);
+						FDataSet.FreeBookmark(SaveBookmark);
 					}
 				}
 				StateSaved = false;

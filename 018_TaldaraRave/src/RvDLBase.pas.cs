@@ -541,7 +541,7 @@ namespace Taldara.Rave
 				Connection = RvDLBase.GDriver.CreateConnection();
 				try
 				{
-					Forms.Screen.Cursor = Controls.crSQLWait;
+					Forms.Screen.Cursor = Elrevia.Vcl.Units.Controls.crSQLWait;
 					GetData(ref DataSource, ref UserName, ref Password, OptionList);
 					Connection.Connect(DataSource, UserName, Password, OptionList);
 					Connection.GetTableNames(TableList);
@@ -551,7 +551,7 @@ namespace Taldara.Rave
 				{
 					// The cursor is restored and the temporary objects are freed even when Connect
 					// or GetTableNames throws.
-					Forms.Screen.Cursor = Controls.crDefault;
+					Forms.Screen.Cursor = Elrevia.Vcl.Units.Controls.crDefault;
 					OptionList.Free();
 					Connection.Free();
 				};

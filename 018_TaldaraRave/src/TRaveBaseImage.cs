@@ -31,8 +31,8 @@ namespace Taldara.Rave
 			}
 			public override object __n44d8890f883820620ec58307(Component AOwner)
 			{
-				object Result = new TRaveBaseImage(AOwner);
-				return Result;
+				// TRaveBaseImage is abstract: only the class references of its descendants create instances.
+				throw new InvalidOperationException("Abstract Error: TRaveBaseImage");
 			}
 		}
 		
@@ -144,7 +144,7 @@ namespace Taldara.Rave
 						}
 						// A string field holds a file path, relative to the current directory
 						// after expansion; any other type is read as raw image bytes.
-						if (Field.DataType == TRaveFieldDataType.dtString)
+						if (Field.DataType == TRPDataType.dtString)
 						{
 							string FileName;
 							FileName = Elrevia.Vcl.Units.SysUtils.ExpandFileName(Field.AsString);

@@ -20,7 +20,7 @@ namespace Taldara.Rave
         protected internal TRaveBaseDataView FSaveDataView;
         protected internal TDisplayOn FSaveDisplayOn;
         protected internal TRaveControl FSaveMirror;
-        protected internal int FSaveTag;
+        protected internal object FSaveTag;
         protected internal bool Initialized;
     }
 }

@@ -9,8 +9,13 @@ namespace Taldara.Rave
     /// the external designer library; at run time no designer is attached.
     /// </summary>
     [TUnitName("Taldara.Rave.RvClass")]
-    public abstract class TRaveDesigner
+    public abstract class TRaveDesigner : TWinControl
     {
+        protected TRaveDesigner(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+        {
+        }
+
         public abstract int XI2D(double Value);
         public abstract int YI2D(double Value);
         public abstract double XD2I(int Value);

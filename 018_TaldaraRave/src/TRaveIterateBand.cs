@@ -731,8 +731,8 @@ namespace Taldara.Rave
 
 			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
-				object result = new TRaveIterateBand(AOwner);
-				return result;
+				// TRaveIterateBand is abstract: only the class references of its descendants create instances.
+				throw new InvalidOperationException("Abstract Error: TRaveIterateBand");
 			}
 		}
 

@@ -47,9 +47,9 @@ namespace Taldara.Rave
 		{
 			bool Result;
 			int Valid;
-			// A metafile with a zero handle holds no picture, so it counts as invalid and the
+			// A metafile that holds no picture counts as invalid and the
 			// placeholder is drawn.
-			if (ActiveImage() == null || ((TMetafile)ActiveImage()).Handle == 0)
+			if (ActiveImage() == null || ((TMetafile)ActiveImage()).Empty)
 			{
 				Valid = 0;
 			}

@@ -316,7 +316,7 @@ namespace Taldara.Rave {
                     ReportSystem.RenderObject = null;
                 } else {
                     ReportSystem.DoNativeOutput = false;
-                    ReportSystem.RenderObject = (cboxFormat.Items.Objects[cboxFormat.ItemIndex] as TRPRender);
+                    ReportSystem.RenderObject = (cboxFormat.Items.get_Objects(cboxFormat.ItemIndex) as TRPRender);
                     if (Elrevia.Delphi.Units.System.Pos(".", system.OutputFileName) < 1) {
                         TRPRender localRender = ReportSystem.RenderObject;
                         // Drops the first character of FileExtension and appends the rest, so an

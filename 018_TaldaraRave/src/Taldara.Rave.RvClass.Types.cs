@@ -31,7 +31,7 @@ namespace Taldara.Rave
     [TUnitName("Taldara.Rave.RvClass")]
     public class TRaveCompileStatus
     {
-        public string Message;
+        public string ErrorMsg;
         public int Line;
         public int Col;
     }
@@ -94,5 +94,28 @@ namespace Taldara.Rave
         {
             TObjectHelper.Free(this);
         }
+    }
+
+    /// <summary>The read and write procs one TRaveFiler.OverrideProperty call records for a property name.</summary>
+    [TUnitName("Taldara.Rave.RvClass")]
+    public class RavePropertyDescriptor
+    {
+        public string Name;
+        public TRaveReaderProc ReadProc;
+        public TRaveWriterProc WriteProc;
+
+        public RavePropertyDescriptor(string AName, TRaveReaderProc AReadProc, TRaveWriterProc AWriteProc)
+        {
+            Name = AName;
+            ReadProc = AReadProc;
+            WriteProc = AWriteProc;
+        }
+    }
+
+    /// <summary>The module a Rave class was registered under (RvClass.RaveModuleClassList).</summary>
+    [TUnitName("Taldara.Rave.RvClass")]
+    public class RaveDefinitionHolder
+    {
+        public string ModuleName;
     }
 }

@@ -61,7 +61,7 @@ namespace Taldara.Rave
                 int i = 0;
                 // Find returns false when there is no match, and in that case the ref procs keep
                 // the values they were passed in with.
-                result = OverrideList.Find(Name, ref i);
+                result = OverrideList.Find(Name, out i);
                 if(result)
                 {
                     RavePropertyDescriptor Local_ent = OverrideList.get_Objects(i) as RavePropertyDescriptor;

@@ -738,14 +738,14 @@ namespace Taldara.Rave
 
 		protected internal override void SetFillStyle(TRaveFillStyle Value)
 		{
-			FillBrush.Style = Value;
+			FillBrush.Style = (TBrushStyle)Value;
 			Invalidate();
 		}
 
 		protected internal override TRaveFillStyle GetFillStyle()
 		{
 			TRaveFillStyle result = default;
-			result = FillBrush.Style;
+			result = (TRaveFillStyle)FillBrush.Style;
 			return result;
 		}
 

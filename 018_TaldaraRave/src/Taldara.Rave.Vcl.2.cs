@@ -1107,9 +1107,9 @@ namespace Taldara.Rave
 
             bool Result = default;
 
-            // An image counts as valid only if there is an active bitmap and its handle is
-            // nonzero. An empty or failed load fails this test.
-            Result = ActiveImage() != null && ((TBitmap)(ActiveImage())).Handle != 0u;
+            // An image counts as valid only if there is an active bitmap and it holds a
+            // picture. An empty or failed load fails this test.
+            Result = ActiveImage() != null && !((TBitmap)(ActiveImage())).Empty;
 
             return Result;
         }
@@ -1213,7 +1213,7 @@ namespace Taldara.Rave
             UnloadAltImage();
 
             FAltImage = CreateGraphic();
-            FAltImage.LoadFromStream(Stream);
+            FAltImage.LoadFromStream(TStreamToCLRStream.GetStream(Stream));
 
             // A stream that did not give a valid image leaves no alternate image, so ActiveImage
             // falls back to the stored Image.

@@ -59,11 +59,11 @@ namespace Taldara.Rave
       
         // The lookup runs under the shared lock from RpFont; the list is sorted, so Find does a
         // binary search and sets pos to the match.
-        Taldara.Rave.Units.RpFont.CS.Enter();
+        Taldara.Rave.Units.RpFont.CriticalSection.Enter();
       try
       {
         // we have already the font with this parameters
-        if( FFontList.Find(FontNameOf(Font),ref pos) )
+        if( FFontList.Find(FontNameOf(Font),out pos) )
         {
           result = FFontList.get_Objects(pos) as TRPBaseFontHandler;
           return result;
@@ -73,7 +73,7 @@ namespace Taldara.Rave
       {
         // The lock is released before any new handler is built, so building a width table does not
         // hold up other callers.
-        Taldara.Rave.Units.RpFont.CS.Leave();
+        Taldara.Rave.Units.RpFont.CriticalSection.Leave();
       }
       
       // check if it is a propotional or non propotional font

@@ -1,5 +1,5 @@
 // Stand-in for the user32.dll window calls of the Windows unit (Elrevia.Vcl.Units.Windows) that the
-// grids reach: invalidating and scrolling a window's area, system metrics, a window's scroll bar and
+// grids reach: the focused window, invalidating and scrolling a window's area, system metrics, a window's scroll bar and
 // looking into the posted-message queue. A window handle is the handle of the WinForms control behind a
 // TWinControl: invalidation and scrolling repaint that control, a window's vertical scroll bar is a
 // WinForms VScrollBar on its right edge that sends WM_VSCROLL to the control, and the queue is the list of
@@ -38,6 +38,25 @@ namespace Elrevia.Vcl.Units
             }
             lpMsg = new tagMSG();
             return false;
+        }
+
+        /// <summary>The window that has the keyboard focus among the open forms' windows, or 0.</summary>
+        internal static partial nint GetFocus()
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                Control focused = form;
+                while (focused != null && !focused.Focused)
+                {
+                    Control next = null;
+                    foreach (Control child in focused.Controls)
+                        next = next ?? (child.ContainsFocus ? child : null);
+                    focused = next;
+                }
+                if (focused != null)
+                    return focused.Handle;
+            }
+            return IntPtr.Zero;
         }
 
         internal static partial LongBool InvalidateRect(nint hWnd, ref TRect lpRect, LongBool bErase)

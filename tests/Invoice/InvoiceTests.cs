@@ -109,41 +109,52 @@ namespace Tests.Invoice
 			}
 		}
 
+		/// <summary>Runs Action once, from the message loop of the modal form that is showing when Form gives one.</summary>
+		static System.Windows.Forms.Timer WhenShown(Func<TCustomForm> Form, Action<TCustomForm> Action)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				TCustomForm form = Form();
+				if (form != null && form.Modal)
+				{
+					timer.Stop();
+					Action(form);
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
 		[Fact]
 		public void CatalogueEditButtonOpensTheQuantityDialog()
 		{
 			using (fmNaklsU.TfmNakls form = MainForm())
-			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
 			{
 				form.NAKLS.First();
 				string publisher = null, book = null, quantity = null, price = null;
-				int quan = -1, step = 0;
-				timer.Interval = 100;
-				timer.Tick += delegate
+				int quan = -1;
+				using (WhenShown(() => Unit2.Units.Unit2.Form2, f =>
 				{
-					if (step == 0 && Unit1.Units.Unit1.Form1 != null && Unit1.Units.Unit1.Form1.Modal)
-					{
-						step = 1;
-						Unit1.TForm1 catalogue = Unit1.Units.Unit1.Form1;
-						catalogue.tbBOOKS.Locate("BOOKID", 1, 0);
-						publisher = catalogue.tbBOOKSBPublish.DisplayText;
-						catalogue.DBGrid1EditButtonClick(catalogue.DBGrid1);
-						catalogue.ModalResult = 2;
-					}
-					else if (step == 1 && Unit2.Units.Unit2.Form2 != null && Unit2.Units.Unit2.Form2.Modal)
-					{
-						step = 2;
-						Unit2.TForm2 dialog = Unit2.Units.Unit2.Form2;
-						book = dialog.Label1.Caption;
-						quantity = dialog.Edit1.Text;
-						price = dialog.StaticText1.Caption;
-						quan = dialog.Quan;
-						dialog.ModalResult = 2;
-					}
-				};
-				timer.Start();
-				form.N1Click(form.N1);
-				timer.Stop();
+					Unit2.TForm2 dialog = (Unit2.TForm2)f;
+					book = dialog.Label1.Caption;
+					quantity = dialog.Edit1.Text;
+					price = dialog.StaticText1.Caption;
+					quan = dialog.Quan;
+					dialog.ModalResult = 2;
+				}))
+				using (WhenShown(() => Unit1.Units.Unit1.Form1, f =>
+				{
+					Unit1.TForm1 catalogue = (Unit1.TForm1)f;
+					catalogue.tbBOOKS.Locate("BOOKID", 1, 0);
+					publisher = catalogue.tbBOOKSBPublish.DisplayText;
+					catalogue.DBGrid1EditButtonClick(catalogue.DBGrid1);
+					catalogue.ModalResult = 2;
+				}))
+				{
+					form.N1Click(form.N1);
+				}
 				Assert.Equal("Delphi 7. Самоучитель /Фаронов В. В. /Питер", publisher);
 				Assert.Equal("Delphi 7. Самоучитель", book);
 				Assert.Equal("12", quantity);

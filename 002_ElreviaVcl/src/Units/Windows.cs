@@ -135,9 +135,8 @@ namespace Elrevia.Vcl.Units
 		/// </summary>
 		[return: Elrevia.Vcl.THandle]
 		internal static partial nint GetDC([Elrevia.Vcl.THandle] nint hWnd);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
-		internal static extern nint GetFocus();
+		internal static partial nint GetFocus();
 		/// <summary>
 		/// The result is negative when the key is down (high bit set) and odd when a toggle key
 		/// such as Caps Lock is on. For example, -127 means both.

@@ -46,9 +46,16 @@ namespace Unit1
         {
         }
 
+        /// <summary>The number typed in edNaklID becomes the unit's Txt and NaklID (0 when it is not a number).</summary>
+        public void edNaklIDChange(object Sender)
+        {
+            Unit1.Units.Unit1.Txt = this.edNaklID.Text;
+            Unit1.Units.Unit1.NaklID = Elrevia.Vcl.Units.SysUtils.StrToIntDef(Unit1.Units.Unit1.Txt, 0);
+        }
+
         public void Button1Click(object Sender)
         {
-            // Searches by the unit-level NaklID, not by the text in edNaklID. The order of the
+            // Searches by the unit-level NaklID, which edNaklIDChange keeps equal to the typed number. The order of the
             // field list fixes the array indices used below: 0 date, 1 name, 2 sum, 3 paid sum.
             object i = ((Elrevia.Vcl.TBDEDataSet)this.NAKLS).Lookup("NaklID", ((object)Unit1.Units.Unit1.NaklID), "NDate;Name;NSum;NPayedSum");
             // Type code 1 is Null, which Lookup returns when no record has this NaklID.

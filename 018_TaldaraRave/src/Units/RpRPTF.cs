@@ -42,6 +42,12 @@ namespace Taldara.Rave.Units
             return Buffer == null ? 0 : UnformatLen(Buffer.ToString(0, Math.Min(Len, Buffer.Length)));
         }
 
+        /// <summary>The number of printable characters among the first Len characters of Buffer.</summary>
+        public static int UnformatLenC(string Buffer, int Len)
+        {
+            return Buffer == null ? 0 : UnformatLen(Buffer.Substring(0, Math.Min(Len, Buffer.Length)));
+        }
+
         /// <summary>Width in device pixels of the printable characters in the report's current font.</summary>
         public static int RPTFTextWidth(TBaseReport BaseReport, string Text)
         {

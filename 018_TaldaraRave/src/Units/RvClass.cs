@@ -291,7 +291,7 @@ namespace Taldara.Rave.Units
         public static string FindRaveClassModule([In] string ClassName)
         {
             int Idx = default(int);
-            if ((RaveModuleClassList != null) && RaveModuleClassList.Find(ClassName, ref Idx))
+            if ((RaveModuleClassList != null) && RaveModuleClassList.Find(ClassName, out Idx))
             {
                 return (RaveModuleClassList.get_Objects(Idx) as RaveDefinitionHolder).ModuleName;
             }

@@ -38,7 +38,7 @@ namespace Taldara.Rave.Units
         public static int PreviewShadowDepth;
         public static TWindowState PreviewWindowState = TWindowState.wsNormal;
         public static double PreviewZoomFactor = 100.0;
-        public static double PreviewZoomInc = 10;
+        public static int PreviewZoomInc = 10;
 
         public static void RaveError(string ErrorMessage)
         {

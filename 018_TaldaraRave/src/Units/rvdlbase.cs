@@ -14,6 +14,9 @@ namespace Taldara.Rave.Units
   {
     public static string SQLEditorName = "SQLEditor.dll";
 
+    /// <summary>The driver's connection dialog class (class of TDLConfigForm); null when the driver has none.</summary>
+    public static TDLConfigFormClass ConnectionConfigureForm = null;
+
     //
     //  Data Link interface
     //

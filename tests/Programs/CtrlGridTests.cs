@@ -1,0 +1,77 @@
+extern alias CtrlGrid;
+
+using Elrevia.Vcl;
+using Xunit;
+using TForm1 = CtrlGrid::Unit1.TForm1;
+
+namespace Tests.Programs
+{
+	/// <summary>009 (CtrlGrid) through its form on the local BIBL database; changed rows are put back.</summary>
+	public class CtrlGridTests
+	{
+		internal static void Exec(string Sql)
+		{
+			TQuery query = new TQuery(null);
+			query.DatabaseName = "BIBL";
+			query.SQL.Text = Sql;
+			query.ExecSQL();
+			query.Free();
+		}
+
+		internal static int Count(string Sql)
+		{
+			TQuery query = new TQuery(null);
+			query.DatabaseName = "BIBL";
+			query.SQL.Text = Sql;
+			query.Open();
+			int result = query.Fields[0].AsInteger;
+			query.Free();
+			return result;
+		}
+
+		[Fact]
+		public void GridShowsTheInvoicesAndTheNavigatorMoves()
+		{
+			using (TForm1 form = new TForm1(null))
+			{
+				Assert.Equal("1", form.DBComboBox1.Text);
+				Assert.Equal("Книжный мир", form.NAKLSFIRMS.AsString);
+				Assert.Equal("Реализация", form.NAKLSTYPE.AsString);
+				form.DBNavigator1.BtnClick(TNavigateBtn.nbLast);
+				Assert.Equal(2, form.NAKLSNaklId.AsInteger);
+				Assert.Equal(form.NAKLSNSum.Text, form.DBEdit2.Text);
+				Assert.Equal("Питер-Книга", form.NAKLSFIRMS.AsString);
+				form.DBNavigator1.BtnClick(TNavigateBtn.nbPrior);
+				Assert.Equal(1, form.NAKLSNaklId.AsInteger);
+				form.DBNavigator1.BtnClick(TNavigateBtn.nbNext);
+				form.DBNavigator1.BtnClick(TNavigateBtn.nbFirst);
+				Assert.Equal(1, form.NAKLSNaklId.AsInteger);
+				Assert.Equal(form.NAKLSNDate.Text, form.DBEdit1.Text);
+			}
+		}
+
+		[Fact]
+		public void EditedSumAndPickedFirmAndTypeArePosted()
+		{
+			try
+			{
+				using (TForm1 form = new TForm1(null))
+				{
+					form.DBNavigator1.BtnClick(TNavigateBtn.nbLast);
+					form.DBNavigator1.BtnClick(TNavigateBtn.nbEdit);
+					form.DBEdit2.Text = "1100";
+					form.DBComboBox1.ItemIndex = 2;
+					form.DBComboBox2.ItemIndex = 0;
+					form.DBNavigator1.BtnClick(TNavigateBtn.nbPost);
+					Assert.Equal("Учебная литература", form.NAKLSFIRMS.AsString);
+					Assert.Equal("Приход", form.NAKLSTYPE.AsString);
+				}
+				Assert.Equal(1, Count("select count(*) from NAKLS where NAKLID = 2 and NSUM = 1100 and NFIRM = 3 and NTYPE = 1"));
+			}
+			finally
+			{
+				Exec("update NAKLS set NSUM = 1081, NFIRM = 2, NTYPE = 2 where NAKLID = 2");
+			}
+		}
+	}
+}
