@@ -41,9 +41,11 @@ namespace Elrevia.Vcl {
         /// <summary>An auto-sized label takes the size of its text.</summary>
         public void AdjustBounds() {
             if (FAutoSize && !FWordWrap) {
-                TSize size = Canvas.TextExtent(GetLabelText() == "" ? " " : GetLabelText().Replace("&", ""));
-                int left = FAlignment == TAlignment.taRightJustify ? Left + Width - size.cx : Left;
-                SetBounds(left, Top, size.cx, size.cy);
+                // Measured as Paint draws it: with the label's font, through TextRenderer.
+                System.Drawing.Size size = System.Windows.Forms.TextRenderer.MeasureText(GetLabelText() == "" ? " " : GetLabelText().Replace("&", ""),
+                    Font.Handle, System.Drawing.Size.Empty, System.Windows.Forms.TextFormatFlags.NoPrefix);
+                int left = FAlignment == TAlignment.taRightJustify ? Left + Width - size.Width : Left;
+                SetBounds(left, Top, size.Width, size.Height);
             }
             Invalidate();
         }

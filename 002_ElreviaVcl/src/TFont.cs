@@ -18,10 +18,10 @@ namespace Elrevia.Vcl {
 
         public string Name { get { return FName; } set { if (FName != value) { FName = value; Changed(); } } }
         public int Size { get { return FSize; } set { if (FSize != value) { FSize = value; Changed(); } } }
-        /// <summary>Negative heights are character heights in pixels at 96 dpi, as form files store them.</summary>
+        /// <summary>Negative heights are character heights in pixels at PixelsPerInch (96 on screen), as form files store them.</summary>
         public int Height {
-            get { return -(FSize * 96 + 36) / 72; }
-            set { Size = value < 0 ? (-value * 72 + 48) / 96 : (value * 72 + 48) / 96; }
+            get { return -(FSize * FPixelsPerInch + 36) / 72; }
+            set { Size = value < 0 ? (-value * 72 + FPixelsPerInch / 2) / FPixelsPerInch : (value * 72 + FPixelsPerInch / 2) / FPixelsPerInch; }
         }
         public TColor Color { get { return FColor; } set { if (FColor != value) { FColor = value; Changed(); } } }
         public TFontStyles Style { get { return FStyle; } set { if (FStyle != value) { FStyle = value; Changed(); } } }

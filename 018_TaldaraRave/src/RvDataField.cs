@@ -4,7 +4,7 @@ using Elrevia.Vcl.Units;
 
 namespace Taldara.Rave
 {
-    public class TRaveDateField : TRaveDateTimeField
+    public partial class TRaveDateField : TRaveDateTimeField
     {
         protected internal override TRPDataType GetDataType() { return TRPDataType.dtDate; }
         protected internal override string GetAsString()
@@ -71,7 +71,7 @@ namespace Taldara.Rave
         public TRaveDateField(System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
 
-    public class TRaveDateTimeField : TRaveFormattedField
+    public partial class TRaveDateTimeField : TRaveFormattedField
     {
         protected internal override TRPDataType GetDataType() { return TRPDataType.dtDateTime; }
 
@@ -128,7 +128,7 @@ namespace Taldara.Rave
         public TRaveDateTimeField(System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
 
-    public class TRaveTimeField : TRaveDateTimeField
+    public partial class TRaveTimeField : TRaveDateTimeField
     {
         protected internal override TRPDataType GetDataType() { return TRPDataType.dtTime; }
 
@@ -183,7 +183,7 @@ namespace Taldara.Rave
         public TRaveTimeField(System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
 
-    public class TRaveBlobField : TRaveDataField
+    public partial class TRaveBlobField : TRaveDataField
     {
         protected internal override TRPDataType GetDataType() { return TRPDataType.dtBlob; }
 
@@ -207,7 +207,7 @@ namespace Taldara.Rave
         public TRaveBlobField(System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
 
-    public class TRaveMemoField : TRaveBlobField
+    public partial class TRaveMemoField : TRaveBlobField
     {
         protected internal override TRPDataType GetDataType() { return TRPDataType.dtMemo; }
 
@@ -228,7 +228,7 @@ namespace Taldara.Rave
         public TRaveMemoField(System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
 
-    public class TRaveGraphicField : TRaveBlobField
+    public partial class TRaveGraphicField : TRaveBlobField
     {
         protected internal override TRPDataType GetDataType() { return TRPDataType.dtGraphic; }
 
@@ -251,7 +251,7 @@ namespace Taldara.Rave
         public TRaveGraphicField(System.ComponentModel.Component AOwner) : base(AOwner) { }
     }
 
-    public class TRaveInt64Field : TRaveFormattedField
+    public partial class TRaveInt64Field : TRaveFormattedField
     {
         protected internal override TRPDataType GetDataType() { return TRPDataType.dtInt64; }
         protected internal override string GetAsString()

@@ -17,7 +17,7 @@ using Elrevia.Delphi.Units;
   /// outside a page.
   /// </summary>
   [TUnitName("Taldara.Rave.RpDevice")]
-  public class TRpPrinterDevice : TRPBaseDevice, IDisposable
+  public partial class TRpPrinterDevice : TRPBaseDevice, IDisposable
   {
     #region Public Members
     /// <summary>Used to setup Ignoring of the Orientation from the report</summary>
@@ -512,7 +512,7 @@ protected internal override TStrings GetFonts()
     try {
       // EnumFontsProc adds one face name per callback and returns 1 so enumeration continues. The
       // list is built once and kept.
-      Windows.EnumFonts(DC, IntPtr.Zero, new TFNOldFontEnumProc(EnumFontsProc), IntPtr.Zero);
+      Windows.EnumFonts(DC, IntPtr.Zero, new TFNOldFontEnumProc(EnumFontsProc), 0);
     }
     catch (Exception E)
     {

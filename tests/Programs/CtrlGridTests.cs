@@ -39,7 +39,7 @@ namespace Tests.Programs
 				Assert.Equal("Реализация", form.NAKLSTYPE.AsString);
 				form.DBNavigator1.BtnClick(TNavigateBtn.nbLast);
 				Assert.Equal(2, form.NAKLSNaklId.AsInteger);
-				Assert.Equal(form.NAKLSNSum.Text, form.DBEdit2.Text);
+				Assert.Equal(form.NAKLSNSum.DisplayText, form.DBEdit2.Text);
 				Assert.Equal("Питер-Книга", form.NAKLSFIRMS.AsString);
 				form.DBNavigator1.BtnClick(TNavigateBtn.nbPrior);
 				Assert.Equal(1, form.NAKLSNaklId.AsInteger);
@@ -60,8 +60,11 @@ namespace Tests.Programs
 					form.DBNavigator1.BtnClick(TNavigateBtn.nbLast);
 					form.DBNavigator1.BtnClick(TNavigateBtn.nbEdit);
 					form.DBEdit2.Text = "1100";
+					// A pick from the list: the item becomes selected, then the box reports the selection.
 					form.DBComboBox1.ItemIndex = 2;
+					form.DBComboBox1.Select();
 					form.DBComboBox2.ItemIndex = 0;
+					form.DBComboBox2.Select();
 					form.DBNavigator1.BtnClick(TNavigateBtn.nbPost);
 					Assert.Equal("Учебная литература", form.NAKLSFIRMS.AsString);
 					Assert.Equal("Приход", form.NAKLSTYPE.AsString);

@@ -45,6 +45,20 @@ namespace VisualTests
         }
 
         [Fact]
+        public void GraphicControlPaintsThroughItsWindow()
+        {
+            TTestForm form = new TTestForm(null);
+            TPaintBox box = new TPaintBox(form);
+            int paints = 0;
+            box.Parent = form;
+            box.OnPaint = delegate { paints++; };
+            form.Show();
+            box.Repaint();
+            Assert.True(paints > 0);
+            form.Close();
+        }
+
+        [Fact]
         public void ShowModalReturnsModalResultOfButtonPressed()
         {
             TTestForm form = new TTestForm(null);

@@ -8,6 +8,7 @@ object Form2: TForm2
   Position = poScreenCenter
   OnShow = FormShow
   object Label1: TLabel
+    AutoSize = False
     Left = 16
     Top = 12
     Width = 380
@@ -15,9 +16,10 @@ object Form2: TForm2
     Caption = 'Книга'
   end
   object Label2: TLabel
+    AutoSize = False
     Left = 16
     Top = 44
-    Width = 90
+    Width = 100
     Height = 16
     Caption = 'Количество:'
   end
@@ -30,9 +32,10 @@ object Form2: TForm2
     OnChange = Edit1Change
   end
   object Label3: TLabel
+    AutoSize = False
     Left = 16
     Top = 78
-    Width = 90
+    Width = 100
     Height = 16
     Caption = 'Цена:'
   end

@@ -18,7 +18,14 @@ namespace Taldara.Rave.Units
                 TRaveBooleanField.TRaveBooleanFieldClassInfo.booleanFieldPrototype,
                 TRaveFloatField.TRaveFloatFieldClassInfo.floatFieldPrototype,
                 TRaveCurrencyField.TRaveCurrencyFieldClassInfo.currencyFieldPrototype,
-                TRaveBCDField.TRaveBCDFieldClassInfo.bcdFieldPrototype
+                TRaveBCDField.TRaveBCDFieldClassInfo.bcdFieldPrototype,
+                TRaveDateTimeField.TRaveDateTimeFieldClassInfo.dateTimeFieldPrototype,
+                TRaveDateField.TRaveDateFieldClassInfo.dateFieldPrototype,
+                TRaveTimeField.TRaveTimeFieldClassInfo.timeFieldPrototype,
+                TRaveBlobField.TRaveBlobFieldClassInfo.blobFieldPrototype,
+                TRaveMemoField.TRaveMemoFieldClassInfo.memoFieldPrototype,
+                TRaveGraphicField.TRaveGraphicFieldClassInfo.graphicFieldPrototype,
+                TRaveInt64Field.TRaveInt64FieldClassInfo.int64FieldPrototype
             };
             RvClass.RegisterRaveComponents("", Fields);
             RvClass.RegisterRaveModuleClasses("RvDataField", Fields);

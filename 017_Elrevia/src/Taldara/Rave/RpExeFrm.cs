@@ -89,7 +89,7 @@ namespace Taldara.Rave
                 FileNameEdit.Text = SysUtils.Trim(OpenDialog1.FileName);
                 // Choosing a file only fills the edit box; ProjectFile changes only after the user
                 // confirms, and that change does not set the modified flag.
-                if ((Dialogs.MessageDlg("Do you want to use this as your ProjectFile?", TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo, 0) == Controls.mrYes))
+                if ((Dialogs.MessageDlg("Do you want to use this as your ProjectFile?", TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo, 0) == Elrevia.Vcl.Units.Controls.mrYes))
                 {
                     RaveProject.ProjectFile = FileNameEdit.Text;
                 }

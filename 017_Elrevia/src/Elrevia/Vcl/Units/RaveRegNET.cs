@@ -134,7 +134,7 @@ namespace RaveRegNET
             {
                 // The dialog is freed in finally so it does not outlive the edit even if Execute
                 // or SetValue throws.
-                dlg.Free();
+                TObjectHelper.Free(dlg);
             }
         }
 
