@@ -67,6 +67,7 @@ namespace Elrevia.Vcl {
                 // Setting a device context draws on the graphics of the canvas it stands for; zero detaches.
                 TCanvas canvas = FromHandle(value);
                 FGraphics = canvas == null || canvas == this ? null : canvas.Graphics;
+                SelectInto(value);
             }
         }
 

@@ -539,7 +539,7 @@ namespace Elrevia.Vcl
 		void IVclComponent.GetChildren(TGetChildProc Proc, Component Root) { }
 		Component IVclComponent.GetChildOwner() { return null; }
 		Component IVclComponent.GetChildParent() { return this; }
-		void IVclComponent.Notification(Component AComponent, TOperation Operation) { TComponentHelper.Notification(this, AComponent, Operation); }
+		void IVclComponent.Notification(Component AComponent, TOperation Operation) { Notification(AComponent, Operation); }
 		void IVclComponent.PaletteCreated() { }
 		void IVclComponent.SetChildOrder(Component Child, int Order) { }
 		void IVclComponent.Updated() { TComponentHelper.Updated(this); }

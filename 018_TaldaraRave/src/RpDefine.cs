@@ -131,7 +131,7 @@ namespace Taldara.Rave
 	}
 
 	[TUnitName("Taldara.Rave.RpDefine")]
-	public class TFormatState
+	public partial class TFormatState
 	{
 		/// <summary>
 		/// Class reference whose CreateInstance returns a new TFormatState.

@@ -51,13 +51,12 @@ namespace Taldara.Rave
                 if (BaseFont.Strikeout) S |= TFontStyles.fsStrikeOut;
                 F.Style = S;
                 // Ascent and descent in inches, from the font's design metrics.
-                using (System.Drawing.Font DF = F.Handle)
-                {
-                    var Fam = DF.FontFamily;
-                    double Em = Fam.GetEmHeight(DF.Style);
-                    BaseFont.Ascent = BaseFont.Height * Fam.GetCellAscent(DF.Style) / Em;
-                    BaseFont.Descent = BaseFont.Height * Fam.GetCellDescent(DF.Style) / Em;
-                }
+                // F.Handle is the font's own cached System.Drawing font: used, not disposed.
+                System.Drawing.Font DF = F.Handle;
+                var Fam = DF.FontFamily;
+                double Em = Fam.GetEmHeight(DF.Style);
+                BaseFont.Ascent = BaseFont.Height * Fam.GetCellAscent(DF.Style) / Em;
+                BaseFont.Descent = BaseFont.Height * Fam.GetCellDescent(DF.Style) / Em;
             }
             finally
             {

@@ -857,7 +857,7 @@ namespace Taldara.Rave
 			for(int iter_165 = 1; iter_165 <= 10; iter_165++)
 			{
 				I = iter_165;
-				SavePosArr[I - 1].Free();
+				SavePosArr[I - 1]?.Free();
 			}
 		}
 		protected internal virtual Elrevia.Vcl.TCanvas GetCanvas()

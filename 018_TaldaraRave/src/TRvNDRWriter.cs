@@ -106,6 +106,9 @@ namespace Taldara.Rave
             MarginTop = FTopMarginWidth;
             MarginBottom = FBottomMarginWidth;
             Reset();
+            // The canvas font is the report font from here on: its changes reach BaseFont.
+            GrabFontOnChange();
+            FontOnChange(this);
             NewPage();
         }
 
@@ -140,6 +143,7 @@ namespace Taldara.Rave
         {
             if (Writer == null)
                 return;
+            ReleaseFontOnChange();
             EndPage();
             Writer.Write((byte)TNDROp.opEnd);
             Writer.Flush();

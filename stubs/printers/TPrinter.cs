@@ -95,31 +95,70 @@ namespace Elrevia.Vcl
         {
             Printing = true;
             PageNumber = 0;
-            NewPage();
+            StartPage();
         }
 
-        /// <summary>Writes the page in hand (if any) and starts a blank one.</summary>
+        /// <summary>Ends the page in hand and starts the next.</summary>
         public void NewPage()
         {
-            WritePage();
-            Size S = PageSize;
-            FPage = new Bitmap(S.Width, S.Height);
-            FPage.SetResolution(Dpi, Dpi);
-            Canvas.Graphics = Graphics.FromImage(FPage);
-            Canvas.Graphics.Clear(Color.White);
-            PageNumber++;
+            EndPage();
+            StartPage();
         }
 
         public void EndDoc()
         {
-            WritePage();
+            EndPage();
             Printing = false;
         }
 
         public void Abort()
         {
-            DropPage();
             Printing = false;
+        }
+
+        /// <summary>The page bitmap at the DEVMODE's size; the same one (and so the same Canvas.Graphics) serves every page of that size.</summary>
+        internal void EnsurePage()
+        {
+            Size S = PageSize;
+            if (FPage != null && FPage.Size == S)
+                return;
+            if (FPage != null)
+            {
+                Canvas.Graphics.Dispose();
+                FPage.Dispose();
+            }
+            FPage = new Bitmap(S.Width, S.Height);
+            FPage.SetResolution(Dpi, Dpi);
+            Canvas.Graphics = Graphics.FromImage(FPage);
+            Canvas.Graphics.Clear(Color.White);
+        }
+
+        /// <summary>A blank page to draw on.</summary>
+        internal void StartPage()
+        {
+            EnsurePage();
+            Canvas.Graphics.Clear(Color.White);
+            PageNumber++;
+        }
+
+        /// <summary>Writes the page drawn as a PNG file.</summary>
+        internal void EndPage()
+        {
+            if (FPage == null || PageNumber == 0)
+                return;
+            Canvas.Graphics.Flush();
+            FPage.Save(PageFile(PageNumber), ImageFormat.Png);
+        }
+
+        /// <summary>Lets the page bitmap go.</summary>
+        internal void Close()
+        {
+            if (FPage == null)
+                return;
+            Canvas.Graphics.Dispose();
+            Canvas.Graphics = null;
+            FPage.Dispose();
+            FPage = null;
         }
 
         /// <summary>The file the given page is written to.</summary>
@@ -138,25 +177,6 @@ namespace Elrevia.Vcl
                 Base = Path.Combine(Folder, Name);
             }
             return Base + "-" + Page + ".png";
-        }
-
-        void WritePage()
-        {
-            if (FPage == null)
-                return;
-            Canvas.Graphics.Flush();
-            FPage.Save(PageFile(PageNumber), ImageFormat.Png);
-            DropPage();
-        }
-
-        void DropPage()
-        {
-            if (FPage == null)
-                return;
-            Canvas.Graphics.Dispose();
-            Canvas.Graphics = null;
-            FPage.Dispose();
-            FPage = null;
         }
     }
 }

@@ -150,9 +150,7 @@ namespace Elrevia.Vcl.Units {
 	/// lpReturnedString must have a capacity of at least nSize characters. The result is the number
 	/// of characters copied, not counting the terminator.
 	/// </summary>
-	[System.Runtime.InteropServices.DllImport(@"kernel32.dll", EntryPoint = @"GetProfileString", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern uint GetProfileString(System.String lpAppName, System.String lpKeyName, System.String lpDefault, System.Text.StringBuilder lpReturnedString, uint nSize);
+	internal static partial uint GetProfileString(System.String lpAppName, System.String lpKeyName, System.String lpDefault, System.Text.StringBuilder lpReturnedString, uint nSize);
 
 	[System.Runtime.InteropServices.DllImport(@"kernel32.dll", EntryPoint = @"GetUserDefaultLCID", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
 	[System.Security.SuppressUnmanagedCodeSecurity()]
@@ -247,58 +245,40 @@ namespace Elrevia.Vcl.Units {
 	[System.Security.SuppressUnmanagedCodeSecurity()]
 	internal static extern uint WaitForSingleObject([Elrevia.Vcl.THandle]DelphiPointer hHandle, uint dwMilliseconds);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"AbortDoc", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern int AbortDoc([Elrevia.Vcl.THandle]DelphiPointer DC);
+	internal static partial int AbortDoc([Elrevia.Vcl.THandle]DelphiPointer DC);
 
 	/// <summary>
 	/// lpszOutput and lpdvmInit are raw pointers so that zero can be passed for both.
 	/// </summary>
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"CreateDC", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
 	[return: Elrevia.Vcl.THandle()]
-	internal static extern DelphiPointer CreateDC(System.String lpszDriver, System.String lpszDevice, DelphiPointer lpszOutput, DelphiPointer lpdvmInit);
+	internal static partial DelphiPointer CreateDC(System.String lpszDriver, System.String lpszDevice, DelphiPointer lpszOutput, DelphiPointer lpdvmInit);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"CreateFontIndirect", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
 	[return: Elrevia.Vcl.THandle()]
-	internal static extern DelphiPointer CreateFontIndirect([System.Runtime.InteropServices.In()]ref Elrevia.Vcl.tagLOGFONT p1);
+	internal static partial DelphiPointer CreateFontIndirect([System.Runtime.InteropServices.In()]ref Elrevia.Vcl.tagLOGFONT p1);
 
 	/// <summary>
 	/// An information context can be queried like a DC but cannot be drawn on.
 	/// </summary>
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"CreateIC", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
 	[return: Elrevia.Vcl.THandle()]
-	internal static extern DelphiPointer CreateIC(System.String lpszDriver, System.String lpszDevice, DelphiPointer lpszOutput, DelphiPointer lpdvmInit);
+	internal static partial DelphiPointer CreateIC(System.String lpszDriver, System.String lpszDevice, DelphiPointer lpszOutput, DelphiPointer lpdvmInit);
 
 	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"CreateRectRgn", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
 	[System.Security.SuppressUnmanagedCodeSecurity()]
 	[return: Elrevia.Vcl.THandle()]
 	internal static extern DelphiPointer CreateRectRgn(int p1, int p2, int p3, int p4);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"DeleteDC", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern Elrevia.Delphi.LongBool DeleteDC([Elrevia.Vcl.THandle]DelphiPointer DC);
+	internal static partial Elrevia.Delphi.LongBool DeleteDC([Elrevia.Vcl.THandle]DelphiPointer DC);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"DeleteObject", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern Elrevia.Delphi.LongBool DeleteObject([Elrevia.Vcl.THandle]DelphiPointer p1);
+	internal static partial Elrevia.Delphi.LongBool DeleteObject([Elrevia.Vcl.THandle]DelphiPointer p1);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"EndDoc", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern int EndDoc([Elrevia.Vcl.THandle]DelphiPointer DC);
+	internal static partial int EndDoc([Elrevia.Vcl.THandle]DelphiPointer DC);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"EndPage", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern int EndPage([Elrevia.Vcl.THandle]DelphiPointer DC);
+	internal static partial int EndPage([Elrevia.Vcl.THandle]DelphiPointer DC);
 
 	/// <summary>
 	/// The callback delegate must stay alive until EnumFonts returns.
 	/// </summary>
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"EnumFonts", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern int EnumFonts([Elrevia.Vcl.THandle]DelphiPointer DC, DelphiPointer lpszFace, Elrevia.Vcl.TFNOldFontEnumProc fntenmprc, int LParam);
+	internal static partial int EnumFonts([Elrevia.Vcl.THandle]DelphiPointer DC, DelphiPointer lpszFace, Elrevia.Vcl.TFNOldFontEnumProc fntenmprc, int LParam);
 
 	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"ExtSelectClipRgn", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
 	[System.Security.SuppressUnmanagedCodeSecurity()]
@@ -307,9 +287,7 @@ namespace Elrevia.Vcl.Units {
 	/// <summary>
 	/// This overload passes the clipping or opaquing rectangle by reference.
 	/// </summary>
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"ExtTextOut", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern Elrevia.Delphi.LongBool ExtTextOut([Elrevia.Vcl.THandle]DelphiPointer DC, int X, int Y, int Options,
+	internal static partial Elrevia.Delphi.LongBool ExtTextOut([Elrevia.Vcl.THandle]DelphiPointer DC, int X, int Y, int Options,
 		[System.Runtime.InteropServices.In()]ref Elrevia.Vcl.TRect Rect, DelphiString Str, int Count,
 		[System.Runtime.InteropServices.In()]int[] Dx);
 
@@ -317,27 +295,19 @@ namespace Elrevia.Vcl.Units {
 	/// This overload takes the rectangle as a raw pointer, so a zero pointer can be passed when no
 	/// rectangle is used. When supplied, Dx must have at least Count entries.
 	/// </summary>
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"ExtTextOut", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern Elrevia.Delphi.LongBool ExtTextOut([Elrevia.Vcl.THandle]DelphiPointer DC, int X, int Y, int Options, DelphiPointer Rect,
+	internal static partial Elrevia.Delphi.LongBool ExtTextOut([Elrevia.Vcl.THandle]DelphiPointer DC, int X, int Y, int Options, DelphiPointer Rect,
 		DelphiString Str, int Count,
 		[System.Runtime.InteropServices.In()]int[] Dx);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"GetBkColor", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern uint GetBkColor([Elrevia.Vcl.THandle]DelphiPointer hDC);
+	internal static partial uint GetBkColor([Elrevia.Vcl.THandle]DelphiPointer hDC);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"GetBkMode", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern int GetBkMode([Elrevia.Vcl.THandle]DelphiPointer hDC);
+	internal static partial int GetBkMode([Elrevia.Vcl.THandle]DelphiPointer hDC);
 
 	/// <summary>
 	/// ABCStructs must hold at least LastChar - FirstChar + 1 entries. For example, characters 32
 	/// to 126 need 95 entries.
 	/// </summary>
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"GetCharABCWidths", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern Elrevia.Delphi.LongBool GetCharABCWidths([Elrevia.Vcl.THandle]DelphiPointer DC, uint FirstChar, uint LastChar, [System.Runtime.InteropServices.Out()] params Elrevia.Vcl._ABC[] ABCStructs);
+	internal static partial Elrevia.Delphi.LongBool GetCharABCWidths([Elrevia.Vcl.THandle]DelphiPointer DC, uint FirstChar, uint LastChar, [System.Runtime.InteropServices.Out()] params Elrevia.Vcl._ABC[] ABCStructs);
 
 	/// <summary>
 	/// rgn must be an existing region that receives a copy. The result is 1 when copied, 0 when the
@@ -347,9 +317,7 @@ namespace Elrevia.Vcl.Units {
 	[System.Security.SuppressUnmanagedCodeSecurity()]
 	internal static extern int GetClipRgn([Elrevia.Vcl.THandle]DelphiPointer DC, [Elrevia.Vcl.THandle]DelphiPointer rgn);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"GetDeviceCaps", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern int GetDeviceCaps([Elrevia.Vcl.THandle]DelphiPointer DC, int Index);
+	internal static partial int GetDeviceCaps([Elrevia.Vcl.THandle]DelphiPointer DC, int Index);
 
 	/// <summary>
 	/// The byte[] overload fills a managed buffer. p5 must not exceed the length of p4.
@@ -374,22 +342,16 @@ namespace Elrevia.Vcl.Units {
 	[System.Security.SuppressUnmanagedCodeSecurity()]
 	internal static extern uint GetOutlineTextMetrics([Elrevia.Vcl.THandle]DelphiPointer DC, uint Size, DelphiPointer OTMetricStructs);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"GetTextExtentPoint32", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern Elrevia.Delphi.LongBool GetTextExtentPoint32([Elrevia.Vcl.THandle]DelphiPointer DC,
+	internal static partial Elrevia.Delphi.LongBool GetTextExtentPoint32([Elrevia.Vcl.THandle]DelphiPointer DC,
 		DelphiString Str, int Count, out Elrevia.Vcl.TSize Size);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"GetTextMetrics", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern Elrevia.Delphi.LongBool GetTextMetrics([Elrevia.Vcl.THandle]DelphiPointer DC, out Elrevia.Vcl.tagTEXTMETRIC TM);
+	internal static partial Elrevia.Delphi.LongBool GetTextMetrics([Elrevia.Vcl.THandle]DelphiPointer DC, out Elrevia.Vcl.tagTEXTMETRIC TM);
 
 	/// <summary>
 	/// The new device mode applies to the DC that is passed in.
 	/// </summary>
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"ResetDC", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
 	[return: Elrevia.Vcl.THandle()]
-	internal static extern DelphiPointer ResetDC([Elrevia.Vcl.THandle]DelphiPointer DC, [System.Runtime.InteropServices.In()]ref Elrevia.Vcl._devicemode InitData);
+	internal static partial DelphiPointer ResetDC([Elrevia.Vcl.THandle]DelphiPointer DC, [System.Runtime.InteropServices.In()]ref Elrevia.Vcl._devicemode InitData);
 
 	/// <summary>
 	/// The DC keeps its own copy of the region, so the caller still owns Region and must delete it.
@@ -402,42 +364,26 @@ namespace Elrevia.Vcl.Units {
 	/// The return value is the object that was previously selected. It must be selected back before
 	/// the new object is passed to DeleteObject.
 	/// </summary>
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"SelectObject", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
 	[return: Elrevia.Vcl.THandle()]
-	internal static extern DelphiPointer SelectObject([Elrevia.Vcl.THandle]DelphiPointer DC, [Elrevia.Vcl.THandle]DelphiPointer p2);
+	internal static partial DelphiPointer SelectObject([Elrevia.Vcl.THandle]DelphiPointer DC, [Elrevia.Vcl.THandle]DelphiPointer p2);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"SetBkColor", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern uint SetBkColor([Elrevia.Vcl.THandle]DelphiPointer DC, uint Color);
+	internal static partial uint SetBkColor([Elrevia.Vcl.THandle]DelphiPointer DC, uint Color);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"SetBkMode", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern int SetBkMode([Elrevia.Vcl.THandle]DelphiPointer DC, int BkMode);
+	internal static partial int SetBkMode([Elrevia.Vcl.THandle]DelphiPointer DC, int BkMode);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"SetTextAlign", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern uint SetTextAlign([Elrevia.Vcl.THandle]DelphiPointer DC, uint Flags);
+	internal static partial uint SetTextAlign([Elrevia.Vcl.THandle]DelphiPointer DC, uint Flags);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"SetTextColor", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern uint SetTextColor([Elrevia.Vcl.THandle]DelphiPointer DC, uint Color);
+	internal static partial uint SetTextColor([Elrevia.Vcl.THandle]DelphiPointer DC, uint Color);
 
 	/// <summary>
 	/// The print order is StartDoc, then StartPage and EndPage for each page, then EndDoc. AbortDoc
 	/// replaces EndDoc when the job is cancelled.
 	/// </summary>
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"StartDoc", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern int StartDoc([Elrevia.Vcl.THandle]DelphiPointer DC, [System.Runtime.InteropServices.In()]ref Elrevia.Vcl._DOCINFO p2);
+	internal static partial int StartDoc([Elrevia.Vcl.THandle]DelphiPointer DC, [System.Runtime.InteropServices.In()]ref Elrevia.Vcl._DOCINFO p2);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"StartPage", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern int StartPage([Elrevia.Vcl.THandle]DelphiPointer DC);
+	internal static partial int StartPage([Elrevia.Vcl.THandle]DelphiPointer DC);
 
-	[System.Runtime.InteropServices.DllImport(@"gdi32.dll", EntryPoint = @"TextOut", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-	[System.Security.SuppressUnmanagedCodeSecurity()]
-	internal static extern Elrevia.Delphi.LongBool TextOut([Elrevia.Vcl.THandle]DelphiPointer DC, int X, int Y,
+	internal static partial Elrevia.Delphi.LongBool TextOut([Elrevia.Vcl.THandle]DelphiPointer DC, int X, int Y,
 		DelphiString Str, int Count);
 
 	/// <summary>
