@@ -30,6 +30,10 @@ namespace Elrevia.Vcl {
             if (graphic != null) {
                 graphic.PaintFrom(e.Graphics);
             }
+            TWinControl windowed = FControl as TWinControl;
+            if (custom == null && windowed != null) {
+                windowed.PaintWindowFrom(e.Graphics);
+            }
             base.OnPaint(e);
         }
 

@@ -15,6 +15,19 @@ namespace Elrevia.Vcl {
             DefaultHandler(ref message);
         }
 
+        TCanvas FPaintCanvas;
+
+        /// <summary>Paints the window through PaintWindow on a device context over Graphics (the window's paint).</summary>
+        internal void PaintWindowFrom(System.Drawing.Graphics Graphics) {
+            FPaintCanvas = FPaintCanvas ?? new TCanvas();
+            FPaintCanvas.Graphics = Graphics;
+            try {
+                PaintWindow(FPaintCanvas.Handle);
+            } finally {
+                FPaintCanvas.Graphics = null;
+            }
+        }
+
         /// <summary>Draws the control and its children at (X, Y) on the canvas the device context DC stands for.</summary>
         public void PaintTo(IntPtr DC, int X, int Y) {
             TCanvas canvas = TCanvas.FromHandle(DC);

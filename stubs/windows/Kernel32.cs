@@ -1,6 +1,6 @@
 // Stand-in for the kernel32.dll calls of the Windows unit (Elrevia.Vcl.Units.Windows) that the
-// programs reach: file copy/move/attributes, file-time conversion, WinExec, ExitProcess and
-// LoadLibrary. The work is handed to System.IO and System.Diagnostics; a Windows path's
+// programs reach: file copy/move/attributes, file-time conversion, WinExec, ExitProcess,
+// LoadLibrary and the millisecond tick count. The work is handed to System.IO and System.Diagnostics; a Windows path's
 // backslashes are turned into the local separator. No Windows library can be loaded here, so
 // LoadLibrary always reports failure (0).
 using System;
@@ -15,6 +15,12 @@ namespace Elrevia.Vcl.Units
         static string LocalPath(string APath)
         {
             return Path.DirectorySeparatorChar == '\\' ? APath : (APath ?? "").Replace('\\', Path.DirectorySeparatorChar);
+        }
+
+        /// <summary>Milliseconds since the system started, wrapping like the Windows count.</summary>
+        internal static partial uint GetTickCount()
+        {
+            return unchecked((uint)Environment.TickCount);
         }
 
         public static LongBool CopyFile(string lpExistingFileName, string lpNewFileName, LongBool bFailIfExists)

@@ -37,9 +37,16 @@ namespace Tests.Rave
                 Report.NewPage();
                 Report.PrintLeft("Second page", 1.0);
             };
-            System.Execute();
-            Assert.True(File.Exists(FileName), "no output written");
-            return File.ReadAllText(FileName, Encoding.GetEncoding(1252));
+            try
+            {
+                System.Execute();
+                Assert.True(File.Exists(FileName), "no output written");
+                return File.ReadAllText(FileName, Encoding.GetEncoding(1252));
+            }
+            finally
+            {
+                File.Delete(FileName);
+            }
         }
 
         [Fact]

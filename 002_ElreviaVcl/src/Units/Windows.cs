@@ -18,26 +18,18 @@ namespace Elrevia.Vcl.Units
 		/// The count wraps to zero after about 49.7 days. Measure intervals with unchecked unsigned
 		/// subtraction. For example, a start of 4294967000 and a current value of 200 give 496 ms.
 		/// </summary>
-		[DllImport("kernel32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern uint GetTickCount();
-		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool BitBlt([Elrevia.Vcl.THandle] nint DestDC, int X, int Y, int Width, int Height, [Elrevia.Vcl.THandle] nint SrcDC, int XSrc, int YSrc, uint Rop);
-		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		internal static partial uint GetTickCount();
+		internal static partial LongBool BitBlt([Elrevia.Vcl.THandle] nint DestDC, int X, int Y, int Width, int Height, [Elrevia.Vcl.THandle] nint SrcDC, int XSrc, int YSrc, uint Rop);
 		[return: Elrevia.Vcl.THandle]
-		internal static extern nint CreateCompatibleBitmap([Elrevia.Vcl.THandle] nint DC, int Width, int Height);
-		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		internal static partial nint CreateCompatibleBitmap([Elrevia.Vcl.THandle] nint DC, int Width, int Height);
 		[return: Elrevia.Vcl.THandle]
-		internal static extern nint CreateCompatibleDC([Elrevia.Vcl.THandle] nint DC);
-		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		internal static partial nint CreateCompatibleDC([Elrevia.Vcl.THandle] nint DC);
 		[return: Elrevia.Vcl.THandle]
-		internal static extern nint CreateHatchBrush(int p1, uint p2);
-		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
+		internal static partial nint CreateHatchBrush(int p1, uint p2);
 		[return: Elrevia.Vcl.THandle]
-		internal static extern nint CreateSolidBrush(uint p1);
-		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool DeleteDC([Elrevia.Vcl.THandle] nint DC);
-		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool DeleteObject([Elrevia.Vcl.THandle] nint p1);
+		internal static partial nint CreateSolidBrush(uint p1);
+		internal static partial LongBool DeleteDC([Elrevia.Vcl.THandle] nint DC);
+		internal static partial LongBool DeleteObject([Elrevia.Vcl.THandle] nint p1);
 		/// <summary>
 		/// Both return the resulting region type. Zero means an error, and the clip region is then
 		/// left unchanged.
@@ -71,14 +63,12 @@ namespace Elrevia.Vcl.Units
 		/// Returns the object that was selected before. Select it back before deleting the new one
 		/// or releasing the DC, because DeleteObject fails on an object still selected into a DC.
 		/// </summary>
-		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
-		internal static extern nint SelectObject([Elrevia.Vcl.THandle] nint DC, [Elrevia.Vcl.THandle] nint p2);
+		internal static partial nint SelectObject([Elrevia.Vcl.THandle] nint DC, [Elrevia.Vcl.THandle] nint p2);
 		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
 		internal static extern nint SelectPalette([Elrevia.Vcl.THandle] nint DC, [Elrevia.Vcl.THandle] nint Palette, LongBool ForceBackground);
-		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern uint SetBkColor([Elrevia.Vcl.THandle] nint DC, uint Color);
+		internal static partial uint SetBkColor([Elrevia.Vcl.THandle] nint DC, uint Color);
 		[DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern int SetBkMode([Elrevia.Vcl.THandle] nint DC, int BkMode);
 		/// <summary>
@@ -122,8 +112,7 @@ namespace Elrevia.Vcl.Units
 		internal static extern int DrawText([Elrevia.Vcl.THandle] nint hDC, string lpString, int nCount, ref TRect lpRect, uint uFormat);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool EndPaint([Elrevia.Vcl.THandle] nint hWnd, [In] ref tagPAINTSTRUCT lpPaint);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern int FillRect([Elrevia.Vcl.THandle] nint hDC, [In] ref TRect lprc, [Elrevia.Vcl.THandle] nint hbr);
+		internal static partial int FillRect([Elrevia.Vcl.THandle] nint hDC, [In] ref TRect lprc, [Elrevia.Vcl.THandle] nint hbr);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
 		internal static extern nint GetCapture();
@@ -141,8 +130,7 @@ namespace Elrevia.Vcl.Units
 		/// The result is negative when the key is down (high bit set) and odd when a toggle key
 		/// such as Caps Lock is on. For example, -127 means both.
 		/// </summary>
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern short GetKeyState(int nVirtKey);
+		internal static partial short GetKeyState(int nVirtKey);
 		/// <summary>
 		/// cbSize and fMask must be set before the call, because the structure passes by ref and
 		/// only the masked members are filled.
@@ -157,8 +145,7 @@ namespace Elrevia.Vcl.Units
 		internal static extern nint GetWindowLong([Elrevia.Vcl.THandle] nint hWnd, int nIndex);
 		internal static partial LongBool InflateRect(ref TRect lprc, int dx, int dy);
 		internal static partial LongBool InvalidateRect([Elrevia.Vcl.THandle] nint hWnd, [In] ref TRect lpRect, LongBool bErase);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool IsChild([Elrevia.Vcl.THandle] nint hWndParent, [Elrevia.Vcl.THandle] nint hWnd);
+		internal static partial LongBool IsChild([Elrevia.Vcl.THandle] nint hWndParent, [Elrevia.Vcl.THandle] nint hWnd);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool KillTimer([Elrevia.Vcl.THandle] nint hWnd, [Elrevia.Vcl.THandle] nint uIDEvent);
 		/// <summary>
@@ -174,8 +161,7 @@ namespace Elrevia.Vcl.Units
 		/// </summary>
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern int MapWindowPoints([Elrevia.Vcl.THandle] nint hWndFrom, [Elrevia.Vcl.THandle] nint hWndTo, ref TRect lpPoints, uint cPoints);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool MessageBeep(uint uType);
+		internal static partial LongBool MessageBeep(uint uType);
 		internal static partial LongBool PeekMessage(out tagMSG lpMsg, [Elrevia.Vcl.THandle] nint hWnd, uint wMsgFilterMin, uint wMsgFilterMax, uint wRemoveMsg);
 		public static partial LongBool PostMessage([Elrevia.Vcl.THandle] nint hWnd, uint Msg, [Elrevia.Vcl.THandle] nint wParam, [Elrevia.Vcl.THandle] nint lParam);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
@@ -183,20 +169,17 @@ namespace Elrevia.Vcl.Units
 		/// <summary>
 		/// IntPtr.Zero for lprcUpdate, together with a zero region, redraws the entire client area.
 		/// </summary>
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool RedrawWindow([Elrevia.Vcl.THandle] nint hWnd, IntPtr lprcUpdate, [Elrevia.Vcl.THandle] nint hrgnUpdate, uint flags);
+		internal static partial LongBool RedrawWindow([Elrevia.Vcl.THandle] nint hWnd, IntPtr lprcUpdate, [Elrevia.Vcl.THandle] nint hrgnUpdate, uint flags);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern LongBool ReleaseCapture();
 		internal static partial int ReleaseDC([Elrevia.Vcl.THandle] nint hWnd, [Elrevia.Vcl.THandle] nint hDC);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool ScreenToClient([Elrevia.Vcl.THandle] nint hWnd, ref TPoint lpPoint);
+		internal static partial LongBool ScreenToClient([Elrevia.Vcl.THandle] nint hWnd, ref TPoint lpPoint);
 		/// <summary>
 		/// prcUpdate is a raw pointer. Pass IntPtr.Zero when the uncovered rectangle is not needed.
 		/// </summary>
 		internal static partial LongBool ScrollWindowEx([Elrevia.Vcl.THandle] nint hWnd, int dx, int dy, [In] ref TRect prcScroll, [In] ref TRect prcClip, [Elrevia.Vcl.THandle] nint hrgnUpdate, IntPtr prcUpdate, uint flags);
-		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
-		internal static extern nint SendMessage([Elrevia.Vcl.THandle] nint hWnd, uint Msg, [Elrevia.Vcl.THandle] nint wParam, [Elrevia.Vcl.THandle] nint lParam);
+		internal static partial nint SendMessage([Elrevia.Vcl.THandle] nint hWnd, uint Msg, [Elrevia.Vcl.THandle] nint wParam, [Elrevia.Vcl.THandle] nint lParam);
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
 		internal static extern nint SetCursor([Elrevia.Vcl.THandle] nint hCursor);
@@ -206,8 +189,7 @@ namespace Elrevia.Vcl.Units
 		/// Returns the new scroll position, not a success flag.
 		/// </summary>
 		internal static partial int SetScrollInfo([Elrevia.Vcl.THandle] nint hWnd, int BarFlag, [In] ref tagSCROLLINFO ScrollInfo, LongBool Redraw);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool SetScrollRange([Elrevia.Vcl.THandle] nint hWnd, int nBar, int nMinPos, int nMaxPos, LongBool bRedraw);
+		internal static partial LongBool SetScrollRange([Elrevia.Vcl.THandle] nint hWnd, int nBar, int nMinPos, int nMaxPos, LongBool bRedraw);
 		/// <summary>
 		/// The timer callback follows the same lifetime rule as a window procedure delegate. Keep
 		/// it referenced until KillTimer has run for this window and event ID.
@@ -225,16 +207,14 @@ namespace Elrevia.Vcl.Units
 		/// </summary>
 		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		internal static extern IntPtr SetWindowLong([Elrevia.Vcl.THandle] nint hWnd, int nIndex, TFNWndProc dwNewLong);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool SetWindowPos([Elrevia.Vcl.THandle] nint hWnd, [Elrevia.Vcl.THandle] nint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags);
+		internal static partial LongBool SetWindowPos([Elrevia.Vcl.THandle] nint hWnd, [Elrevia.Vcl.THandle] nint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags);
 		internal static partial LongBool ValidateRect([Elrevia.Vcl.THandle] nint hWnd, [In] ref TRect lpRect);
 		/// <summary>
 		/// IntPtr.Zero validates the whole client area, removing all of it from the update region.
 		/// </summary>
 		internal static partial LongBool ValidateRect([Elrevia.Vcl.THandle] nint hWnd, IntPtr lpRect);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
-		internal static extern nint WindowFromPoint(TPoint Point);
+		internal static partial nint WindowFromPoint(TPoint Point);
 		/// <summary>
 		/// Runs the class constructors of the System and Types units first, so their static state
 		/// exists before any member of this class is used. Keep this step ahead of any other
