@@ -207,11 +207,11 @@ namespace Elrevia.Vcl {
             }
         }
 
+        /// <summary>The window takes the colour and repaints when it changes (a control may set its colour while it paints).</summary>
         protected internal virtual void ApplyColor() {
             if (FColor != TColor.clNone && FColor != TColor.clDefault) {
                 FWindow.BackColor = Units.Graphics.ToColor(FColor);
             }
-            FWindow.Invalidate();
         }
 
         public TFont Font { get { return FFont; } set { FFont.Assign(value); } }

@@ -132,6 +132,7 @@ namespace Elrevia.Vcl {
                 if (y > ClientHeight) break;
                 if (Y >= y && Y < y + get_RowHeights(r) + FGridLineWidth) { coord.Y = r; break; }
             }
+            if (coord.X < 0 || coord.Y < 0) coord.X = coord.Y = -1;
             return coord;
         }
 

@@ -6,7 +6,8 @@ namespace Elrevia.Vcl {
     /// <summary>
     /// The edit a grid shows over its current cell while the cell is edited. What the user types is
     /// offered to the grid (CanEditAcceptKey, CanEditModify) and handed to it through SetEditText; the
-    /// grid's navigation keys go back to the grid. An ellipsis style shows a button at the right edge.
+    /// grid's navigation keys go back to the grid. An ellipsis style shows a button at the right edge;
+    /// a pick-list style shows a drop-down button (or Alt+Down, F4) whose chosen item becomes the text.
     /// </summary>
     [TUnitName("Elrevia.Vcl.Grids")]
     public class TInplaceEdit : TCustomEdit {
@@ -16,6 +17,8 @@ namespace Elrevia.Vcl {
         bool FLoading;
         string FLoaded = "";
         readonly System.Windows.Forms.Button FButton = new System.Windows.Forms.Button();
+        internal readonly System.Windows.Forms.ListBox FPickList = new System.Windows.Forms.ListBox();
+        System.Windows.Forms.ToolStripDropDown FDropDown;
 
         public TInplaceEdit(Component AOwner) : base(AOwner) {
             base.Visible = false;
@@ -26,7 +29,10 @@ namespace Elrevia.Vcl {
             FButton.Dock = System.Windows.Forms.DockStyle.Right;
             FButton.Visible = false;
             FButton.TabStop = false;
-            FButton.Click += delegate { DoEditButtonClick(); };
+            FButton.Click += delegate { if (FEditStyle == TEditStyle.esPickList) DropDown(); else DoEditButtonClick(); };
+            FPickList.IntegralHeight = false;
+            FPickList.Click += delegate { CloseUp(true); };
+            FPickList.KeyDown += (sender, e) => { if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Escape) CloseUp(e.KeyCode == System.Windows.Forms.Keys.Return); };
             FWindow.Controls.Add(FButton);
         }
 
@@ -38,7 +44,30 @@ namespace Elrevia.Vcl {
 
         public TEditStyle EditStyle {
             get { return FEditStyle; }
-            set { FEditStyle = value; FButton.Visible = value == TEditStyle.esEllipsis; }
+            set { FEditStyle = value; FButton.Visible = value != TEditStyle.esSimple; FButton.Text = value == TEditStyle.esPickList ? "\u25BC" : "..."; }
+        }
+
+        public bool ListVisible { get { return FDropDown != null && FDropDown.Visible; } }
+
+        /// <summary>Shows the pick list (its items filled by the caller or a descendant) below the edit.</summary>
+        public virtual void DropDown() {
+            if (FPickList.Items.Count == 0 || ListVisible) return;
+            if (FDropDown == null) {
+                FDropDown = new System.Windows.Forms.ToolStripDropDown { Padding = System.Windows.Forms.Padding.Empty };
+                FDropDown.Items.Add(new System.Windows.Forms.ToolStripControlHost(FPickList) { Margin = System.Windows.Forms.Padding.Empty, Padding = System.Windows.Forms.Padding.Empty });
+            }
+            FPickList.SelectedIndex = FPickList.Items.IndexOf(Text);
+            FPickList.Size = new System.Drawing.Size(Math.Max(Width, 60), FPickList.ItemHeight * Math.Min(FPickList.Items.Count, 7) + 4);
+            FDropDown.Show(FWindow, new System.Drawing.Point(0, Height));
+        }
+
+        /// <summary>Hides the pick list; with Accept its chosen item becomes the edit's text, as if typed.</summary>
+        public virtual void CloseUp(bool Accept) {
+            if (FDropDown != null) FDropDown.Close();
+            if (Accept && FPickList.SelectedIndex >= 0) {
+                Text = FPickList.SelectedItem.ToString();
+                Box.SelectAll();
+            }
         }
 
         /// <summary>Runs when the ellipsis button is pressed (or Ctrl+Enter typed).</summary>
@@ -86,6 +115,11 @@ namespace Elrevia.Vcl {
             if (FGrid == null) return;
             if (Key == 0x0D && (Shift & TShiftState.ssCtrl) != 0 && FEditStyle == TEditStyle.esEllipsis) {
                 DoEditButtonClick();
+                Key = 0;
+                return;
+            }
+            if (FEditStyle == TEditStyle.esPickList && ((Key == 0x28 && (Shift & TShiftState.ssAlt) != 0) || Key == 0x73)) {
+                DropDown();
                 Key = 0;
                 return;
             }

@@ -205,21 +205,6 @@ namespace Elrevia.Vcl
 			BindFields(true);
 		}
 
-		/// <summary>
-		/// Opening leaves the cursor before the first row; when the buffers were sized without
-		/// fetching (TDataSet.SetBufferCount fetches only while it already holds records), the first
-		/// records are fetched here, so an opened table stands on its first row.
-		/// </summary>
-		protected internal override void DoInternalOpen()
-		{
-			base.DoInternalOpen();
-			if (FRecordCount == 0)
-			{
-				GetNextRecords();
-				FBOF = true;
-			}
-		}
-
 		protected internal override void InternalInitFieldDefs()
 		{
 			if (!FCursorOpen)

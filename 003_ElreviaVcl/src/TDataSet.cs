@@ -1219,7 +1219,7 @@ namespace Elrevia.Vcl
 			FBufferCount = Value;
 			if (Active || FState == TDataSetState.dsOpening || FInternalOpenComplete)
 			{
-				if (FRecordCount > 0 && FState != TDataSetState.dsInsert && FState != TDataSetState.dsEdit)
+				if (FState != TDataSetState.dsInsert && FState != TDataSetState.dsEdit)
 				{
 					GetNextRecords();
 					int added = GetPriorRecords();

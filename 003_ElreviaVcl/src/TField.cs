@@ -553,7 +553,13 @@ namespace Elrevia.Vcl
 
 		protected internal void SetAsVariant(object Value)
 		{
-			if (Value == null || Value is DBNull)
+			// A lookup field is set through its keys: the lookup dataset's row whose result field
+			// holds Value gives the KeyFields their values (in dsCalcFields the field takes it itself).
+			if (FFieldKind == TFieldKind.fkLookup && FDataSet != null && FDataSet.State != TDataSetState.dsCalcFields && FLookupDataSet != null)
+			{
+				FDataSet.set_FieldValues(FKeyFields, Value == null || Value is DBNull ? null : FLookupDataSet.Lookup(FLookupResultField, Value, FLookupKeyFields));
+			}
+			else if (Value == null || Value is DBNull)
 			{
 				Clear();
 			}
@@ -570,6 +576,11 @@ namespace Elrevia.Vcl
 
 		protected internal virtual void SetText(string Value)
 		{
+			if (FFieldKind == TFieldKind.fkLookup)
+			{
+				SetAsVariant(Value);
+				return;
+			}
 			SetAsString(Value);
 		}
 
@@ -1124,6 +1135,10 @@ namespace Elrevia.Vcl
 				if (FReadOnly || FDataSet == null)
 				{
 					return false;
+				}
+				if (FFieldKind == TFieldKind.fkLookup && FDataSet.State != TDataSetState.dsCalcFields)
+				{
+					return FDataSet.GetFieldList(FKeyFields).TrueForAll(f => f.CanModify);
 				}
 				if (FFieldKind != TFieldKind.fkData && FFieldKind != TFieldKind.fkInternalCalc && !(FFieldKind == TFieldKind.fkLookup && FDataSet.State == TDataSetState.dsCalcFields) && !(FFieldKind == TFieldKind.fkCalculated && FDataSet.State == TDataSetState.dsCalcFields))
 				{

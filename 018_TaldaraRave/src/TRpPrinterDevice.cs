@@ -432,7 +432,7 @@ protected internal override TStrings GetBins()
             J = Marshal.ReadInt16(BinsPtr, (I - 1) * 2);
             // Each list entry holds the bin name as its text and the bin id as its object.
             // SelectBin and SupportBin read the id back from there.
-            FBinList.AddObject(Marshal.PtrToStringAuto(new IntPtr(BinNamesPtr.ToInt32() + (I - 1) * 48)), (object) J);
+            FBinList.AddObject(Marshal.PtrToStringAuto(new IntPtr(BinNamesPtr.ToInt64() + (I - 1) * 48)), (object) J);
           }
         }
       } finally {
@@ -480,7 +480,7 @@ protected internal override TStrings GetPapers()
           for (I = 1; I <= NPapers; I++)
           {
             J = Marshal.ReadInt16(BinsPtr, (I - 1) * 2);
-            FPaperList.AddObject(Marshal.PtrToStringAuto(new IntPtr(PapersPtr.ToInt32() + (I - 1) * 128)), (object) J);
+            FPaperList.AddObject(Marshal.PtrToStringAuto(new IntPtr(PapersPtr.ToInt64() + (I - 1) * 128)), (object) J);
           }
         }
       } finally {

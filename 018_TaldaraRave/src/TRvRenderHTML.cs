@@ -57,6 +57,9 @@ namespace Taldara.Rave
 
         protected internal override void DocBegin()
         {
+            // Rendered through TRvSystem (Render) no file is open yet: the output file is opened here.
+            if (FOutputStream == null)
+                InitFileStream(OutputFileName);
             PrintLn("<!DOCTYPE html>");
             PrintLn("<html><head><meta charset=\"windows-1252\"><title>" + Esc(Converter.Title) + "</title></head>");
             PrintLn("<body style=\"background:#ddd\">");
@@ -65,6 +68,7 @@ namespace Taldara.Rave
         protected internal override void DocEnd()
         {
             PrintLn("</body></html>");
+            FreeFileStream();
         }
 
         protected internal override void PageBegin()

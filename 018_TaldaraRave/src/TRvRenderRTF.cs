@@ -65,6 +65,9 @@ namespace Taldara.Rave
 
         protected internal override void DocBegin()
         {
+            // Rendered through TRvSystem (Render) no file is open yet: the output file is opened here.
+            if (FOutputStream == null)
+                InitFileStream(OutputFileName);
             Fonts.Clear();
             Body.Length = 0;
             PageNo = 0;
@@ -80,6 +83,7 @@ namespace Taldara.Rave
             PrintLn(Head.ToString());
             Print(Body.ToString());
             PrintLn("}");
+            FreeFileStream();
         }
 
         protected internal override void PageBegin()

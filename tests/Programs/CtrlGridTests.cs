@@ -51,6 +51,24 @@ namespace Tests.Programs
 		}
 
 		[Fact]
+		public void ShownGridMovesItsPanelAndPaintsEveryRecord()
+		{
+			using (TForm1 form = new TForm1(null))
+			{
+				form.Show();
+				form.DBNavigator1.BtnClick(TNavigateBtn.nbLast);
+				form.DBCtrlGrid1.Repaint();
+				Assert.Equal(2, form.NAKLSNaklId.AsInteger);
+				Assert.Equal(1, form.DBCtrlGrid1.PanelIndex);
+				Assert.Equal(form.DBCtrlGrid1.PanelIndex * form.DBCtrlGrid1.PanelHeight, form.DBCtrlGrid1.Panel.Top);
+				form.DBNavigator1.BtnClick(TNavigateBtn.nbFirst);
+				form.DBCtrlGrid1.Repaint();
+				Assert.Equal(0, form.DBCtrlGrid1.Panel.Top);
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void EditedSumAndPickedFirmAndTypeArePosted()
 		{
 			try
