@@ -31,6 +31,11 @@ if ! running; then
   running || { echo "Firebird did not start on $BIBL_HOST:3050" >&2; exit 1; }
 fi
 
+# BIBL_FRESH=1 (the test command) drops the database first, so every run starts from the script's rows.
+if [ "${BIBL_FRESH:-}" = 1 ] && [ -z "$(signin)" ]; then
+  echo "DROP DATABASE;" | isql-fb -q -user "$BIBL_USER" -password "$BIBL_PASSWORD" "$db"
+fi
+
 if [ -n "$(signin)" ]; then
   echo "creating the book database $db"
   { echo "CREATE DATABASE '$db' USER '$BIBL_USER' PASSWORD '$password' DEFAULT CHARACTER SET UTF8;"

@@ -5,7 +5,9 @@ set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build Elrevia.sln -nologo -v q -clp:ErrorsOnly || { echo "build failed"; exit 1; }
-[ -f scripts/database.sh ] && { bash scripts/database.sh || { echo "database setup failed"; exit 1; }; }
+# The tests run on a database of their own, made anew from database/BIBL.sql for each run.
+export BIBL_PATH="${BIBL_TEST_PATH:-/var/lib/firebird/3.0/data/bibl-test.fdb}"
+[ -f scripts/database.sh ] && { BIBL_FRESH=1 bash scripts/database.sh || { echo "database setup failed"; exit 1; }; }
 if [ -z "${DISPLAY:-}" ]; then
   Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   xvfb=$!

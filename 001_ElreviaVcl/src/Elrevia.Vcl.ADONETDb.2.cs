@@ -10,7 +10,7 @@ namespace Elrevia.Vcl {
     /// shows.
     /// </summary>
     [TUnitNameAttribute("Elrevia.Vcl.ADONETDb")]
-    public class TADONETConnector : TCustomADONETConnector {
+    public partial class TADONETConnector : TCustomADONETConnector {
         /// <summary>
         /// Forces the ADONETDb unit's static initialisation to run before any connector is used, so
         /// unit-level setup is in place even when this type is the first one touched.

@@ -403,7 +403,7 @@ namespace Elrevia.Vcl
         /// Permissions come from the binding list when the list has one; otherwise they depend only
         /// on whether the plain list is read-only. The two methods that follow use the same rule.
         /// </summary>
-        protected internal override bool GetCanModify()
+        public override bool GetCanModify()
         {
             bool Result;
 
@@ -462,7 +462,7 @@ namespace Elrevia.Vcl
         /// Counts come live from the list rather than from the cache, so they always reflect
         /// changes made outside this connector.
         /// </summary>
-        protected internal override int GetRecordCount()
+        public override int GetRecordCount()
         {
             this.CheckActive();
             int Result = this.DataObject.Count;
@@ -742,7 +742,7 @@ namespace Elrevia.Vcl
                     // Values are converted before being stored in the staging buffer. Only
                     // FieldBuffer changes here; DataRow and the list item are left as they are.
                     Data = Elrevia.Vcl.Units.ADONETDb.CoerceDataType(Data, Field.DataType,
-                        (DataObject as System.ComponentModel.ITypedList).GetItemProperties(null)[Field.FieldNo - 1].GetType());
+                        (DataObject as System.ComponentModel.ITypedList).GetItemProperties(null)[Field.FieldNo - 1].PropertyType);
                     (FRecordCache[Index].FieldBuffer as object[])[Field.FieldNo - 1] = Data;
                 }
                 else
@@ -781,7 +781,7 @@ namespace Elrevia.Vcl
         /// <summary>
         /// Value is used as a zero-based list index, both for DataObject and for FCursorPos.
         /// </summary>
-        protected internal override void SetRecNo(int Value)
+        public override void SetRecNo(int Value)
         {
             int I;
             int TMP_27;

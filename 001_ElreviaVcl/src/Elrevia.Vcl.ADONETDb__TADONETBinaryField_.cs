@@ -6,7 +6,7 @@ using Elrevia.Delphi;
 namespace Elrevia.Vcl;
 
 [global::Elrevia.Delphi.TUnitName("Elrevia.Vcl.ADONETDb")]
-public class TADONETBinaryField : TADONETField
+public partial class TADONETBinaryField : TADONETField
 {
 	protected internal override byte[] GetAsByteArray()
 	{
@@ -107,7 +107,7 @@ public class TADONETBinaryField : TADONETField
 		SetDataType(TFieldType.ftBytes);
 	}
 
-	public override void SetFieldType(TFieldType Value)
+	protected internal override void SetFieldType(TFieldType Value)
 	{
 		if (Value >= TFieldType.ftBytes && Value <= TFieldType.ftVarBytes)
 		{

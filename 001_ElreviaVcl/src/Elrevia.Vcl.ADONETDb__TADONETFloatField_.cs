@@ -6,7 +6,7 @@ using Elrevia.Delphi;
 namespace Elrevia.Vcl;
 
 [global::Elrevia.Delphi.TUnitName("Elrevia.Vcl.ADONETDb")]
-public class TADONETFloatField : TADONETNumericField
+public partial class TADONETFloatField : TADONETNumericField
 {
 	internal bool FCurrency;
 
@@ -411,7 +411,7 @@ public class TADONETFloatField : TADONETNumericField
 		SetAsString(VariantHelper.op_Implicit(Value));
 	}
 
-	public override void SetFieldType(TFieldType Value)
+	protected internal override void SetFieldType(TFieldType Value)
 	{
 		// Only ftFloat through ftBCD, and ftFMTBcd, are accepted. Any other type is silently
 		// ignored.

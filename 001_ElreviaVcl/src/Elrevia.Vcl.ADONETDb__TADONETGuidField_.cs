@@ -7,7 +7,7 @@ using Elrevia.Delphi;
 namespace Elrevia.Vcl;
 
 [global::Elrevia.Delphi.TUnitName("Elrevia.Vcl.ADONETDb")]
-public class TADONETGuidField : TADONETField
+public partial class TADONETGuidField : TADONETField
 {
 	[Browsable(false)]
 	public Guid Value

@@ -7,7 +7,7 @@ using Elrevia.Delphi;
 namespace Elrevia.Vcl;
 
 [global::Elrevia.Delphi.TUnitName("Elrevia.Vcl.ADONETDb")]
-public class TADONETIntegerField : TADONETNumericField
+public partial class TADONETIntegerField : TADONETNumericField
 {
 	internal long FMinRange;
 
@@ -260,7 +260,7 @@ public class TADONETIntegerField : TADONETNumericField
 		SetAsLargeint(VariantHelper.op_Implicit(Value));
 	}
 
-	public override void SetFieldType(TFieldType Value)
+	protected internal override void SetFieldType(TFieldType Value)
 	{
 		// Unlisted types are ignored. The field type and the storage range used for bound checks
 		// are left unchanged.

@@ -6,7 +6,7 @@ using Elrevia.Delphi;
 namespace Elrevia.Vcl;
 
 [global::Elrevia.Delphi.TUnitName("Elrevia.Vcl.ADONETDb")]
-public class TADONETNumericField : TADONETField
+public partial class TADONETNumericField : TADONETField
 {
 	internal string FDisplayFormat;
 

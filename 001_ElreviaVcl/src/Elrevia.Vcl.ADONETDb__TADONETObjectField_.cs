@@ -6,7 +6,7 @@ using Elrevia.Delphi;
 namespace Elrevia.Vcl;
 
 [global::Elrevia.Delphi.TUnitName("Elrevia.Vcl.ADONETDb")]
-public class TADONETObjectField : TADONETField
+public partial class TADONETObjectField : TADONETField
 {
 	protected internal override TBcd GetAsBCD()
 	{

@@ -11,7 +11,7 @@ namespace Elrevia.Vcl
 	{
 		
 		[ComVisible(false), CLSCompliant(false)]
-		public new partial class TADONETFieldClass : TField.TFieldClass
+		public new partial class TADONETFieldClass : TField.FieldClass
 		{
 
 			/// <summary>
@@ -21,7 +21,7 @@ namespace Elrevia.Vcl
 			public TADONETFieldClass()
 			{
 				FInstanceTypeHandle = typeof(TADONETField).TypeHandle;
-				FClassParent = TField.TFieldClass.FLazyAllocatedSingleton;
+				FClassParent = TField.FieldClass.ey;
 			}
 
 			static TADONETFieldClass()
@@ -33,7 +33,7 @@ namespace Elrevia.Vcl
 			/// <summary>
 			/// Left empty, so this class accepts any field size.
 			/// </summary>
-			protected override void CheckTypeSize(int Value)
+			protected internal override void CheckTypeSize(int Value)
 			{
 			}
 

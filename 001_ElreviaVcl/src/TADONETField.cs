@@ -9,7 +9,7 @@ using Elrevia.Delphi.Units;
 namespace Elrevia.Vcl
 {
 	[TUnitName("Elrevia.Vcl.ADONETDb")]
-	public class TADONETField : TField
+	public partial class TADONETField : TField
 	{
 		
 		#region Fields

@@ -35,7 +35,7 @@ namespace Elrevia.Vcl
 			/// Rejects only a negative size with a database error; a size of zero and every
 			/// positive size are accepted.
 			/// </summary>
-			protected override void CheckTypeSize(int Value)
+			protected internal override void CheckTypeSize(int Value)
 			{
 				if (Value < 0)
 				{

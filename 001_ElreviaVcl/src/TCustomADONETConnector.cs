@@ -16,7 +16,7 @@ namespace Elrevia.Vcl
 {
 
   [TUnitName("Elrevia.Vcl.ADONETDb")]
-  public class TCustomADONETConnector : TCustomConnector
+  public partial class TCustomADONETConnector : TCustomConnector
   {
 
     internal  DataTable FDataTable;
@@ -614,7 +614,7 @@ namespace Elrevia.Vcl
       }
     }
 
-    protected  override TIndexDef PSGetDefaultOrder()
+    protected internal override TIndexDef PSGetDefaultOrder()
     {
       string FldList;
       TIndexDef Result = default(TIndexDef);
@@ -642,7 +642,7 @@ namespace Elrevia.Vcl
       return Result;
     }
 
-    protected  override string PSGetKeyFields()
+    protected internal override string PSGetKeyFields()
     {
       string Result;
       Result = base.PSGetKeyFields();
@@ -654,13 +654,13 @@ namespace Elrevia.Vcl
       return Result;
     }
 
-    protected  override bool PSUpdateRecord(TUpdateKind UpdateKind, TDataSet Delta)
+    protected internal override bool PSUpdateRecord(TUpdateKind UpdateKind, TDataSet Delta)
     {
       bool Result = false;
       return Result;
     }
 
-    protected  override void DoOnNewRecord() {
+    protected internal override void DoOnNewRecord() {
       int Last;
       int Ord;
       TField Field;
@@ -689,7 +689,7 @@ namespace Elrevia.Vcl
     /// <summary>
     /// Any change to the definitions marks them for storing, so that stored_FieldDefs reports true.
     /// </summary>
-    protected  override void DefChanged(object Sender)
+    protected internal override void DefChanged(object Sender)
     {
       FStoreDefs = true;
     }
@@ -698,7 +698,7 @@ namespace Elrevia.Vcl
     /// Origin starts one step outside the view, at -1 or at the count, so the first step lands on
     /// the first or the last row.
     /// </summary>
-    protected  override bool FindRecord(bool Restart, bool GoForward)
+    protected internal override bool FindRecord(bool Restart, bool GoForward)
     {
       IntPtr RecBuf = default(IntPtr);
       bool Result = default(bool);
@@ -839,7 +839,7 @@ namespace Elrevia.Vcl
       return RecBuf != IntPtr.Zero;
     }
 
-    protected  override bool GetCanModify()
+    public override bool GetCanModify()
     {
       bool Result;
 
@@ -848,14 +848,14 @@ namespace Elrevia.Vcl
       return Result;
     }
 
-    protected override TDataSource GetDataSource()
+    public override TDataSource GetDataSource()
     {
       TDataSource Result; 
       Result = MasterDataLink.DataSource;
       return Result;
     }
 
-    protected override int GetRecordCount()
+    public override int GetRecordCount()
     {
       int Result;
 
@@ -865,7 +865,7 @@ namespace Elrevia.Vcl
     }
 
     [return: Variant]
-    protected  override object GetStateFieldValue(TDataSetState State, TField Field)
+    protected internal override object GetStateFieldValue(TDataSetState State, TField Field)
     {
       IntPtr RecBuf = default(IntPtr);
       object Result;
@@ -910,7 +910,7 @@ namespace Elrevia.Vcl
       return Result;
     }
 
-    protected  override void InternalAddRecord(IntPtr Buffer, bool Append)
+    protected internal override void InternalAddRecord(IntPtr Buffer, bool Append)
     {
       int Ord, BookmarkFlag;
       DataRow DataRow;
@@ -970,7 +970,7 @@ namespace Elrevia.Vcl
       UpdateCursorPos();
     }
 
-    protected  override void InternalClose() {
+    protected internal override void InternalClose() {
       BindFields(false);
       if (DefaultFields)
         DestroyFields();
@@ -983,7 +983,7 @@ namespace Elrevia.Vcl
       FDetailFilter = "";
     }
 
-    protected  override void InternalDelete()
+    protected internal override void InternalDelete()
     {
       DataTable.DefaultView[FCursorPos].Row.Delete();
     }
@@ -993,7 +993,7 @@ namespace Elrevia.Vcl
     /// untouched until post, and cancel only has to drop the copy. The scratch row is reused for
     /// later edits of the same buffer.
     /// </summary>
-    protected  override void InternalEdit()
+    protected internal override void InternalEdit()
     {
       int Ord, Last;
       int RecordNumber = BufferToIndex(ActiveBuffer());
@@ -1011,7 +1011,7 @@ namespace Elrevia.Vcl
         } while (!(Ord == Last + 1));
     }
 
-    protected  override void InternalInitFieldDefs()
+    protected internal override void InternalInitFieldDefs()
     {
       if (DataTable == null)
         Db.DatabaseError(NetDataConst.SNoDataTable, null);
@@ -1026,7 +1026,7 @@ namespace Elrevia.Vcl
         } while (!(Ord == Last + 1));
     }
 
-    protected  override void InternalInitRecord(IntPtr Buffer)
+    protected internal override void InternalInitRecord(IntPtr Buffer)
     {
       int Ord;
 
@@ -1037,7 +1037,7 @@ namespace Elrevia.Vcl
       FRecordCache[Ord].RecordNumber = FCursorPos;
     }
 
-    protected  override void InternalOpen()
+    protected internal override void InternalOpen()
     {
       FieldDefs.Updated = false;
       FieldDefs.Update();
@@ -1061,7 +1061,7 @@ namespace Elrevia.Vcl
       DataTable.DefaultView.EndInit();
     }
 
-    protected  override bool IsCursorOpen()
+    protected internal override bool IsCursorOpen()
     {
       bool Result;
 
@@ -1083,7 +1083,7 @@ namespace Elrevia.Vcl
       }
     }
 
-    protected  override void OpenCursor(bool InfoQuery) {
+    protected internal override void OpenCursor(bool InfoQuery) {
       // Without an assigned table, one is built from the persistent fields. A nested dataset field
       // cannot provide a table.
       if (DataTable == null) {
@@ -1104,7 +1104,7 @@ namespace Elrevia.Vcl
       MasterDataLink.DataSource = Value;
     }
 
-    protected  override void SetFieldData(TField Field, object Data)
+    protected internal override void SetFieldData(TField Field, object Data)
     {
       IntPtr RecBuf = default(IntPtr);
       int Ord, Rec, Last;
@@ -1157,7 +1157,7 @@ namespace Elrevia.Vcl
       }
     }
 
-    protected  override void SetFiltered(bool Value)
+    protected internal override void SetFiltered(bool Value)
     {
       if (Filtered != Value)
       {
@@ -1184,14 +1184,14 @@ namespace Elrevia.Vcl
       }
     }
 
-    protected  override void SetFilterOptions(TFilterOptions Value)
+    protected internal override void SetFilterOptions(TFilterOptions Value)
     {
       // Only the default filter options are allowed. Any option raises an error.
       if (Value != 0)
         Db.DatabaseError(NetDataConst.SNoFilterOptions, null);
     }
 
-    protected  override void SetFilterText([In] string Value)
+    protected internal override void SetFilterText([In] string Value)
     {
       if (String.CompareOrdinal(Filter ?? "", Value ?? "") != 0)
       {
@@ -1215,7 +1215,7 @@ namespace Elrevia.Vcl
       }
     }
 
-    protected  override void SetRecNo(int Value)
+    public override void SetRecNo(int Value)
     {
       int CacheIndex;
 
@@ -1413,7 +1413,7 @@ namespace Elrevia.Vcl
       FIndexFields = new TObjectList(false);
       FLogChanges = true;
       FMasterDataLink = new TMasterDataLink(this);
-      FMasterDataLink.OnMasterChange = new TNotifyEvent(MasterChanged);
+      FMasterDataLink.set_OnMasterChange(new TNotifyEvent(MasterChanged));
     }
 
     public override void Destroy()
@@ -1794,6 +1794,7 @@ namespace Elrevia.Vcl
         // Setting Sort replaces the index fields with those named in the sort string. An empty
         // string clears them.
         FIndexFields.Clear();
+        FSort = value;
         if (String.IsNullOrEmpty(value))
           FIndexFieldNames = value;
         else
@@ -1891,6 +1892,7 @@ namespace Elrevia.Vcl
         Result = FDataTable;
         return Result;
       }
+      set { SetDataTable(value); }
     }
 
     /// <summary>

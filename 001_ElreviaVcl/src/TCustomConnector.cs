@@ -19,7 +19,7 @@ namespace Elrevia.Vcl
 			public TCustomConnectorClass()
 			{
 				FInstanceTypeHandle = typeof(TCustomConnector).TypeHandle;
-				FClassParent = TDataSet.TDataSetClass.FLazyAllocatedSingleton;
+				FClassParent = TDataSet.TDataSetClass.DataSetClassRef;
 			}
 
 			static TCustomConnectorClass()
@@ -31,7 +31,7 @@ namespace Elrevia.Vcl
 			/// <summary>
 			/// The connector type is abstract, so this always returns null instead of an instance.
 			/// </summary>
-			public override object CreateInstance(Component AOwner)
+			public virtual object CreateInstance(Component AOwner)
 			{
 				object Result = null;
 				return Result;

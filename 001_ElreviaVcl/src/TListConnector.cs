@@ -11,7 +11,7 @@ namespace Elrevia.Vcl
     /// is run below.
     /// </summary>
     [TUnitName("Elrevia.Vcl.ADONETDb")]
-    public class TListConnector : TCustomListConnector
+    public partial class TListConnector : TCustomListConnector
     {
         /// <summary>
         /// Re-declares the inherited Active property only to make it browsable in the designer;

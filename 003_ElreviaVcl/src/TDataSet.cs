@@ -254,9 +254,51 @@ namespace Elrevia.Vcl
 		}
 
 		/// <summary>Reads a field of the active record into Buffer; false when it is blank.</summary>
+		/// <summary>
+		/// Reads a field of the active record into Buffer; false when it is blank. A dataset that keeps
+		/// its values as objects (IsManaged) writes them here in the native form of the field's type.
+		/// </summary>
 		public virtual bool GetFieldData(TField Field, IntPtr Buffer)
 		{
-			return false;
+			object data = null;
+			if (!IsManaged || !GetFieldData(Field, ref data, false))
+			{
+				return false;
+			}
+			switch (Field.DataType)
+			{
+				case TFieldType.ftString:
+				case TFieldType.ftFixedChar:
+					byte[] bytes = System.Text.Encoding.Default.GetBytes(Convert.ToString(data));
+					int count = Math.Min(bytes.Length, Field.Size);
+					Marshal.Copy(bytes, 0, Buffer, count);
+					Marshal.WriteByte(Buffer, count, 0);
+					return true;
+				case TFieldType.ftSmallint:
+				case TFieldType.ftWord:
+					Marshal.WriteInt16(Buffer, Convert.ToInt16(data));
+					return true;
+				case TFieldType.ftBoolean:
+					Marshal.WriteInt16(Buffer, (short)(Convert.ToBoolean(data) ? 1 : 0));
+					return true;
+				case TFieldType.ftInteger:
+				case TFieldType.ftAutoInc:
+					Marshal.WriteInt32(Buffer, Convert.ToInt32(data));
+					return true;
+				case TFieldType.ftLargeint:
+					Marshal.WriteInt64(Buffer, Convert.ToInt64(data));
+					return true;
+				case TFieldType.ftFloat:
+				case TFieldType.ftCurrency:
+					Marshal.WriteInt64(Buffer, BitConverter.DoubleToInt64Bits(Convert.ToDouble(data)));
+					return true;
+				case TFieldType.ftTimeStamp:
+					Marshal.StructureToPtr(data is TSQLTimeStamp ? data : (TSQLTimeStamp)Convert.ToDateTime(data), Buffer, false);
+					return true;
+				default:
+					Db.DatabaseErrorFmt(ResStr(DBConsts.SUnknownFieldType), new object[] { Field.FieldName }, this);
+					return false;
+			}
 		}
 
 		public virtual bool GetFieldData(TField Field, IntPtr Buffer, bool NativeFormat)
@@ -266,7 +308,7 @@ namespace Elrevia.Vcl
 
 		public virtual bool GetFieldData(int FieldNo, IntPtr Buffer)
 		{
-			return false;
+			return GetFieldData(FieldByNumber(FieldNo), Buffer);
 		}
 
 		/// <summary>The managed form: datasets that keep values as objects answer here.</summary>

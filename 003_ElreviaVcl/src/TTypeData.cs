@@ -8,7 +8,10 @@ namespace Elrevia.Vcl {
         public TTypeData(Type AType) { FType = AType; }
         /// <summary>The class reference of a class-kind type.</summary>
         public b ClassType() { return Elrevia.Delphi.Units.System.GetMetaType(FType.TypeHandle); }
-        /// <summary>The enumeration a set type is made of (a [Flags] enum is its own element type).</summary>
-        public Type CompType() { return FType; }
+        /// <summary>The enumeration a set type is made of: the one its TSetElementType names, else the [Flags] enum itself.</summary>
+        public Type CompType() {
+            TSetElementTypeAttribute Element = (TSetElementTypeAttribute)Attribute.GetCustomAttribute(FType, typeof(TSetElementTypeAttribute));
+            return Element != null ? Element.ElementType : FType;
+        }
     }
 }

@@ -1006,8 +1006,8 @@ namespace Elrevia.Vcl
 							W = Elrevia.Delphi.Units.System.StringOf(B);
 							Info.Size = (W != null ? W.Length : 0);
 						}
-						// Size is recomputed from the string, but the bytes sent are still the raw
-						// buffer contents.
+						// The bytes sent are the value's, up to its terminating zero.
+						Info.Size = Array.IndexOf(B, (byte)0);
 						DSWriter.PutField(TPcktFldStatus.fldIsChanged, (uint)Info.Size, Buff);
 					}
 					else

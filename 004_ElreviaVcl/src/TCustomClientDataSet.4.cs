@@ -23,9 +23,13 @@ namespace Elrevia.Vcl
 			BindFields(true);
 			if (!IsClone) SetupInternalCalcFields(true);
 			CheckFieldProps();
-			AllocKeyBuffers();
 			InitBufferPointers(true);
-			if (!string.IsNullOrEmpty(FIndexName)) SetIndex(FIndexName, FFieldsIndex);
+			AllocKeyBuffers();
+			if (!string.IsNullOrEmpty(FIndexName))
+			{
+				if (FFieldsIndex) SortOnFields(DSCursor, FIndexName, false, false);
+				else SwitchToIndex(FIndexName);
+			}
 			CheckMasterRange();
 			if (Filtered) ActivateFilters();
 			if (AggregatesActive) ResetAllAggs(true);

@@ -386,9 +386,10 @@ namespace Elrevia.Vcl {
         object[] temp_object_array_0 = { null };
         IB.IBError(TIBClientError.ibxeStartParamsError, temp_object_array_0);
       };
-      // Each character becomes one ANSI byte, so the tag and length bytes above 127 depend on the
-      // code page.
-      FStartSPB = Marshal.StringToHGlobalAnsi(FStartParams);
+      // Each character becomes one byte (its low byte), so the 0 and high tag and length bytes pass
+      // unchanged.
+      FStartSPB = Marshal.AllocHGlobal(FStartSPBLength);
+      Marshal.Copy(Array.ConvertAll(FStartParams.ToCharArray(), ch => (byte)ch), 0, FStartSPB, FStartSPBLength);
       try {
         if (Call(FGDSLibrary.isc_service_start(IB.StatusVector(), FHandle, IntPtr.Zero, ( UInt16 )FStartSPBLength, FStartSPB), false) > 0) {
           DBHandle = IntPtr.Zero;
@@ -505,7 +506,7 @@ namespace Elrevia.Vcl {
       };
       // Overwrites the end byte with 0 so the text is null-terminated.
       Marshal.WriteByte(OutputBuffer, 3 + x, 0);
-      c = Marshal.PtrToStringAnsi(( IntPtr )(( int )OutputBuffer + 3), x);
+      c = Marshal.PtrToStringAnsi(IntPtr.Add(OutputBuffer, 3), x);
       return c;
     }
 
@@ -543,7 +544,7 @@ namespace Elrevia.Vcl {
         IB.IBError(TIBClientError.ibxeOutputParsingError, temp_object_array_0);
       };
       Marshal.WriteByte(OutputBuffer, 3 + x, 0);
-      c = Marshal.PtrToStringAnsi(( IntPtr )(( int )OutputBuffer + 3), x);
+      c = Marshal.PtrToStringAnsi(IntPtr.Add(OutputBuffer, 3), x);
       return c;
     }
 

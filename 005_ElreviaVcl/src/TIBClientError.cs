@@ -136,6 +136,7 @@ namespace Elrevia.Vcl
         ibxeEventAlreadyRegistered = 118,
         ibxeStringTooLarge = 119,
         ibxeIB65feature = 120,
-        ibxeIB70Feature = 121
+        ibxeIB70Feature = 121,
+        ibxeActionNotSpecified = 122
     };
 };

@@ -88,6 +88,7 @@ namespace Elrevia.Vcl
 		public void DBConnect(TIBDatabase db) { Post(TTraceFlag.tfConnect, Name(db) + ": [Connect]"); }
 		public void DBDisconnect(TIBDatabase db) { Post(TTraceFlag.tfConnect, Name(db) + ": [Disconnect]"); }
 		public void TRStart(TIBTransaction tr) { Post(TTraceFlag.tfTransact, Name(tr) + ": [Start transaction]"); }
+		public void ServiceStart(TIBCustomService service) { Post(TTraceFlag.tfService, Name(service) + ": [Start]"); }
 		public void TREnd(TIBTransaction tr, TIBTransactionAction Action) { Post(TTraceFlag.tfTransact, Name(tr) + ": [" + Action.ToString().Substring(2) + "]"); }
 	}
 }

@@ -8,6 +8,7 @@ namespace RaveExample
     /// Runs the jobs of the Taldara.Rave report engine (issue 11) into an output folder:
     ///   RaveExample.exe code [folder]  - a code-based report (TRvSystem.OnPrint drawing with TBaseReport)
     ///                                    to PDF, text, HTML and RTF files and to the printer (PNG pages).
+    ///   RaveExample.exe data [folder]  - a data band over a TClientDataSet to data.txt and data.pdf.
     /// </summary>
     public static class Program
     {
@@ -26,13 +27,197 @@ namespace RaveExample
                     Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", Folder);
                     CodeReport(TReportDest.rdPrinter, null, "");
                     break;
+                case "project":
+                    string ProjectFile = Path.Combine(Folder, "project.rav");
+                    BuildProject(ProjectFile);
+                    ProjectReport(ProjectFile, "Sales", TReportDest.rdFile, new TRvRenderPDF(null), Path.Combine(Folder, "project.pdf"));
+                    ProjectReport(ProjectFile, "Sales", TReportDest.rdFile, new TRvRenderText(null), Path.Combine(Folder, "project.txt"));
+                    ProjectReport(ProjectFile, "Sales", TReportDest.rdFile, new TRvRenderHTML(null), Path.Combine(Folder, "project.html"));
+                    ProjectReport(ProjectFile, "Sales", TReportDest.rdFile, new TRvRenderRTF(null), Path.Combine(Folder, "project.rtf"));
+                    break;
+                case "data":
+                    DataReport(new TRvRenderText(null), Path.Combine(Folder, "data.txt"), new[] { "Widget", "Gadget", "Sprocket" }, new[] { 12.5, 20.0, 7.25 });
+                    DataReport(new TRvRenderPDF(null), Path.Combine(Folder, "data.pdf"), new[] { "Widget", "Gadget", "Sprocket" }, new[] { 12.5, 20.0, 7.25 });
+                    break;
+                case "preview":
+                    string PreviewFile = Path.Combine(Folder, "project.rav");
+                    BuildProject(PreviewFile);
+                    Console.WriteLine("preview pages: " + PreviewReport(PreviewFile, "Sales", 1500));
+                    break;
+                case "exeform":
+                    string BlobFile = Path.Combine(Folder, "project.rav");
+                    BuildProject(BlobFile);
+                    foreach (string Caption in ExeFormDates(BlobFile))
+                        Console.WriteLine("stored project date: " + Caption);
+                    break;
                 default:
-                    Console.Error.WriteLine("usage: RaveExample.exe code [folder]");
+                    Console.Error.WriteLine("usage: RaveExample.exe code|project|data|preview|exeform [folder]");
                     return 2;
             }
             foreach (string File in Directory.GetFiles(Folder))
                 Console.WriteLine(File);
             return 0;
+        }
+
+        /// <summary>Job 1: a report project built in code (a report "Sales", its page and two texts) saved to FileName.</summary>
+        public static void BuildProject(string FileName)
+        {
+            TRvProject Project = new TRvProject(null);
+            Project.New();
+            TRaveReport Report = Project.ProjMan.ActiveReport;
+            Report.Name = "Sales";
+            TRavePage Page = Report.FirstPage;
+            AddText(Page, "Title", "Sales Report", 1.0, 1.0);
+            AddText(Page, "Footer", "End of report", 1.0, 2.0);
+            Project.ProjectFile = FileName;
+            Project.Save();
+            Project.Close();
+        }
+
+        static TRaveText AddText(TRaveComponent Parent, string Name, string Text, double Left, double Top)
+        {
+            TRaveText Result = new TRaveText(Parent);
+            Result.Parent = Parent;
+            Result.Name = Name;
+            Result.Text = Text;
+            Result.Left = Left;
+            Result.Top = Top;
+            Taldara.Rave.Units.RvClass.AddComponent(Result);
+            return Result;
+        }
+
+        /// <summary>Job 1: opens the project file with TRvProject and runs the named report through TRvSystem.</summary>
+        public static void ProjectReport(string ProjectFile, string ReportName, TReportDest Destination, TRPRender Render, string FileName)
+        {
+            TRvSystem System = NewSystem(Destination, Render, FileName);
+            TRvProject Project = new TRvProject(null);
+            Project.ProjectFile = ProjectFile;
+            Project.Engine = System;
+            Project.ExecuteReport(ReportName);
+            Project.Close();
+        }
+
+        /// <summary>
+        /// Job 1 to the preview form: the named report shown in TRavePreviewForm, which is closed
+        /// after Milliseconds; returns the page count the preview held.
+        /// </summary>
+        public static int PreviewReport(string ProjectFile, string ReportName, int Milliseconds)
+        {
+            TRvSystem System = NewSystem(TReportDest.rdPreview, null, "");
+            int Pages = -1;
+            System.set_OnPreviewSetup(Sender =>
+            {
+                TRvRenderPreview Preview = (TRvRenderPreview)Sender;
+                System.Windows.Forms.Timer Timer = new System.Windows.Forms.Timer();
+                Timer.Interval = Milliseconds;
+                Timer.Tick += (S, E) =>
+                {
+                    Timer.Stop();
+                    Pages = Preview.Pages;
+                    ((Elrevia.Vcl.TForm)Elrevia.Vcl.TComponentHelper.get_Owner(Preview)).Close();
+                };
+                Timer.Start();
+            });
+            TRvProject Project = new TRvProject(null);
+            Project.ProjectFile = ProjectFile;
+            Project.Engine = System;
+            Project.ExecuteReport(ReportName);
+            Project.Close();
+            return Pages;
+        }
+
+        /// <summary>
+        /// Job 4: 017's TExeForm loads ProjectFile into a TRvProject's stored blob and clears it;
+        /// returns the date label after each step.
+        /// </summary>
+        public static string[] ExeFormDates(string ProjectFile)
+        {
+            TRvProject Project = new TRvProject(null);
+            Project.ProjectFile = ProjectFile;
+            TExeForm Form = new TExeForm(null);
+            Form.RaveProject = Project;
+            Form.Show();
+            Form.LoadBtn.OnClick(Form.LoadBtn);
+            string Loaded = Form.DateTimeLabel.Caption;
+            Form.ClearBtn.OnClick(Form.ClearBtn);
+            string Cleared = Form.DateTimeLabel.Caption;
+            Form.Close();
+            return new[] { Loaded, Cleared };
+        }
+
+        /// <summary>
+        /// Job 2: a data band over a TClientDataSet (ITEM, PRICE) through TRvDataSetConnection
+        /// "Items": a row a record (at most MaxRows when above 0), and the PRICE total below the band.
+        /// </summary>
+        public static void DataReport(TRPRender Render, string FileName, string[] Items, double[] Prices, int MaxRows = 0)
+        {
+            Elrevia.Vcl.TClientDataSet Data = new Elrevia.Vcl.TClientDataSet((System.ComponentModel.Component)null);
+            Data.FieldDefs.Add("ITEM", Elrevia.Vcl.TFieldType.ftString, 20);
+            Data.FieldDefs.Add("PRICE", Elrevia.Vcl.TFieldType.ftFloat);
+            Data.CreateDataSet();
+            for (int I = 0; I < Items.Length; I++)
+            {
+                Data.Append();
+                Data.FieldByName("ITEM").AsString = Items[I];
+                Data.FieldByName("PRICE").AsFloat = Prices[I];
+                Data.Post();
+            }
+            TRvDataSetConnection Connection = new TRvDataSetConnection(null);
+            Elrevia.Vcl.TComponentHelper.set_Name(Connection, "Items");
+            Connection.DataSet = Data;
+
+            TRvProject Project = new TRvProject(null);
+            Project.New();
+            TRaveProjectManager ProjMan = Project.ProjMan;
+            TRaveDataView View = (TRaveDataView)ProjMan.NewDataObject(TRaveDataView.DataViewFactory.dataViewPrototype);
+            View.ConnectionName = "Items";
+            AddField(new TRaveStringField(View), View, "ITEM");
+            AddField(new TRaveFloatField(View), View, "PRICE");
+
+            TRavePage Page = ProjMan.ActiveReport.FirstPage;
+            TRaveRegion Region = new TRaveRegion(Page) { Parent = Page, Name = "Region1", Left = 0.5, Top = 0.5, Width = 7.5, Height = 9.5 };
+            Taldara.Rave.Units.RvClass.AddComponent(Region);
+            TRaveDataBand Band = new TRaveDataBand(Page) { Parent = Region, Name = "ItemBand", DataView = View, Height = 0.3, MaxRows = MaxRows };
+            Taldara.Rave.Units.RvClass.AddComponent(Band);
+            AddDataText(Page, Band, "ItemText", View, "ITEM", 0.1);
+            AddDataText(Page, Band, "PriceText", View, "PRICE", 3.0);
+            TRaveBand Footer = new TRaveBand(Page) { Parent = Region, Name = "TotalBand", ControllerBand = Band, Height = 0.3 };
+            Footer.BandStyle.PrintLoc = TBandPrintLocSet.plBodyFooter;
+            Taldara.Rave.Units.RvClass.AddComponent(Footer);
+            TRaveCalcText Total = new TRaveCalcText(Page) { Parent = Footer, Name = "TotalText", Controller = Band, DataView = View, DataField = "PRICE", CalcType = TRaveCalcType.ctSum, Left = 3.0, Top = 0.05, DisplayFormat = "Total 0.00" };
+            Taldara.Rave.Units.RvClass.AddComponent(Total);
+
+            TRvSystem System = NewSystem(TReportDest.rdFile, Render, FileName);
+            Project.Engine = System;
+            Project.ExecuteReport(ProjMan.ActiveReport.Name);
+            Project.Close();
+            Elrevia.Delphi.TObjectHelper.Free(Connection);
+        }
+
+        static void AddField(TRaveDataField Field, TRaveDataView View, string FieldName)
+        {
+            Field.Parent = View;
+            Field.Name = View.Name + FieldName;
+            Field.FieldName = FieldName;
+            Taldara.Rave.Units.RvClass.AddComponent(Field);
+        }
+
+        static void AddDataText(TRavePage Page, TRaveBand Band, string Name, TRaveDataView View, string Field, double Left)
+        {
+            TRaveDataText Text = new TRaveDataText(Page) { Parent = Band, Name = Name, DataView = View, DataField = Field, Left = Left, Top = 0.05 };
+            Taldara.Rave.Units.RvClass.AddComponent(Text);
+        }
+
+        static TRvSystem NewSystem(TReportDest Destination, TRPRender Render, string FileName)
+        {
+            TRvSystem System = new TRvSystem(null);
+            System.DefaultDest = Destination;
+            System.DoNativeOutput = false;
+            System.RenderObject = Render;
+            System.OutputFileName = FileName;
+            System.SystemSetups = 0;
+            System.SystemOptions = 0;
+            return System;
         }
 
         /// <summary>Job 3: the report drawn from code, sent to Destination (a file through Render, or the printer).</summary>

@@ -292,6 +292,12 @@ namespace Taldara.Rave
 			}
 		}
 
+		/// <summary>TRaveBand's own PrintAll for the master row (the inherited call, not this override).</summary>
+		private void BandPrintAll(TBaseReport Report)
+		{
+			base.PrintAll(Report);
+		}
+
 		static TRaveIterateBand()
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(Taldara.Rave.Units.RvCsRpt).TypeHandle);
@@ -308,7 +314,7 @@ namespace Taldara.Rave
 			if (PrintLoc == TBandPrintLoc.plMaster)
 			{
 				Self.Region.PrintLoc = TBandPrintLoc.plMaster;
-				((TRaveBand)(Self)).PrintAll(Params.Report);
+				Self.BandPrintAll(Params.Report);
 				// After the master prints, the region is pushed down to the lowest column bottom,
 				// so the next content does not overlap taller columns.
 				Self.SavePriorTop = Self.Region.PrintTop;

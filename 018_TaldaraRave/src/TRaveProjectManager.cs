@@ -1091,7 +1091,7 @@ namespace Taldara.Rave
             for (int index = 0; index < propCount; index++)
             {
                 System.Reflection.MemberInfo propInfo = propInfos[index];
-                if (TPropInfoHelper.TypeKind(propInfo) != Elrevia.Vcl.TTypeKind.tkClass)
+                if (TPropInfoHelper.TypeKind(propInfo) != Elrevia.Vcl.TTypeKind.tkClass || ((System.Reflection.PropertyInfo)propInfo).GetIndexParameters().Length > 0)
                     continue;
                 object value = TypInfo.GetObjectProp(Item, propInfo, (ClassRef)null);
                 if (value == null)

@@ -64,6 +64,7 @@ namespace Taldara.Rave
             string Name = StreamHelper.ReadString();
             TRaveComponent Result = (Classes.FindClass(ClassName) as TRaveComponent.RaveComponentClass).CreateInstance(AOwner) as TRaveComponent;
             if (AParent != null) Result.Parent = AParent;
+            FRootOwner = AOwner as TRaveComponent;
             if (!string.IsNullOrEmpty(Name))
             {
                 Result.Name = Name;

@@ -50,7 +50,8 @@ namespace Taldara.Rave
 			public virtual object CreateInstance(Component AOwner)
 			{
 				object result;
-				result = new TRaveComponent(AOwner);
+				// The class reference's own constructor: an instance of the class it stands for.
+				result = __n44d8890f883820620ec58307(AOwner);
 				return result;
 			}
 
@@ -65,12 +66,12 @@ namespace Taldara.Rave
 			// This walks every published property. A non-null object whose declared type inherits
 			// from the TRaveEvent prototype class is owned by this component and freed here. Other
 			// object properties are left alone.
-			MemberInfo[] propInfos = TypInfo.GetPropInfos(ClassInfo(ClassType() as RaveComponentClass));
+			MemberInfo[] propInfos = TypInfo.GetPropInfos(TObjectHelper.ClassInfo(ClassType()));
 			int lastIndex = (propInfos != null ? propInfos.Length : 0) - 1;
 			for (int index = 0; index <= lastIndex; index++)
 			{
 				MemberInfo propInfo = propInfos[index];
-				if (TPropInfoHelper.TypeKind(propInfo) == Elrevia.Vcl.TTypeKind.tkClass)
+				if (TPropInfoHelper.TypeKind(propInfo) == Elrevia.Vcl.TTypeKind.tkClass && ((PropertyInfo)propInfo).GetIndexParameters().Length == 0)
 				{
 					object instance = TypInfo.GetObjectProp(this, propInfo, (ClassRef)null);
 					if (instance != null)
@@ -331,7 +332,7 @@ namespace Taldara.Rave
 					if (AOwner != null)
 					{
 						FProject = (TRaveProjectItem)TRaveComponent.FindOwner(AOwner, TRaveProjectManager.ProjectManagerFactory.Instance);
-						FReport = (TRaveReport)TRaveComponent.FindOwner(AOwner, TRaveReport.ReportFactory.Instance);
+						FReport = (TRaveReport)TRaveComponent.FindOwner(AOwner, TRaveReport.ReportFactory.ve);
 					}
 				}
 			}

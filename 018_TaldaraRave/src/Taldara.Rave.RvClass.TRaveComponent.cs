@@ -55,13 +55,20 @@ namespace Taldara.Rave
         {
         }
 
-        /// <summary>Prints this component between BeforePrint and AfterPrint.</summary>
+        /// <summary>Prints this component and then its printable children between BeforePrint and AfterPrint.</summary>
         protected internal virtual void PrintAll(TBaseReport Report)
         {
             BeforePrint();
             try
             {
                 Print(Report);
+                for (int I = 0; I < ChildCount; I++)
+                {
+                    if (GetChild(I).AllowPrint())
+                    {
+                        GetChild(I).PrintAll(Report);
+                    }
+                }
             }
             finally
             {
@@ -92,12 +99,25 @@ namespace Taldara.Rave
             }
         }
 
+        /// <summary>
+        /// Saves the designed state of the children, then this component's designed state also
+        /// becomes its adjusted state (the one each print pass starts from through RestoreAdjusted).
+        /// </summary>
         protected internal virtual void SaveDesigned()
         {
+            for (int I = 0; I < ChildCount; I++)
+            {
+                GetChild(I).SaveDesigned();
+            }
+            SaveAdjusted();
         }
 
         protected internal virtual void RestoreDesigned()
         {
+            for (int I = 0; I < ChildCount; I++)
+            {
+                GetChild(I).RestoreDesigned();
+            }
         }
 
         protected internal virtual void SaveAdjusted()

@@ -272,7 +272,8 @@ namespace Taldara.Rave
                 DefineInstance = Instance;
                 if (Instance is TRaveComponent) ((Instance as TRaveComponent)).DefineProperties(this);
                 else if ((MarshalByRefObject) null != Instance)
-                         Instance.GetType().InvokeMember("DefineProperties", BindingFlags.ExactBinding | BindingFlags.InvokeMethod | BindingFlags.NonPublic | BindingFlags.Instance, null, Instance, new object[] { this });
+                         // A class with no DefineProperties of its own (TPersistent's does nothing) is skipped.
+                         Instance.GetType().GetMethod("DefineProperties", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(Instance, new object[] { this });
                 MemberInfo[] PropList = TypInfo.GetPropInfos(TObjectHelper.ClassInfo(TObjectHelper.ClassType(Instance)));
                 int PropCount = (PropList??new MemberInfo[0]).Length;
                 for (int i = 0; i < PropCount; i++)
@@ -280,7 +281,9 @@ namespace Taldara.Rave
                     MemberInfo LocalPropInfo = PropList[i];
                     // A component's Name is skipped here because WriteComponent already wrote it
                     // just after the class name.
-                    if (!(Instance is Component) || string.CompareOrdinal(LocalPropInfo.Name, "Name") != 0)
+                    // Only published properties are saved: public ones are marked [Browsable(false)]
+                    // and array properties are never published.
+                    if ((!(Instance is Component) || string.CompareOrdinal(LocalPropInfo.Name, "Name") != 0) && ((PropertyInfo)LocalPropInfo).GetIndexParameters().Length == 0 && (Attribute.GetCustomAttribute(LocalPropInfo, typeof(BrowsableAttribute), true) as BrowsableAttribute)?.Browsable != false)
                     {
                         // Restored on every pass because a nested WriteProperties or a custom
                         // writer may have replaced or freed the field while writing the previous

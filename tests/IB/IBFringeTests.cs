@@ -1,9 +1,11 @@
+using System.Collections.Generic;
+using Elrevia.Data.Common;
 using Elrevia.Vcl;
 using Xunit;
 
 namespace Tests.IB
 {
-	/// <summary>005's TIBScript and TIBDataSet on the book database; what they change is rolled back.</summary>
+	/// <summary>005's TIBScript, TIBDataSet and service classes on the book database; what they change is rolled back.</summary>
 	public class IBFringeTests
 	{
 		static TIBDatabase Connect()
@@ -60,6 +62,53 @@ namespace Tests.IB
 				Assert.Equal(1, query.RowsAffected);
 				Assert.Equal(0.0, Summ(db, 3));
 				db.DefaultTransaction.Rollback();
+			}
+		}
+
+		[Fact]
+		public void ServerPropertiesFetchTheServersVersion()
+		{
+			using (TIBServerProperties server = new TIBServerProperties(null))
+			{
+				server.Options = TPropertyOptions.Version;
+				server.Active = true;
+				server.Fetch();
+				Assert.StartsWith("LI-V3", server.VersionInfo.ServerVersion);
+				Assert.Contains("Firebird", server.VersionInfo.ServerImplementation);
+				// the server lists its databases to SYSDBA only: its refusal comes as the server's error
+				Assert.Throws<EIBInterBaseError>(() => server.FetchDatabaseInfo());
+			}
+		}
+
+		/// <summary>A control-and-query service the way IBX's statistics service starts one: database statistics (11), header page (option 4).</summary>
+		class HeaderStatistics : TIBControlAndQueryService
+		{
+			public HeaderStatistics() : base(null) { }
+
+			protected internal override void SetServiceStartOptions()
+			{
+				Action = 11;
+				ServiceStartParams = "\u000b";
+				ServiceStartAddParam(DatabaseSettings.Path, 106);
+				ServiceStartAddParam(4, 108);
+			}
+		}
+
+		[Fact]
+		public void ControlAndQueryServiceReturnsItsOutputLineByLine()
+		{
+			using (HeaderStatistics statistics = new HeaderStatistics())
+			{
+				statistics.Active = true;
+				statistics.ServiceStart();
+				List<string> lines = new List<string>();
+				while (!statistics.Eof)
+				{
+					lines.Add(statistics.GetNextLine());
+				}
+				Assert.Contains(lines, l => l.Contains(System.IO.Path.GetFileName(DatabaseSettings.Path)));
+				Assert.Contains(lines, l => l.Contains("Database header page information"));
+				Assert.Equal("", statistics.GetNextLine());
 			}
 		}
 	}

@@ -106,5 +106,15 @@ namespace VisualTests
             Assert.Equal(1, form.EditButtonClicks);
             form.Close();
         }
+
+        [Fact]
+        public void RightClickBelowTheRowsIsHarmless()
+        {
+            TGridForm form = Open(Names());
+            TDBGrid grid = form.DBGrid1;
+            grid.MouseDown(TMouseButton.mbRight, default(TShiftState), 60, grid.ClientHeight - 5);
+            Assert.Equal(-1, grid.MouseCoord(60, grid.ClientHeight - 5).X);
+            form.Close();
+        }
     }
 }

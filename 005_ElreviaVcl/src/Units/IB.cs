@@ -52,6 +52,13 @@ namespace Elrevia.Vcl.Units
 			}
 		}
 
+		/// <summary>Keeps a server error for IBDataBaseError; returns its code as the client's calls do.</summary>
+		internal static int Fail(FbException e)
+		{
+			FLastError = e;
+			return e.ErrorCode > 0 ? e.ErrorCode : 1;
+		}
+
 		public static void IBDataBaseError()
 		{
 			FbException e = FLastError;

@@ -43,11 +43,11 @@ namespace Taldara.Rave.Units {
             // The same two factories are registered here as placeable components and again below
             // as module classes. Adding a component type to one list without the other leaves it
             // registered in only one role.
-            TRaveComponent.RaveComponentClass[] componentClasses = (new TRaveComponent.RaveComponentClass[]{TRaveReport.ReportFactory.Instance,TRaveProjectManager.ProjectManagerFactory.Instance});
+            TRaveComponent.RaveComponentClass[] componentClasses = (new TRaveComponent.RaveComponentClass[]{TRaveReport.ReportFactory.ve,TRaveProjectManager.ProjectManagerFactory.Instance});
             RvClass.RegisterRaveComponents(category, componentClasses);
             // The module classes are registered under this unit's own name.
             string moduleName = "RvProj";
-            TRaveComponent.RaveComponentClass[] moduleClasses = (new TRaveComponent.RaveComponentClass[]{TRaveReport.ReportFactory.Instance,TRaveProjectManager.ProjectManagerFactory.Instance});
+            TRaveComponent.RaveComponentClass[] moduleClasses = (new TRaveComponent.RaveComponentClass[]{TRaveReport.ReportFactory.ve,TRaveProjectManager.ProjectManagerFactory.Instance});
             RvClass.RegisterRaveModuleClasses(moduleName, moduleClasses);
         }
         /// <summary>
