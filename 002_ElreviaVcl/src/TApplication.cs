@@ -17,10 +17,16 @@ namespace Elrevia.Vcl {
         public string HelpFile = "";
         public bool ShowMainForm = true;
         public TNotifyEvent OnIdle;
+        public TExceptionEvent OnException;
         public string ExeName = System.Reflection.Assembly.GetEntryAssembly() == null ? "" : System.Reflection.Assembly.GetEntryAssembly().Location;
 
         public TApplication(Component AOwner) {
             TComponentHelper.Create(this, AOwner);
+            // Exceptions raised while a message is handled are shown (or given to OnException) and the program goes on.
+            if (Elrevia.Vcl.Units.Classes.ApplicationHandleException == null) {
+                Elrevia.Vcl.Units.Classes.ApplicationHandleException = HandleException;
+                System.Windows.Forms.Application.ThreadException += (sender, e) => HandleException(this, e.Exception);
+            }
         }
 
         public TCustomForm MainForm { get { return FMainForm; } }
@@ -106,6 +112,17 @@ namespace Elrevia.Vcl {
             System.Windows.Forms.MessageBoxButtons buttons = (System.Windows.Forms.MessageBoxButtons)(Flags & 0xF);
             System.Windows.Forms.MessageBoxIcon icon = (System.Windows.Forms.MessageBoxIcon)(Flags & 0xF0);
             return (int)System.Windows.Forms.MessageBox.Show(Text, Caption ?? Title, buttons, icon);
+        }
+
+        /// <summary>Handles the exception being handled now (ExceptObject): OnException, or else ShowException; EAbort is silent.</summary>
+        public void HandleException(object Sender) {
+            HandleException(Sender, Elrevia.Delphi.Units.System.ExceptObject() as Exception);
+        }
+
+        void HandleException(object Sender, Exception E) {
+            if (E == null || E is EAbort) return;
+            if (OnException != null) OnException(Sender, E);
+            else ShowException(E);
         }
 
         public void ShowException(Exception E) {

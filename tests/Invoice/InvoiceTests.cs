@@ -187,6 +187,38 @@ namespace Tests.Invoice
 			}
 		}
 
+		/// <summary>Picks Item from the drop-down of the grid's lookup column Index.</summary>
+		static void PickInGrid(TDBGrid Grid, int Index, string Item)
+		{
+			Grid.SelectedIndex = Index;
+			Grid.EditorMode = true;
+			TDBGridInplaceEdit editor = (TDBGridInplaceEdit)Grid.InplaceEditor;
+			Assert.Equal(TEditStyle.esPickList, editor.EditStyle);
+			editor.DropDown();
+			editor.FPickList.SelectedItem = Item;
+			editor.CloseUp(true);
+		}
+
+		[Fact]
+		public void InvoiceAddedInTheGridTakesFirmAndTypeFromTheirDropDowns()
+		{
+			using (fmNaklsU.TfmNakls form = MainForm())
+			{
+				form.Show();
+				form.NAKLS.Append();
+				form.NAKLSNDate.AsDateTime = new DateTime(2004, 4, 2);
+				form.NAKLSNCoeff.AsFloat = 1.1;
+				PickInGrid(form.DBGrid1, 3, "Учебная литература");
+				PickInGrid(form.DBGrid1, 2, "Реализация");
+				form.NAKLS.Post();
+				Assert.Equal(3, form.NAKLSNFirm.AsInteger);
+				Assert.Equal(2, form.NAKLSNType.AsInteger);
+				Assert.Equal("Учебная литература", form.NAKLSFirm.AsString);
+				form.NAKLS.Delete();
+				form.Close();
+			}
+		}
+
 		[Fact]
 		public void LineForAMissingBookIsRefusedAndNothingIsStored()
 		{

@@ -66,5 +66,28 @@ namespace VisualTests
             Assert.Equal(Elrevia.Vcl.Units.Controls.mrOk, form.ShowModal());
             Assert.Equal(1, form.ButtonClicks);
         }
+
+        [Fact]
+        public void ExceptionInAHandlerGoesToOnExceptionAndTheProgramGoesOn()
+        {
+            TApplication application = Elrevia.Vcl.Units.Forms.Application;
+            Exception caught = null;
+            application.OnException = (sender, e) => caught = e;
+            try
+            {
+                TTestForm form = new TTestForm(null);
+                TPaintBox box = new TPaintBox(form);
+                box.Parent = form;
+                box.OnPaint = delegate { throw new InvalidOperationException("bad"); };
+                form.Show();
+                box.Repaint();
+                form.Close();
+                Assert.Equal("bad", caught.Message);
+            }
+            finally
+            {
+                application.OnException = null;
+            }
+        }
     }
 }
