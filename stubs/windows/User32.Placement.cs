@@ -1,7 +1,7 @@
 // Stand-in for the user32.dll window placement calls of the Windows unit (Elrevia.Vcl.Units.Windows) that
 // the control grid reaches: moving and sizing a window (SetWindowPos), redrawing it (RedrawWindow), a scroll
 // bar's range (SetScrollRange), the window under a screen point, parent/child tests and screen-to-client
-// mapping. A window handle is the handle of the WinForms control behind a TWinControl, so each call moves,
+// mapping, and the rectangle helpers SetRect and AdjustWindowRectEx. A window handle is the handle of the WinForms control behind a TWinControl, so each call moves,
 // repaints or asks that control; the scroll bar is the one SetScrollInfo (User32.Window.cs) shows.
 using System;
 using System.Runtime.InteropServices;
@@ -12,6 +12,27 @@ namespace Elrevia.Vcl.Units
 {
     public sealed partial class Windows
     {
+        /// <summary>Fills the rectangle with the four coordinates.</summary>
+        internal static partial LongBool SetRect(out TRect lprc, int xLeft, int yTop, int xRight, int yBottom)
+        {
+            lprc = new TRect(xLeft, yTop, xRight, yBottom);
+            return true;
+        }
+
+        /// <summary>
+        /// Widens the client rectangle by the window's frame: 2 pixels a side for a client edge (WS_EX_CLIENTEDGE 0x200),
+        /// 1 for a plain border (WS_BORDER 0x800000), none otherwise.
+        /// </summary>
+        internal static partial LongBool AdjustWindowRectEx(ref TRect lpRect, uint dwStyle, LongBool bMenu, uint dwExStyle)
+        {
+            int frame = (dwExStyle & 0x200) != 0 ? 2 : (dwStyle & 0x800000) != 0 ? 1 : 0;
+            lpRect.Left -= frame;
+            lpRect.Top -= frame;
+            lpRect.Right += frame;
+            lpRect.Bottom += frame;
+            return true;
+        }
+
         /// <summary>
         /// Moves (unless SWP_NOMOVE 2) and sizes (unless SWP_NOSIZE 1) the window; without SWP_NOZORDER (4) it goes
         /// to the top (HWND_TOP 0) or bottom (HWND_BOTTOM 1); SWP_SHOWWINDOW (0x40) and SWP_HIDEWINDOW (0x80) show and hide it.

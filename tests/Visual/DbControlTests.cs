@@ -75,5 +75,49 @@ namespace VisualTests
             Assert.Equal("Ana", edit.Text);
             form.Release();
         }
+
+        [Fact]
+        public void LookupComboBoxWritesTheChosenKeyToItsField()
+        {
+            MemDataSet list = new MemDataSet();
+            list.FieldDefs.Add("ID", TFieldType.ftInteger, 0);
+            list.FieldDefs.Add("NAME", TFieldType.ftString, 20);
+            list.Open();
+            foreach (int id in new[] { 10, 20, 30 })
+            {
+                list.Append();
+                list.FieldByName("ID").AsInteger = id;
+                list.FieldByName("NAME").AsString = "N" + id;
+                list.Post();
+            }
+            MemDataSet data = new MemDataSet();
+            data.FieldDefs.Add("REF", TFieldType.ftInteger, 0);
+            data.Open();
+            data.Append();
+            data.FieldByName("REF").AsInteger = 10;
+            data.Post();
+            TForm form = new TForm(null);
+            TDBLookupComboBox combo = new TDBLookupComboBox(form);
+            combo.Parent = form;
+            combo.DataSource = new TDataSource(form) { DataSet = data };
+            combo.DataField = "REF";
+            combo.ListSource = new TDataSource(form) { DataSet = list };
+            combo.ListField = "NAME";
+            combo.KeyField = "ID";
+            Assert.Equal("N10", combo.Text);
+
+            bool closed = false;
+            combo.OnCloseUp = sender => closed = true;
+            combo.DropDown();
+            ushort down = 40;
+            combo.KeyDown(ref down, 0);
+            char enter = '\r';
+            combo.KeyPress(ref enter);
+            Assert.True(closed);
+            Assert.False(combo.ListVisible);
+            Assert.Equal(20, data.FieldByName("REF").AsInteger);
+            Assert.Equal("N20", combo.Text);
+            form.Release();
+        }
     }
 }

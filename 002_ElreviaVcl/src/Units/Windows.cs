@@ -79,8 +79,7 @@ namespace Elrevia.Vcl.Units
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
 		internal static extern nint ActivateKeyboardLayout([Elrevia.Vcl.THandle] nint hkl, uint Flags);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool AdjustWindowRectEx(ref TRect lpRect, uint dwStyle, LongBool bMenu, uint dwExStyle);
+		internal static partial LongBool AdjustWindowRectEx(ref TRect lpRect, uint dwStyle, LongBool bMenu, uint dwExStyle);
 		/// <summary>
 		/// Every BeginPaint needs an EndPaint with the same structure. The returned DC is valid
 		/// only between the two calls.
@@ -183,8 +182,7 @@ namespace Elrevia.Vcl.Units
 		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
 		[return: Elrevia.Vcl.THandle]
 		internal static extern nint SetCursor([Elrevia.Vcl.THandle] nint hCursor);
-		[DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern LongBool SetRect(out TRect lprc, int xLeft, int yTop, int xRight, int yBottom);
+		internal static partial LongBool SetRect(out TRect lprc, int xLeft, int yTop, int xRight, int yBottom);
 		/// <summary>
 		/// Returns the new scroll position, not a success flag.
 		/// </summary>
