@@ -18,33 +18,25 @@ namespace Elrevia.Vcl
 	[TUnitName("Elrevia.Vcl.DBTables")]
 	public partial class TBDEDataSet : TDataSet
 	{
-		/// <summary>What a record buffer holds: the row's values, calculated/lookup values, its row id and flag.</summary>
-		internal sealed class TRecBuf
-		{
-			public object[] Values = new object[0];
-			public Dictionary<TField, object> Calc = new Dictionary<TField, object>();
-			public int Id;
-			public TBookmarkFlag Flag;
-		}
-
-		internal sealed class TRow
-		{
-			public int Id;
-			public object[] Values;
-		}
-
 		internal string FDatabaseName = "";
 		internal TDatabase FDatabase;
-		internal List<TRow> FRows = new List<TRow>();
-		internal int FCursor = -1;
-		internal int FNextId = 1;
-		internal bool FCursorOpen;
-		internal string[] FColumns = new string[0];
+		internal TKeptRows FKeptRows;
 		internal string[] FKeyColumns;
 		internal TRecBuf FKeyBuffer;
 
 		public TBDEDataSet(Component AOwner) : base(AOwner)
 		{
+			FKeptRows = new TKeptRows(this);
+		}
+
+		internal List<TKeptRows.TRow> FRows
+		{
+			get { return FKeptRows.FRows; }
+		}
+
+		internal string[] FColumns
+		{
+			get { return FKeptRows.FColumns; }
 		}
 
 		static TBDEDataSet()
@@ -111,19 +103,10 @@ namespace Elrevia.Vcl
 				SetSelectParams(command);
 				using (FbDataReader reader = command.ExecuteReader())
 				{
-					string[] columns = new string[reader.FieldCount];
-					for (int i = 0; i < columns.Length; i++)
-					{
-						columns[i] = reader.GetName(i);
-					}
-					if (FieldDefs.Count == 0)
-					{
-						AddFieldDefs(reader);
-					}
-					FColumns = columns;
+					FKeptRows.ReadColumns(reader);
 					while (reader.Read())
 					{
-						object[] values = new object[columns.Length];
+						object[] values = new object[FColumns.Length];
 						reader.GetValues(values);
 						for (int i = 0; i < values.Length; i++)
 						{
@@ -132,105 +115,49 @@ namespace Elrevia.Vcl
 								values[i] = null;
 							}
 						}
-						FRows.Add(new TRow { Id = FNextId++, Values = values });
+						FKeptRows.AddRow(values);
 					}
 				}
 			}
-		}
-
-		internal void AddFieldDefs(FbDataReader Reader)
-		{
-			DataTable schema = Reader.GetSchemaTable();
-			for (int i = 0; i < Reader.FieldCount; i++)
-			{
-				int size = 0;
-				TFieldType type = FieldTypeOf(Reader.GetFieldType(i), Reader.GetDataTypeName(i));
-				if (type == TFieldType.ftString && schema != null)
-				{
-					size = Convert.ToInt32(schema.Rows[i]["ColumnSize"]);
-				}
-				FieldDefs.Add(Reader.GetName(i), type, size, false);
-			}
-		}
-
-		internal static TFieldType FieldTypeOf(Type ClrType, string TypeName)
-		{
-			if (ClrType == typeof(short)) return TFieldType.ftSmallint;
-			if (ClrType == typeof(int)) return TFieldType.ftInteger;
-			if (ClrType == typeof(long)) return TFieldType.ftLargeint;
-			if (ClrType == typeof(double) || ClrType == typeof(float)) return TFieldType.ftFloat;
-			if (ClrType == typeof(decimal)) return TFieldType.ftFloat;
-			if (ClrType == typeof(bool)) return TFieldType.ftBoolean;
-			if (ClrType == typeof(DateTime))
-			{
-				return string.Equals(TypeName, "DATE", StringComparison.OrdinalIgnoreCase) ? TFieldType.ftDate : TFieldType.ftDateTime;
-			}
-			if (ClrType == typeof(TimeSpan)) return TFieldType.ftTime;
-			if (ClrType == typeof(byte[])) return TFieldType.ftBlob;
-			if (ClrType == typeof(string) && string.Equals(TypeName, "BLOB SUB_TYPE 1", StringComparison.OrdinalIgnoreCase)) return TFieldType.ftMemo;
-			return TFieldType.ftString;
 		}
 
 		#region The record-buffer methods
 
 		internal static TRecBuf Rec(IntPtr Buffer)
 		{
-			return Buffer == IntPtr.Zero ? null : (TRecBuf)GCHandle.FromIntPtr(Buffer).Target;
+			return TKeptRows.Rec(Buffer);
 		}
 
 		protected internal override IntPtr AllocRecordBuffer()
 		{
-			return GCHandle.ToIntPtr(GCHandle.Alloc(new TRecBuf()));
+			return TKeptRows.AllocRecordBuffer();
 		}
 
 		protected internal override void FreeRecordBuffer(ref IntPtr Buffer)
 		{
-			if (Buffer != IntPtr.Zero)
-			{
-				GCHandle.FromIntPtr(Buffer).Free();
-				Buffer = IntPtr.Zero;
-			}
+			TKeptRows.FreeRecordBuffer(ref Buffer);
 		}
 
 		protected internal override void InternalOpen()
 		{
 			ReadRows();
-			FCursorOpen = true;
-			FCursor = -1;
-			BookmarkSize = sizeof(int);
-			if (DefaultFields)
-			{
-				CreateFields();
-			}
-			BindFields(true);
+			FKeptRows.Opened();
 		}
 
 		protected internal override void InternalInitFieldDefs()
 		{
-			if (!FCursorOpen)
-			{
-				FieldDefs.Clear();
-				ReadRows();
-				FRows.Clear();
-			}
+			FKeptRows.InitFieldDefs(ReadRows);
 		}
 
 		protected internal override void InternalClose()
 		{
-			BindFields(false);
-			if (DefaultFields)
-			{
-				DestroyFields();
-			}
-			FRows.Clear();
-			FCursorOpen = false;
+			FKeptRows.Close();
 			FKeyColumns = null;
-			FieldDefs.Clear();
 		}
 
 		protected internal override bool IsCursorOpen()
 		{
-			return FCursorOpen;
+			return FKeptRows.FCursorOpen;
 		}
 
 		protected internal override int GetRecordSize()
@@ -240,77 +167,32 @@ namespace Elrevia.Vcl
 
 		protected internal override TGetResult GetRecord(IntPtr Buffer, TGetMode GetMode, bool DoCheck)
 		{
-			switch (GetMode)
-			{
-				case TGetMode.gmNext:
-					if (FCursor >= FRows.Count - 1)
-					{
-						FCursor = FRows.Count;
-						return TGetResult.grEOF;
-					}
-					FCursor++;
-					break;
-				case TGetMode.gmPrior:
-					if (FCursor <= 0)
-					{
-						FCursor = -1;
-						return TGetResult.grBOF;
-					}
-					FCursor = Math.Min(FCursor, FRows.Count) - 1;
-					break;
-				default:
-					if (FCursor < 0 || FCursor >= FRows.Count)
-					{
-						return TGetResult.grError;
-					}
-					break;
-			}
-			TRecBuf rec = Rec(Buffer);
-			TRow row = FRows[FCursor];
-			rec.Values = (object[])row.Values.Clone();
-			rec.Id = row.Id;
-			rec.Flag = TBookmarkFlag.bfCurrent;
-			rec.Calc.Clear();
-			GetCalcFields(Buffer);
-			return TGetResult.grOK;
+			return FKeptRows.GetRecord(Buffer, GetMode);
 		}
 
 		protected internal override void InternalInitRecord(IntPtr Buffer)
 		{
-			TRecBuf rec = Rec(Buffer);
-			rec.Values = new object[FColumns.Length];
-			rec.Calc.Clear();
+			FKeptRows.InitRecord(Buffer);
 		}
 
 		protected internal override void ClearCalcFields(IntPtr Buffer)
 		{
-			TRecBuf rec = Rec(Buffer);
-			if (rec != null)
-			{
-				rec.Calc.Clear();
-			}
+			TKeptRows.ClearCalcFields(Buffer);
 		}
 
 		protected internal override void InternalFirst()
 		{
-			FCursor = -1;
+			FKeptRows.FCursor = -1;
 		}
 
 		protected internal override void InternalLast()
 		{
-			FCursor = FRows.Count;
+			FKeptRows.FCursor = FRows.Count;
 		}
 
 		internal int IndexOfId(int Id)
 		{
-			for (int i = 0; i < FRows.Count; i++)
-			{
-				if (FRows[i].Id == Id)
-				{
-					return i;
-				}
-			}
-			return -1;
+			return FKeptRows.IndexOfId(Id);
 		}
 
 		protected internal override void GetBookmarkData(IntPtr Buffer, ref IntPtr Bookmark)
@@ -335,32 +217,22 @@ namespace Elrevia.Vcl
 
 		protected internal override void InternalGotoBookmark(IntPtr Bookmark)
 		{
-			int index = IndexOfId(Marshal.ReadInt32(Bookmark));
-			if (index >= 0)
-			{
-				FCursor = index;
-			}
+			FKeptRows.GotoId(Marshal.ReadInt32(Bookmark));
 		}
 
 		protected internal override void InternalSetToRecord(IntPtr Buffer)
 		{
-			int index = IndexOfId(Rec(Buffer).Id);
-			if (index >= 0)
-			{
-				FCursor = index;
-			}
+			FKeptRows.GotoId(Rec(Buffer).Id);
 		}
 
 		public override bool BookmarkValid(IntPtr Bookmark)
 		{
-			return Bookmark != IntPtr.Zero && IndexOfId(Marshal.ReadInt32(Bookmark)) >= 0;
+			return FKeptRows.BookmarkValid(Bookmark);
 		}
 
 		public override int CompareBookmarks(IntPtr Bookmark1, IntPtr Bookmark2)
 		{
-			int a = Bookmark1 == IntPtr.Zero ? -1 : IndexOfId(Marshal.ReadInt32(Bookmark1));
-			int b = Bookmark2 == IntPtr.Zero ? -1 : IndexOfId(Marshal.ReadInt32(Bookmark2));
-			return a.CompareTo(b);
+			return FKeptRows.CompareBookmarks(Bookmark1, Bookmark2);
 		}
 
 		public override int GetRecordCount()
@@ -370,92 +242,22 @@ namespace Elrevia.Vcl
 
 		public override int GetRecNo()
 		{
-			TRecBuf rec = ActiveRec();
-			return rec == null ? -1 : IndexOfId(rec.Id) + 1;
+			return FKeptRows.GetRecNo(FKeyBuffer);
 		}
 
 		public override void SetRecNo(int Value)
 		{
-			if (Value > 0 && Value <= FRows.Count)
-			{
-				CheckBrowseMode();
-				DoBeforeScroll();
-				FCursor = Value - 1;
-				Resync(TResyncMode.rmCenter);
-				DoAfterScroll();
-			}
-		}
-
-		/// <summary>The record buffer that field reads and writes use in the current state.</summary>
-		internal TRecBuf ActiveRec()
-		{
-			switch (State)
-			{
-				case TDataSetState.dsBrowse:
-					return IsEmpty() ? null : Rec(ActiveBuffer());
-				case TDataSetState.dsEdit:
-				case TDataSetState.dsInsert:
-					return Rec(ActiveBuffer());
-				case TDataSetState.dsCalcFields:
-					return Rec(CalcBuffer);
-				case TDataSetState.dsSetKey:
-					return FKeyBuffer;
-				case TDataSetState.dsOldValue:
-					TRecBuf active = Rec(ActiveBuffer());
-					int index = active == null ? -1 : IndexOfId(active.Id);
-					return index < 0 ? null : new TRecBuf { Values = FRows[index].Values, Id = active.Id };
-				default:
-					return null;
-			}
+			FKeptRows.SetRecNo(Value);
 		}
 
 		public override bool GetFieldData(TField Field, ref object Data)
 		{
-			TRecBuf rec = ActiveRec();
-			object value = null;
-			if (rec != null)
-			{
-				if (Field.FieldNo > 0)
-				{
-					value = Field.FieldNo <= rec.Values.Length ? rec.Values[Field.FieldNo - 1] : null;
-				}
-				else
-				{
-					rec.Calc.TryGetValue(Field, out value);
-				}
-			}
-			Data = value;
-			return value != null && !(value is DBNull);
+			return FKeptRows.GetFieldData(Field, ref Data, FKeyBuffer);
 		}
 
 		protected internal override void SetFieldData(TField Field, object Data)
 		{
-			TDataSetState state = State;
-			if (state != TDataSetState.dsEdit && state != TDataSetState.dsInsert && state != TDataSetState.dsSetKey && state != TDataSetState.dsCalcFields)
-			{
-				Db.DatabaseError(ResStr(DBConsts.SNotEditing), this);
-			}
-			TRecBuf rec = ActiveRec();
-			if (Data is TDateTime)
-			{
-				Data = (DateTime)(TDateTime)Data;
-			}
-			if (Data is DBNull)
-			{
-				Data = null;
-			}
-			if (Field.FieldNo > 0)
-			{
-				rec.Values[Field.FieldNo - 1] = Data;
-			}
-			else
-			{
-				rec.Calc[Field] = Data;
-			}
-			if (state != TDataSetState.dsCalcFields)
-			{
-				DataEvent(TDataEvent.deFieldChange, Field);
-			}
+			FKeptRows.SetFieldData(Field, Data, true, FKeyBuffer);
 		}
 
 		#endregion
@@ -570,14 +372,7 @@ namespace Elrevia.Vcl
 			}
 			else
 			{
-				TRow row = new TRow { Id = FNextId++, Values = result };
-				int at = rec.Flag == TBookmarkFlag.bfEOF ? -1 : IndexOfId(rec.Id);
-				if (at < 0)
-				{
-					at = FRows.Count;
-				}
-				FRows.Insert(at, row);
-				FCursor = at;
+				FKeptRows.InsertRow(rec, result);
 			}
 		}
 
@@ -610,8 +405,7 @@ namespace Elrevia.Vcl
 				command.CommandText = "DELETE FROM " + Quote(UpdateTableName().ToUpperInvariant()) + KeyWhere(command, FRows[index].Values);
 				command.ExecuteNonQuery();
 			}
-			FRows.RemoveAt(index);
-			FCursor = index;
+			FKeptRows.RemoveRow(index);
 		}
 
 		/// <summary>Reads the rows again, keeping the current record where it still exists.</summary>
@@ -620,11 +414,11 @@ namespace Elrevia.Vcl
 			TRecBuf rec = Rec(ActiveBuffer());
 			object[] current = rec != null && !IsEmpty() ? rec.Values : null;
 			ReadRows();
-			FCursor = -1;
+			FKeptRows.FCursor = -1;
 			if (current != null)
 			{
 				string[] keys = KeyColumns();
-				for (int i = 0; i < FRows.Count && FCursor < 0; i++)
+				for (int i = 0; i < FRows.Count && FKeptRows.FCursor < 0; i++)
 				{
 					bool same = true;
 					foreach (string key in keys)
@@ -634,7 +428,7 @@ namespace Elrevia.Vcl
 					}
 					if (same)
 					{
-						FCursor = i;
+						FKeptRows.FCursor = i;
 					}
 				}
 			}

@@ -20,20 +20,6 @@ namespace Elrevia.Vcl
 	[TUnitName("Elrevia.Vcl.IBCustomDataSet")]
 	public partial class TIBCustomDataSet : TDataSet, IVclComponent
 	{
-		internal sealed class TRecBuf
-		{
-			public object[] Values = new object[0];
-			public Dictionary<TField, object> Calc = new Dictionary<TField, object>();
-			public int Id;
-			public TBookmarkFlag Flag;
-		}
-
-		internal sealed class TRow
-		{
-			public int Id;
-			public object[] Values;
-		}
-
 		internal TIBDatabase FDatabase;
 		internal TIBTransaction FTransaction;
 		internal TIBSQL FQSelect;
@@ -44,11 +30,7 @@ namespace Elrevia.Vcl
 		internal bool FInternalPrepared;
 		internal int FRowsAffected = -1;
 		internal TMasterDataLink FDataLink;
-		internal List<TRow> FRows = new List<TRow>();
-		internal int FCursor = -1;
-		internal int FNextId = 1;
-		internal bool FCursorOpen;
-		internal string[] FColumns = new string[0];
+		internal TKeptRows FKeptRows;
 
 		static TIBCustomDataSet()
 		{
@@ -57,11 +39,22 @@ namespace Elrevia.Vcl
 
 		public TIBCustomDataSet(Component AOwner) : base(AOwner)
 		{
+			FKeptRows = new TKeptRows(this);
 			FQSelect = new TIBSQL(this);
 			((TStringList)FQSelect.SQL).OnChange += SQLChanging;
 			FDataLink = new TMasterDataLink(this);
 			FDataLink.FOnMasterChange = MasterChanged;
 			FDataLink.FOnMasterDisable = MasterChanged;
+		}
+
+		internal List<TKeptRows.TRow> FRows
+		{
+			get { return FKeptRows.FRows; }
+		}
+
+		internal string[] FColumns
+		{
+			get { return FKeptRows.FColumns; }
 		}
 
 		internal void SQLChanging(object Sender)
@@ -229,31 +222,15 @@ namespace Elrevia.Vcl
 			FQSelect.ExecQuery();
 			try
 			{
-				FbDataReader reader = FQSelect.FReader;
-				string[] columns = new string[reader.FieldCount];
-				for (int i = 0; i < columns.Length; i++)
-				{
-					columns[i] = reader.GetName(i);
-				}
-				if (FieldDefs.Count == 0)
-				{
-					DataTable schema = reader.GetSchemaTable();
-					for (int i = 0; i < columns.Length; i++)
-					{
-						TFieldType type = TBDEDataSet.FieldTypeOf(reader.GetFieldType(i), reader.GetDataTypeName(i));
-						int size = type == TFieldType.ftString && schema != null ? Convert.ToInt32(schema.Rows[i]["ColumnSize"]) : 0;
-						FieldDefs.Add(columns[i], type, size, false);
-					}
-				}
-				FColumns = columns;
+				FKeptRows.ReadColumns(FQSelect.FReader);
 				while (!FQSelect.Eof)
 				{
-					object[] values = new object[columns.Length];
+					object[] values = new object[FColumns.Length];
 					for (int i = 0; i < values.Length; i++)
 					{
 						values[i] = FQSelect.FieldValue(i);
 					}
-					FRows.Add(new TRow { Id = FNextId++, Values = values });
+					FKeptRows.AddRow(values);
 					FQSelect.Next();
 				}
 			}
@@ -265,38 +242,16 @@ namespace Elrevia.Vcl
 
 		#region The record-buffer methods
 
-		internal static TRecBuf Rec(IntPtr Buffer)
-		{
-			return Buffer == IntPtr.Zero ? null : (TRecBuf)GCHandle.FromIntPtr(Buffer).Target;
-		}
-
-		protected internal override IntPtr AllocRecordBuffer()
-		{
-			return GCHandle.ToIntPtr(GCHandle.Alloc(new TRecBuf()));
-		}
-
-		protected internal override void FreeRecordBuffer(ref IntPtr Buffer)
-		{
-			if (Buffer != IntPtr.Zero)
-			{
-				GCHandle.FromIntPtr(Buffer).Free();
-				Buffer = IntPtr.Zero;
-			}
-		}
+		internal static TRecBuf Rec(IntPtr Buffer) { return TKeptRows.Rec(Buffer); }
+		protected internal override IntPtr AllocRecordBuffer() { return TKeptRows.AllocRecordBuffer(); }
+		protected internal override void FreeRecordBuffer(ref IntPtr Buffer) { TKeptRows.FreeRecordBuffer(ref Buffer); }
 
 		protected internal override void InternalOpen()
 		{
 			InternalPrepare();
 			InternalSetParamsFromCursor();
 			ReadRows();
-			FCursorOpen = true;
-			FCursor = -1;
-			BookmarkSize = sizeof(int);
-			if (DefaultFields)
-			{
-				CreateFields();
-			}
-			BindFields(true);
+			FKeptRows.Opened();
 		}
 
 		/// <summary>An opened dataset stands on its first row (see TBDEDataSet.DoInternalOpen).</summary>
@@ -310,222 +265,34 @@ namespace Elrevia.Vcl
 			}
 		}
 
-		protected internal override void InternalInitFieldDefs()
-		{
-			if (!FCursorOpen)
-			{
-				FieldDefs.Clear();
-				ReadRows();
-				FRows.Clear();
-			}
-		}
-
-		protected internal override void InternalClose()
-		{
-			BindFields(false);
-			if (DefaultFields)
-			{
-				DestroyFields();
-			}
-			FRows.Clear();
-			FCursorOpen = false;
-			FieldDefs.Clear();
-		}
-
-		protected internal override bool IsCursorOpen()
-		{
-			return FCursorOpen;
-		}
-
-		protected internal override int GetRecordSize()
-		{
-			return IntPtr.Size;
-		}
-
-		protected internal override TGetResult GetRecord(IntPtr Buffer, TGetMode GetMode, bool DoCheck)
-		{
-			switch (GetMode)
-			{
-				case TGetMode.gmNext:
-					if (FCursor >= FRows.Count - 1)
-					{
-						FCursor = FRows.Count;
-						return TGetResult.grEOF;
-					}
-					FCursor++;
-					break;
-				case TGetMode.gmPrior:
-					if (FCursor <= 0)
-					{
-						FCursor = -1;
-						return TGetResult.grBOF;
-					}
-					FCursor = Math.Min(FCursor, FRows.Count) - 1;
-					break;
-				default:
-					if (FCursor < 0 || FCursor >= FRows.Count)
-					{
-						return TGetResult.grError;
-					}
-					break;
-			}
-			TRecBuf rec = Rec(Buffer);
-			TRow row = FRows[FCursor];
-			rec.Values = (object[])row.Values.Clone();
-			rec.Id = row.Id;
-			rec.Flag = TBookmarkFlag.bfCurrent;
-			rec.Calc.Clear();
-			GetCalcFields(Buffer);
-			return TGetResult.grOK;
-		}
-
-		protected internal override void InternalInitRecord(IntPtr Buffer)
-		{
-			TRecBuf rec = Rec(Buffer);
-			rec.Values = new object[FColumns.Length];
-			rec.Calc.Clear();
-		}
-
-		protected internal override void ClearCalcFields(IntPtr Buffer)
-		{
-			TRecBuf rec = Rec(Buffer);
-			if (rec != null)
-			{
-				rec.Calc.Clear();
-			}
-		}
-
-		protected internal override void InternalFirst() { FCursor = -1; }
-		protected internal override void InternalLast() { FCursor = FRows.Count; }
+		protected internal override void InternalInitFieldDefs() { FKeptRows.InitFieldDefs(ReadRows); }
+		protected internal override void InternalClose() { FKeptRows.Close(); }
+		protected internal override bool IsCursorOpen() { return FKeptRows.FCursorOpen; }
+		protected internal override int GetRecordSize() { return IntPtr.Size; }
+		protected internal override TGetResult GetRecord(IntPtr Buffer, TGetMode GetMode, bool DoCheck) { return FKeptRows.GetRecord(Buffer, GetMode); }
+		protected internal override void InternalInitRecord(IntPtr Buffer) { FKeptRows.InitRecord(Buffer); }
+		protected internal override void ClearCalcFields(IntPtr Buffer) { TKeptRows.ClearCalcFields(Buffer); }
+		protected internal override void InternalFirst() { FKeptRows.FCursor = -1; }
+		protected internal override void InternalLast() { FKeptRows.FCursor = FRows.Count; }
 
 		internal int IndexOfId(int Id)
 		{
-			return FRows.FindIndex(r => r.Id == Id);
+			return FKeptRows.IndexOfId(Id);
 		}
 
 		protected internal override void GetBookmarkData(IntPtr Buffer, ref IntPtr Bookmark) { Marshal.WriteInt32(Bookmark, Rec(Buffer).Id); }
 		protected internal override void SetBookmarkData(IntPtr Buffer, IntPtr Bookmark) { Rec(Buffer).Id = Marshal.ReadInt32(Bookmark); }
 		protected internal override TBookmarkFlag GetBookmarkFlag(IntPtr Buffer) { return Rec(Buffer).Flag; }
 		protected internal override void SetBookmarkFlag(IntPtr Buffer, TBookmarkFlag Value) { Rec(Buffer).Flag = Value; }
-
-		protected internal override void InternalGotoBookmark(IntPtr Bookmark)
-		{
-			int index = IndexOfId(Marshal.ReadInt32(Bookmark));
-			if (index >= 0)
-			{
-				FCursor = index;
-			}
-		}
-
-		protected internal override void InternalSetToRecord(IntPtr Buffer)
-		{
-			int index = IndexOfId(Rec(Buffer).Id);
-			if (index >= 0)
-			{
-				FCursor = index;
-			}
-		}
-
-		public override bool BookmarkValid(IntPtr Bookmark)
-		{
-			return Bookmark != IntPtr.Zero && IndexOfId(Marshal.ReadInt32(Bookmark)) >= 0;
-		}
-
-		public override int CompareBookmarks(IntPtr Bookmark1, IntPtr Bookmark2)
-		{
-			int a = Bookmark1 == IntPtr.Zero ? -1 : IndexOfId(Marshal.ReadInt32(Bookmark1));
-			int b = Bookmark2 == IntPtr.Zero ? -1 : IndexOfId(Marshal.ReadInt32(Bookmark2));
-			return a.CompareTo(b);
-		}
-
+		protected internal override void InternalGotoBookmark(IntPtr Bookmark) { FKeptRows.GotoId(Marshal.ReadInt32(Bookmark)); }
+		protected internal override void InternalSetToRecord(IntPtr Buffer) { FKeptRows.GotoId(Rec(Buffer).Id); }
+		public override bool BookmarkValid(IntPtr Bookmark) { return FKeptRows.BookmarkValid(Bookmark); }
+		public override int CompareBookmarks(IntPtr Bookmark1, IntPtr Bookmark2) { return FKeptRows.CompareBookmarks(Bookmark1, Bookmark2); }
 		public override int GetRecordCount() { return FRows.Count; }
-
-		public override int GetRecNo()
-		{
-			TRecBuf rec = ActiveRec();
-			return rec == null ? -1 : IndexOfId(rec.Id) + 1;
-		}
-
-		public override void SetRecNo(int Value)
-		{
-			if (Value > 0 && Value <= FRows.Count)
-			{
-				CheckBrowseMode();
-				DoBeforeScroll();
-				FCursor = Value - 1;
-				Resync(TResyncMode.rmCenter);
-				DoAfterScroll();
-			}
-		}
-
-		internal TRecBuf ActiveRec()
-		{
-			switch (State)
-			{
-				case TDataSetState.dsBrowse:
-					return IsEmpty() ? null : Rec(ActiveBuffer());
-				case TDataSetState.dsEdit:
-				case TDataSetState.dsInsert:
-					return Rec(ActiveBuffer());
-				case TDataSetState.dsCalcFields:
-					return Rec(CalcBuffer);
-				case TDataSetState.dsOldValue:
-					TRecBuf active = Rec(ActiveBuffer());
-					int index = active == null ? -1 : IndexOfId(active.Id);
-					return index < 0 ? null : new TRecBuf { Values = FRows[index].Values, Id = active.Id };
-				default:
-					return null;
-			}
-		}
-
-		public override bool GetFieldData(TField Field, ref object Data)
-		{
-			TRecBuf rec = ActiveRec();
-			object value = null;
-			if (rec != null)
-			{
-				if (Field.FieldNo > 0)
-				{
-					value = Field.FieldNo <= rec.Values.Length ? rec.Values[Field.FieldNo - 1] : null;
-				}
-				else
-				{
-					rec.Calc.TryGetValue(Field, out value);
-				}
-			}
-			Data = value;
-			return value != null && !(value is DBNull);
-		}
-
-		protected internal override void SetFieldData(TField Field, object Data)
-		{
-			TDataSetState state = State;
-			if (state != TDataSetState.dsEdit && state != TDataSetState.dsInsert && state != TDataSetState.dsCalcFields)
-			{
-				Db.DatabaseError(ResStr(DBConsts.SNotEditing), this);
-			}
-			TRecBuf rec = ActiveRec();
-			if (Data is Elrevia.Delphi.TDateTime)
-			{
-				Data = (DateTime)(Elrevia.Delphi.TDateTime)Data;
-			}
-			if (Data is DBNull)
-			{
-				Data = null;
-			}
-			if (Field.FieldNo > 0)
-			{
-				rec.Values[Field.FieldNo - 1] = Data;
-			}
-			else
-			{
-				rec.Calc[Field] = Data;
-			}
-			if (state != TDataSetState.dsCalcFields)
-			{
-				DataEvent(TDataEvent.deFieldChange, Field);
-			}
-		}
+		public override int GetRecNo() { return FKeptRows.GetRecNo(null); }
+		public override void SetRecNo(int Value) { FKeptRows.SetRecNo(Value); }
+		public override bool GetFieldData(TField Field, ref object Data) { return FKeptRows.GetFieldData(Field, ref Data, null); }
+		protected internal override void SetFieldData(TField Field, object Data) { FKeptRows.SetFieldData(Field, Data, false, null); }
 
 		#endregion
 
@@ -585,19 +352,12 @@ namespace Elrevia.Vcl
 			TRecBuf rec = Rec(ActiveBuffer());
 			if (State == TDataSetState.dsEdit)
 			{
-				TRow row = FRows[IndexOfId(rec.Id)];
+				TKeptRows.TRow row = FRows[IndexOfId(rec.Id)];
 				row.Values = RunUpdate(ModifyStatement(rec.Values), rec.Values, row.Values);
 			}
 			else
 			{
-				TRow row = new TRow { Id = FNextId++, Values = RunUpdate(InsertStatement(rec.Values), rec.Values, rec.Values) };
-				int at = rec.Flag == TBookmarkFlag.bfEOF ? -1 : IndexOfId(rec.Id);
-				if (at < 0)
-				{
-					at = FRows.Count;
-				}
-				FRows.Insert(at, row);
-				FCursor = at;
+				FKeptRows.InsertRow(rec, RunUpdate(InsertStatement(rec.Values), rec.Values, rec.Values));
 			}
 		}
 
@@ -605,15 +365,14 @@ namespace Elrevia.Vcl
 		{
 			int index = IndexOfId(Rec(ActiveBuffer()).Id);
 			RunUpdate(DeleteStatement(), FRows[index].Values, FRows[index].Values);
-			FRows.RemoveAt(index);
-			FCursor = index;
+			FKeptRows.RemoveRow(index);
 		}
 
 		protected internal override void InternalRefresh()
 		{
-			int recNo = FCursor;
+			int recNo = FKeptRows.FCursor;
 			ReadRows();
-			FCursor = Math.Min(recNo, FRows.Count - 1);
+			FKeptRows.FCursor = Math.Min(recNo, FRows.Count - 1);
 		}
 
 		#endregion

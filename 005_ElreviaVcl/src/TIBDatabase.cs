@@ -92,21 +92,7 @@ namespace Elrevia.Vcl
 		public bool Connected
 		{
 			get { return FConnection != null; }
-			set
-			{
-				if ((TComponentHelper.get_ComponentState(this) & TComponentState.csLoading) != 0)
-				{
-					FStreamedConnected = value;
-				}
-				else if (value)
-				{
-					Open();
-				}
-				else
-				{
-					Close();
-				}
-			}
+			set { TFbConnecting.SetConnected(this, value, ref FStreamedConnected, Open, Close); }
 		}
 
 		internal string ConnectionString(bool ForCreate)
@@ -137,8 +123,7 @@ namespace Elrevia.Vcl
 
 		internal string ParamOr(string Name, string Default)
 		{
-			string value = FParams.get_Values(Name);
-			return string.IsNullOrEmpty(value) ? Default : value;
+			return TFbConnecting.ParamOr(FParams, Name, Default);
 		}
 
 		public void Open()
