@@ -9,10 +9,12 @@ dotnet build Elrevia.sln -nologo -v q -clp:ErrorsOnly || { echo "build failed"; 
 export BIBL_PATH="${BIBL_TEST_PATH:-/var/lib/firebird/3.0/data/bibl-test.fdb}"
 [ -f scripts/database.sh ] && { BIBL_FRESH=1 bash scripts/database.sh || { echo "database setup failed"; exit 1; }; }
 if [ -z "${DISPLAY:-}" ]; then
-  Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+  n=97
+  while [ -e "/tmp/.X$n-lock" ]; do n=$((n + 1)); done
+  Xvfb ":$n" -screen 0 1280x1024x24 >/dev/null 2>&1 &
   xvfb=$!
   trap 'kill $xvfb 2>/dev/null' EXIT
-  export DISPLAY=:97
+  export DISPLAY=":$n"
   sleep 1
 fi
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
