@@ -1046,6 +1046,14 @@ namespace Elrevia.Vcl
 			}
 		}
 
+		/// <summary>A removed data source is dropped, which also frees the panel controls' fixed links to it.</summary>
+		protected internal override void Notification(Component AComponent, TOperation Operation)
+		{
+			base.Notification(AComponent, Operation);
+			if ((Operation == TOperation.opRemove) && (FDataLink != null) && (AComponent == DataSource))
+				DataSource = null;
+		}
+
 		protected internal override void ReadState(TReader Reader)
 		{
 			base.ReadState(Reader);

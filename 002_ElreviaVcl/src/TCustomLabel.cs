@@ -14,6 +14,7 @@ namespace Elrevia.Vcl {
         public bool ShowAccelChar = true;
 
         public TCustomLabel(Component AOwner) : base(AOwner) {
+            ControlStyle |= TControlStyle.csReplicatable;
             SetBounds(0, 0, 65, 17);
         }
 

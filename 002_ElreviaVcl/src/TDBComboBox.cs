@@ -1153,6 +1153,12 @@ namespace Elrevia.Vcl
 			FDataLink.Modified();
 		}
 
+		/// <summary>A paint copy (a control grid's other records) shows the field text of the link's active record.</summary>
+		protected internal override void PaintCopy(System.Drawing.Graphics Graphics)
+		{
+			PaintEditCopy(Graphics, FDataLink.Field != null ? FDataLink.Field.Text : "", true);
+		}
+
 		protected internal override void Click()
 		{
 			FDataLink.Edit();

@@ -68,6 +68,11 @@ namespace Elrevia.Vcl {
             Modified = false;
         }
 
+        /// <summary>A paint copy (a control grid's other records) shows the display text of the link's active record.</summary>
+        protected internal override void PaintCopy(System.Drawing.Graphics Graphics) {
+            PaintEditCopy(Graphics, FDataLink.Field != null ? FDataLink.Field.DisplayText : "", false);
+        }
+
         void EditingChange(object Sender) {
             base.ReadOnly = !FDataLink.Editing;
         }

@@ -28,16 +28,57 @@ namespace Elrevia.Vcl {
             }
         }
 
-        /// <summary>Draws the control and its children at (X, Y) on the canvas the device context DC stands for.</summary>
+        /// <summary>
+        /// Draws the control and its children at (X, Y) on the canvas the device context DC stands for, with
+        /// csPaintCopy set while they draw: data controls then draw the field of their link's active record.
+        /// </summary>
         public void PaintTo(IntPtr DC, int X, int Y) {
             TCanvas canvas = TCanvas.FromHandle(DC);
             if (canvas == null || FWindow.Width <= 0 || FWindow.Height <= 0) {
                 return;
             }
+            System.Drawing.Graphics graphics = canvas.Graphics;
+            System.Drawing.Drawing2D.GraphicsState state = graphics.Save();
+            ControlState |= TControlState.csPaintCopy;
+            try {
+                graphics.TranslateTransform(X, Y);
+                PaintCopy(graphics);
+                foreach (TControl child in FControls.FindAll(c => c.Visible)) {
+                    if (child is TWinControl) {
+                        ((TWinControl)child).PaintTo(DC, child.Left, child.Top);
+                    } else if (child is TGraphicControl) {
+                        System.Drawing.Drawing2D.GraphicsState childState = graphics.Save();
+                        child.ControlState |= TControlState.csPaintCopy;
+                        graphics.TranslateTransform(child.Left, child.Top);
+                        ((TGraphicControl)child).PaintFrom(graphics);
+                        child.ControlState &= ~TControlState.csPaintCopy;
+                        graphics.Restore(childState);
+                    }
+                }
+            } finally {
+                ControlState &= ~TControlState.csPaintCopy;
+                graphics.Restore(state);
+            }
+        }
+
+        /// <summary>Draws the window itself, without its children, at the origin of Graphics for PaintTo.</summary>
+        protected internal virtual void PaintCopy(System.Drawing.Graphics Graphics) {
             using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(FWindow.Width, FWindow.Height)) {
                 FWindow.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
-                canvas.Graphics.DrawImage(bitmap, X, Y);
+                Graphics.DrawImage(bitmap, 0, 0);
             }
+        }
+
+        /// <summary>Draws a sunken edit box holding Text, with a drop-down button when Button, for PaintCopy.</summary>
+        internal void PaintEditCopy(System.Drawing.Graphics Graphics, string Text, bool Button) {
+            System.Drawing.Rectangle r = new System.Drawing.Rectangle(0, 0, FWindow.Width, FWindow.Height);
+            Graphics.FillRectangle(System.Drawing.SystemBrushes.Window, r);
+            System.Windows.Forms.ControlPaint.DrawBorder3D(Graphics, r, System.Windows.Forms.Border3DStyle.Sunken);
+            if (Button) {
+                System.Windows.Forms.ControlPaint.DrawComboButton(Graphics, r.Width - 18, 2, 16, r.Height - 4, System.Windows.Forms.ButtonState.Normal);
+            }
+            System.Windows.Forms.TextRenderer.DrawText(Graphics, Text, FWindow.Font, System.Drawing.Rectangle.Inflate(r, -3, -2),
+                System.Drawing.SystemColors.WindowText, System.Windows.Forms.TextFormatFlags.VerticalCenter | System.Windows.Forms.TextFormatFlags.SingleLine);
         }
 
         /// <summary>Puts the windowed children's tab orders in a row from 0 in their present order.</summary>

@@ -253,7 +253,7 @@ namespace Elrevia.Vcl {
             Node node = FNode;
             Component oldParent = Parent;
             ReadProperties(Instance, node.Props);
-            Parent = Instance;
+            Parent = Instance is IVclComponent ? ((IVclComponent)Instance).GetChildParent() : Instance;
             try {
                 foreach (Node child in node.Children) {
                     FNode = child;

@@ -64,6 +64,21 @@ namespace Tests.Programs
 				form.DBNavigator1.BtnClick(TNavigateBtn.nbFirst);
 				form.DBCtrlGrid1.Repaint();
 				Assert.Equal(0, form.DBCtrlGrid1.Panel.Top);
+				// The second record's panel is a painted copy: its date edit holds text pixels, unlike a blank field.
+				TDBCtrlGrid grid = form.DBCtrlGrid1;
+				TCanvas canvas = new TCanvas();
+				using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
+				{
+					canvas.Graphics = System.Drawing.Graphics.FromImage(bitmap);
+					grid.CreatePanelBitmap();
+					grid.DrawPanel(canvas.Handle, 1);
+					grid.DestroyPanelBitmap();
+					int dark = 0;
+					for (int x = form.DBEdit1.Left + 3; x < form.DBEdit1.Left + form.DBEdit1.Width - 3; x++)
+						for (int y = grid.PanelHeight + form.DBEdit1.Top + 3; y < grid.PanelHeight + form.DBEdit1.Top + form.DBEdit1.Height - 3; y++)
+							dark += bitmap.GetPixel(x, y).GetBrightness() < 0.5f ? 1 : 0;
+					Assert.True(dark > 10);
+				}
 				form.Close();
 			}
 		}
