@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Taldara.Rave;
 
@@ -47,8 +48,10 @@ namespace RaveExample
                 case "exeform":
                     string BlobFile = Path.Combine(Folder, "project.rav");
                     BuildProject(BlobFile);
-                    foreach (string Caption in ExeFormDates(BlobFile))
-                        Console.WriteLine("stored project date: " + Caption);
+                    string[] Values = ExeFormDates(BlobFile);
+                    Console.WriteLine("stored project date: " + Values[0]);
+                    Console.WriteLine("stored project date: " + Values[1]);
+                    Console.WriteLine("engines: " + string.Join(", ", Values, 2, Values.Length - 2));
                     break;
                 default:
                     Console.Error.WriteLine("usage: RaveExample.exe code|project|data|preview|exeform [folder]");
@@ -127,22 +130,64 @@ namespace RaveExample
         }
 
         /// <summary>
-        /// Job 4: 017's TExeForm loads ProjectFile into a TRvProject's stored blob and clears it;
-        /// returns the date label after each step.
+        /// Job 4, the form designer's part: 017's Register() records the property editors, and those for a
+        /// TRvProject's ProjectFile, Engine and StoreRAV are used on a project placed on a form with a TRvSystem.
+        /// The ProjectFile editor's dialog is cancelled after Milliseconds; the StoreRAV editor's Edit opens
+        /// TExeForm, which loads ProjectFile into the stored project (after Milliseconds) and clears it (after
+        /// as many again). Returns the StoreRAV value after the load and after the clear, then the Engine values.
         /// </summary>
-        public static string[] ExeFormDates(string ProjectFile)
+        public static string[] ExeFormDates(string ProjectFile, int Milliseconds = 1500)
         {
-            TRvProject Project = new TRvProject(null);
+            RaveRegNET.Units.RaveRegNET.Register();
+            Elrevia.Vcl.TForm Form = new Elrevia.Vcl.TForm(null);
+            TRvSystem Engine = new TRvSystem(Form);
+            Elrevia.Vcl.TComponentHelper.set_Name(Engine, "RvSystem1");
+            TRvProject Project = new TRvProject(Form);
+            Elrevia.Vcl.TComponentHelper.set_Name(Project, "RvProject1");
             Project.ProjectFile = ProjectFile;
-            TExeForm Form = new TExeForm(null);
-            Form.RaveProject = Project;
-            Form.Show();
-            Form.LoadBtn.OnClick(Form.LoadBtn);
-            string Loaded = Form.DateTimeLabel.Caption;
-            Form.ClearBtn.OnClick(Form.ClearBtn);
-            string Cleared = Form.DateTimeLabel.Caption;
-            Form.Close();
-            return new[] { Loaded, Cleared };
+            Elrevia.Vcl.Design.TFormDesigner Designer = new Elrevia.Vcl.Design.TFormDesigner(Form);
+
+            List<string> Engines = new List<string>();
+            Designer.GetPropertyEditor(Project, "Engine").GetValues(Engines.Add);
+
+            System.Windows.Forms.Timer Timer = new System.Windows.Forms.Timer { Interval = Milliseconds };
+            Timer.Tick += (S, E) =>
+            {
+                foreach (System.Windows.Forms.Form Dialog in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))
+                    if (Dialog.Modal)
+                    {
+                        Timer.Stop();
+                        Dialog.Close();
+                    }
+            };
+            Timer.Start();
+            Designer.GetPropertyEditor(Project, "ProjectFile").Edit();
+            Timer.Dispose();
+
+            Elrevia.Vcl.Design.TPropertyEditor StoreRAV = Designer.GetPropertyEditor(Project, "StoreRAV");
+            string Loaded = null;
+            Timer = new System.Windows.Forms.Timer { Interval = Milliseconds };
+            Timer.Tick += (S, E) =>
+            {
+                TExeForm ExeForm = null;
+                for (int I = 0; I < Elrevia.Vcl.Units.Forms.Screen.FormCount; I++)
+                    ExeForm = Elrevia.Vcl.Units.Forms.Screen.get_Forms(I) as TExeForm ?? ExeForm;
+                if (Loaded == null)
+                {
+                    ExeForm.LoadBtn.OnClick(ExeForm.LoadBtn);
+                    Loaded = StoreRAV.GetValue();
+                    return;
+                }
+                Timer.Stop();
+                ExeForm.ClearBtn.OnClick(ExeForm.ClearBtn);
+                ExeForm.Close();
+            };
+            Timer.Start();
+            StoreRAV.Edit();
+            Timer.Dispose();
+            List<string> Result = new List<string> { Loaded, StoreRAV.GetValue() };
+            Result.AddRange(Engines);
+            return Result.ToArray();
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 // Stand-in for the IDE's design-time interfaces (DesignIntf/DesignEditors) that 017's RaveRegNET
 // implements: there is no form designer here, so editors are only recorded by RegisterPropertyEditor /
-// RegisterComponentEditor, and a property editor works on the components handed to it.
+// RegisterComponentEditor, and TFormDesigner, standing in for the designer of one form, hands a recorded
+// property editor the component it works on.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -22,6 +23,27 @@ namespace Elrevia.Vcl.Design {
 
     public interface IDesigner60 : IDesigner {
         Component GetRoot();
+    }
+
+    /// <summary>The designer of one form (Root): counts Modified calls and hands recorded editors their component.</summary>
+    public class TFormDesigner : IDesigner60 {
+        public TFormDesigner(Component ARoot) { Root = ARoot; }
+        public Component Root { get; }
+        public int ModifiedCount { get; private set; }
+        public Component GetRoot() { return Root; }
+        public void Modified() { ModifiedCount++; }
+
+        /// <summary>A new editor of the last registration for AComponent's class and APropName, working on AComponent; null when none.</summary>
+        public TPropertyEditor GetPropertyEditor(Component AComponent, string APropName) {
+            var list = Units.DesignIntf.PropertyEditors;
+            for (int i = list.Count - 1; i >= 0; i--) {
+                if (list[i].PropertyName != APropName || !list[i].ComponentClass.IsInstanceOfType(AComponent)) continue;
+                var editor = (TPropertyEditor)Activator.CreateInstance(list[i].EditorClass, this, 1);
+                editor.SetComponents(APropName, AComponent);
+                return editor;
+            }
+            return null;
+        }
     }
 
     /// <summary>Edits one property (PropName) of the selected components.</summary>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests.Rave
 {
-    /// <summary>Issue 11 jobs 1 and 4: a report project built in code, saved to .rav, reopened and run; 017's TExeForm blob.</summary>
+    /// <summary>Issue 11 jobs 1 and 4: a report project built in code, saved to .rav, reopened and run; 017's registered editors and TExeForm blob.</summary>
     public class ProjectReportTests
     {
         static string NewProject()
@@ -52,12 +52,14 @@ namespace Tests.Rave
         }
 
         [Fact]
-        public void ExeFormLoadsTheBlobWithItsDateAndClearsIt()
+        public void RegisteredStoreRavEditorLoadsAndClearsTheBlobAndEngineEditorListsTheFormsEngine()
         {
-            string[] Dates = Program.ExeFormDates(NewProject());
-            Assert.Matches(@"\d", Dates[0]);
-            Assert.NotEqual("(none)", Dates[0]);
-            Assert.Equal("(none)", Dates[1]);
+            string[] Values = Program.ExeFormDates(NewProject(), 300);
+            Assert.Matches(@"\d", Values[0]);
+            Assert.NotEqual("(none)", Values[0]);
+            Assert.Equal("(none)", Values[1]);
+            Assert.Equal(3, Values.Length);
+            Assert.Equal("RvSystem1", Values[2]);
         }
     }
 }
