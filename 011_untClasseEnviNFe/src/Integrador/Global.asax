@@ -1,0 +1,1 @@
+<%@ Application Inherits="Integrador.Global" Language="C#" %>
