@@ -9,7 +9,6 @@ using System.Web.UI.WebControls;
 
 namespace DevExpress.Web
 {
-    [Serializable]
     public class MenuItem
     {
         public MenuItem() { }
@@ -20,7 +19,6 @@ namespace DevExpress.Web
         public MenuItemCollection Items { get; } = new MenuItemCollection();
     }
 
-    [Serializable]
     public class MenuItemCollection : List<MenuItem> { }
 
     public class MenuItemEventArgs : EventArgs
@@ -38,12 +36,27 @@ namespace DevExpress.Web
         public MenuItemCollection Items { get; private set; } = new MenuItemCollection();
         public event MenuItemEventHandler ItemClick;
 
-        protected override object SaveViewState() => new Pair(base.SaveViewState(), Items);
+        protected override object SaveViewState() => new Pair(base.SaveViewState(), Save(Items));
         protected override void LoadViewState(object state)
         {
             var p = (Pair)state;
             base.LoadViewState(p.First);
-            Items = (MenuItemCollection)p.Second ?? new MenuItemCollection();
+            Items = Load((object[])p.Second);
+        }
+
+        static object[] Save(MenuItemCollection items) =>
+            items.Select(i => (object)new object[] { i.Text, i.Name, i.NavigateUrl, Save(i.Items) }).ToArray();
+
+        static MenuItemCollection Load(object[] state)
+        {
+            var items = new MenuItemCollection();
+            foreach (object[] i in state ?? new object[0])
+            {
+                var item = new MenuItem((string)i[0], (string)i[1], (string)i[2]);
+                item.Items.AddRange(Load((object[])i[3]));
+                items.Add(item);
+            }
+            return items;
         }
 
         /// <summary>The argument is the item's position path ("2" or "2.0").</summary>
