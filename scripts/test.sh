@@ -8,6 +8,9 @@ dotnet build Elrevia.sln -nologo -v q -clp:ErrorsOnly || { echo "build failed"; 
 # The tests run on a database of their own, made anew from database/BIBL.sql for each run.
 export BIBL_PATH="${BIBL_TEST_PATH:-/var/lib/firebird/3.0/data/bibl-test.fdb}"
 [ -f scripts/database.sh ] && { BIBL_FRESH=1 bash scripts/database.sh || { echo "database setup failed"; exit 1; }; }
+# The web module's tests run on a PostgreSQL database of their own, made anew for each run (ITG_TEST_DB).
+export ITG_DB="${ITG_TEST_DB:-integrador_test}"
+ITG_DB_FRESH=1 bash scripts/webdb.sh || { echo "web database setup failed"; exit 1; }
 if [ -z "${DISPLAY:-}" ]; then
   n=97
   while [ -e "/tmp/.X$n-lock" ]; do n=$((n + 1)); done

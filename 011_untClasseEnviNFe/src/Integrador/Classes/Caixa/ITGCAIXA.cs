@@ -15,7 +15,6 @@ using System.Data.SqlTypes;
 
 namespace Integrador.Classes.Caixa
 {
-    using Integrador.Classes.ItgCaixa;
 
     /// <summary>
     /// Data access for cash-register integration settings: filtered lookup, single lookup by

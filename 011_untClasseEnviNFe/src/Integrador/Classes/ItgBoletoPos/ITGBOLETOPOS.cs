@@ -1,5 +1,4 @@
 using ControleAcesso.Classes.Auditoria;
-using Integrador.Dataset;
 using System;
 using System.Configuration;
 using System.Data;

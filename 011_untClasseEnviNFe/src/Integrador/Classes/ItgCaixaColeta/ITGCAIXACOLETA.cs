@@ -10,7 +10,6 @@ using System.Data.OleDb;
 using System.Data.OracleClient;
 using ControleAcesso.Classes.Auditoria;
 using System.Text;
-using ControleAcesso.Classes.Acesso;
 namespace Integrador.Classes.ItgCaixaColeta
 {
 		public class ITGCAIXACOLETA

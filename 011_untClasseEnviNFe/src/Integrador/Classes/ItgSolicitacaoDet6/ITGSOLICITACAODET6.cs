@@ -1,4 +1,3 @@
-using Integrador.Classes.BD;
 using System;
 using Utils.Classes;
 using System.Text;
