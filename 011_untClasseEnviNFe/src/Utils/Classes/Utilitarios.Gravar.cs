@@ -6,18 +6,19 @@ using System.Data.OracleClient;
 using System.Linq;
 using System.Text;
 using System.Web.UI;
+using Utils.Controls;
 
 namespace Utils.Classes
 {
     /// <summary>
     /// The data half of the module's helpers: saving a row of a typed table into the database table of the same
-    /// name, by its primary key, in the caller's transaction.
+    /// name, by its primary key, in the caller's transaction (a row filled from a page: the columns its controls show).
     /// </summary>
     public static partial class Utilitarios
     {
         /// <summary>Saves the row (insert, update or delete, see <see cref="Operacao"/>) and returns its key.</summary>
         public static string Gravar(Control pagina, DataRow dr, AcoesPagina acao, OleDbConnection cn, OleDbTransaction tr)
-            => Gravar(dr, Operacao(dr, acao), i => "?", (sql, valores, tabela) =>
+            => Gravar(pagina, dr, Operacao(dr, acao), i => "?", (sql, valores, tabela) =>
             {
                 var cmd = new OleDbCommand(sql, cn, tr);
                 foreach (object v in valores) cmd.Parameters.AddWithValue("?", v);
@@ -30,7 +31,7 @@ namespace Utils.Classes
             });
 
         public static string Gravar(Control pagina, DataRow dr, AcoesPagina acao, OracleConnection cn, OracleTransaction tr)
-            => Gravar(dr, Operacao(dr, acao), i => ":P" + i, (sql, valores, tabela) =>
+            => Gravar(pagina, dr, Operacao(dr, acao), i => ":P" + i, (sql, valores, tabela) =>
             {
                 var cmd = new OracleCommand(sql, cn, tr);
                 for (int i = 0; i < valores.Count; i++) cmd.Parameters.AddWithValue("P" + i, valores[i]);
@@ -47,7 +48,7 @@ namespace Utils.Classes
         {
             foreach (DataRow dr in dt.Rows.Cast<DataRow>().ToList())
                 if (dr.RowState != DataRowState.Unchanged)
-                    Gravar(null, dr, AcoesPagina.Incluir, cn, tr);
+                    Gravar((Control)null, dr, AcoesPagina.Incluir, cn, tr);
         }
 
         enum Comando { Insert, Update, Delete }
@@ -66,7 +67,17 @@ namespace Utils.Classes
             return Comando.Insert;
         }
 
-        static string Gravar(DataRow dr, Comando comando, Func<int, string> marca, Func<string, List<object>, DataTable, object> executar)
+        // The columns the page's controls are bound to.
+        static IEnumerable<string> Vinculadas(Control controle)
+        {
+            foreach (Control c in controle.Controls)
+            {
+                if (c is ICampoBD campo && !string.IsNullOrEmpty(campo.CampoBD)) yield return campo.CampoBD;
+                foreach (string nome in Vinculadas(c)) yield return nome;
+            }
+        }
+
+        static string Gravar(Control pagina, DataRow dr, Comando comando, Func<int, string> marca, Func<string, List<object>, DataTable, object> executar)
         {
             string tabela = dr.Table.TableName;
             DataColumn[] chave = dr.Table.PrimaryKey;
@@ -77,7 +88,10 @@ namespace Utils.Classes
             // The typed table may hold columns its search computes: only those of the database table are written.
             var daTabela = new DataTable();
             executar("SELECT * FROM " + tabela + " WHERE 1 = 0", new List<object>(), daTabela);
-            var colunas = dr.Table.Columns.Cast<DataColumn>().Where(c => daTabela.Columns.Contains(c.ColumnName)).ToList();
+            // A row filled from a page holds the columns the page shows: the others are left as they are.
+            var vinculadas = pagina == null ? null : new HashSet<string>(Vinculadas(pagina), StringComparer.OrdinalIgnoreCase);
+            var colunas = dr.Table.Columns.Cast<DataColumn>()
+                .Where(c => daTabela.Columns.Contains(c.ColumnName) && (vinculadas == null || vinculadas.Contains(c.ColumnName))).ToList();
 
             var valores = new List<object>();
             string Valor(object v) { valores.Add(v); return marca(valores.Count - 1); }
