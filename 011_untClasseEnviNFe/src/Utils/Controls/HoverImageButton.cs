@@ -10,7 +10,11 @@ namespace Utils.Controls
 
         protected override void AddAttributesToRender(System.Web.UI.HtmlTextWriter writer)
         {
-            if (!Enabled && !string.IsNullOrEmpty(DisabledImageUrl)) ImageUrl = DisabledImageUrl;
+            if (!Enabled)
+            {
+                writer.AddAttribute(System.Web.UI.HtmlTextWriterAttribute.Disabled, "disabled");
+                if (!string.IsNullOrEmpty(DisabledImageUrl)) ImageUrl = DisabledImageUrl;
+            }
             else if (Enabled && !string.IsNullOrEmpty(HoverImageUrl))
             {
                 Attributes["onmouseover"] = "this.src='" + ResolveClientUrl(HoverImageUrl) + "'";

@@ -1,0 +1,98 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Tests.Web
+{
+    /// <summary>Signing in, the start page, the menu of the user's rights and leaving, through the host over HTTP.</summary>
+    public sealed class StartPageTests : IClassFixture<WebSite>
+    {
+        private const string Login = "/ControleAcesso/Login/Login.aspx";
+        private const string Start = "/Integrador/Default.aspx";
+        private readonly WebSite site;
+
+        public StartPageTests(WebSite site)
+        {
+            this.site = site;
+        }
+
+        private Browser SignedIn(string user)
+        {
+            Browser browser = site.Browser();
+            var answer = browser.SignIn(user, user);
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            Assert.Equal(Start, answer.Headers.Location.OriginalString);
+            return browser;
+        }
+
+        [Fact]
+        public void SigningInLeadsToTheStartPageWithTheUserCompanyAndMessages()
+        {
+            Browser browser = SignedIn("admin");
+            Assert.NotNull(browser.Cookies.GetCookies(new System.Uri(site.Root))[".MONOAUTH"]);
+
+            string page = WebUtility.HtmlDecode(browser.Page(Start));
+            Assert.Contains("Usuário Logado: Administrador do Sistema", page);
+            Assert.Contains("Empresa: Comercial Exemplo Ltda", page);
+            Assert.Contains("Fechamento de caixa", page);
+            Assert.Contains("Manutenção programada", page);
+            Assert.DoesNotContain("Mensagem lida", page);
+            string button = Regex.Match(page, "<input[^>]*name=\"btnModuloControleAcesso\"[^>]*>").Value;
+            Assert.Contains("title=\"Módulo Controle de Acesso\"", button);
+            Assert.DoesNotContain("disabled", button);
+        }
+
+        [Fact]
+        public void AWrongPasswordIsRefused()
+        {
+            Browser browser = site.Browser();
+            var answer = browser.SignIn("admin", "errada");
+            Assert.Equal(HttpStatusCode.OK, answer.StatusCode);
+            Assert.Contains("Usuário ou senha inválidos.", Browser.Text(answer));
+            Assert.Equal(Login, browser.Get(Start).Headers.Location.OriginalString);
+        }
+
+        [Fact]
+        public void APageAskedWithoutTheCookieGoesBackToTheSignIn()
+        {
+            var answer = site.Browser().Get(Start);
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            Assert.Equal(Login, answer.Headers.Location.OriginalString);
+        }
+
+        [Fact]
+        public void TheMenuHoldsTheEntriesOfTheUsersRights()
+        {
+            string all = WebUtility.HtmlDecode(SignedIn("admin").Page(Start));
+            string fewer = WebUtility.HtmlDecode(SignedIn("maria").Page(Start));
+            foreach (string entry in new[] { "Caixas", "Promotores", "Consultar Solicitações" })
+            {
+                Assert.Contains(">" + entry + "</a>", all);
+                Assert.Contains(">" + entry + "</a>", fewer);
+            }
+            foreach (string entry in new[] { "Produtos", "Boletos POS", "Baixa de Boletos", "Solicitar Arquivo" })
+            {
+                Assert.Contains(">" + entry + "</a>", all);
+                Assert.DoesNotContain(">" + entry + "</a>", fewer);
+            }
+            Assert.Contains("href=\"/Integrador/WebForms/ItgCaixa/ConsItgCaixa.aspx\"", fewer);
+            // Without rights on the other modules, their buttons are off and say why.
+            string button = Regex.Match(fewer, "<input[^>]*name=\"btnModuloControleAcesso\"[^>]*>").Value;
+            Assert.Contains("title=\"Acesso Negado ao Módulo Controle de Acesso\"", button);
+            Assert.Contains("disabled=\"disabled\"", button);
+        }
+
+        [Fact]
+        public void SairEndsTheSession()
+        {
+            Browser browser = SignedIn("admin");
+            string page = browser.Page(Start);
+            Match sair = Regex.Match(page, "__doPostBack\\(&#39;([^&]+)&#39;,&#39;(\\d+)&#39;\\)\">Sair</a>");
+            Assert.True(sair.Success);
+
+            var answer = browser.PostBack(Start, page, "__EVENTTARGET", sair.Groups[1].Value, "__EVENTARGUMENT", sair.Groups[2].Value);
+            Assert.Equal(Login, answer.Headers.Location.OriginalString);
+            Assert.Equal(Login, browser.Get(Start).Headers.Location.OriginalString);
+        }
+    }
+}
