@@ -911,6 +911,7 @@ namespace Elrevia.Vcl
 		[MessageMethod(7 /*WM_SETFOCUS*/)]
 		public virtual void WMSetFocus(ref TWMSetFocus Message)
 		{
+			base.WMSetFocus(ref Message);
 			FFocused = true;
 			Panel.Repaint();
 		}
@@ -918,6 +919,7 @@ namespace Elrevia.Vcl
 		[MessageMethod(8 /*WM_KILLFOCUS*/)]
 		public virtual void WMKillFocus(ref TWMKillFocus Message)
 		{
+			base.WMKillFocus(ref Message);
 			FFocused = false;
 			Panel.Repaint();
 		}

@@ -113,7 +113,7 @@ namespace Elrevia.Vcl {
         protected internal override void DoEnter() {
             FFocused = true;
             if (FDataLink.Field != null && FDataLink.CanModify) {
-                DataChange(this);
+                FDataLink.Reset();
             }
             base.DoEnter();
         }
@@ -128,7 +128,7 @@ namespace Elrevia.Vcl {
                 throw;
             }
             FFocused = false;
-            DataChange(this);
+            FDataLink.Reset();
             base.DoExit();
         }
 

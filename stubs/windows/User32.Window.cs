@@ -2,7 +2,7 @@
 // grids reach: the focused window, invalidating and scrolling a window's area, system metrics, a window's scroll bar and
 // looking into the posted-message queue. A window handle is the handle of the WinForms control behind a
 // TWinControl: invalidation and scrolling repaint that control, a window's vertical scroll bar is a
-// WinForms VScrollBar on its right edge that sends WM_VSCROLL to the control, and the queue is the list of
+// WinForms VScrollBar (in a holder) on its right edge whose moves reach the control as WM_VSCROLL, and the queue is the list of
 // messages PostMessage (User32.cs) has queued and not yet delivered.
 using System;
 using System.Collections.Generic;
@@ -124,12 +124,11 @@ namespace Elrevia.Vcl.Units
             if (BarFlag != SB_VERT || window == null)
                 return 0;
             ScrollInfos[hWnd] = ScrollInfo;
-            VScrollBar bar = null;
-            foreach (Control child in window.Controls)
-                bar = bar ?? child as VScrollBar;
+            Control holder = window.Controls["VScrollHolder"];
+            VScrollBar bar = holder == null ? null : (VScrollBar)holder.Controls[0];
             if (bar == null)
             {
-                bar = new VScrollBar { Dock = DockStyle.Right, TabStop = false };
+                bar = new VScrollBar { Dock = DockStyle.Fill, TabStop = false };
                 bar.Scroll += delegate(object sender, ScrollEventArgs e)
                 {
                     int code = e.Type == ScrollEventType.SmallDecrement ? SB_LINEUP : e.Type == ScrollEventType.SmallIncrement ? SB_LINEDOWN
@@ -145,7 +144,11 @@ namespace Elrevia.Vcl.Units
                     if (control != null)
                         control.Perform(Messages.WM_VSCROLL, code | (e.NewValue << 16), 0);
                 };
-                window.Controls.Add(bar);
+                // WinForms' bar also sends WM_VSCROLL to its parent, as a scroll bar control does; a holder of
+                // its own takes those, so each move reaches the window once, from the handler above.
+                holder = new Control { Name = "VScrollHolder", Dock = DockStyle.Right, Width = bar.Width };
+                holder.Controls.Add(bar);
+                window.Controls.Add(holder);
             }
             bar.Minimum = ScrollInfo.nMin;
             bar.Maximum = Math.Max(ScrollInfo.nMin, ScrollInfo.nMax);

@@ -1,5 +1,8 @@
 extern alias CtrlGrid;
 
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Elrevia.Vcl;
 using Xunit;
 using TForm1 = CtrlGrid::Unit1.TForm1;
@@ -107,6 +110,57 @@ namespace Tests.Programs
 			finally
 			{
 				Exec("update NAKLS set NSUM = 1081, NFIRM = 2, NTYPE = 2 where NAKLID = 2");
+			}
+		}
+
+		/// <summary>Leaving the sum's edit shows the currency text again; posting then writes the typed sum, not that text.</summary>
+		[Fact]
+		public void SumTypedInItsEditIsPostedAfterTheEditIsLeft()
+		{
+			try
+			{
+				using (TForm1 form = new TForm1(null))
+				{
+					form.Show();
+					form.DBNavigator1.BtnClick(TNavigateBtn.nbLast);
+					form.DBEdit2.SetFocus();
+					form.DBNavigator1.BtnClick(TNavigateBtn.nbEdit);
+					form.DBEdit2.Text = "88.5";
+					form.DBEdit1.SetFocus();
+					Assert.Equal(form.NAKLSNSum.DisplayText, form.DBEdit2.Text);
+					form.DBNavigator1.BtnClick(TNavigateBtn.nbPost);
+					form.Close();
+				}
+				Assert.Equal(1, Count("select count(*) from NAKLS where NAKLID = 2 and NSUM = 88.5"));
+			}
+			finally
+			{
+				Exec("update NAKLS set NSUM = 1081 where NAKLID = 2");
+			}
+		}
+
+		/// <summary>A click on the scroll bar's down arrow moves the current record one line (three more invoices fill the panels).</summary>
+		[Fact]
+		public void ScrollBarArrowClickMovesTheCurrentRecordOneLine()
+		{
+			try
+			{
+				Exec("insert into NAKLS (NAKLID, NDATE, NTYPE, NFIRM) select FIRMID + 90, '2004-04-01', 1, 1 from FIRMS");
+				using (TForm1 form = new TForm1(null))
+				{
+					form.Show();
+					VScrollBar bar = form.DBCtrlGrid1.Window.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Concat(new[] { c })).OfType<VScrollBar>().Single();
+					bar.Refresh();
+					MouseEventArgs arrow = new MouseEventArgs(MouseButtons.Left, 1, bar.Width / 2, bar.Height - 3, 0);
+					foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+						typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { arrow });
+					Assert.Equal(2, form.NAKLSNaklId.AsInteger);
+					form.Close();
+				}
+			}
+			finally
+			{
+				Exec("delete from NAKLS where NAKLID > 90");
 			}
 		}
 	}

@@ -43,5 +43,14 @@ namespace Tests.Vcl {
             Assert.Equal("01-05-23 14:30h", SysUtils.FormatDateTime("dd/mm/yy hh:nn'h'", (double)d + 14.5 / 24.0));
             Globals(".", ",", "$", 0, 0);
         }
+
+        [Fact]
+        public void FormatDateTime_m_after_an_hour_is_minutes_across_the_time_separator() {
+            SysUtils.DateSeparator = "/"; SysUtils.TimeSeparator = ":";
+            Elrevia.Delphi.TDateTime t = (double)SysUtils.EncodeDate(2026, 12, 3) + (double)SysUtils.EncodeTime(18, 10, 5, 0);
+            Assert.Equal("18:10", SysUtils.FormatDateTime("h:mm", t));
+            Assert.Equal("18:10:05", SysUtils.FormatDateTime("hh:mm:ss", t));
+            Assert.Equal("3/12/2026 18:10", SysUtils.FormatDateTime("d/m/yyyy h:mm", t));
+        }
     }
 }
