@@ -2,8 +2,8 @@
 // grids reach: the focused window, invalidating and scrolling a window's area, system metrics, a window's scroll bar and
 // looking into the posted-message queue. A window handle is the handle of the WinForms control behind a
 // TWinControl: invalidation and scrolling repaint that control, a window's vertical scroll bar is a
-// WinForms VScrollBar (in a holder) on its right edge whose moves reach the control as WM_VSCROLL, and the queue is the list of
-// messages PostMessage (User32.cs) has queued and not yet delivered.
+// WinForms VScrollBar (in a holder) on its right edge whose moves reach the control as WM_VSCROLL, and the
+// queue is the list of messages PostMessage (User32.cs) has queued and not yet delivered.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
