@@ -16,6 +16,8 @@ namespace Elrevia.Vcl {
         public string Title = "";
         public string HelpFile = "";
         public bool ShowMainForm = true;
+        /// <summary>Whether the main form stands on the task bar (a WinForms form always does).</summary>
+        public bool MainFormOnTaskBar;
         public TNotifyEvent OnIdle;
         public TExceptionEvent OnException;
         public string ExeName = System.Reflection.Assembly.GetEntryAssembly() == null ? "" : System.Reflection.Assembly.GetEntryAssembly().Location;

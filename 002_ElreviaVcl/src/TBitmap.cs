@@ -64,6 +64,13 @@ namespace Elrevia.Vcl {
             Changed();
         }
 
+        /// <summary>Lets the bitmap's image go.</summary>
+        public void Free() {
+            if (FBitmap != null) FBitmap.Dispose();
+            FBitmap = null;
+            FCanvas = null;
+        }
+
         public override void Assign(object Source) {
             TGraphic graphic = Source as TGraphic;
             if (graphic == null) {

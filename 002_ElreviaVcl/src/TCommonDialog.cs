@@ -13,5 +13,9 @@ namespace Elrevia.Vcl {
         public TCommonDialog(Component AOwner) {
             TComponentHelper.Create(this, AOwner);
         }
+
+        public void Free() {
+            TObjectHelper.Free(this);
+        }
     }
 }

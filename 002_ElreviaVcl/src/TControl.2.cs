@@ -81,8 +81,24 @@ namespace Elrevia.Vcl {
             if (DragKind == TDragKind.dkDock) {
                 ManualFloat(new TRect(ClientToScreen(new TPoint(0, 0)).X, ClientToScreen(new TPoint(0, 0)).Y, ClientToScreen(new TPoint(Width, Height)).X, ClientToScreen(new TPoint(Width, Height)).Y));
             } else {
-                FWindow.DoDragDrop(this, System.Windows.Forms.DragDropEffects.Move);
+                FDragging = true;
+                try { FWindow.DoDragDrop(this, System.Windows.Forms.DragDropEffects.Move); }
+                finally { EndDrag(false); }
             }
+        }
+
+        bool FDragging;
+
+        /// <summary>True while the control is being dragged.</summary>
+        public bool Dragging() {
+            return FDragging;
+        }
+
+        /// <summary>Ends the control's drag (nothing when it is not being dragged); OnEndDrag hears it, with no target (drops are not tracked yet).</summary>
+        public void EndDrag(bool Drop) {
+            if (!FDragging) return;
+            FDragging = false;
+            if (OnEndDrag != null) OnEndDrag(this, null, 0, 0);
         }
     }
 }

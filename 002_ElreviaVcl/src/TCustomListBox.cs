@@ -66,5 +66,23 @@ namespace Elrevia.Vcl {
         public void Clear() {
             FItems.Clear();
         }
+
+        /// <summary>Selects every item (a multi-select list only).</summary>
+        public void SelectAll() {
+            if (MultiSelect) for (int i = 0; i < Box.Items.Count; i++) Box.SetSelected(i, true);
+        }
+
+        /// <summary>Deletes the selected items (the current one in a single-select list).</summary>
+        public void DeleteSelected() {
+            for (int i = Box.Items.Count - 1; i >= 0; i--) if (Box.GetSelected(i)) FItems.Delete(i);
+        }
+
+        /// <summary>Moves the selected items, with their objects, to the end of Destination's items.</summary>
+        public void MoveSelection(TCustomListBox Destination) {
+            if (Destination == null) return;
+            for (int i = 0; i < Box.Items.Count; i++)
+                if (Box.GetSelected(i)) Destination.Items.AddObject(FItems.Get(i), FItems.GetObject(i));
+            DeleteSelected();
+        }
     }
 }

@@ -36,6 +36,10 @@ namespace Elrevia.Vcl {
         protected internal virtual void Loaded() {
         }
 
+        public void Free() {
+            TObjectHelper.Free(this);
+        }
+
         protected internal virtual void Notification(Component AComponent, TOperation Operation) {
         }
 

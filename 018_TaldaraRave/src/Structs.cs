@@ -219,7 +219,7 @@ namespace Taldara.Rave
 	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RvDefine")] public unsafe delegate void TRaveSaveCallbackProc(void* Buf, int Size, void* Data);
 	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RvDefine")] public enum TRaveVAnchor : byte { anvTop, anvBottom, anvCenter, anvStretch, anvResize, anvSpread }
 	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RvClass")] public delegate void TRaveWriterProc(Taldara.Rave.TRaveWriter Writer);
-	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RpDefine")] public enum TReportDest : byte { rdPreview, rdPrinter, rdFile }
+	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RpDefine")] public enum TReportDest : byte { rdPreview, rdPrinter, rdFile, rdScreen = rdPreview }
 	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RpDefine")] public enum TReportEventType : byte { reBeginPage, reEndPage }
 	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RpDefine")] public enum TRulerType : byte { rtNone, rtHorizCm, rtVertCm, rtBothCm, rtHorizIn, rtVertIn, rtBothIn }
 	[Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RpCon")] public enum TRuntimeVisibility : byte { rtNone, rtDeveloper, rtEndUser }

@@ -78,6 +78,8 @@ namespace Taldara.Rave
         ssAllowDestFile = 64,
         ssAllowPrinterSetup = 128,
         ssAllowPreviewSetup = 256,
+        /// <summary>The setup dialog before printing: the name some callers give ssAllowSetup.</summary>
+        SystemSetupDialog = ssAllowSetup,
     }
 
     [Elrevia.Delphi.TUnitNameAttribute("Taldara.Rave.RpDefine")]

@@ -12,7 +12,8 @@ namespace Quricol.Barcode
         L,
         M,
         Q,
-        H
+        H,
+        Medium = M
     }
 
     public static class QRCode

@@ -30,6 +30,11 @@ namespace untCCe
 		{
 		}
 
+		[Elrevia.Delphi.TIdentifier("CreateNew")]
+		public TfrmCCe(System.ComponentModel.Component AOwner, int Dummy, Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
+		{
+		}
+
 		public void pnlSairClick(object Sender)
 		{
 			Close();

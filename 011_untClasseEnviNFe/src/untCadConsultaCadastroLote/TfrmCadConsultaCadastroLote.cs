@@ -7,10 +7,7 @@ using Elrevia.Vcl.Design;
 using Elrevia.Delphi.System;
 using Elrevia.Vcl;
 using Elrevia.Delphi.Common;
-using Taldara.Vcl;
-using Taldara.Rave.VCL;
 using Elrevia.Delphi;
-using Elrevia.VCLCom;
 
 using untCadConsultaCadastroLote.Units;
 namespace untCadConsultaCadastroLote

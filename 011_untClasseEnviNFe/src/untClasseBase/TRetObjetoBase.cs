@@ -51,5 +51,10 @@ namespace untClasseBase
 
             return xDoc;
         }
+
+        public void Free()
+        {
+            TObjectHelper.Free(this);
+        }
     }
 }

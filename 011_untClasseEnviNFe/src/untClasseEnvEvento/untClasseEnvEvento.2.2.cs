@@ -81,6 +81,7 @@ namespace untClasseEnvEvento
         internal TEventoInfEventoDetEventogItemNaoFornecido[] fgItemNaoFornecido;
 
         internal TEventoInfEventoDetEventogPgto fgPgto;
+        internal TEventoInfEventoDetEventoDest fdest;
 
         [Browsable(false)]
         public global::untClasseBase.TEventoInfEventoDetEventoDescEvento descEvento
@@ -195,6 +196,7 @@ namespace untClasseEnvEvento
             }
         }
         
+        [XmlElement("dhEmi", typeof(String))]
         [XmlElement("indQuitacao", typeof(String))]
         [XmlElement("autXML", typeof(String))]
         [XmlElement("nProt1", typeof(String))]
@@ -232,6 +234,7 @@ namespace untClasseEnvEvento
             }
         }
         
+        [XmlElement("tpNF", typeof(String))]
         [XmlElement("nDoc", typeof(String))]
         [XmlElement("tpAutorizacao", typeof(String))]
         [XmlChoiceIdentifier("Item5ElementName")]
@@ -264,6 +267,7 @@ namespace untClasseEnvEvento
             }
         }
         
+        [XmlElement("IE", typeof(String))]
         [XmlElement("xCondUso1", typeof(String))]
         [XmlElement("xNome", typeof(String))]
         [XmlChoiceIdentifier("Item6ElementName")]
@@ -553,6 +557,15 @@ namespace untClasseEnvEvento
             {
                 this.fgPgto = value;
             }
+        }
+
+        /// <summary>A single group; a null value leaves the dest element out.</summary>
+        [XmlElement("dest")]
+        [Browsable(false)]
+        public TEventoInfEventoDetEventoDest dest
+        {
+            get { return this.fdest; }
+            set { this.fdest = value; }
         }
         
         public void SetaOcorgCredPressOper(int Tam)

@@ -52,6 +52,10 @@ namespace untClasseEnviNFe
 
         public string motDesICMS { get; set; }
 
+        public string vICMSSTDeson { get; set; }
+
+        public string motDesICMSST { get; set; }
+
         public string indDeduzDeson { get; set; }
 
         [XmlIgnore()]

@@ -3,14 +3,7 @@ using System.Windows.Forms;
 using Elrevia.Delphi;
 using Elrevia.Delphi.System;
 using Elrevia.Vcl;
-using Elrevia.Vcl.SysUtils;
-using Elrevia.Vcl.Classes;
-using Elrevia.Vcl.Messages;
-using Elrevia.Vcl.Consts;
 using Elrevia.Vcl.Controls;
-using Elrevia.Vcl.Windows;
-using Elrevia.Vcl.Menus;
-using Elrevia.Vcl.Forms;
 
 namespace untConfigurador
 {

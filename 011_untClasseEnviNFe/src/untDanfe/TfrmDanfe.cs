@@ -33,6 +33,11 @@ namespace untDanfe
 		{
 		}
 
+		[Elrevia.Delphi.TIdentifier("CreateNew")]
+		public TfrmDanfe(System.ComponentModel.Component AOwner, int Dummy, Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
+		{
+		}
+
 		public void FormActivate(object Sender)
 		{
 			// executar is set in FormCreate and cleared before the run, so activation starts the

@@ -36,6 +36,11 @@ namespace untEmail
 		{
 		}
 
+		[Elrevia.Delphi.TIdentifier("CreateNew")]
+		public TfrmEmail(System.ComponentModel.Component AOwner, int Dummy, Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
+		{
+		}
+
 		public void FormCreate(object Sender)
 		{
 			untEmail.Units.untEmail.executar = true;

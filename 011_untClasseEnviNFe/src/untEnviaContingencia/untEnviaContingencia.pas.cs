@@ -179,7 +179,7 @@ using untClasseEnviNFe;
 					{
 						switch (ENotaFiscal.NFe[Pos].infNFe.dest.ItemElementName)
 						{
-							case untClasseEnviNFe.ItemElementNameTipo.CNPJ:
+							case untClasseBase.TipoDocumento.tdCNPJ:
 								// A CNPJ is shown as 2.3.3/4-2, so "12345678000199" becomes
 								// "12.345.678/0001-99".
 								lblDestinatario.Caption = string.Concat(Copy(ENotaFiscal.NFe[Pos].infNFe.dest.Item, 1, 2), ".", Copy(ENotaFiscal.NFe[Pos].infNFe.dest.Item, 3, 3), ".", Copy(ENotaFiscal.NFe[Pos].infNFe.dest.Item, 6, 3), "/", Copy(ENotaFiscal.NFe[Pos].infNFe.dest.Item, 9, 4), "-", Copy(ENotaFiscal.NFe[Pos].infNFe.dest.Item, 13, 2));
@@ -302,7 +302,7 @@ using untClasseEnviNFe;
 			Config = (untClasseConfig.TConfig)Config.GerarObjeto();
 			// The contingency type picks the folder scanned for batches and the model number used
 			// for sending. A type matching none of these leaves both unchanged.
-			if (untEnviaContingencia.Units.untEnviaContingencia.Contingencia == untConsts.TipoContingencia.tcOffLineNFe)
+			if (untEnviaContingencia.Units.untEnviaContingencia.Contingencia == untConsts.TipoContingencia.tcOffLine)
 			{
 				untEnviaContingencia.Units.untEnviaContingencia.PastaContingencia = string.Concat(Config.PastaXMLRemessa, "\\contingencia\\nfe");
 				lblTitulo.Caption = string.Concat(lblTitulo.Caption, " OffLine NFe");
@@ -314,7 +314,7 @@ using untClasseEnviNFe;
 					lblTitulo.Caption = string.Concat(lblTitulo.Caption, " OffLine NFCe");
 					untClasseConfig.Units.untClasseConfig.ModeloNota = "65";
 				}else{
-					if (untEnviaContingencia.Units.untEnviaContingencia.Contingencia == untConsts.TipoContingencia.tcDPEC)
+					if (untEnviaContingencia.Units.untEnviaContingencia.Contingencia == untConsts.TipoContingencia.tcEPEC)
 					{
 						untEnviaContingencia.Units.untEnviaContingencia.PastaContingencia = string.Concat(Config.PastaXMLRemessa, "\\contingencia\\epec");
 						lblTitulo.Caption = string.Concat(lblTitulo.Caption, " EPEC");
@@ -868,7 +868,7 @@ using untClasseEnviNFe;
 			string[] options = Directory.GetFiles(untEnviaContingencia.Units.untEnviaContingencia.PastaContingencia, "*lot.xml");
 			if (((options != null ? options.Length : 0) == 0))
 			{
-				if (untEnviaContingencia.Units.untEnviaContingencia.Contingencia == untConsts.TipoContingencia.tcOffLineNFe)
+				if (untEnviaContingencia.Units.untEnviaContingencia.Contingencia == untConsts.TipoContingencia.tcOffLine)
 				{
 					MessageBox.Show("Não existem lotes NFe emitidos em contingência offline disponíveis para envio.\r\rNenhum lote NFe foi emitido em contingência offline ou os arquivos referentes a estes lotes foram apagados da pasta de remessa da contingência. Verifique se os lotes não foram enviados anteriormente, mova os arquivos referentes aos lotes e notas emitidas para a pasta de remessa da contingência e repita este processo.", "Não existem lotes em contingência offline", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}else{
@@ -876,7 +876,7 @@ using untClasseEnviNFe;
 					{
 						MessageBox.Show("Não existem lotes NFCe emitidos em contingência offline disponíveis para envio.\r\rNenhum lote NFCe foi emitido em contingência offline ou os arquivos referentes a estes lotes foram apagados da pasta de remessa da contingência. Verifique se os lotes não foram enviados anteriormente, mova os arquivos referentes aos lotes e notas emitidas para a pasta de remessa da contingência e repita este processo.", "Não existem lotes em contingência offline", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}else{
-						if (untEnviaContingencia.Units.untEnviaContingencia.Contingencia == untConsts.TipoContingencia.tcDPEC)
+						if (untEnviaContingencia.Units.untEnviaContingencia.Contingencia == untConsts.TipoContingencia.tcEPEC)
 						{
 							MessageBox.Show("Não existem lotes emitidos em contingência DPEC disponíveis para envio.\r\rNenhum lote foi emitido em contingência DPEC ou os arquivos referentes a estes lotes foram apagados da pasta de remessa DPEC. Verifique se os lotes não foram enviados anteriormente, mova os arquivos referentes aos lotes e notas emitidas para a pasta de remessa DPEC e repita este processo.", "Não existem lotes em contingência DPEC", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						}
@@ -968,6 +968,11 @@ using untClasseEnviNFe;
 		}
 		
 		public TfrmEnviaContingencia(System.ComponentModel.Component AOwner) : base(AOwner)
+		{
+		}
+
+		[Elrevia.Delphi.TIdentifier("CreateNew")]
+		public TfrmEnviaContingencia(System.ComponentModel.Component AOwner, int Dummy, Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
 		{
 		}
 		

@@ -196,6 +196,11 @@ namespace untEnviaNFe
 			base(AOwner)
 		{
 		}
+
+		[Elrevia.Delphi.TIdentifier("CreateNew")]
+		public TfrmEnviaNFe(System.ComponentModel.Component AOwner, int Dummy, Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
+		{
+		}
 		
 		/// <summary>
 		/// Runs the unit class's static initializer first, so its shared fields (executar,

@@ -107,7 +107,7 @@ namespace untGeraPDFCCe
             }
             list.Free();
             config.Free();
-            Application.Instance.ProcessMessages();
+            Forms.Application.ProcessMessages();
         }
 
         public TfrmGeraPDFCCe(Component AOwner) : base(AOwner)

@@ -208,7 +208,7 @@ namespace untGeraPDFLote
                 SysUtils.DateSeparator = "-";
                 SysUtils.ShortDateFormat = "yyyy-MM-dd";
             }
-            Application.Instance.ProcessMessages();
+            Forms.Application.ProcessMessages();
         }
 
         public TfrmGeraPDFLote(Component AOwner) : base(AOwner)

@@ -150,7 +150,7 @@ namespace untGerenciadorContabilidade
 		{
 			// Confirmation is asked only when the box becomes checked; answering No unchecks it,
 			// and that second click finds it unchecked, so no dialog reappears.
-			if (cbLimparPasta.Checked && (Controls.mrNo == Dialogs.MessageDlg("Todos os arquivos na pasta selecionada serão apagados definitivamente. Deseja continuar?", TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo, 0)))
+			if (cbLimparPasta.Checked && (Elrevia.Vcl.Units.Controls.mrNo == Dialogs.MessageDlg("Todos os arquivos na pasta selecionada serão apagados definitivamente. Deseja continuar?", TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo, 0)))
 			{
 				cbLimparPasta.Checked = false;
 			}

@@ -48,7 +48,7 @@ namespace untGerenciadorEnviar
       // becomes 30000.
       if ((Config.GerenciadorTempoatualizacao == 0))
         Config.GerenciadorTempoatualizacao = 30;
-      tmAtualizacao.Interval = ((uint) (Config.GerenciadorTempoatualizacao * 1000));
+      tmAtualizacao.Interval = ((int) (Config.GerenciadorTempoatualizacao * 1000));
       AtualizaPastas();
       Config.Free();
     }
@@ -337,6 +337,11 @@ namespace untGerenciadorEnviar
     
     public TfrmGerenciadorEnviar(System.ComponentModel.Component AOwner) : 
       base(AOwner)
+    {
+    }
+
+    [Elrevia.Delphi.TIdentifier("CreateNew")]
+    public TfrmGerenciadorEnviar(System.ComponentModel.Component AOwner, int Dummy, Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
     {
     }
     #endregion

@@ -13,7 +13,6 @@ using untClasseConfig;
 using untClasseConfig.Units;
 using untClasseConsSitNFe;
 using untClasseEnviNFe;
-using untClasseEnvioEvento;
 using untClasseProcEvento;
 using untClasseRetConsSitNFe;
 using untConnect.Units;
@@ -22,8 +21,6 @@ using untRecepcaoEvento;
 using untRecepcaoEvento.Units;
 using untRotinas;
 using untRotinas.Units;
-using untWSAcbr;
-using untWSAcbr.Units;
 
 namespace untGerenciadorGeral {
 	[TUnitName("untGerenciadorGeral")]
@@ -311,7 +308,7 @@ namespace untGerenciadorGeral {
 					lbMensagem.Items.Add("NFe já cancelada anteriormente. Confira os dados acima.");
 					lbMensagem.Refresh();
 				}
-				else if (Dialogs.MessageDlg("Confirma o cancelamento da NFe " + untGerenciadorGeral.Units.untGerenciadorGeral.RetornoConsulta.chNFe + "?", TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo, 0) == Controls.mrYes) {
+				else if (Dialogs.MessageDlg("Confirma o cancelamento da NFe " + untGerenciadorGeral.Units.untGerenciadorGeral.RetornoConsulta.chNFe + "?", TMsgDlgType.mtConfirmation, TMsgDlgButtons.mbYes | TMsgDlgButtons.mbNo, 0) == Elrevia.Vcl.Units.Controls.mrYes) {
 					// A "yes" only opens the justification panel; the request is sent from
 					// imgConfirmaCancelamentoClick.
 					pnlJustificativa.Visible = true;

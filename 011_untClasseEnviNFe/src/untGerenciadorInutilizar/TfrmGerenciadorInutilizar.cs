@@ -295,5 +295,10 @@ public partial class TfrmGerenciadorInutilizar : Elrevia.Vcl.TForm {
 	public TfrmGerenciadorInutilizar(System.ComponentModel.Component AOwner) : 
 			base(AOwner) {
 	}
+
+	[Elrevia.Delphi.TIdentifier("CreateNew")]
+	public TfrmGerenciadorInutilizar(System.ComponentModel.Component AOwner, int Dummy, Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
+	{
+	}
 }
 }

@@ -559,7 +559,7 @@ namespace untIntegrador
                     frmEnviaContingencia = Formulario as untEnviaContingencia.TfrmEnviaContingencia;
                     IDArquivo = DelphiSystem.ParamStr(2).ToLower();
                     untVars.Units.untVars.bits = DelphiSystem.ParamStr(3).ToLower();
-                    Contingencia = untConsts.TipoContingencia.tcDPEC;
+                    Contingencia = untConsts.TipoContingencia.tcEPEC;
                     frmEnviaContingencia.ShowModal();
                     frmEnviaContingencia.Free();
                     Environment.Exit(0);

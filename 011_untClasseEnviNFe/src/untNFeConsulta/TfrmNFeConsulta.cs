@@ -37,6 +37,11 @@ public partial class TfrmNFeConsulta : Elrevia.Vcl.TForm
   {
   }
 
+  [Elrevia.Delphi.TIdentifier("CreateNew")]
+  public TfrmNFeConsulta(System.ComponentModel.Component AOwner, int Dummy, Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
+  {
+  }
+
   /// <summary>
   /// With ExibirTelas on, the query starts when the form is activated.
   /// </summary>

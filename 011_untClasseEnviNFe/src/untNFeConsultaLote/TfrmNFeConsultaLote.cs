@@ -38,6 +38,11 @@ public partial class TfrmNFeConsultaLote : Elrevia.Vcl.TForm
   {
   }
 
+  [Elrevia.Delphi.TIdentifier("CreateNew")]
+  public TfrmNFeConsultaLote(System.ComponentModel.Component AOwner, int Dummy, Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
+  {
+  }
+
   public void FormActivate(System.Object Sender)
   {
     Executa();

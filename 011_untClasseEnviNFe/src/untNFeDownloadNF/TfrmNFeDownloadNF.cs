@@ -9,38 +9,20 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Runtime.InteropServices;
 using untClasseConfig;
-using untClasseRetEnvEventoNFCe;
-using untClasseRetEnvEventoCancNFe;
 using untClasseCancNFe;
 using untClasseRetCancNFe;
 using untClasseRetInutNFe;
 using untClasseRetConsReciNFe;
-using untClasseNFe;
-using untClasseRetEnviNFe;
 using untClasseRetConsSitNFe;
-using untClasseProcNFeCanc;
-using untClasseRetDownNFe;
-using untClasseEnvDPEC;
-using untClasseRetEnvDPEC;
-using untClasseRetConsDPEC;
-using untClasseEnvEventoCancNFe;
-using untClasseEnvEventoNFCe;
-using untClasseEnvInutNFe;
 using untClasseRetEnvEvento;
-using untClasseEnvEventoCCE;
-using untClasseRetEnvEventoCCE;
 using untClasseRetConsCad;
 using untClasseRetdistDFeInt;
-using untClasseDownNFe;
 using untClasseResNFe;
 using untClasseProcNFe;
 using untClasseDistDFeInt;
 using untClasseConsSitNFe;
 using untClasseConsReciNFe;
 using untClasseConsCad;
-using untClassePedidoCadastro;
-using untClasseEnvLoteEvento;
-using untClasseEnvLoteEventoCCE;
 using untConnect;
 using untRotinas.Units;
 using untNFeDownloadNF.Units;
@@ -503,7 +485,7 @@ namespace untNFeDownloadNF
         /// </summary>
         /// <param name="AOwner">TComponent</param>
         [TIdentifier("CreateNew")]
-        public TfrmNFeDownloadNF(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] Int32 Dummy, [DefaultParameterValue(0)] TCustomForm.__n0be0df517a220723ab663310 CreateMode)
+        public TfrmNFeDownloadNF(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] Int32 Dummy, [DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None)] TCustomForm.__n0be0df517a220723ab663310 CreateMode)
             : base(AOwner, Dummy, CreateMode)
         {
         }

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Drawing.Printing;
-using Elrevia.Vcl.Designtime;
 using System.ComponentModel.Design;
 using untClasseConfig;
 using untClasseInutNFe;
@@ -52,6 +51,11 @@ namespace untNFeInutilizacao
 		{
 		}
 
+		[Elrevia.Delphi.TIdentifier("CreateNew")]
+		public TfrmNFeInutilizacao(System.ComponentModel.Component AOwner, int Dummy, Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
+		{
+		}
+
 		public void FormActivate(object Sender)
 		{
 			// The flag makes Executa run only once. FormShow sets it, and the first activation
@@ -85,7 +89,7 @@ namespace untNFeInutilizacao
 
 		public void FormMouseEnter(object Sender)
 		{
-			untRotinas.Units.untRotinas.DesmarcaBotao((Object)(this));
+			untRotinas.Units.untRotinas.DesmarcaBotao(this);
 		}
 
 		public void pnlSairMouseEnter(object Sender)

@@ -326,6 +326,11 @@ namespace untNFeInutilizacaoLote
 			base(AOwner)
 		{
 		}
+
+		[Elrevia.Delphi.TIdentifier("CreateNew")]
+		public TfrmNFeInutilizacaoLote(System.ComponentModel.Component AOwner, int Dummy, Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
+		{
+		}
 		
 		static TfrmNFeInutilizacaoLote()
 		{

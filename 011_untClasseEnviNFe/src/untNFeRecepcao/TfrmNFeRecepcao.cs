@@ -17,6 +17,11 @@ namespace untNFeRecepcao
 		{
 		}
 
+		[Elrevia.Delphi.TIdentifier("CreateNew")]
+		public TfrmNFeRecepcao(System.ComponentModel.Component AOwner, int Dummy, Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
+		{
+		}
+
 		/// <summary>
 		/// Builds the access key of the current invoice (IndNFe is 1-based, hence the "- 1"). Copy
 		/// is 1-based, so with a dhEmi of "2024-05-07..." the pieces at (3,2) and (6,2) give "24"

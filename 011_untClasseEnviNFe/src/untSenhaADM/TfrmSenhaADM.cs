@@ -3,13 +3,7 @@ using System.Windows.Forms;
 using Elrevia.Delphi;
 using Elrevia.Delphi.System;
 using Elrevia.Vcl;
-using Elrevia.Vcl.SysUtils;
-using Elrevia.Vcl.Classes;
-using Elrevia.Vcl.Messages;
-using Elrevia.Vcl.Consts;
 using Elrevia.Vcl.Controls;
-using Elrevia.Vcl.Windows;
-using Elrevia.Vcl.Forms;
 
 namespace untSenhaADM
 {
@@ -21,6 +15,10 @@ namespace untSenhaADM
         {
             public static readonly MetaTfrmSenhaADM Instance = new MetaTfrmSenhaADM();
             public MetaTfrmSenhaADM() : base(typeof(TfrmSenhaADM).TypeHandle) { }
+        }
+
+        public TfrmSenhaADM(System.ComponentModel.Component AOwner) : base(AOwner)
+        {
         }
     }
 }

@@ -6,26 +6,18 @@ using System.Xml;
 using Elrevia.Delphi;
 using Elrevia.Delphi.Units;
 using Elrevia.Vcl;
-using Elrevia.Vcl.Samples;
 using Elrevia.Vcl.Units;
-using Taldara.Rave.Vcl;
 using Quricol.Barcode;
-using untAbout;
 using untClasseConfig;
-using untClasseConnect;
 using untClasseConsSitNFe;
 using untClasseEnviNFe;
 using untClasseProcEvento;
 using untClasseProcNFe;
 using untClasseRetConsReciNFe;
 using untClasseRetConsSitNFe;
-using untClasseSocketCliente;
 using untConnect;
 using untConsts;
-using untDMNFe;
-using untEmissaoNFe;
 using untRotinas;
-using untStatus;
 using untVisualizador.Units;
 
 namespace untVisualizador
@@ -542,7 +534,7 @@ namespace untVisualizador
 		{}
 
 		[TIdentifier("CreateNew")]
-		public TfrmVisualizador(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)]int Dummy, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.DefaultParameterValue(TCreateMode.cmNormal)]TCreateMode CreateMode) : base(AOwner, Dummy, CreateMode)
+		public TfrmVisualizador(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)]int Dummy, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.DefaultParameterValue(TCustomForm.__n0be0df517a220723ab663310.None)]TCustomForm.__n0be0df517a220723ab663310 CreateMode) : base(AOwner, Dummy, CreateMode)
 		{}
 	}
 }

@@ -36,6 +36,8 @@ namespace Taldara.Rave.Units
         public static StringTranslator Trans = DefaultTrans;
         public static bool ScriptWarn;
         public static bool DatalinkWarn;
+        /// <summary>Names the program's data for the reports it runs (programs set their application handle).</summary>
+        public static string DataID = "";
         public static Encoding TextEncoding = Encoding.GetEncoding(1252);
         public static Encoding UnicodeEncoding = Encoding.Unicode;
 

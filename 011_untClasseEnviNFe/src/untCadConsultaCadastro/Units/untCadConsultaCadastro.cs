@@ -10,5 +10,7 @@ namespace untCadConsultaCadastro.Units
 		public static string UFConsCad;
 
 		public static string TipoDocConsCad;
+
+		public static global::untCadConsultaCadastro.TfrmCadConsultaCadastro frmCadConsultaCadastro;
 	}
 }

@@ -10,5 +10,7 @@ namespace untDFeConsulta.Units
 		public static global::untDFeConsulta.TipoDFeConsulta DFeTipoConsulta;
 
 		public static string DFeCNPJCPF;
+
+		public static global::untDFeConsulta.TfrmDFeConsulta frmDFeConsulta;
 	}
 }

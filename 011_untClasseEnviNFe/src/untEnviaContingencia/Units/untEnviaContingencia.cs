@@ -25,7 +25,7 @@ namespace untEnviaContingencia.Units
 	public sealed class untEnviaContingencia {
 		public static TfrmEnviaContingencia frmEnviaContingencia;
 		public static string IDArquivo;
-		public static untConsts.TipoContingencia Contingencia;
+		public static global::untConsts.TipoContingencia Contingencia;
 		/// <summary>
 		/// Strings here start as null, not empty, until assigned.
 		/// </summary>

@@ -5,6 +5,6 @@ namespace untGeraPDFCCe.Units
 	/// </summary>
 	public sealed partial class untGeraPDFCCe
 	{
-		public static untGeraPDFCCe.TfrmGeraPDFCCe frmGeraPDFCCe;
+		public static global::untGeraPDFCCe.TfrmGeraPDFCCe frmGeraPDFCCe;
 	}
 }

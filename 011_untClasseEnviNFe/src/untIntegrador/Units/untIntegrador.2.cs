@@ -5,6 +5,6 @@ namespace untIntegrador.Units
 	/// </summary>
 	public sealed partial class untIntegrador
 	{
-		public static untIntegrador.TfrmIntegrador frmIntegrador;
+		public static global::untIntegrador.TfrmIntegrador frmIntegrador;
 	}
 }

@@ -6,5 +6,6 @@ namespace untNFeConsulta.Units
 	public sealed partial class untNFeConsulta
 	{
 		public static string ChaveCons;
+		public static global::untNFeConsulta.TfrmNFeConsulta frmNFeConsulta;
 	}
 }

@@ -6,5 +6,6 @@ namespace untNFeConsultaLote.Units
 	public sealed partial class untNFeConsultaLote
 	{
 		public static string ArquivoCons;
+		public static global::untNFeConsultaLote.TfrmNFeConsultaLote frmNFeConsultaLote;
 	}
 }

@@ -5,6 +5,6 @@ namespace untNFeInutilizacao.Units
 	/// </summary>
 	public sealed partial class untNFeInutilizacao
 	{
-		public static untNFeInutilizacao.TfrmNFeInutilizacao frmNFeInutilizacao;
+		public static global::untNFeInutilizacao.TfrmNFeInutilizacao frmNFeInutilizacao;
 	}
 }

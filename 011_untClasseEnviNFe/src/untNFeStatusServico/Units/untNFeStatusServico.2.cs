@@ -5,6 +5,6 @@ namespace untNFeStatusServico.Units
 	/// </summary>
 	public sealed partial class untNFeStatusServico
 	{
-		public static untNFeStatusServico.TfrmNFeStatusServico frmNFeStatusServico;
+		public static global::untNFeStatusServico.TfrmNFeStatusServico frmNFeStatusServico;
 	}
 }

@@ -13,6 +13,8 @@ namespace untRotinas.Units
 	using untClasseInutNFe.Units;
 	using untClasseConfig;
 	using untClasseConfig.Units;
+	using TNFeInfNFeDetImpostoPISPISAliq = untClasseEnviNFe.TNFeInfNFeDetImpostoPISPISAliq;
+	using TNFeInfNFeDetProdVeicProd = untClasseEnviNFe.TNFeInfNFeDetProdVeicProd;
 	
     public sealed partial class untRotinas
 	{

@@ -39,6 +39,21 @@ namespace Elrevia.Delphi
             return ((DateTime)this).Day;
         }
 
+        public int Hour()
+        {
+            return ((DateTime)this).Hour;
+        }
+
+        public int Minute()
+        {
+            return ((DateTime)this).Minute;
+        }
+
+        public int Second()
+        {
+            return ((DateTime)this).Second;
+        }
+
         /// <summary>The day of the week, 1 (Sunday) to 7 (Saturday).</summary>
         public int DayOfWeek()
         {

@@ -1,0 +1,10 @@
+namespace Taldara.Rave.Units
+{
+    /// <summary>
+    /// Unit class of the RpRenderHTML unit (TRvRenderHTML); it holds no globals: the classes of the unit run its
+    /// static constructor before first use.
+    /// </summary>
+    public sealed class RpRenderHTML
+    {
+    }
+}
