@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using Elrevia.Delphi;
 
 namespace Elrevia.Vcl {
-    /// <summary>The form window: it hands closing to its form.</summary>
+    /// <summary>The form window: it hands closing to its form and activates on showing.</summary>
     [TUnitName("Elrevia.Vcl.Forms")]
     public class TFormWindow : System.Windows.Forms.Form {
         readonly TCustomForm FForm;
@@ -23,6 +23,22 @@ namespace Elrevia.Vcl {
             if (!e.Cancel) {
                 e.Cancel = !FForm.DoClosing();
             }
+        }
+
+        bool FActivated;
+
+        protected override void OnActivated(EventArgs e) {
+            FActivated = true;
+            base.OnActivated(e);
+        }
+
+        /// <summary>
+        /// Windows activates a form when it is shown. On a display without a window manager no activation
+        /// arrives, so a shown form that nothing has activated activates itself.
+        /// </summary>
+        protected override void OnShown(EventArgs e) {
+            base.OnShown(e);
+            BeginInvoke((Action)delegate { if (!FActivated && Visible) OnActivated(EventArgs.Empty); });
         }
 
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e) {
