@@ -89,11 +89,6 @@ namespace Elrevia.Vcl {
 
         bool FDragging;
 
-        /// <summary>True while the control is being dragged.</summary>
-        public bool Dragging() {
-            return FDragging;
-        }
-
         /// <summary>Ends the control's drag (nothing when it is not being dragged); OnEndDrag hears it, with no target (drops are not tracked yet).</summary>
         public void EndDrag(bool Drop) {
             if (!FDragging) return;
