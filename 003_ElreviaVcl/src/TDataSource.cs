@@ -87,8 +87,9 @@ namespace Elrevia.Vcl
 			get { return FEnabled; }
 			set
 			{
+				// The state is worked out again from the dataset (inactive while off) and passed on when it changes.
 				FEnabled = value;
-				NotifyLinkTypes(TDataEvent.deUpdateState, 0);
+				DataEvent(TDataEvent.deUpdateState, 0);
 			}
 		}
 

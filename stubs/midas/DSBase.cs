@@ -55,7 +55,8 @@ namespace Elrevia.Vcl.Midas
 				case DSIntf.fldUNICODE: return (Desc.iUnits1 / 2 + 1) * 2;
 				case DSIntf.fldDATE: case DSIntf.fldTIME: case DSIntf.fldINT32: case DSIntf.fldUINT32: return 4;
 				case DSIntf.fldBOOL: case DSIntf.fldINT16: case DSIntf.fldUINT16: return 2;
-				case DSIntf.fldFLOAT: case DSIntf.fldTIMESTAMP: case DSIntf.fldINT64: case DSIntf.fldDATETIME: return 8;
+				case DSIntf.fldFLOAT: case DSIntf.fldTIMESTAMP: case DSIntf.fldINT64: return 8;
+				case DSIntf.fldDATETIME: return 16;
 				case DSIntf.fldBCD: return 34;
 				case DSIntf.fldFMTBCD: return 16;
 				case DSIntf.fldBYTES: return Desc.iUnits1;

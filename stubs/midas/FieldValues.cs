@@ -27,7 +27,12 @@ namespace Elrevia.Vcl.Midas
 				case DSIntf.fldINT32: case DSIntf.fldDATE: case DSIntf.fldTIME: return BitConverter.ToInt32(Data, Offset);
 				case DSIntf.fldUINT32: return BitConverter.ToUInt32(Data, Offset);
 				case DSIntf.fldINT64: return BitConverter.ToInt64(Data, Offset);
-				case DSIntf.fldFLOAT: case DSIntf.fldTIMESTAMP: case DSIntf.fldDATETIME: return BitConverter.ToDouble(Data, Offset);
+				case DSIntf.fldFLOAT: case DSIntf.fldTIMESTAMP: return BitConverter.ToDouble(Data, Offset);
+				case DSIntf.fldDATETIME:
+					// A TSQLTimeStamp: year, month, day, hour, minute, second (two bytes each), then milliseconds.
+					long stamp = 0;
+					for (int i = 0; i < 6; i++) stamp = stamp * 10000 + BitConverter.ToUInt16(Data, Offset + 2 * i);
+					return stamp * 1000 + BitConverter.ToUInt32(Data, Offset + 12);
 				default:
 					byte[] bytes = new byte[Desc.iFldLen];
 					Array.Copy(Data, Offset, bytes, 0, bytes.Length);

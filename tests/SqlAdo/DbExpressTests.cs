@@ -81,7 +81,20 @@ namespace Tests.SqlAdo
 			}
 		}
 
-		/// <summary>An unsaved change made on screen goes to the file, and loading the file shows it again.</summary>
+		/// <summary>The invoice source is on again, the grid shows both invoices and the lines follow the invoice.</summary>
+		static void GridsFollowTheInvoices(TForm1 form)
+		{
+			Assert.Equal(TDataSetState.dsBrowse, form.DataSource1.State);
+			Assert.Equal(3, form.DBGrid1.RowCount);
+			form.NAKLS.First();
+			Assert.Equal(1, form.MOVESNAKLID.AsInteger);
+			form.DBNavigator1.BtnClick(TNavigateBtn.nbNext);
+			Assert.Equal(2, form.DBGrid1.Row);
+			Assert.Equal(2, form.MOVESNAKLID.AsInteger);
+			Assert.Equal(new DateTime(2004, 3, 15), form.NAKLSNDATE.AsDateTime);
+		}
+
+		/// <summary>An unsaved change made on screen goes to the file, and loading the file shows it again; the grids work after both.</summary>
 		[Fact]
 		public void SavedInvoicesLoadBackFromTheFile()
 		{
@@ -96,15 +109,19 @@ namespace Tests.SqlAdo
 					form.NAKLSNPAYEDSUM.AsFloat = 900;
 					form.NAKLS.Post();
 					form.SaveDialog1.FileName = file;
+					form.Show();
 					form.Button1Click(form.Button1);
 					Assert.True(File.Exists(file));
+					GridsFollowTheInvoices(form);
 				}
 				using (TForm1 form = new TForm1(null))
 				using (Timer timer = Answer("Open"))
 				{
 					form.OpenDialog1.FileName = file;
+					form.Show();
 					form.Button2Click(form.Button2);
 					Assert.Equal(file, form.NAKLS.FileName);
+					GridsFollowTheInvoices(form);
 					form.NAKLS.First();
 					Assert.Equal(900, form.NAKLSNPAYEDSUM.AsFloat);
 					Assert.Equal(2, form.NAKLS.RecordCount);
