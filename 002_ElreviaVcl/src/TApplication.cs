@@ -78,7 +78,7 @@ namespace Elrevia.Vcl {
             Reference = (TCustomForm)reference;
         }
 
-        /// <summary>Runs the message loop until the main form closes.</summary>
+        /// <summary>Runs the message loop until the main form closes, then frees the forms the application owns (and their components).</summary>
         public void Run() {
             if (FMainForm == null || FTerminated) {
                 return;
@@ -89,6 +89,8 @@ namespace Elrevia.Vcl {
             }
             System.Windows.Forms.Application.Run(window);
             FTerminated = true;
+            TComponentHelper.DestroyComponents(this);
+            FMainForm = null;
         }
 
         public void Terminate() {

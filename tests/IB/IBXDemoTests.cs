@@ -1,6 +1,7 @@
 extern alias IBXDemo;
 
 using Elrevia.Vcl;
+using Tests.SqlAdo;
 using Xunit;
 using TForm1 = IBXDemo::Unit1.TForm1;
 
@@ -8,7 +9,7 @@ namespace Tests.IB
 {
 	/// <summary>
 	/// 010 (IBXDemo) through its form on the local BIBL database (scripts/database.sh): invoice 1
-	/// of "Книжный мир" with books 1 and 4, invoice 2 of "Питер-Книга". Changes end in a rollback.
+	/// of "Книжный мир" with books 1 and 4, invoice 2 of "Питер-Книга". Changes end in a rollback or are put back.
 	/// </summary>
 	public class IBXDemoTests
 	{
@@ -42,6 +43,27 @@ namespace Tests.IB
 				read.Close();
 				form.IBTransaction1.Rollback();
 				Assert.False(form.NAKLS.Active);
+			}
+		}
+
+		[Fact]
+		public void PostedEditIsKeptWhenTheProgramCloses()
+		{
+			try
+			{
+				TransDemoTests.RunAndClose(IBXDemo::IBXDemo.Units.IBXDemo.Main, delegate
+				{
+					TForm1 form = IBXDemo::Unit1.Units.Unit1.Form1;
+					form.NAKLS.Locate("NAKLID", 2, 0);
+					form.DBNavigator1.BtnClick(TNavigateBtn.nbEdit);
+					form.NAKLSNCOEFF.AsFloat = 1.25;
+					form.DBNavigator1.BtnClick(TNavigateBtn.nbPost);
+				});
+				Assert.Equal(1, DbExpressTests.Count("select count(*) from NAKLS where NAKLID = 2 and NCOEFF = 1.25"));
+			}
+			finally
+			{
+				DbExpressTests.Exec("update NAKLS set NCOEFF = 1.15 where NAKLID = 2");
 			}
 		}
 

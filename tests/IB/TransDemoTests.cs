@@ -4,6 +4,7 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Elrevia.Vcl;
+using Tests.SqlAdo;
 using Xunit;
 using TForm1 = TransDemo::Unit1.TForm1;
 
@@ -12,6 +13,59 @@ namespace Tests.IB
 	/// <summary>019 (TransDemo) through its form: accounts 1-3 in DEB and CRED.</summary>
 	public class TransDemoTests
 	{
+		/// <summary>Runs a program's Main; once its loop runs, Edit runs and the main form is closed as its window's close request closes it.</summary>
+		internal static void RunAndClose(Action Main, Action Edit)
+		{
+			Exception failure = null;
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += delegate
+				{
+					timer.Stop();
+					try { Edit(); } catch (Exception e) { failure = e; }
+					Elrevia.Vcl.Units.Forms.Application.MainForm.Close();
+				};
+				timer.Start();
+				Main();
+			}
+			if (failure != null) throw failure;
+		}
+
+		static void PostDeb3(TIBTransactionAction DefaultAction)
+		{
+			RunAndClose(TransDemo::TransDemo.Units.TransDemo.Main, delegate
+			{
+				TForm1 form = TransDemo::Unit1.Units.Unit1.Form1;
+				form.IBTransaction1.DefaultAction = DefaultAction;
+				form.DEB.Locate("NCOUNT", 3, 0);
+				form.DEB.Edit();
+				form.DEBSUMM.AsFloat = 450;
+				form.DEB.Post();
+			});
+		}
+
+		/// <summary>The transaction ends with the program: its default action (commit) keeps the posted edit.</summary>
+		[Fact]
+		public void PostedEditIsKeptWhenTheProgramCloses()
+		{
+			try
+			{
+				PostDeb3(TIBTransactionAction.TACommit);
+				Assert.Equal(1, DbExpressTests.Count("select count(*) from DEB where NCOUNT = 3 and SUMM = 450"));
+			}
+			finally
+			{
+				DbExpressTests.Exec("update DEB set SUMM = 400 where NCOUNT = 3");
+			}
+		}
+
+		[Fact]
+		public void RollbackDefaultDropsThePostedEditWhenTheProgramCloses()
+		{
+			PostDeb3(TIBTransactionAction.TARollback);
+			Assert.Equal(1, DbExpressTests.Count("select count(*) from DEB where NCOUNT = 3 and SUMM = 400"));
+		}
+
 		[Fact]
 		public void GridsShowDebAndCredInOneTransaction()
 		{
