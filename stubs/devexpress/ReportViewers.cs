@@ -1,5 +1,6 @@
 // Stands in for DevExpress XtraReports' web viewers (served by no registry): ASPxWebDocumentViewer and
-// ASPxDocumentViewer show the report given to OpenReport.
+// ASPxDocumentViewer show the report given to OpenReport or Report. The pages also name the namespaces of the report
+// classes and the printing system (DevExpress.XtraReports.UI, DevExpress.XtraPrinting, ...WebDocumentViewer).
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -10,7 +11,7 @@ namespace DevExpress.XtraReports.Web
         /// <summary>Registers the viewer's services once for the application; this viewer needs none.</summary>
         public static void StaticInitialize() { }
 
-        public object Report { get; private set; }
+        public object Report { get; set; }
         public void OpenReport(object report) => Report = report;
 
         protected override void RenderContents(HtmlTextWriter writer)
@@ -21,3 +22,7 @@ namespace DevExpress.XtraReports.Web
 
     public class ASPxDocumentViewer : ASPxWebDocumentViewer { }
 }
+
+namespace DevExpress.XtraReports.Web.WebDocumentViewer { }
+namespace DevExpress.XtraReports.UI { }
+namespace DevExpress.XtraPrinting { }

@@ -104,6 +104,9 @@ namespace WebHost
 
         public Reply Process(string verb, string page, string query, string[][] headers, byte[] body, int port)
         {
+            // A folder is answered by its start page, as the web server does.
+            if ((page.Length == 0 || page.EndsWith("/")) && File.Exists(Path.Combine(HttpRuntime.AppDomainAppPath, page, "Default.aspx")))
+                page += "Default.aspx";
             var reply = new Reply();
             using (var output = new MemoryStream())
             {

@@ -8,9 +8,9 @@ namespace Utils.Classes
     {
         Nenhum = 0, Nenhuma = Nenhum, Vazio = Nenhum, List = Nenhum,
         Incluir = 1, Insert = Incluir, Novo = Incluir, NovoRegistro = Incluir,
-        Alterar = 2, Update = Alterar, Edi = Alterar,
+        Alterar = 2, Update = Alterar, Edi = Alterar, Edição = Alterar,
         Excluir = 3, EXCLUIR = Excluir,
-        Visualizar = 4, View = Visualizar, Visualiza = Visualizar,
+        Visualizar = 4, View = Visualizar, Visualiza = Visualizar, Visualização = Visualizar,
         Consultar = 5, Consulta = Consultar, Consultando = Consultar,
         Pesquisar = 6,
         Retornar = 7

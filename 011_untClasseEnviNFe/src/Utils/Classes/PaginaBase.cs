@@ -11,6 +11,7 @@ namespace Utils.Classes
     {
         public int IdUsuarioLogado => Convert.ToInt32(Session["IdUsuario_Logado"]);
         public int IdEmpresaLogada => Convert.ToInt32(Session["IdEmpresa_Logado"]);
+        public string NomeUsuarioLogado => (string)Session["NomeUsuario_Logado"];
         public string SiglaModulo => (string)Session["Sigla_Modulo"] ?? "IT";
 
         public DataTable DadosPesquisa { get => (DataTable)Session["Dados_Pesquisa"]; set => Session["Dados_Pesquisa"] = value; }

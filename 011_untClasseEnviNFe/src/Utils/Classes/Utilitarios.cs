@@ -43,7 +43,7 @@ namespace Utils.Classes
         /// <summary>The address of a page of this module with the action and the extra query values.</summary>
         public static string Redirecionar(string pagina, AcoesPagina acao) => Redirecionar(pagina, acao, (Hashtable)null);
 
-        public static string Redirecionar(string pagina, AcoesPagina acao, string parametro, string valor) =>
+        public static string Redirecionar(string pagina, AcoesPagina acao, string parametro, object valor) =>
             Redirecionar(pagina, acao, new Hashtable { { parametro, valor } });
 
         public static string Redirecionar(string pagina, AcoesPagina acao, Hashtable parametros)

@@ -12,7 +12,7 @@ using Utils.Classes;
 using Lib;
 using DevExpress.Web;
 using System.Configuration;
-using ControleAcesso.Classes;
+using DominioCA = ControleAcesso.Classes.DominioCA;
 using Integrador.Classes.ItgOperador;
 using Integrador.Classes.ItgLocalConf;
 using Integrador.Classes.ItgPromotor;

@@ -14,9 +14,6 @@ using Lib;
 using DevExpress.Web;
 using System.IO;
 
-using Integrador.Classes.ItgBoletoPos.DsITGBOLETOPOSTableAdapters;
-using Integrador.Classes.ItgOperador.DsITGOPERADORTableAdapters;
-using Integrador.Classes.ItgLocalConf.DsITGLOCALCONFTableAdapters;
 using Integrador.Classes.ItgBoletoPos;
 using Integrador.Classes.ItgLocalConf;
 using Integrador.Classes.ItgOperador;

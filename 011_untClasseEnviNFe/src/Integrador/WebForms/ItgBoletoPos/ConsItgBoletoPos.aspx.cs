@@ -13,7 +13,6 @@ using Utils.Controls;
 using Integrador.Classes.ItgBoletoPos;
 using Integrador.Classes.ItgOperador;
 using DevExpress.Web;
-using Integrador.Classes.ItgBoletoPos.DsITGBOLETOPOSTableAdapters;
 using DevExpress.XtraReports.Web.WebDocumentViewer;
 using DevExpress.XtraPrinting;
 using Integrador.Classes.ItgLocalConf;

@@ -11,7 +11,6 @@ using Utils.Controls;
 using Integrador.Classes.ItgBoletoPos;
 using Integrador.Classes.ItgOperador;
 using DevExpress.Web;
-using Integrador.Classes.ItgBoletoPos.DsITGBOLETOPOSTableAdapters;
 using Integrador.Classes.ItgLocalConf;
 using Integrador.Classes.ItgPromotor;
 using Integrador.Library.MasterPages;

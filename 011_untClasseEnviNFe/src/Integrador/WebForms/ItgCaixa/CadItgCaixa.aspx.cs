@@ -10,7 +10,7 @@ using Utils.Classes;
 using Utils.Controls;
 using Integrador.Classes;
 using Integrador.Classes.Caixa;
-using Integrador.Classes.ItgCaixa;
+using Integrador.Classes.Caixa;
 using Integrador.Library.MasterPages;
 using DevExpress.Web;
 using ControleAcesso.Classes.DominioCA;

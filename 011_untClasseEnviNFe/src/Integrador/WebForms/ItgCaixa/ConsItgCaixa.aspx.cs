@@ -4,7 +4,7 @@ using System.Web.UI;
 using DevExpress.Web;
 using Utils.Classes;
 using Integrador.Classes.Caixa;
-using Integrador.Classes.ItgCaixa;
+using Integrador.Classes.Caixa;
 
 namespace Integrador.WebForms.ItgCaixa
 {

@@ -1,6 +1,5 @@
 using DevExpress.Web;
 using Integrador.Classes;
-using Integrador.Classes.Configuracoes;
 using Integrador.Classes.ItgCaixaColeta;
 using Integrador.Classes.ItgProcessamento;
 using Integrador.Classes.ItgSolicitacao;
