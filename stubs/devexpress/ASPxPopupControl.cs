@@ -13,10 +13,33 @@ namespace DevExpress.Web
 
     public class PopupControlContentControl : ContentControl { }
 
-    [ParseChildren(false), PersistChildren(true)]
+    /// <summary>The content containers of a control (its ContentCollection in the markup); they become the children of
+    /// the owner control once it is known.</summary>
+    public class ContentCollection : System.Collections.CollectionBase
+    {
+        Control owner;
+
+        internal Control Owner
+        {
+            set { owner = value; foreach (Control c in List) if (c.Parent == null) owner.Controls.Add(c); }
+        }
+
+        public ContentControl this[int index] => (ContentControl)List[index];
+        public int Add(ContentControl content) => List.Add(content);
+
+        protected override void OnInsertComplete(int index, object value)
+        {
+            if (owner != null) owner.Controls.Add((Control)value);
+        }
+    }
+
+    [ParseChildren(true), PersistChildren(false)]
     public class ASPxPopupControl : WebControl
     {
-        public ASPxPopupControl() : base(HtmlTextWriterTag.Div) { }
+        public ASPxPopupControl() : base(HtmlTextWriterTag.Div) { ContentCollection.Owner = this; }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public ContentCollection ContentCollection { get; } = new ContentCollection();
 
         public string HeaderText { get => (string)ViewState["HeaderText"]; set => ViewState["HeaderText"] = value; }
         public string ContentUrl { get => (string)ViewState["ContentUrl"]; set => ViewState["ContentUrl"] = value; }
