@@ -1,6 +1,7 @@
 -- The access-control and message tables of the system's other modules that the web module "IT" reads (through the
 -- stand-ins in stubs/controleacesso and stubs/configuracoes), the company, and the sign-in columns of USUARIO.
--- Runs after IntegradorWeb.sql (scripts/webdb.sh). Sample users: admin/admin (every right), maria/maria (fewer).
+-- Runs after IntegradorWeb.sql (scripts/webdb.sh). Sample users: admin/admin (every right), maria/maria (fewer),
+-- joao/joao (no rights, must change the password).
 
 CREATE TABLE EMPRESA (
   IDEMPRESA numeric(10) PRIMARY KEY,
@@ -11,6 +12,7 @@ INSERT INTO EMPRESA (IDEMPRESA, NOMEEMPRESA) VALUES (1, 'Comercial Exemplo Ltda'
 -- SENHA: SHA-256 of the password, in hex; ALTERASENHA 'S' sends the user to the password change after the sign-in.
 ALTER TABLE USUARIO ADD COLUMN SENHA varchar(64), ADD COLUMN ALTERASENHA char(1) NOT NULL DEFAULT 'N';
 UPDATE USUARIO SET SENHA = encode(sha256(convert_to(LOGIN, 'UTF8')), 'hex');
+UPDATE USUARIO SET ALTERASENHA = 'S' WHERE LOGIN = 'joao';
 
 -- The menu of every module: IDMENUPAI groups the entries, URL is the page (from the module's root), ORDEM the order.
 CREATE TABLE MENU (

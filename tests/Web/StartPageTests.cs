@@ -53,11 +53,22 @@ namespace Tests.Web
         }
 
         [Fact]
-        public void APageAskedWithoutTheCookieGoesBackToTheSignIn()
+        public void APageAskedWithoutAValidCookieGoesBackToTheSignIn()
         {
             var answer = site.Browser().Get(Start);
             Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
             Assert.Equal(Login, answer.Headers.Location.OriginalString);
+
+            Browser forged = site.Browser();
+            forged.Cookies.Add(new System.Uri(site.Root), new Cookie(".MONOAUTH", "0A1B2C3D4E5F") { Path = "/" });
+            Assert.Equal(Login, forged.Get(Start).Headers.Location.OriginalString);
+        }
+
+        [Fact]
+        public void AUserWhoMustChangeThePasswordIsSentToThePasswordChange()
+        {
+            Browser browser = SignedIn("joao");
+            Assert.Equal("/ControleAcesso/WebForms/Senha/ManutencaoSenha.aspx", browser.Get(Start).Headers.Location.OriginalString);
         }
 
         [Fact]
