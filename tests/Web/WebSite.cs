@@ -15,6 +15,7 @@ namespace Tests.Web
     public sealed class WebSite : IDisposable
     {
         private readonly Process host;
+        private readonly int port;
         public readonly string Root;
 
         public WebSite()
@@ -23,7 +24,7 @@ namespace Tests.Web
             while (!File.Exists(Path.Combine(repo, "Elrevia.sln"))) repo = Path.GetDirectoryName(repo);
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             string module = Path.Combine(repo, "011_untClasseEnviNFe", "src", "Integrador");
             var start = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"/Integrador={2}\" \"/ControleAcesso={3}\"",
@@ -40,7 +41,11 @@ namespace Tests.Web
         public void Dispose()
         {
             if (!host.HasExited) host.Kill();
+            host.WaitForExit();
             host.Dispose();
+            // The host served a copy of the folders made for the test database.
+            string copy = Path.Combine(Path.GetTempPath(), "webhost-" + port);
+            if (Directory.Exists(copy)) Directory.Delete(copy, true);
         }
     }
 
