@@ -34,6 +34,10 @@ namespace Tests.Web
             host = Process.Start(start);
             if (host.StandardOutput.ReadLine()?.StartsWith("listening") != true) throw new Exception("the web host did not start");
             Root = "http://127.0.0.1:" + port;
+            // The first request of each application compiles its pages, which takes a while on a busy machine.
+            Browser warm = Browser();
+            warm.Get("/ControleAcesso/Login/Login.aspx");
+            warm.Get("/Integrador/Default.aspx");
         }
 
         public Browser Browser() => new Browser(Root);
@@ -59,7 +63,7 @@ namespace Tests.Web
         public Browser(string root)
         {
             this.root = root;
-            client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies, AllowAutoRedirect = false }) { Timeout = TimeSpan.FromSeconds(120) };
+            client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies, AllowAutoRedirect = false }) { Timeout = TimeSpan.FromMinutes(10) };
         }
 
         public HttpResponseMessage Get(string path) => client.GetAsync(root + path).Result;
