@@ -5,7 +5,6 @@
 // the served folders' web.config (the folders are then served from a copy in the temp folder).
 using System;
 using System.Collections.Generic;
-using System.Xml.Linq;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
@@ -13,10 +12,11 @@ using System.Net;
 using System.Threading;
 using System.Web;
 using System.Web.Hosting;
+using System.Xml.Linq;
 
 namespace WebHost
 {
-    public static partial class Program
+    public static class Program
     {
         public static void Main(string[] args)
         {
@@ -32,7 +32,7 @@ namespace WebHost
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ =>
+                new Thread(() =>
                 {
                     try
                     {
@@ -54,13 +54,10 @@ namespace WebHost
                     }
                     catch (Exception e) { Console.Error.WriteLine(e); }
                     finally { try { ctx.Response.Close(); } catch { } }
-                });
+                }) { IsBackground = true }.Start();
             }
         }
-    }
 
-    static partial class Program
-    {
         /// <summary>With ITG_DB or ITG_DB_PORT set, the folder is served from a copy whose web.config has them in its
         /// connection strings; else the folder itself.</summary>
         static string Settings(string folder, string port)
