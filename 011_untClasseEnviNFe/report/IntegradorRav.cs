@@ -81,7 +81,7 @@ namespace IntegradorRav
                     case "Float": Field = new TRaveFloatField(View); break;
                     case "DateTime": case "Date": case "Time": Field = new TRaveDateTimeField(View); break;
                     case "Boolean": Field = new TRaveBooleanField(View); break;
-                    case "Graphic": Field = new TRaveGraphicField(View); break;
+                    case "Graphic": case "Blob": Field = new TRaveGraphicField(View); break;
                     default: Field = new TRaveStringField(View); break;
                 }
                 Field.Parent = View;

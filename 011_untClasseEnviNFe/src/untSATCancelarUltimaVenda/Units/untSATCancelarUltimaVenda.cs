@@ -12,7 +12,7 @@ namespace untSATCancelarUltimaVenda.Units
 	/// Shared state for cancelling the last sale: the form, CFeCancelar, NumeroCaixa, executar and
 	/// the native cancel call.
 	/// </summary>
-	public sealed class untSATCancelarUltimaVenda
+	public sealed partial class untSATCancelarUltimaVenda
 	{
 		public static TfrmSATCancelarUltimaVenda frmSATCancelarUltimaVenda;
 
@@ -30,8 +30,8 @@ namespace untSATCancelarUltimaVenda.Units
 		/// CodigoAtivacao, Chave and Dados are passed in that order, as UTF-16 under CharSet.Auto
 		/// on Windows NT-family systems. Swapping two of these strings still compiles.
 		/// </summary>
-		[DllImport("NeoSAT.dll", EntryPoint = "CancelarUltimaVenda", CharSet = CharSet.Auto)]
-		internal static extern string CancelarUltimaVenda(string CodigoAtivacao, string Chave, string Dados);
+		// NeoSAT.dll, entry point CancelarUltimaVenda (stood in by stubs/neosat)
+		internal static partial string CancelarUltimaVenda(string CodigoAtivacao, string Chave, string Dados);
 
 		static untSATCancelarUltimaVenda()
 		{

@@ -10,7 +10,7 @@ namespace untSATConsultarSAT.Units
 	/// Declares the shared form and the native device query for this screen. The static constructor
 	/// runs once per process.
 	/// </summary>
-	public sealed class untSATConsultarSAT
+	public sealed partial class untSATConsultarSAT
 	{
 		public static TfrmSATConsultarSAT frmSATConsultarSAT;
 
@@ -19,8 +19,8 @@ namespace untSATConsultarSAT.Units
 		/// library must return a wide string. The marshaler copies the returned text into a managed
 		/// string.
 		/// </summary>
-		[DllImport("NeoSAT.dll", EntryPoint = "ConsultarSAT", CharSet = CharSet.Auto)]
-		internal static extern string ConsultarSAT();
+		// NeoSAT.dll, entry point ConsultarSAT (stood in by stubs/neosat)
+		internal static partial string ConsultarSAT();
 
 		static untSATConsultarSAT()
 		{

@@ -10,7 +10,7 @@ namespace untSATConsultarStatusOperacional.Units
 	/// Declares the shared form and the native status query for this screen. All state is static
 	/// and shared by the process.
 	/// </summary>
-	public sealed class untSATConsultarStatusOperacional
+	public sealed partial class untSATConsultarStatusOperacional
 	{
 		public static TfrmSATConsultarStatusOperacional frmSATConsultarStatusOperacional;
 
@@ -19,8 +19,8 @@ namespace untSATConsultarStatusOperacional.Units
 		/// UTF-16 on Windows NT-family systems, and a null argument reaches the library as a null
 		/// pointer.
 		/// </summary>
-		[DllImport("NeoSAT.dll", EntryPoint = "ConsultarStatusOperacional", CharSet = CharSet.Auto)]
-		internal static extern string ConsultarStatusOperacional(string CodigoAtivacao);
+		// NeoSAT.dll, entry point ConsultarStatusOperacional (stood in by stubs/neosat)
+		internal static partial string ConsultarStatusOperacional(string CodigoAtivacao);
 
 		static untSATConsultarStatusOperacional()
 		{

@@ -12,7 +12,7 @@ namespace untSATEnviarDadosVenda.Units
 	/// Shared state for the sale-sending screen: the form, ArquivoSAT, the executar flag and the
 	/// native send call.
 	/// </summary>
-	public sealed class untSATEnviarDadosVenda
+	public sealed partial class untSATEnviarDadosVenda
 	{
 		public static TfrmSATEnviarDadosVenda frmSATEnviarDadosVenda;
 
@@ -28,8 +28,8 @@ namespace untSATEnviarDadosVenda.Units
 		/// Both arguments and the reply cross as UTF-16 strings under CharSet.Auto on Windows
 		/// NT-family systems. Dados goes through as a single string.
 		/// </summary>
-		[DllImport("NeoSAT.dll", EntryPoint = "EnviarDadosVenda", CharSet = CharSet.Auto)]
-		internal static extern string EnviarDadosVenda(string CodigoAtivacao, string Dados);
+		// NeoSAT.dll, entry point EnviarDadosVenda (stood in by stubs/neosat)
+		internal static partial string EnviarDadosVenda(string CodigoAtivacao, string Dados);
 
 		static untSATEnviarDadosVenda()
 		{
