@@ -213,6 +213,14 @@ namespace Elrevia.Vcl
 				SetAsString(strings.Text);
 				return;
 			}
+			TGraphic graphic = Source as TGraphic;
+			if (graphic != null)
+			{
+				MemoryStream stream = new MemoryStream();
+				graphic.SaveToStream(stream);
+				SetAsByteArray(stream.ToArray());
+				return;
+			}
 			base.Assign(Source);
 		}
 

@@ -66,6 +66,7 @@ namespace IntegradorRav
             Result.DataField = Field;
             Result.Top = Top;
             Result.Width = Width;
+            Result.Height = 0.25;
             Result.Font.Size = (int)Size;
             return Result;
         }

@@ -97,18 +97,23 @@ object DM2: TDM2
     end
     object cdsCFetotal_vProd: TFloatField
       FieldName = 'total_vProd'
+      DisplayFormat = '0.00'
     end
     object cdsCFetotal_vDescSubtot: TFloatField
       FieldName = 'total_vDescSubtot'
+      DisplayFormat = '0.00'
     end
     object cdsCFetotal_vAcresSubtot: TFloatField
       FieldName = 'total_vAcresSubtot'
+      DisplayFormat = '0.00'
     end
     object cdsCFetotal_vCFe: TFloatField
       FieldName = 'total_vCFe'
+      DisplayFormat = '0.00'
     end
     object cdsCFepgto_vTroco: TFloatField
       FieldName = 'pgto_vTroco'
+      DisplayFormat = '0.00'
     end
     object cdsCFeIdFormatado: TStringField
       FieldName = 'IdFormatado'
@@ -116,15 +121,19 @@ object DM2: TDM2
     end
     object cdsCFetotal_vCFeLei12741: TFloatField
       FieldName = 'total_vCFeLei12741'
+      DisplayFormat = '0.00'
     end
     object cdsCFetotal_DescontosAcrescimos: TFloatField
       FieldName = 'total_DescontosAcrescimos'
+      DisplayFormat = '0.00'
     end
     object cdsCFeide_dEmi: TDateTimeField
       FieldName = 'ide_dEmi'
+      DisplayFormat = 'dd/mm/yyyy'
     end
     object cdsCFeide_hEmi: TDateTimeField
       FieldName = 'ide_hEmi'
+      DisplayFormat = 'hh:nn:ss'
     end
     object cdsCFeide_QRCode: TBlobField
       FieldName = 'ide_QRCode'
@@ -132,9 +141,11 @@ object DM2: TDM2
     end
     object cdsCFecanc_dEmi: TDateTimeField
       FieldName = 'canc_dEmi'
+      DisplayFormat = 'dd/mm/yyyy'
     end
     object cdsCFecanc_hEmi: TDateTimeField
       FieldName = 'canc_hEmi'
+      DisplayFormat = 'hh:nn:ss'
     end
     object cdsCFecanc_chCanc: TStringField
       FieldName = 'canc_chCanc'
@@ -175,33 +186,43 @@ object DM2: TDM2
     end
     object cdsCFeDetqCom: TFloatField
       FieldName = 'qCom'
+      DisplayFormat = '0.000'
     end
     object cdsCFeDetvUnCom: TFloatField
       FieldName = 'vUnCom'
+      DisplayFormat = '0.00'
     end
     object cdsCFeDetvProd: TFloatField
       FieldName = 'vProd'
+      DisplayFormat = '0.00'
     end
     object cdsCFeDetvDesc: TFloatField
       FieldName = 'vDesc'
+      DisplayFormat = '0.00'
     end
     object cdsCFeDetvOutro: TFloatField
       FieldName = 'vOutro'
+      DisplayFormat = '0.00'
     end
     object cdsCFeDetvRatDesc: TFloatField
       FieldName = 'vRatDesc'
+      DisplayFormat = '0.00'
     end
     object cdsCFeDetvRatAcr: TFloatField
       FieldName = 'vRatAcr'
+      DisplayFormat = '0.00'
     end
     object cdsCFeDetimposto_vItem12741: TFloatField
       FieldName = 'imposto_vItem12741'
+      DisplayFormat = '0.00'
     end
     object cdsCFeDetissqn_vDeducISSQN: TFloatField
       FieldName = 'issqn_vDeducISSQN'
+      DisplayFormat = '0.00'
     end
     object cdsCFeDetissqn_vBC: TFloatField
       FieldName = 'issqn_vBC'
+      DisplayFormat = '0.00'
     end
     object cdsCFeDetimpDescontoItem: TBooleanField
       FieldName = 'impDescontoItem'
@@ -240,6 +261,7 @@ object DM2: TDM2
     end
     object cdsCFePgtovMP: TFloatField
       FieldName = 'vMP'
+      DisplayFormat = '0.00'
     end
   end
   object RvDscCFePgto: TRvDataSetConnection

@@ -88,6 +88,8 @@ namespace untRotinas.Units
 				// Each entry must hold a '|'. Only the text before the first one is used as the
 				// XML file path.
 				xmlLeitura.Load(Copy(ListaCFe.get_Strings(I).ToString(), 1, (Elrevia.Delphi.Units.System.Pos("|", ListaCFe.get_Strings(I).ToString()) - 1)));
+				// In PDF mode the report goes to the receipt's own name with .pdf (the last one of the list).
+				Arquivo = System.IO.Path.ChangeExtension(Copy(ListaCFe.get_Strings(I).ToString(), 1, (Elrevia.Delphi.Units.System.Pos("|", ListaCFe.get_Strings(I).ToString()) - 1)), ".pdf");
 
 				CFe = new untClasseSATCFe.TCFe();
 				CFe = ((untClasseSATCFe.TCFe)CFe.GerarObjeto(xmlLeitura));

@@ -18,7 +18,7 @@ namespace untRotinas.Units
 			{
 				if (Det == null)
 					continue;
-				cds.Insert();
+				cds.Append();
 				cds.FieldByName("Id").Text = Copy(CFe.infCFe.Id, 4, int.MaxValue);
 				cds.FieldByName("nItem").Text = Det.nItem;
 				cds.FieldByName("cProd").Text = Det.prod.cProd;
@@ -61,7 +61,7 @@ namespace untRotinas.Units
 				if (MP == null)
 					continue;
 				Seq++;
-				cds.Insert();
+				cds.Append();
 				cds.FieldByName("Id").Text = Copy(CFe.infCFe.Id, 4, int.MaxValue);
 				cds.FieldByName("seq").Text = SysUtils.IntToStr(Seq);
 				switch (SysUtils.Trim(MP.cMP))
@@ -92,7 +92,7 @@ namespace untRotinas.Units
 				if (Obs == null)
 					continue;
 				Seq++;
-				cds.Insert();
+				cds.Append();
 				cds.FieldByName("Id").Text = Copy(CFe.infCFe.Id, 4, int.MaxValue);
 				cds.FieldByName("seq").Text = SysUtils.IntToStr(Seq);
 				cds.FieldByName("xCampo").Text = Obs.xCampo;
