@@ -87,6 +87,8 @@ namespace Taldara.Rave
     public override bool AllowPrint()
     {
       bool result;
+      // The buffer of the current row is built first, so a memo not yet prepared is not taken as done.
+      InitMemoBuf();
       if (DonePrinting)
       {
         result = false;

@@ -87,6 +87,8 @@ namespace Taldara.Rave
 
         public override void Start()
         {
+            // The before-print handlers (a Rave report's page settings and output) run before printing starts.
+            BeforePrintEvent();
             FXDPI = LocalDevice.XDPI;
             FYDPI = LocalDevice.YDPI;
             FCurrentPage = 0;

@@ -484,6 +484,7 @@ namespace Taldara.Rave
 		[CLSCompliant(false)]
 		public class TRaveLineFactory : TRaveGraphicBase.GraphicBaseFactory
 		{
+			public static new TRaveLineFactory Instance2;
 			public TRaveLineFactory() : base()
 			{
 				FInstanceTypeHandle = typeof(TRaveLine).TypeHandle;
@@ -585,6 +586,7 @@ namespace Taldara.Rave
 		[System.Runtime.InteropServices.ComVisible(false)]
 		public class THLineFactory : TRaveLine.TRaveLineFactory
 		{
+			public static new THLineFactory Instance2;
 			public THLineFactory() : base()
 			{
 				FInstanceTypeHandle = typeof(TRaveHLine).TypeHandle;
@@ -689,6 +691,7 @@ namespace Taldara.Rave
 		[CLSCompliant(false)]
 		public class TVLineFactory : TRaveLine.TRaveLineFactory
 		{
+			public static new TVLineFactory Instance2;
 			public TVLineFactory() : base()
 			{
 				FInstanceTypeHandle = typeof(TRaveVLine).TypeHandle;
@@ -857,6 +860,7 @@ namespace Taldara.Rave
 		[CLSCompliant(false)]
 		public class TRaveSurfaceFactory : TRaveGraphicBase.GraphicBaseFactory
 		{
+			public static new TRaveSurfaceFactory Instance2;
 			public TRaveSurfaceFactory() : base()
 			{
 				FInstanceTypeHandle = typeof(TRaveSurface).TypeHandle;
@@ -1149,6 +1153,7 @@ namespace Taldara.Rave
 		[System.Runtime.InteropServices.ComVisible(false)]
 		public class TRaveRectangleFactory : TRaveSurface.TRaveSurfaceFactory
 		{
+			public static new TRaveRectangleFactory Instance2;
 			public TRaveRectangleFactory() : base()
 			{
 				FInstanceTypeHandle = typeof(TRaveRectangle).TypeHandle;

@@ -1,0 +1,60 @@
+object frmDanfe: TfrmDanfe
+  Left = 300
+  Top = 200
+  BorderStyle = bsNone
+  Caption = 'Impressão do DANFE'
+  ClientHeight = 130
+  ClientWidth = 420
+  Color = clWhite
+  Position = poScreenCenter
+  OnActivate = FormActivate
+  OnCreate = FormCreate
+  OnMouseEnter = FormMouseEnter
+  OnShow = FormShow
+  object imgLogomarca: TImage
+    Left = 8
+    Top = 8
+    Width = 64
+    Height = 64
+  end
+  object Label2: TLabel
+    Left = 84
+    Top = 16
+    Width = 320
+    Height = 20
+    Caption = 'Imprimindo DANFE'
+    Font.Height = -16
+    Font.Style = [fsBold]
+  end
+  object lblAguarde: TLabel
+    Left = 84
+    Top = 48
+    Width = 320
+    Height = 16
+    Caption = 'Aguarde...'
+  end
+  object pnlSair: TPanel
+    Left = 320
+    Top = 92
+    Width = 90
+    Height = 28
+    Caption = ''
+    OnClick = pnlSairClick
+    OnMouseEnter = pnlSairMouseEnter
+    object Label3: TLabel
+      Left = 30
+      Top = 6
+      Width = 40
+      Height = 16
+      Caption = 'Sair'
+      OnClick = pnlSairClick
+    end
+    object Image2: TImage
+      Left = 4
+      Top = 4
+      Width = 20
+      Height = 20
+      OnClick = pnlSairClick
+    end
+  end
+end
