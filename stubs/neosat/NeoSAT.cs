@@ -86,7 +86,9 @@ namespace Stubs.NeoSAT
 				["xMun"] = "SAO PAULO", ["CEP"] = "01001000", ["cRegTrib"] = "3", ["ultimaChave"] = "", ["ultimaEmissao"] = "",
 				["cancelada"] = "0"
 			};
-			if (File.Exists(StateFile))
+			if (!File.Exists(StateFile))
+				Save(s);
+			else
 				foreach (string line in File.ReadAllLines(StateFile))
 				{
 					int p = line.IndexOf('=');
