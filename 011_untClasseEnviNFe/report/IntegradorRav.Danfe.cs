@@ -132,7 +132,8 @@ namespace IntegradorRav
             Chave.Top = 0.15;
             Chave.BarHeight = 0.35;
             Chave.BarWidth = 0.007;
-            DataText(Page, Cab, "dtChave", Nfe, "IdImpressao", 5.1, 0.55, W - 5.2, 8);
+            Chave.PrintReadable = false;
+            DataText(Page, Cab, "dtChave", Nfe, "IdImpressao", 5.1, 0.55, W - 5.2, 7);
             TRaveCode128BarCode Dados = Add(new TRaveCode128BarCode(Page), Cab, "cbDadosNFe");
             Dados.DataView = Nfe;
             Dados.DataField = "DadosNFe";
@@ -140,6 +141,7 @@ namespace IntegradorRav
             Dados.Top = 0.7;
             Dados.BarHeight = 0.3;
             Dados.BarWidth = 0.007;
+            Dados.PrintReadable = false;
             Memo(Page, Cab, "mmConsultaNFe", "Consulta de autenticidade no portal nacional da NF-e www.nfe.fazenda.gov.br/portal ou no site da Sefaz Autorizadora", 5.1, 0.75, W - 5.2);
             Memo(Page, Cab, "mmMensagem", "EMITIDA EM AMBIENTE DE HOMOLOGAÇÃO - SEM VALOR FISCAL", 0.1, 1.35, 4.0, 8);
             Memo(Page, Cab, "mmContingencia", "DANFE EM CONTINGÊNCIA", 4.2, 1.35, 3.0, 8);
@@ -187,15 +189,17 @@ namespace IntegradorRav
             DataText(Page, BVol, "dtVol", Vol, "'QUANTIDADE: ' + qVol + '   ESPÉCIE: ' + esp + '   MARCA: ' + marca + '   NUMERAÇÃO: ' + nVol + '   PESO BRUTO: ' + pesoB + '   PESO LÍQUIDO: ' + pesoL", 0.1, 0.03, W - 0.2);
 
             TRaveDataView Dup = DataView(Project, Tdm, "RvDscDup");
+            TRaveBand TDup = Band(Page, Reg, "bndFatura", 0.35);
             TRaveDataBand BDup = DataBand(Page, Reg, "bndDup", Dup, 0.18);
-            TRaveBand TDup = Band(Page, Reg, "bndFatura", 0.35, BDup);
+            TDup.ControllerBand = BDup;
             Text(Page, TDup, "lblFatura", "FATURA / DUPLICATAS", 0.1, 0.03, 6);
             DataText(Page, TDup, "dtnFat", Nfe, "cobr_fat_nFat", 0.1, 0.18, W - 0.2);
             DataText(Page, BDup, "dtDup", Dup, "'Num.: ' + nDup + '   Venc.: ' + dVenc + '   Valor: ' + vDup", 0.1, 0.02, W - 0.2);
 
             TRaveDataView Det = DataView(Project, Tdm, "RvDscDet");
+            TRaveBand TDet = Band(Page, Reg, "bndItens", 0.35);
             TRaveDataBand BDet = DataBand(Page, Reg, "bndDet", Det, 0.18);
-            TRaveBand TDet = Band(Page, Reg, "bndItens", 0.35, BDet);
+            TDet.ControllerBand = BDet;
             Text(Page, TDet, "lblItens", "DADOS DOS PRODUTOS / SERVIÇOS", 0.1, 0.02, 6);
             string[,] Colunas =
             {
@@ -260,8 +264,9 @@ namespace IntegradorRav
             DataText(Page, Tot, "dtvDesc", Nfe, "'Descontos R$  ' + totalICMS_vDesc", 0.0, 0.13, W, 7);
             DataText(Page, Tot, "dtvNF", Nfe, "'Valor a pagar R$  ' + totalICMS_vNF", 0.0, 0.26, W, 8);
             TRaveDataView Pag = DataView(Project, Tdm, "RvDscPag");
+            TRaveBand TPag = Band(Page, Reg, "bndFormaPag", 0.14);
             TRaveDataBand BPag = DataBand(Page, Reg, "bndPag", Pag, 0.14);
-            TRaveBand TPag = Band(Page, Reg, "bndFormaPag", 0.14, BPag);
+            TPag.ControllerBand = BPag;
             Text(Page, TPag, "lblPag", "FORMA DE PAGAMENTO              VALOR PAGO R$", 0.0, 0.0, 6);
             DataText(Page, BPag, "dtPag", Pag, "tPag + '   ' + vPag", 0.0, 0.0, W, 6);
 

@@ -303,7 +303,8 @@ namespace untRotinas.Units
           }
           cdsNFe.FieldByName("ide_serie").Text = NFe.infNFe.ide.serie;
           cdsNFe.FieldByName("ide_nNF").Text = NFe.infNFe.ide.nNF;
-          cdsNFe.FieldByName("ide_dEmi").Text = Elrevia.Vcl.Units.StrUtils.ReplaceStr(NFe.infNFe.ide.dhEmi, "T", " ");
+          // The date-time field takes the first 19 characters of dhEmi; its UTC offset is no part of a date.
+          cdsNFe.FieldByName("ide_dEmi").Text = Elrevia.Vcl.Units.StrUtils.ReplaceStr(Elrevia.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(NFe.infNFe.ide.dhEmi, 1, 19), "T", " ");
 
           // dhSaiEnt is laid out as YYYY-MM-DDThh:mm. Characters 1-10 are the date and 12-16 the
           // hour and minute. A blank date clears both fields.

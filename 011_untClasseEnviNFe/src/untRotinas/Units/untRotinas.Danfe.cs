@@ -401,7 +401,7 @@ namespace untRotinas.Units
 						System.Drawing.Printing.PrinterSettings Impressoras = new System.Drawing.Printing.PrinterSettings();
 						string Padrao = Impressoras.PrinterName;
 						Impressoras.PrinterName = Impressora ?? "";
-						RpDevice.RPDev().SelectPrinter(Impressoras.IsValid ? Impressoras.PrinterName : Padrao, false);
+						Taldara.Rave.Units.RpDevice.RPDev().SelectPrinter(Impressoras.IsValid ? Impressoras.PrinterName : Padrao, false);
 					}
 				}
 				DM.RvProject1.ExecuteReport("rptCCe");
