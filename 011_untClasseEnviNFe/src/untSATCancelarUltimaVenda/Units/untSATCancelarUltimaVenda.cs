@@ -26,11 +26,7 @@ namespace untSATCancelarUltimaVenda.Units
 
 		public static bool executar;
 
-		/// <summary>
-		/// CodigoAtivacao, Chave and Dados are passed in that order, as UTF-16 under CharSet.Auto
-		/// on Windows NT-family systems. Swapping two of these strings still compiles.
-		/// </summary>
-		// NeoSAT.dll, entry point CancelarUltimaVenda (stood in by stubs/neosat)
+		/// <summary>The device library's (NeoSAT.dll) call CancelarUltimaVenda, stood in by stubs/neosat.</summary>
 		internal static partial string CancelarUltimaVenda(string CodigoAtivacao, string Chave, string Dados);
 
 		static untSATCancelarUltimaVenda()

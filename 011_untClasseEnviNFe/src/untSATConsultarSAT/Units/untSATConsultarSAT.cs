@@ -14,12 +14,7 @@ namespace untSATConsultarSAT.Units
 	{
 		public static TfrmSATConsultarSAT frmSATConsultarSAT;
 
-		/// <summary>
-		/// With CharSet.Auto, strings are marshaled as UTF-16 on Windows NT-family systems, so the
-		/// library must return a wide string. The marshaler copies the returned text into a managed
-		/// string.
-		/// </summary>
-		// NeoSAT.dll, entry point ConsultarSAT (stood in by stubs/neosat)
+		/// <summary>The device library's (NeoSAT.dll) call ConsultarSAT, stood in by stubs/neosat.</summary>
 		internal static partial string ConsultarSAT();
 
 		static untSATConsultarSAT()

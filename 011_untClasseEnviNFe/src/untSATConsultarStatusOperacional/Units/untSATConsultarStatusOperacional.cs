@@ -14,12 +14,7 @@ namespace untSATConsultarStatusOperacional.Units
 	{
 		public static TfrmSATConsultarStatusOperacional frmSATConsultarStatusOperacional;
 
-		/// <summary>
-		/// Passes CodigoAtivacao and gets the reply as a string. Under CharSet.Auto both cross as
-		/// UTF-16 on Windows NT-family systems, and a null argument reaches the library as a null
-		/// pointer.
-		/// </summary>
-		// NeoSAT.dll, entry point ConsultarStatusOperacional (stood in by stubs/neosat)
+		/// <summary>The device library's (NeoSAT.dll) call ConsultarStatusOperacional, stood in by stubs/neosat.</summary>
 		internal static partial string ConsultarStatusOperacional(string CodigoAtivacao);
 
 		static untSATConsultarStatusOperacional()

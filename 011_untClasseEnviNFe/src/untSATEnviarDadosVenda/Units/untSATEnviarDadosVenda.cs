@@ -24,11 +24,7 @@ namespace untSATEnviarDadosVenda.Units
 
 		public static bool executar;
 
-		/// <summary>
-		/// Both arguments and the reply cross as UTF-16 strings under CharSet.Auto on Windows
-		/// NT-family systems. Dados goes through as a single string.
-		/// </summary>
-		// NeoSAT.dll, entry point EnviarDadosVenda (stood in by stubs/neosat)
+		/// <summary>The device library's (NeoSAT.dll) call EnviarDadosVenda, stood in by stubs/neosat.</summary>
 		internal static partial string EnviarDadosVenda(string CodigoAtivacao, string Dados);
 
 		static untSATEnviarDadosVenda()
