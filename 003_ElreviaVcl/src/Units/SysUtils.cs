@@ -802,6 +802,7 @@ namespace Elrevia.Vcl.Units {
                         }
                         b.Append(ch); i++; continue;
                     case '/': b.Append(DateSeparator); break;
+                    // an "m" after "h:" stays the minute
                     case ':': b.Append(TimeSeparator); i += n; continue;
                     default: b.Append(f, i, n); lastWasHour = lastWasHour && char.IsWhiteSpace(ch); i += n; continue;
                 }

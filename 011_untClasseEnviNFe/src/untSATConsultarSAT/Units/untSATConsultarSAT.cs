@@ -10,17 +10,12 @@ namespace untSATConsultarSAT.Units
 	/// Declares the shared form and the native device query for this screen. The static constructor
 	/// runs once per process.
 	/// </summary>
-	public sealed class untSATConsultarSAT
+	public sealed partial class untSATConsultarSAT
 	{
 		public static TfrmSATConsultarSAT frmSATConsultarSAT;
 
-		/// <summary>
-		/// With CharSet.Auto, strings are marshaled as UTF-16 on Windows NT-family systems, so the
-		/// library must return a wide string. The marshaler copies the returned text into a managed
-		/// string.
-		/// </summary>
-		[DllImport("NeoSAT.dll", EntryPoint = "ConsultarSAT", CharSet = CharSet.Auto)]
-		internal static extern string ConsultarSAT();
+		/// <summary>The device library's (NeoSAT.dll) call ConsultarSAT, stood in by stubs/neosat.</summary>
+		internal static partial string ConsultarSAT();
 
 		static untSATConsultarSAT()
 		{

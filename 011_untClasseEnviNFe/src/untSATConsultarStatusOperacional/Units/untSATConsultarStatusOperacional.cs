@@ -10,17 +10,12 @@ namespace untSATConsultarStatusOperacional.Units
 	/// Declares the shared form and the native status query for this screen. All state is static
 	/// and shared by the process.
 	/// </summary>
-	public sealed class untSATConsultarStatusOperacional
+	public sealed partial class untSATConsultarStatusOperacional
 	{
 		public static TfrmSATConsultarStatusOperacional frmSATConsultarStatusOperacional;
 
-		/// <summary>
-		/// Passes CodigoAtivacao and gets the reply as a string. Under CharSet.Auto both cross as
-		/// UTF-16 on Windows NT-family systems, and a null argument reaches the library as a null
-		/// pointer.
-		/// </summary>
-		[DllImport("NeoSAT.dll", EntryPoint = "ConsultarStatusOperacional", CharSet = CharSet.Auto)]
-		internal static extern string ConsultarStatusOperacional(string CodigoAtivacao);
+		/// <summary>The device library's (NeoSAT.dll) call ConsultarStatusOperacional, stood in by stubs/neosat.</summary>
+		internal static partial string ConsultarStatusOperacional(string CodigoAtivacao);
 
 		static untSATConsultarStatusOperacional()
 		{

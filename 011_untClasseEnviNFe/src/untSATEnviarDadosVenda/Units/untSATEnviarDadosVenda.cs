@@ -12,7 +12,7 @@ namespace untSATEnviarDadosVenda.Units
 	/// Shared state for the sale-sending screen: the form, ArquivoSAT, the executar flag and the
 	/// native send call.
 	/// </summary>
-	public sealed class untSATEnviarDadosVenda
+	public sealed partial class untSATEnviarDadosVenda
 	{
 		public static TfrmSATEnviarDadosVenda frmSATEnviarDadosVenda;
 
@@ -24,12 +24,8 @@ namespace untSATEnviarDadosVenda.Units
 
 		public static bool executar;
 
-		/// <summary>
-		/// Both arguments and the reply cross as UTF-16 strings under CharSet.Auto on Windows
-		/// NT-family systems. Dados goes through as a single string.
-		/// </summary>
-		[DllImport("NeoSAT.dll", EntryPoint = "EnviarDadosVenda", CharSet = CharSet.Auto)]
-		internal static extern string EnviarDadosVenda(string CodigoAtivacao, string Dados);
+		/// <summary>The device library's (NeoSAT.dll) call EnviarDadosVenda, stood in by stubs/neosat.</summary>
+		internal static partial string EnviarDadosVenda(string CodigoAtivacao, string Dados);
 
 		static untSATEnviarDadosVenda()
 		{
