@@ -18,11 +18,12 @@ namespace ControleAcesso.Classes.Usuario
                 "WHERE A.IDUSUARIO = @p0 AND A.IDEMPRESA = @p1 AND (@p2::varchar IS NULL OR M.SIGLAMODULO = @p2) ORDER BY M.SIGLAMODULO, M.ORDEM",
                 idUsuario, decimal.Parse(idEmpresa), siglaModulo);
 
-        /// <summary>The company's users (of the given situation, when one is given) as list items: IDUSUARIO, NOMECOMPLETO.</summary>
+        /// <summary>The company's users (of the given situation, when one is given) as list items: IDUSUARIO, NOMECOMPLETO,
+        /// after an empty item (none chosen).</summary>
         public ListItem[] GetListaUsuarioColaboradorByIdEmpresa(string idEmpresa, string situacao) =>
-            Db.Preencher(new DataTable(),
-                "SELECT IDUSUARIO, NOMECOMPLETO FROM USUARIO WHERE IDEMPRESA = @p0 AND (@p1::varchar IS NULL OR SITUACAO = @p1) ORDER BY NOMECOMPLETO",
+            Utils.Classes.Utilitarios.MontaListaDropDown(Db.Preencher(new DataTable(),
+                "SELECT IDUSUARIO, NOMECOMPLETO FROM USUARIO WHERE IDEMPRESA = @p0 AND (@p1::varchar IS NULL OR SITUACAO = @p1::numeric) ORDER BY NOMECOMPLETO",
                 decimal.Parse(idEmpresa), string.IsNullOrEmpty(situacao) ? null : situacao)
-            .Rows.Cast<DataRow>().Select(r => new ListItem(r["NOMECOMPLETO"].ToString(), r["IDUSUARIO"].ToString())).ToArray();
+            , "IDUSUARIO", "NOMECOMPLETO");
     }
 }

@@ -49,11 +49,17 @@ namespace DevExpress.Web
         public PopupVerticalAlign PopupVerticalAlign { get => (PopupVerticalAlign?)ViewState["PVA"] ?? PopupVerticalAlign.NotSet; set => ViewState["PVA"] = value; }
         public PopupHorizontalAlign PopupHorizontalAlign { get => (PopupHorizontalAlign?)ViewState["PHA"] ?? PopupHorizontalAlign.NotSet; set => ViewState["PHA"] = value; }
 
+        /// <summary>The name of the window's object in the browser's script (Show, Hide), e.g. window.parent.popUp.Hide().</summary>
+        public string ClientInstanceName { get => (string)ViewState["CIN"]; set => ViewState["CIN"] = value; }
+
         public void Show() => ShowOnPageLoad = true;
         public void Hide() => ShowOnPageLoad = false;
 
         protected override void Render(HtmlTextWriter writer)
         {
+            if (!string.IsNullOrEmpty(ClientInstanceName))
+                writer.Write("<script type=\"text/javascript\">window['" + ClientInstanceName + "']={Hide:function(){var e=document.getElementById('" + ClientID +
+                    "');if(e){e.style.display='none';if(e.previousSibling&&e.previousSibling.style)e.previousSibling.style.display='none';}}};</script>");
             if (!ShowOnPageLoad) return;
             if (Modal) writer.Write("<div style=\"position:fixed;left:0;top:0;right:0;bottom:0;background:rgba(0,0,0,.3)\"></div>");
             Style["position"] = "fixed";

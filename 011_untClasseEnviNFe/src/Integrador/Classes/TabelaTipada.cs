@@ -22,6 +22,10 @@ namespace Integrador.Classes
             PrimaryKey = chave.Select(k => Columns[k]).ToArray();
         }
 
+        /// <summary>A table read back from the view state (the pop-ups keep their rows there).</summary>
+        protected TabelaTipada(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context) { }
+
         public TRow this[int indice] => (TRow)Rows[indice];
 
         protected override Type GetRowType() => typeof(TRow);

@@ -104,9 +104,9 @@ namespace Utils.Classes
             caixa.Attributes["onkeydown"] = "if(event.keyCode==13){document.getElementById('" + botao.ClientID + "').click();return false;}";
         }
 
-        /// <summary>The rows of a table as list items (value and text columns).</summary>
+        /// <summary>The rows of a table as list items (value and text columns), after an empty item (none chosen).</summary>
         public static ListItem[] MontaListaDropDown(DataTable tabela, string campoValor, string campoTexto) =>
-            tabela.Rows.Cast<DataRow>().Select(r => new ListItem(Convert.ToString(r[campoTexto]), Convert.ToString(r[campoValor]))).ToArray();
+            new[] { new ListItem("", "") }.Concat(tabela.Rows.Cast<DataRow>().Select(r => new ListItem(Convert.ToString(r[campoTexto]), Convert.ToString(r[campoValor])))).ToArray();
 
         /// <summary>The page's controls bound to a column (TextBoxUtils, DropDownListUtils, RadioButtonListUtils).</summary>
         static IEnumerable<Control> Vinculados(Control raiz)

@@ -9,6 +9,14 @@ namespace Utils.Controls
         public string NomeCampo { get => (string)ViewState["NomeCampo"]; set => ViewState["NomeCampo"] = value; }
         public bool Required { get => (bool?)ViewState["Required"] ?? false; set => ViewState["Required"] = value; }
 
+        /// <summary>A change of the chosen item is also a change of the text (the pages handle TextChanged); Mono's
+        /// list control raises only SelectedIndexChanged.</summary>
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            OnTextChanged(e);
+        }
+
         public string Valor
         {
             get => SelectedValue;

@@ -20,9 +20,11 @@ namespace Integrador.Classes.ItgSolicitacaoDet3
             public decimal VALOR { get => (decimal)this["VALOR"]; set => this["VALOR"] = value; }
         }
 
+        [System.Serializable]
         public class ITGSOLICITACAODET3_CONSULTADataTable : TabelaTipada<ITGSOLICITACAODET3_CONSULTARow>
         {
             public ITGSOLICITACAODET3_CONSULTADataTable() : base("ITGSOLICITACAODET3_CONSULTA", "IDSOLICITACAO:N SEQREMESSA:N SEQLINHA:N DATAARQUIVO:D CODBANCO:N NOMEBANCO:S CODCEDENTE:S NOMECEDENTE:S CODAGENCIA:S CODCARTEIRA:S CODCONTACORRENTE:S NOSSONUMERO:S NOSSONUMERODIG:S DATAEMISSAO:D DATAVENCIMENTO:D NUMERODOC:S VALOR:N INSTRUCAO1:S INSTRUCAO2:S MENSAGEM1:S MENSAGEM2:S IDPROVIDER:N NOMEPROVIDER:S CPFCNPJ:S ENDERECO:S CEP:S CEPSUFIXO:S LINHA:S") { }
+            protected ITGSOLICITACAODET3_CONSULTADataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
         }
 
         public class ITGSOLICITACAODET3_CONSULTARow : DataRow

@@ -1,0 +1,20 @@
+<%@ Page Language="C#" MasterPageFile="~/Library/MasterPages/Cadastro.Master" AutoEventWireup="true" Inherits="Integrador.WebForms.ItgOperador.CadItgOperador" %>
+<asp:Content ContentPlaceHolderID="ContentCampos" runat="server">
+    <table>
+        <tr><td><asp:Label ID="lblCodigo" runat="server" Text="Código" /></td><td><utils:TextBoxUtils ID="txtCodigo" runat="server" CampoBD="IDOPERADOR" ReadOnly="true" Width="80px" /></td></tr>
+        <utils:TextBoxUtils ID="txtIdUsuarioCad" runat="server" CampoBD="IDUSUARIOCAD" Visible="false" />
+        <tr><td><asp:Label ID="Label2" runat="server" Text="Usuário" /></td><td><utils:DropDownListUtils ID="ddlIdUsuario" runat="server" CampoBD="IDUSUARIO" NomeCampo="Usuário" Required="true" Width="300px" />
+                <ajaxToolkit:ListSearchExtender ID="ddlIdUsuario_ListSearchExtender" runat="server" TargetControlID="ddlIdUsuario" PromptText="Digite para pesquisar" /></td></tr>
+        <tr><td><asp:Label ID="lblIdIntegracao" runat="server" Text="Cód. Integração" /></td><td><utils:TextBoxUtils ID="txtIdIntegracao" runat="server" CampoBD="CODINTEGRACAO" NomeCampo="Cód. Integração" Required="true" Width="80px" /></td></tr>
+        <tr><td><asp:Label ID="Label1" runat="server" Text="Situação" /></td><td><utils:RadioButtonListUtils ID="rbSituacao" runat="server" CampoBD="SITUACAO" NomeCampo="Situação" Required="true" RepeatDirection="Horizontal" RepeatLayout="Flow">
+                <asp:ListItem Value="1" Text="Ativo" /><asp:ListItem Value="0" Text="Inativo" />
+            </utils:RadioButtonListUtils></td></tr>
+    </table>
+    <dx:ASPxPopupControl ID="popUp" runat="server" />
+</asp:Content>
+<asp:Content ContentPlaceHolderID="ContentToolBar" runat="server">
+    <dx:ASPxButton ID="btnSalvarNovo" runat="server" Text="Salvar e Novo" OnClick="btnSalvarNovo_Click" />
+    <dx:ASPxButton ID="btnSalvarFechar" runat="server" Text="Salvar e Fechar" OnClick="btnSalvarFechar_Click" />
+    <dx:ASPxButton ID="btnHistorico" runat="server" Text="Histórico" OnClick="btnHistorico_Click" />
+    <dx:ASPxButton ID="btnFechar" runat="server" Text="Fechar" OnClick="btnFechar_Click" />
+</asp:Content>
