@@ -15,6 +15,7 @@ namespace Tests.Web
     public sealed class WebSite : IDisposable
     {
         private readonly Process host;
+        private readonly int port;
         public readonly string Root;
 
         public WebSite()
@@ -23,7 +24,7 @@ namespace Tests.Web
             while (!File.Exists(Path.Combine(repo, "Elrevia.sln"))) repo = Path.GetDirectoryName(repo);
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             string module = Path.Combine(repo, "011_untClasseEnviNFe", "src", "Integrador");
             var start = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"/Integrador={2}\" \"/ControleAcesso={3}\"",
@@ -33,6 +34,10 @@ namespace Tests.Web
             host = Process.Start(start);
             if (host.StandardOutput.ReadLine()?.StartsWith("listening") != true) throw new Exception("the web host did not start");
             Root = "http://127.0.0.1:" + port;
+            // The first request of each application compiles its pages, which takes a while on a busy machine.
+            Browser warm = Browser();
+            warm.Get("/ControleAcesso/Login/Login.aspx");
+            warm.Get("/Integrador/Default.aspx");
         }
 
         public Browser Browser() => new Browser(Root);
@@ -40,7 +45,11 @@ namespace Tests.Web
         public void Dispose()
         {
             if (!host.HasExited) host.Kill();
+            host.WaitForExit();
             host.Dispose();
+            // The host served a copy of the folders made for the test database.
+            string copy = Path.Combine(Path.GetTempPath(), "webhost-" + port);
+            if (Directory.Exists(copy)) Directory.Delete(copy, true);
         }
     }
 
@@ -54,7 +63,7 @@ namespace Tests.Web
         public Browser(string root)
         {
             this.root = root;
-            client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies, AllowAutoRedirect = false }) { Timeout = TimeSpan.FromSeconds(120) };
+            client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies, AllowAutoRedirect = false }) { Timeout = TimeSpan.FromMinutes(10) };
         }
 
         public HttpResponseMessage Get(string path) => client.GetAsync(root + path).Result;

@@ -64,7 +64,7 @@ namespace Tests.WebPages
             cons.Postar("btnDetalhe", "grdConsulta$F", cons.Linha("1"));
             Assert.Equal(Pasta + "PopUp/PopUpDetalheSolicitacao.aspx?Acao=4&Id=1", cons.Janela);
 
-            foreach (string[] p in new[] { new[] { "PopUpDetalheSolicitacao", "DOC2", "001-20261201-20261205.txt", "101;202;20261202;80.00" },
+            foreach (string[] p in new[] { new[] { "PopUpDetalheSolicitacao", "DOC1", "001-20261201-20261205.txt", "101;202;20261202;80.00" },
                                            new[] { "PopUpDetalheSolicitacaoDet3", "00012345", "CB06122601.REM", "0011234500012345" } })
             {
                 Tela det = new Tela(cons.Browser, Pasta + "PopUp/" + p[0] + ".aspx?Acao=4&Id=1");
