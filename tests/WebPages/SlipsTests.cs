@@ -75,8 +75,13 @@ namespace Tests.WebPages
         public void ASlipEnteredByBarcodeIsSavedAndItsChangeIsPosted()
         {
             // The signed-in user must be a conference operator (his slips only, the operator fixed).
-            Db.Valor("INSERT INTO ITGOPERADOR (IDUSUARIO, CODINTEGRACAO, IDUSUARIOCAD) VALUES (1, 503, 1)");
             Tela cons = Tela.Entrar(site, "admin", Consulta);
+            cons.Postar("btnIncluir");
+            Assert.Equal("Usuário Logado não tem vínculo a nenhum Operador de conferência cadastrado!", cons.Alertas);
+            Assert.Equal("Usuário logado sem permissão para fazer esse tipo de lançamento!",
+                new Tela(cons.Browser, "/Integrador/WebForms/ItgBoletoPos/CadItgBoletoPosCodBarra.aspx?Acao=1").Alertas);
+            Db.Valor("INSERT INTO ITGOPERADOR (IDUSUARIO, CODINTEGRACAO, IDUSUARIOCAD) VALUES (1, 503, 1)");
+            cons = new Tela(cons.Browser, Consulta);
             Assert.False(cons.Habilitado("ddlIdOperador"));
             Tela cad = new Tela(cons.Browser, cons.Ir("btnIncluir"));
             Assert.EndsWith("CadItgBoletoPosCodBarra.aspx?Acao=1", cad.Caminho);
@@ -97,6 +102,13 @@ namespace Tests.WebPages
                 "AND DATADOC = '2022-05-25' AND IDPROMOTOR = 1 AND IDLOCALCONF = 1 AND SITUACAO = 1 AND IDUSUARIOLANC = 1 " +
                 "AND IDOPERADOR = (SELECT max(IDOPERADOR) FROM ITGOPERADOR WHERE IDUSUARIO = 1)");
             Assert.Equal(DBNull.Value, Db.Valor("SELECT GETITGBOLETOPOSRECIBO($1)", id));
+
+            // The same slip again is refused by its number.
+            cad = new Tela(cons.Browser, cad.Caminho);
+            cad.Postar("@txtCodBarras", "txtCodBarras", codigo);
+            cad.Postar("btnSalvarFechar", "ddlIdLocalConf", "1", "txtValorConf", "123,45", "ddlIdPromotor", "1");
+            Assert.StartsWith("Atenção: Já existe um boleto lançado com o nosso número informado!", cad.Alertas);
+            Assert.Equal(1L, Db.Valor("SELECT count(*) FROM ITGBOLETOPOS WHERE NOSSONUMERO = '77770002'"));
 
             // The change posts the confirmed value through the posting procedure (a receipt).
             cons = new Tela(cons.Browser, Consulta).Postar("btnPesquisar", "txtNossoNum", "77770002");
