@@ -204,9 +204,27 @@ namespace SefazStub
             string chave = inf.GetAttribute("Id").Replace("NFe", "");
             XmlNode digest = nota.GetElementsByTagName("DigestValue", "http://www.w3.org/2000/09/xmldsig#")[0];
             XmlElement ide = (XmlElement)inf.GetElementsByTagName("ide", NFe)[0];
+            // The emitter's CNPJ in the key must have its two check digits (modulo 11).
+            if (!CnpjValido(chave.Substring(6, 14)))
+                return "<protNFe versao=\"" + versao + "\"><infProt>" + El("tpAmb", Campo(ide, "tpAmb")) + El("verAplic", "STUB-1.00") + El("chNFe", chave) +
+                    El("dhRecbto", Agora()) + El("cStat", "207") + El("xMotivo", "Rejeicao: CNPJ do emitente invalido") + "</infProt></protNFe>";
             return "<protNFe versao=\"" + versao + "\"><infProt>" + El("tpAmb", Campo(ide, "tpAmb")) + El("verAplic", "STUB-1.00") + El("chNFe", chave) +
                 El("dhRecbto", Agora()) + El("nProt", Protocolo(chave.Substring(0, 2))) + (digest == null ? "" : El("digVal", digest.InnerText)) +
                 El("cStat", "100") + El("xMotivo", "Autorizado o uso da NF-e") + "</infProt></protNFe>";
+        }
+
+        static bool CnpjValido(string cnpj)
+        {
+            for (int n = 12; n <= 13; n++)
+            {
+                int soma = 0;
+                for (int i = 0; i < n; i++)
+                    soma += (cnpj[n - 1 - i] - '0') * (2 + i % 8);
+                int dv = soma % 11 < 2 ? 0 : 11 - soma % 11;
+                if (cnpj[n] - '0' != dv)
+                    return false;
+            }
+            return true;
         }
 
         // The key is authorized (100); with a cancel event received for it, it is cancelled (101)
@@ -239,9 +257,13 @@ namespace SefazStub
                 XmlElement inf = (XmlElement)evento.GetElementsByTagName("infEvento", NFe)[0];
                 string chave = Campo(inf, "chNFe");
                 cOrgao = Campo(inf, "cOrgao");
+                // EPEC (110140) is registered at the national environment before the invoice
+                // exists there: registered, not linked (136).
+                bool epec = Campo(inf, "tpEvento") == "110140";
                 string ret = "<retEvento versao=\"" + evento.GetAttribute("versao") + "\" xmlns=\"" + NFe + "\"><infEvento>" + El("tpAmb", Campo(inf, "tpAmb")) +
-                    El("verAplic", "STUB-1.00") + El("cOrgao", cOrgao) + El("cStat", "135") + El("xMotivo", "Evento registrado e vinculado a NF-e") +
-                    El("chNFe", chave) + El("tpEvento", Campo(inf, "tpEvento")) + El("nSeqEvento", Campo(inf, "nSeqEvento")) + El("dhRegEvento", Agora()) +
+                    El("verAplic", "STUB-1.00") + El("cOrgao", cOrgao) + El("cStat", epec ? "136" : "135") +
+                    El("xMotivo", epec ? "Evento registrado, mas nao vinculado a NF-e" : "Evento registrado e vinculado a NF-e") +
+                    El("chNFe", chave) + El("tpEvento", Campo(inf, "tpEvento")) + (epec ? El("xEvento", "EPEC") : "") + El("nSeqEvento", Campo(inf, "nSeqEvento")) + El("dhRegEvento", Agora()) +
                     El("nProt", Protocolo(cOrgao)) + "</infEvento></retEvento>";
                 rets.Append(ret);
                 XmlDocument proc = new XmlDocument();
