@@ -107,7 +107,7 @@ namespace untNFeRecepcao
 				{
 					inf.infRespTec.hashCSRT = GeraHashCSRT(Copy(inf.Id, 4, 44), inf.infRespTec.hashCSRT);
 				}
-				untNFeRecepcao.Units.untNFeRecepcao.DataEmissao = SysUtils.StrToDate(Copy(inf.ide.dhEmi, 1, 10));
+				untNFeRecepcao.Units.untNFeRecepcao.DataEmissao = (DateTime)SysUtils.StrToDate(Copy(inf.ide.dhEmi, 1, 10));
 			}
 
 			// The folders of the day (year\month\day), as the other send forms make them; the
