@@ -188,6 +188,9 @@ namespace Tests.Integrador
                 RedirectStandardError = true
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            // The program's users run it in Brazilian Portuguese: its code cuts dates out of DateTime.ToString()
+            // (day/month/year) and names folders with them.
+            info.EnvironmentVariables["LANG"] = "pt_BR.UTF-8";
             // TConfig passes its text through Config.xml in the temp folder: each program folder has its own.
             Directory.CreateDirectory(In("tmp"));
             info.EnvironmentVariables["TMPDIR"] = In("tmp");

@@ -1,0 +1,261 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using Xunit;
+
+namespace Tests.Integrador
+{
+    /// <summary>
+    /// The jobs that send to SEFAZ, each started as the user starts it (mono Integrador.exe /switch ...) in the
+    /// program folder of IntegradorProgram, through Connect and the SEFAZ stand-in. The notes are XML files in
+    /// PastaTXTRemessa; the replies are read from the files the jobs write.
+    /// </summary>
+    [Collection("FormatGlobals")]
+    public sealed class IntegradorSendTests : IClassFixture<IntegradorProgram>
+    {
+        private const string NFe = "http://www.portalfiscal.inf.br/nfe";
+        private readonly IntegradorProgram program;
+
+        public IntegradorSendTests(IntegradorProgram program)
+        {
+            this.program = program;
+            // Printing, PDF and e-mail after authorization belong to the DANFE jobs.
+            program.Configure(c => { c.EmitirDANFE = c.EmitirDANFENFCe = c.EmitirCCe = c.SempreGerarPDF = false; c.EnviarEmailAutorizacao = c.EnviarEmailCancelamento = c.EnviarEmailCCe = false; });
+        }
+
+        /// <summary>An unsigned note of today (number nNF) in TXT/Remessa; its key is left to the job.</summary>
+        private void Note(string file, int nNF, string model = "55", string cnpj = IntegradorProgram.Cnpj, bool withPag = true)
+        {
+            string dest = "<dest><CNPJ>11222333000181</CNPJ><xNome>CLIENTE TESTE</xNome><enderDest><xLgr>RUA B</xLgr><nro>2</nro><xBairro>CENTRO</xBairro>"
+                + "<cMun>3550308</cMun><xMun>SAO PAULO</xMun><UF>SP</UF></enderDest><indIEDest>9</indIEDest></dest>";
+            File.WriteAllText(program.In("TXT/Remessa/" + file),
+                "<NFe xmlns=\"" + NFe + "\"><infNFe versao=\"4.00\" Id=\"\"><ide><cUF>35</cUF><cNF>00000042</cNF><natOp>VENDA</natOp><mod>" + model
+                + "</mod><serie>1</serie><nNF>" + nNF + "</nNF><dhEmi>" + DateTime.Now.ToString("yyyy-MM-dd") + "T08:00:00-03:00</dhEmi><tpNF>1</tpNF>"
+                + "<idDest>1</idDest><cMunFG>3550308</cMunFG><tpImp>1</tpImp><tpEmis>1</tpEmis><cDV>0</cDV><tpAmb>2</tpAmb><finNFe>1</finNFe><indFinal>1</indFinal>"
+                + "<indPres>1</indPres><procEmi>0</procEmi><verProc>1.0</verProc></ide><emit><CNPJ>" + cnpj + "</CNPJ><xNome>EMPRESA TESTE LTDA</xNome>"
+                + "<enderEmit><xLgr>RUA A</xLgr><nro>1</nro><xBairro>CENTRO</xBairro><cMun>3550308</cMun><xMun>SAO PAULO</xMun><UF>SP</UF></enderEmit>"
+                + "<IE>111111111111</IE><CRT>3</CRT></emit>" + dest + "<det nItem=\"1\"><prod><cProd>1</cProd><cEAN>SEM GTIN</cEAN><xProd>PRODUTO</xProd>"
+                + "<NCM>49019900</NCM><CFOP>5102</CFOP><uCom>UN</uCom><qCom>1.0000</qCom><vUnCom>10.00</vUnCom><vProd>10.00</vProd><cEANTrib>SEM GTIN</cEANTrib>"
+                + "<uTrib>UN</uTrib><qTrib>1.0000</qTrib><vUnTrib>10.00</vUnTrib><indTot>1</indTot></prod></det><total><ICMSTot><vBC>0.00</vBC><vICMS>0.00</vICMS>"
+                + "<vST>0.00</vST><vProd>10.00</vProd><vNF>10.00</vNF></ICMSTot></total><transp><modFrete>9</modFrete></transp>"
+                + (withPag ? "<pag><detPag><tPag>01</tPag><vPag>10.00</vPag></detPag></pag>" : "") + "</infNFe></NFe>");
+        }
+
+        /// <summary>The lines of a file the jobs write in TXT/Retorno, each split at "|".</summary>
+        private string[][] Reply(string file)
+        {
+            return File.ReadAllLines(program.In("TXT/Retorno/" + file)).Select(l => l.TrimStart('\uFEFF').Split('|')).ToArray();
+        }
+
+        /// <summary>XML/Remessa\yyyy\mm\dd of today, where the notes and their nfeProc are kept.</summary>
+        private string Today(string file)
+        {
+            return program.In("XML/Remessa/" + DateTime.Now.ToString("yyyy/MM/dd") + "/" + file);
+        }
+
+        private void Run(string Switch, string Args, Action<System.Diagnostics.Process> During = null)
+        {
+            IntegradorProgram.Result r = program.Run(Switch, Args, 120, During);
+            Assert.False(r.TimedOut, Switch + " did not end: " + r.Output);
+        }
+
+        /// <summary>The authorized note of a B line of a receipt reply (nfeProc named by its protocol).</summary>
+        private static XmlElement Authorized(string procFile, string key)
+        {
+            var doc = new XmlDocument();
+            doc.Load(procFile);
+            Assert.Equal("nfeProc", doc.DocumentElement.LocalName);
+            Assert.Equal("NFe" + key, ((XmlElement)doc.GetElementsByTagName("infNFe", NFe)[0]).GetAttribute("Id"));
+            return (XmlElement)doc.GetElementsByTagName("infProt", NFe)[0];
+        }
+
+        /// <summary>Sends a note (/nferecepcao) and gives its reply lines: 103 with the receipt, and the key.</summary>
+        private string[][] Send(string file, int nNF, string cnpj = IntegradorProgram.Cnpj)
+        {
+            Note(file, nNF, cnpj: cnpj);
+            Run("/nferecepcao", file);
+            return Reply(file);
+        }
+
+        [Fact]
+        public void StatusServicoWritesTheServiceStatus()
+        {
+            Run("/nfestatusservico", "55");
+
+            string[] line = Reply("StatusServico.txt").Last();
+            Assert.Equal("107", line[3]);
+            Assert.Equal("Servico em Operacao", line[4]);
+            Assert.Equal("35", line[5]);
+        }
+
+        [Fact]
+        public void NFeRecepcaoSendsTheSignedBatchAndWritesTheReceipt()
+        {
+            string[][] reply = Send("recepcao.xml", 301);
+
+            Assert.Equal("103", reply[0][3]);
+            Assert.NotEqual("", reply[0][6]);
+            string key = reply[1][1];
+            Assert.Equal("35" + DateTime.Now.ToString("yyMM") + IntegradorProgram.Cnpj + "55001000000301100000042", key.Substring(0, 43));
+            Assert.Equal(untRotinas.Units.untRotinas.CalculaDV(key.Substring(0, 43)), key.Substring(43));
+            Assert.True(IntegradorJobsTests.SignatureHolds(IntegradorJobsTests.Signed(Today(key + "-nfe.xml")), "NFe"));
+        }
+
+        [Fact]
+        public void NFeRetRecepcaoWritesTheProtocolsAndTheAuthorizedNote()
+        {
+            string[][] sent = Send("retorno.xml", 302);
+
+            Run("/nferetrecepcao", sent[0][6] + " 55");
+
+            string[][] reply = Reply(sent[0][6] + "-pro-rec.txt");
+            Assert.Equal("104", reply[0][5]);
+            Assert.Equal(new[] { "B", sent[1][1], "100", "Autorizado o uso da NF-e", "302" }, new[] { reply[1][0], reply[1][5], reply[1][9], reply[1][10], reply[1][11] });
+            XmlElement prot = Authorized(Today(reply[1][7] + "_v4.00-procNfe.xml"), sent[1][1]);
+            Assert.Equal("100", prot["cStat", NFe].InnerText);
+        }
+
+        [Fact]
+        public void EnviaNFeSendsAndAsksTheReceiptUntilTheNoteIsAuthorized()
+        {
+            Note("envia.xml", 303);
+
+            Run("/envianfe", "envia.xml");
+
+            string[][] sent = Reply("envia.xml");
+            string[] prot = Reply(sent[0][6] + "-pro-rec.txt")[1];
+            Assert.Equal("100", prot[9]);
+            Authorized(Today(prot[7] + "_v4.00-procNfe.xml"), sent[1][1]);
+        }
+
+        [Fact]
+        public void RecepcaoEventoCancelsAnAuthorizedNote()
+        {
+            Note("cancelar.xml", 304);
+            Run("/envianfe", "cancelar.xml");
+            string key = Reply("cancelar.xml")[1][1];
+            string nProt = Reply(Reply("cancelar.xml")[0][6] + "-pro-rec.txt")[1][7];
+            File.WriteAllText(program.In("TXT/Remessa/cancela.txt"), "CAN|" + IntegradorProgram.Cnpj + "|" + key + "|1|" + nProt + "|Cancelamento por erro de digitacao\r\n");
+
+            Run("/recepcaoevento", "cancela.txt");
+
+            string[][] reply = Reply("cancela.txt");
+            Assert.Equal("128", reply[0][5]);
+            Assert.Equal(new[] { "135", key, "110111" }, new[] { reply[1][4], reply[1][6], reply[1][7] });
+            Assert.True(File.Exists(Today(reply[1][13] + "_v1.00-proccan.xml")));
+        }
+
+        /// <summary>
+        /// A note issued in contingency (TipoEmissao / TipoEmissaoNFCe) waits with its batch in
+        /// XML\Remessa\contingencia\folder; back in normal emission the switch lists the batch, the user sends it
+        /// (Enviar), and answers the two messages (sent; nothing left).
+        /// </summary>
+        private string[] Contingency(string emission, string model, string folder, string Switch, int nNF)
+        {
+            string id = "lote" + nNF;
+            program.Configure(c => { if (model == "65") c.TipoEmissaoNFCe = emission; else c.TipoEmissao = emission; c.VersaoQRCode = "2"; c.IdCSC = "1"; c.CSC = "TOKEN-CSC"; });
+            try
+            {
+                Note(id + ".xml", nNF, model);
+                Run("/nferecepcao", id + ".xml");
+            }
+            finally
+            {
+                program.Configure(c => { c.TipoEmissao = "1 - Normal"; c.TipoEmissaoNFCe = "1 - Normal"; });
+            }
+            string key = Reply(id + ".xml")[1][1];
+            Assert.Equal(emission.Substring(0, 1), key.Substring(34, 1));
+            Assert.True(File.Exists(program.In("XML/Remessa/contingencia/" + folder + "/" + key + "-nfe.xml")));
+
+            string lot = Path.GetFileName(Directory.GetFiles(program.In("XML/Remessa/contingencia/" + folder), "*-lot.xml").Single()).Replace("-lot.xml", "");
+            Run(Switch, id, p =>
+            {
+                // The batch is listed (its number shown) before Enviar is pressed.
+                Assert.NotNull(IntegradorProgram.WaitWindow("^" + lot + "$"));
+                IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Enviar$"), 20, 10);
+                Assert.True(IntegradorProgram.Answer("^Lotes enviados$"));
+                Assert.True(IntegradorProgram.Answer("existem lotes"));
+                IntegradorProgram.Click(IntegradorProgram.XDoTool("search --name ^Sair$").Trim().Split('\n').Last());
+            });
+
+            string[] sent = Reply(id + "-cont-rec.txt")[0];
+            Assert.Equal(new[] { "103", "NFe" + key }, new[] { sent[3], sent[9] });
+            string[] prot = Reply(id + "-cont-pro-rec.txt")[1];
+            Assert.Equal("100", prot[9]);
+            Authorized(Today(prot[7] + "_v4.00-procNfe.xml"), key);
+            return prot;
+        }
+
+        [Fact]
+        public void EnviaContingenciaSendsTheNotesIssuedOffline()
+        {
+            Contingency("2 - Contingência FS", "55", "nfe", "/enviacontingencia", 305);
+        }
+
+        [Fact]
+        public void EnviaContingenciaNFCeSendsTheNFCeIssuedOffline()
+        {
+            Contingency("9 - Contingência offline NFC-e", "65", "nfce", "/enviacontingencianfce", 306);
+        }
+
+        [Fact]
+        public void EnviaDPECSendsTheNotesWhoseEPECWasRegistered()
+        {
+            Contingency("4 - Contingência EPEC", "55", "epec", "/enviadpec", 307);
+
+            string[][] epec = Reply("epec-lote307.xml");
+            Assert.Equal("128", epec[0][5]);
+            Assert.Equal(new[] { "136", "110140" }, new[] { epec[1][4], epec[1][7] });
+        }
+
+        [Theory]
+        [InlineData("naoexiste.xml", false, "encontrado")]
+        [InlineData("sempag.xml", true, "Erro: ")]
+        public void NFeRecepcaoWritesTheFailureAsStatus999(string file, bool write, string reason)
+        {
+            if (write)
+            {
+                Note(file, 308, withPag: false);
+            }
+
+            Run("/nferecepcao", file);
+
+            string[] line = Reply(file).Single();
+            Assert.Equal("999", line[3]);
+            Assert.Contains(reason, line[4]);
+        }
+
+        [Fact]
+        public void NFeRecepcaoInProductionStopsAtTheLicenceRefusal()
+        {
+            program.Configure(c => { c.Ambiente = "1 - Produção"; c.HabilitaNFe = c.HabilitaNFCe = true; });
+            try
+            {
+                Note("producao.xml", 310);
+                Run("/nferecepcao", "producao.xml");
+            }
+            finally
+            {
+                program.Configure(c => c.Ambiente = "2 - Homologação");
+            }
+
+            Assert.Equal("999", Reply("producao.xml")[0][3]);
+            Assert.Contains("Avalia", File.ReadAllText(program.In("TXT/Retorno/producao.xml")));
+            Assert.Empty(Directory.GetFiles(program.In("XML/Remessa"), "*-lot.xml", SearchOption.AllDirectories).Where(f => File.ReadAllText(f).Contains("<nNF>310<")));
+        }
+
+        [Fact]
+        public void ANoteOfAnInvalidEmitterIsRejectedByTheService()
+        {
+            Note("rejeitada.xml", 309, cnpj: "12345678000100");
+
+            Run("/envianfe", "rejeitada.xml");
+
+            string[] sent = Reply("rejeitada.xml")[0];
+            string[] prot = Reply(sent[6] + "-pro-rec.txt")[1];
+            Assert.Equal(new[] { "207", "Rejeicao: CNPJ do emitente invalido", "" }, new[] { prot[9], prot[10], prot[7].Trim() });
+            Assert.DoesNotContain(Directory.GetFiles(Path.GetDirectoryName(Today("x")), "*-procNfe.xml"), f => File.ReadAllText(f).Contains(prot[5]));
+        }
+    }
+}
