@@ -142,8 +142,15 @@ namespace WebHost
         public override byte[] GetPreloadedEntityBody() => body;
         public override bool IsEntireEntityBodyIsPreloaded() => true;
         public override void SendStatus(int statusCode, string statusDescription) => reply.Status = statusCode;
-        public override void SendKnownResponseHeader(int index, string value) => reply.Headers.Add(new[] { GetKnownResponseHeaderName(index), value });
-        public override void SendUnknownResponseHeader(string name, string value) => reply.Headers.Add(new[] { name, value });
+        public override void SendKnownResponseHeader(int index, string value) => SendUnknownResponseHeader(GetKnownResponseHeaderName(index), value);
+        /// <summary>Mono's System.Web names no charset on text it writes in the response encoding (IIS's does): the
+        /// Content-Type of text gets the response's charset here, else a browser reads the UTF-8 text as Latin-1.</summary>
+        public override void SendUnknownResponseHeader(string name, string value)
+        {
+            if (name == "Content-Type" && value.StartsWith("text/") && !value.Contains("charset=") && HttpContext.Current != null)
+                value += "; charset=" + HttpContext.Current.Response.ContentEncoding.WebName;
+            reply.Headers.Add(new[] { name, value });
+        }
         public override void SendResponseFromMemory(byte[] data, int length) => output.Write(data, 0, length);
         public override void SendResponseFromFile(string filename, long offset, long length)
         {

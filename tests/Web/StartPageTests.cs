@@ -40,6 +40,8 @@ namespace Tests.Web
             string button = Regex.Match(page, "<input[^>]*name=\"btnModuloControleAcesso\"[^>]*>").Value;
             Assert.Contains("title=\"Módulo Controle de Acesso\"", button);
             Assert.DoesNotContain("disabled", button);
+            // The page names the charset it is written in, else a browser reads its UTF-8 as Latin-1.
+            Assert.Equal("utf-8", browser.Get(Start).Content.Headers.ContentType.CharSet);
         }
 
         [Fact]
