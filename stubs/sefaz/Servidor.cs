@@ -152,18 +152,14 @@ namespace SefazStub
                     return Situacao(doc, versao, cab);
                 case "inutNFe":
                     string cUF = Campo(doc, "cUF");
-                    return "<retInutNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\"><infInut>" + cab + El("cStat", "102") + El("xMotivo", "Inutilizacao de numero homologado") +
+                    string nProt = Protocolo(cUF);
+                    return "<retInutNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\"><infInut Id=\"ID" + nProt + "\">" + cab + El("cStat", "102") + El("xMotivo", "Inutilizacao de numero homologado") +
                         El("cUF", cUF) + El("ano", Campo(doc, "ano")) + El("CNPJ", Campo(doc, "CNPJ")) + El("mod", Campo(doc, "mod")) + El("serie", Campo(doc, "serie")) +
-                        El("nNFIni", Campo(doc, "nNFIni")) + El("nNFFin", Campo(doc, "nNFFin")) + El("dhRecbto", Agora()) + El("nProt", Protocolo(cUF)) + "</infInut></retInutNFe>";
+                        El("nNFIni", Campo(doc, "nNFIni")) + El("nNFFin", Campo(doc, "nNFFin")) + El("dhRecbto", Agora()) + El("nProt", nProt) + "</infInut></retInutNFe>";
                 case "envEvento":
                     return Eventos(doc, versao);
                 case "ConsCad":
-                    string uf = Campo(doc, "UF");
-                    string doc1 = Campo(doc, "CNPJ") != "" ? El("CNPJ", Campo(doc, "CNPJ")) : Campo(doc, "CPF") != "" ? El("CPF", Campo(doc, "CPF")) : El("IE", Campo(doc, "IE"));
-                    return "<retConsCad versao=\"" + versao + "\" xmlns=\"" + NFe + "\"><infCons>" + El("verAplic", "STUB-1.00") + El("cStat", "111") +
-                        El("xMotivo", "Consulta cadastro com uma ocorrencia") + El("UF", uf) + doc1 + El("dhCons", Agora()) + El("cUF", "0") +
-                        "<infCad>" + El("IE", "ISENTO") + doc1 + El("UF", uf) + El("cSit", "1") + El("indCredNFe", "1") + El("indCredCTe", "4") + El("xNome", "CONTRIBUINTE " + uf) +
-                        "</infCad></infCons></retConsCad>";
+                    return Cadastro(doc, versao);
                 case "distDFeInt":
                     return Distribuicao(doc, versao, cab);
             }
@@ -214,6 +210,10 @@ namespace SefazStub
         string Situacao(XmlElement doc, string versao, string cab)
         {
             string chave = Campo(doc, "chNFe");
+            string erro = ChaveInvalida(chave);
+            if (erro != null)
+                return "<retConsSitNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + erro + El("cUF", chave.Length < 2 ? "" : chave.Substring(0, 2)) +
+                    El("dhRecbto", Agora()) + El("chNFe", chave) + "</retConsSitNFe>";
             List<XmlElement> evs;
             lock (eventos)
                 eventos.TryGetValue(chave, out evs);
@@ -261,6 +261,9 @@ namespace SefazStub
         string Distribuicao(XmlElement doc, string versao, string cab)
         {
             string chave = Campo(doc, "chNFe");
+            string erro = chave == "" ? null : ChaveInvalida(chave);
+            if (erro != null)
+                return "<retDistDFeInt versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + erro + El("dhResp", Agora()) + "</retDistDFeInt>";
             if (chave == "")
                 return "<retDistDFeInt versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", "137") +
                     El("xMotivo", "Nenhum documento localizado") + El("dhResp", Agora()) + El("ultNSU", "000000000000000") + El("maxNSU", "000000000000000") + "</retDistDFeInt>";
@@ -276,6 +279,80 @@ namespace SefazStub
             return "<retDistDFeInt versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", "138") + El("xMotivo", "Documento localizado") +
                 El("dhResp", Agora()) + El("ultNSU", "000000000000001") + El("maxNSU", "000000000000001") +
                 "<loteDistDFeInt><docZip NSU=\"000000000000001\" schema=\"resNFe_v1.01.xsd\">" + Convert.ToBase64String(zip.ToArray()) + "</docZip></loteDistDFeInt></retDistDFeInt>";
+        }
+
+        // The registry of a state answers for a well-formed document of that state (111), with the
+        // taxpayer's name and address; a state that does not exist fails the schema (215), a CNPJ or
+        // CPF whose check digits do not match is refused (258, 263).
+        string Cadastro(XmlElement doc, string versao)
+        {
+            string uf = Campo(doc, "UF");
+            string cnpj = Campo(doc, "CNPJ"), cpf = Campo(doc, "CPF");
+            string doc1 = cnpj != "" ? El("CNPJ", cnpj) : cpf != "" ? El("CPF", cpf) : El("IE", Campo(doc, "IE"));
+            string cStat = "111", xMotivo = "Consulta cadastro com uma ocorrencia";
+            if (Array.IndexOf(Ufs, uf) < 0)
+            {
+                cStat = "215"; xMotivo = "Rejeicao: Falha no schema XML";
+            }
+            else if (cnpj != "" && !DigitosValidos(cnpj, 14, 9))
+            {
+                cStat = "258"; xMotivo = "Rejeicao: CNPJ da consulta invalido";
+            }
+            else if (cpf != "" && !DigitosValidos(cpf, 11, 11))
+            {
+                cStat = "263"; xMotivo = "Rejeicao: CPF da consulta invalido";
+            }
+            string cad = cStat != "111" ? "" : "<infCad>" + El("IE", Campo(doc, "IE") != "" ? Campo(doc, "IE") : "ISENTO") + (cnpj != "" || cpf != "" ? doc1 : "") + El("UF", uf) +
+                El("cSit", "1") + El("indCredNFe", "1") + El("indCredCTe", "4") + El("xNome", "CONTRIBUINTE " + uf) + El("xRegApur", "NORMAL - REGIME PERIODICO DE APURACAO") +
+                El("CNAE", "4751201") + El("dIniAtiv", "2010-01-01") + El("dUltSit", "2010-01-01") + "<ender>" + El("xLgr", "RUA DO CONTRIBUINTE") + El("nro", "100") +
+                El("xBairro", "CENTRO") + El("cMun", CodigoUf(uf) + "00000") + El("xMun", "CAPITAL " + uf) + El("CEP", "01000000") + "</ender></infCad>";
+            return "<retConsCad versao=\"" + versao + "\" xmlns=\"" + NFe + "\"><infCons>" + El("verAplic", "STUB-1.00") + El("cStat", cStat) + El("xMotivo", xMotivo) +
+                El("UF", uf) + doc1 + El("dhCons", Agora()) + El("cUF", CodigoUf(uf)) + cad + "</infCons></retConsCad>";
+        }
+
+        static readonly string[] Ufs = { "RO", "AC", "AM", "RR", "PA", "AP", "TO", "MA", "PI", "CE", "RN", "PB", "PE", "AL", "SE", "BA", "MG", "ES", "RJ", "SP", "PR", "SC", "RS", "MS", "MT", "GO", "DF" };
+        static readonly string[] CodigosUf = { "11", "12", "13", "14", "15", "16", "17", "21", "22", "23", "24", "25", "26", "27", "28", "29", "31", "32", "33", "35", "41", "42", "43", "50", "51", "52", "53" };
+
+        static string CodigoUf(string uf)
+        {
+            int i = Array.IndexOf(Ufs, uf);
+            return i < 0 ? "0" : CodigosUf[i];
+        }
+
+        // An access key is 44 digits of a state that exists, its last digit the modulo-11 check digit
+        // of the other 43: cStat and xMotivo of the refusal, or null for a good key.
+        static string ChaveInvalida(string chave)
+        {
+            foreach (char c in chave)
+                if (c < '0' || c > '9')
+                    return El("cStat", "215") + El("xMotivo", "Rejeicao: Falha no schema XML");
+            if (chave.Length != 44 || Array.IndexOf(CodigosUf, chave.Substring(0, 2)) < 0)
+                return El("cStat", "215") + El("xMotivo", "Rejeicao: Falha no schema XML");
+            if (!DigitosValidos(chave, 44, 9))
+                return El("cStat", "236") + El("xMotivo", "Rejeicao: Chave de Acesso com digito verificador invalido");
+            return null;
+        }
+
+        // The check digits at the end of a number: one for a key (weights 2..9 from the right), two for
+        // a CNPJ (2..9) and a CPF (2..11), each modulo 11, 0 when the rest is below 2.
+        static bool DigitosValidos(string numero, int tamanho, int pesoMaximo)
+        {
+            if (numero.Length != tamanho)
+                return false;
+            foreach (char c in numero)
+                if (c < '0' || c > '9')
+                    return false;
+            int digitos = tamanho == 44 ? 1 : 2;
+            for (int n = tamanho - digitos; n < tamanho; n++)
+            {
+                int soma = 0;
+                for (int i = 0; i < n; i++)
+                    soma += (numero[n - 1 - i] - '0') * (2 + i % (pesoMaximo - 1));
+                int dv = soma % 11 < 2 ? 0 : 11 - soma % 11;
+                if (numero[n] - '0' != dv)
+                    return false;
+            }
+            return true;
         }
     }
 }

@@ -171,9 +171,14 @@ namespace Tests.Connect
         }
 
         // State 35, May 2024, CNPJ 11222333000181, the model given, series 1, number nNF.
-        public static string Chave(string modelo, int nNF)
+        // The key ends in its check digit: modulo 11 of the other 43, weights 2..9 from the right.
+        public static string Chave(string modelo, int nNF, string uf = "35")
         {
-            return "352405" + "11222333000181" + modelo + "001" + nNF.ToString("D9") + "1" + "12345678" + "9";
+            string chave = uf + "2405" + "11222333000181" + modelo + "001" + nNF.ToString("D9") + "1" + "12345678";
+            int soma = 0;
+            for (int i = 0; i < 43; i++)
+                soma += (chave[42 - i] - '0') * (2 + i % 8);
+            return chave + (soma % 11 < 2 ? 0 : 11 - soma % 11);
         }
     }
 }

@@ -61,7 +61,7 @@ namespace Tests.Connect
         public void ConsultaPelaChave()
         {
             // The key's state (43, RS) picks the service, not the configured one (SP).
-            string chave = "43" + Chave("55", 21).Substring(2);
+            string chave = Chave("55", 21, "43");
             XmlElement r = f.Servico("55", "nfeconsulta", "1", "<consSitNFe versao=\"4.00\" xmlns=\"" + NFe + "\"><tpAmb>2</tpAmb><xServ>CONSULTAR</xServ><chNFe>" + chave + "</chNFe></consSitNFe>");
             Assert.Equal("100", Campo(r, "cStat"));
             Assert.StartsWith("nfe-homologacao.sefazrs.rs.gov.br/", f.Sefaz.UltimoServico);

@@ -802,7 +802,8 @@ namespace Elrevia.Vcl.Units {
                         }
                         b.Append(ch); i++; continue;
                     case '/': b.Append(DateSeparator); break;
-                    case ':': b.Append(TimeSeparator); break;
+                    // A separator keeps the hour before it: in "h:mm" the m's are minutes.
+                    case ':': b.Append(TimeSeparator); i += n; continue;
                     default: b.Append(f, i, n); lastWasHour = lastWasHour && char.IsWhiteSpace(ch); i += n; continue;
                 }
                 lastWasHour = false;

@@ -146,7 +146,7 @@ namespace untNFeDownloadNF
             TConfig c = new TConfig();
             c = (TConfig)c.GerarObjeto();
 
-            if (System.String.Compare(c.Logomarca, "", StringComparison.Ordinal) != 0)
+            if (!string.IsNullOrEmpty(c.Logomarca))
             { imgLogomarca.Picture.LoadFromFile(c.Logomarca); }
 
             pnlWebservice.Caption = c.URLNFeDownloadNF;
