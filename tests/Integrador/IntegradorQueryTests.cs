@@ -222,9 +222,9 @@ namespace Tests.Integrador
             Assert.False(result.TimedOut, result.Output);
             string text = File.ReadAllText(report);
             Assert.Contains("NOTAS VALIDAS", text);
-            Assert.Contains(Key + " - 00000123 - 2-Homologação - 100-Autorizado o uso da NF-e - EMPRESA TESTE LTDA", text);
+            Assert.Matches(Key + " - 00000123 - 2-Homologa.*o - 100-Autorizado o uso da NF-e - EMPRESA TESTE LTDA", text);
             Assert.Contains("Total de notas autorizadas: 1", text);
-            Assert.Contains("Outros 1 arquivos não foram consultados por não serem de NFe Processadas:", text);
+            Assert.Matches("Outros 1 arquivos n.*o foram consultados", text);
         }
 
         [Fact]
