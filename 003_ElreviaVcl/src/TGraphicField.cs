@@ -22,6 +22,20 @@ namespace Elrevia.Vcl
           SetDataType(TFieldType.ftGraphic);
       }
 
+      /// <summary>A graphic (the picture of a bitmap) is stored as the field's data, in its own format.</summary>
+      public override void Assign(MarshalByRefObject Source)
+      {
+          TGraphic graphic = Source as TGraphic;
+          if (graphic != null)
+          {
+              var data = new System.IO.MemoryStream();
+              graphic.SaveToStream(data);
+              SetAsByteArray(data.ToArray());
+              return;
+          }
+          base.Assign(Source);
+      }
+
       static TGraphicField()
       {
           // Forces the Db unit's static initialization before any field of this type is used.

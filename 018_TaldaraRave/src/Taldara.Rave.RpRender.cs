@@ -188,9 +188,8 @@ namespace Taldara.Rave
 
         protected internal virtual void PrintImageRect(global::System.Double X1, global::System.Double Y1, global::System.Double X2, global::System.Double Y2, global::Elrevia.Vcl.TStream ImageStream, global::System.String ImageType)
         {
-            // Image data is drawn only when OnDecodeImage is set; with no handler the image is
-            // silently skipped. The handler fills the bitmap, and that bitmap is then drawn as a
-            // bitmap rect.
+            // Image data is decoded by OnDecodeImage when it is set: the handler fills the bitmap,
+            // and that bitmap is then drawn as a bitmap rect.
             if (this.FOnDecodeImage != null)
             {
                 global::Elrevia.Vcl.TBitmap Bitmap = new global::Elrevia.Vcl.TBitmap();
@@ -203,6 +202,13 @@ namespace Taldara.Rave
                 {
                     Bitmap = null;
                 }
+            }
+            else if (ImageType == "PNG")
+            {
+                // The report writer stores each bitmap as PNG (TRvNDRWriter.PrintBitmapRect): drawn as that bitmap.
+                global::Elrevia.Vcl.TBitmap Bitmap = new global::Elrevia.Vcl.TBitmap();
+                Bitmap.LoadFromStream(global::Elrevia.Vcl.TStreamToCLRStream.GetStream(ImageStream));
+                this.PrintBitmapRect(X1, Y1, X2, Y2, Bitmap);
             }
         }
 

@@ -37,6 +37,7 @@ object frmVisualizador: TfrmVisualizador
         Width = 40
         Height = 16
         Caption = 'Sair'
+        OnClick = pnlSairClick
       end
       object Image2: TImage
         Left = 4

@@ -112,6 +112,8 @@ namespace untRotinas.Units
             Elrevia.Delphi.Units.System.Pos("|", ListaDanfe.get_Strings(i).ToString()) - 1), "T", " ");
           ListaDanfe.set_Strings(i, Elrevia.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(ListaDanfe.get_Strings(i).ToString(),
             Elrevia.Delphi.Units.System.Pos("|", ListaDanfe.get_Strings(i).ToString()) + 1, ListaDanfe.get_Strings(i).ToString().Length));
+          // The receipt time of the batch result carries its UTC offset ("...T10:05:00-03:00"), no part of a date-time.
+          DataRecebimento = System.Text.RegularExpressions.Regex.Replace(DataRecebimento, @"(\d\d:\d\d:\d\d)[+-]\d\d:\d\d$", "$1");
           Protocolo = Elrevia.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(ListaDanfe.get_Strings(i).ToString(), 1,
             Elrevia.Delphi.Units.System.Pos("|", ListaDanfe.get_Strings(i).ToString()) - 1);
           ListaDanfe.set_Strings(i, Elrevia.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(ListaDanfe.get_Strings(i).ToString(),

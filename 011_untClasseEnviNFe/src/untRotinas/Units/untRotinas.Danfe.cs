@@ -391,13 +391,13 @@ namespace untRotinas.Units
 					DM.RvSystem1.DoNativeOutput = true;
 					DM.RvSystem1.RenderObject = null;
 					DM.RvSystem1.OutputFileName = "";
+					if (SysUtils.Trim(Impressora) == "")
+					{
+						Impressora = ZConfig.Impressora;
+					}
 					if (SysUtils.UpperCase(Impressora) != "SELECIONAR IMPRESSORA")
 					{
 						DM.RvSystem1.SystemSetups = DM.RvSystem1.SystemSetups & ~TSystemSetups.SystemSetupDialog;
-						if (SysUtils.Trim(Impressora) == "")
-						{
-							Impressora = ZConfig.Impressora;
-						}
 						System.Drawing.Printing.PrinterSettings Impressoras = new System.Drawing.Printing.PrinterSettings();
 						string Padrao = Impressoras.PrinterName;
 						Impressoras.PrinterName = Impressora ?? "";
