@@ -162,6 +162,15 @@ namespace Tests.Integrador
             Assert.False(result.TimedOut, result.Output);
             Assert.NotEmpty(Directory.GetFiles(printed, "*.png"));
             Assert.Contains("NFe's Não Impressas:", File.ReadAllText(program.In("TXT/Remessa/NFesNaoImpressas.txt")));
+
+            // "V" shows the pages in the report engine's preview instead
+            bool previewed = false;
+            program.Run("/danfe", "danfe.txt v", 120, p =>
+            {
+                previewed = IntegradorProgram.WaitWindow("^Page 1 of 1$", 60) != null;
+                p.Kill();
+            });
+            Assert.True(previewed);
         }
 
         [Fact]
