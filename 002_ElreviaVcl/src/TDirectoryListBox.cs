@@ -24,6 +24,8 @@ namespace Elrevia.Vcl {
         public string Directory {
             get { return FDirectory; }
             set {
+                // As ChDir does, a folder that is not there is refused.
+                if (!System.IO.Directory.Exists(value)) throw new EInOutError("Directory not found: " + value);
                 FDirectory = Path.GetFullPath(value);
                 ReadDirectoryNames();
                 if (FFileList != null) FFileList.Directory = FDirectory;

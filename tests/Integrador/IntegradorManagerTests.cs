@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace Tests.Integrador
+{
+    /// <summary>The manager (/gerenciador): its panels open their screens.</summary>
+    [Collection("FormatGlobals")]
+    public sealed class IntegradorManagerTests : IClassFixture<IntegradorProgram>
+    {
+        private readonly IntegradorProgram program;
+
+        public IntegradorManagerTests(IntegradorProgram program)
+        {
+            this.program = program;
+        }
+
+        // The newest X window of that name (a screen's own "Sair" over the manager's).
+        private static string Newest(string name)
+        {
+            Assert.NotNull(IntegradorProgram.WaitWindow(name, 30));
+            return IntegradorProgram.XDoTool("search --name \"" + name + "\"").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).OrderBy(w => long.Parse(w.Trim())).Last().Trim();
+        }
+
+        private static bool Gone(string name, int seconds = 30)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; Thread.Sleep(250))
+                if (IntegradorProgram.XDoTool("search --name \"" + name + "\"").Trim() == "")
+                    return true;
+            return false;
+        }
+
+        [Fact]
+        public void ItsPanelsOpenTheirScreens()
+        {
+            // (xdotool matches names in ASCII: accented names are matched by their start.)
+            // The note screens open on the folder of the day's notes.
+            Directory.CreateDirectory(program.In("XML/Remessa/" + DateTime.Now.ToString("yyyy/MM/dd")));
+            var panels = new[]
+            {
+                new[] { "Enviar NFe", "^Envio de NFe$" },
+                new[] { "Cancelar NFe", "^Cancelamento de NFe$" },
+                new[] { "Inutilizar numera", "^Inutiliza.* de NFe$" },
+                new[] { "Imprimir DANFE", "^Impress.* de DANFE$" },
+                new[] { "Enviar e-mail", "^Envio de E-Mail ao Destinat" },
+                new[] { "Carta de corre", "^Carta de Corre.* Eletr" },
+                new[] { "Contabilidade", "^Exporta.* para a contabilidade$" },
+                new[] { "DANFE por cliente", "DANFEs por cliente$" },
+            };
+            bool answered = false;
+            string failed = null;
+            var result = program.Run("/gerenciador", "", 300, p =>
+            {
+              try
+              {
+                Assert.NotNull(IntegradorProgram.WaitWindow("^Gerenciador Integrador NFe$", 60));
+                foreach (string[] panel in panels)
+                {
+                    Thread.Sleep(1000);
+                    IntegradorProgram.Click(IntegradorProgram.WaitWindow("^" + panel[0]));
+                    Assert.True(IntegradorProgram.WaitWindow(panel[1], 30) != null, panel[0] + " opens");
+                    Thread.Sleep(1000);
+                    IntegradorProgram.Click(Newest("^Sair$"));
+                    Assert.True(Gone(panel[1]), panel[0] + " closes");
+                }
+                // The update asks first; No leaves the program as it is.
+                Thread.Sleep(1000);
+                IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Atualizar$"));
+                answered = IntegradorProgram.Answer("^Warning$", "Tab Return");
+                IntegradorProgram.Click(Newest("^Sair$"));
+              }
+              catch (Exception e)
+              {
+                  failed = e.Message;
+                  IntegradorProgram.XDoTool("search --name . ");
+              }
+            });
+            Assert.True(failed == null, failed + "\n" + result.Output);
+            Assert.True(answered, result.Output);
+            Assert.False(result.TimedOut, result.Output);
+            Assert.Equal(0, result.ExitCode);
+        }
+    }
+}
