@@ -37,7 +37,7 @@ namespace Tests.Integrador
                 + "<det nItem=\"1\"><prod><cProd>P1</cProd><cEAN>SEM GTIN</cEAN><xProd>CAMISETA AZUL</xProd><NCM>61091000</NCM><CFOP>5102</CFOP><uCom>UN</uCom><qCom>2.0000</qCom><vUnCom>5.0000</vUnCom><vProd>" + total + "</vProd><cEANTrib>SEM GTIN</cEANTrib><uTrib>UN</uTrib><qTrib>2.0000</qTrib><vUnTrib>5.0000</vUnTrib><indTot>1</indTot></prod>"
                 + "<imposto><ICMS><ICMS00><orig>0</orig><CST>00</CST><modBC>3</modBC><vBC>" + total + "</vBC><pICMS>18.00</pICMS><vICMS>1.80</vICMS></ICMS00></ICMS></imposto></det>"
                 + "<total><ICMSTot><vBC>" + total + "</vBC><vICMS>1.80</vICMS><vICMSDeson>0.00</vICMSDeson><vFCP>0.00</vFCP><vBCST>0.00</vBCST><vST>0.00</vST><vFCPST>0.00</vFCPST><vFCPSTRet>0.00</vFCPSTRet><vProd>" + total + "</vProd><vFrete>0.00</vFrete><vSeg>0.00</vSeg><vDesc>0.00</vDesc><vII>0.00</vII><vIPI>0.00</vIPI><vIPIDevol>0.00</vIPIDevol><vPIS>0.00</vPIS><vCOFINS>0.00</vCOFINS><vOutro>0.00</vOutro><vNF>" + total + "</vNF></ICMSTot></total>"
-                + "<transp><modFrete>9</modFrete></transp></infNFe></NFe>";
+                + "<transp><modFrete>9</modFrete></transp><pag><detPag><tPag>01</tPag><vPag>" + total + "</vPag></detPag></pag></infNFe></NFe>";
             if (!withProtocol)
                 return nfe;
             return "<nfeProc versao=\"4.00\" xmlns=\"http://www.portalfiscal.inf.br/nfe\">" + nfe.Replace(" xmlns=\"http://www.portalfiscal.inf.br/nfe\"", "")
@@ -69,8 +69,9 @@ namespace Tests.Integrador
             result = program.Run("/valida", "nota-ruim.txt", 90);
             Assert.Equal(0, result.ExitCode);
             string[] report = File.ReadAllLines(program.In("TXT/Retorno/nota-ruim.txt"));
-            Assert.Contains("001 - Registro I - Item 1 - vProd - Não deve existir , (vírgula) no valor. O separador decimal é o . (ponto)", report);
-            Assert.Contains(report, l => l.EndsWith(" - Registro N - Item 1 - Registro inexistente. Este registro é obrigatório pois existem outros registros N??"));
+            // (Compared without the accents, whose bytes follow the program's locale.)
+            Assert.Contains(report, l => l.StartsWith("001 - Registro I - Item 1 - vProd - ") && l.Contains(" , (v") && l.EndsWith(". (ponto)"));
+            Assert.Contains(report, l => l.Contains(" - Registro N - Item 1 - Registro inexistente. ") && l.EndsWith(" pois existem outros registros N??"));
         }
 
         [Fact]

@@ -68,19 +68,62 @@ namespace Tests.Integrador
                 // The update asks first; No leaves the program as it is.
                 Thread.Sleep(1000);
                 IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Atualizar$"));
-                answered = IntegradorProgram.Answer("^Warning$", "Tab Return");
+                answered = IntegradorProgram.WaitWindow("^Warning$") != null;
+                IntegradorProgram.Click(IntegradorProgram.WaitWindow("^No$"));
                 IntegradorProgram.Click(Newest("^Sair$"));
               }
               catch (Exception e)
               {
                   failed = e.Message;
-                  IntegradorProgram.XDoTool("search --name . ");
               }
             });
             Assert.True(failed == null, failed + "\n" + result.Output);
             Assert.True(answered, result.Output);
             Assert.False(result.TimedOut, result.Output);
             Assert.Equal(0, result.ExitCode);
+        }
+
+        [Fact]
+        public void ItsSendScreenSendsTheChosenNoteOfTheFolder()
+        {
+            // Printing and e-mail after authorization belong to the DANFE jobs.
+            program.Configure(c => { c.EmitirDANFE = c.EmitirDANFENFCe = c.SempreGerarPDF = c.EnviarEmailAutorizacao = false; });
+            File.WriteAllText(program.In("TXT/Remessa/nota-401.txt"), IntegradorFileJobsTests.Note(401, DateTime.Now.Day, false));
+            string enviado = program.In("TXT/Remessa/Enviados/nota-401.txt");
+            string failed = null;
+            var result = program.Run("/gerenciador", "", 300, p =>
+            {
+                try
+                {
+                    string manager = IntegradorProgram.WaitWindow("^Gerenciador Integrador NFe$", 60);
+                    Thread.Sleep(1000);
+                    IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Enviar NFe$"));
+                    string screen = IntegradorProgram.WaitWindow("^Envio de NFe$", 30);
+                    Thread.Sleep(2000);
+                    // The note, first of the list of files to send; then the send picture under the list.
+                    IntegradorProgram.Click(screen, 40, 78);
+                    IntegradorProgram.Click(screen, 20, 396);
+                    for (DateTime end = DateTime.Now.AddSeconds(120); !File.Exists(enviado) && DateTime.Now < end; Thread.Sleep(500)) { }
+                    Thread.Sleep(3000);
+                    // Sair of the screen, then of the manager.
+                    IntegradorProgram.Click(screen, 620, 20);
+                    Assert.True(Gone("^Envio de NFe$"));
+                    IntegradorProgram.Click(manager, 600, 440);
+                }
+                catch (Exception e)
+                {
+                    failed = e.Message;
+                }
+            });
+            // The send switches screens and messages back on as it ends.
+            program.Configure(c => c.ExibirMensagens = false);
+            Assert.True(failed == null, failed + "\n" + result.Output);
+            Assert.Equal(0, result.ExitCode);
+            Assert.True(File.Exists(enviado));
+            string[] sent = File.ReadAllLines(program.In("TXT/Retorno/nota-401.txt"))[0].Split('|');
+            Assert.Equal("103", sent[3]);
+            string[] prot = File.ReadAllLines(program.In("TXT/Retorno/" + sent[6] + "-pro-rec.txt"))[1].Split('|');
+            Assert.Equal(new[] { "100", "401" }, new[] { prot[9], prot[11] });
         }
     }
 }

@@ -129,7 +129,7 @@ object frmGerenciadorContabilidade: TfrmGerenciadorContabilidade
     Width = 110
     Height = 16
     AutoSize = False
-    Caption = 'CNPJ do destinatário:'
+    Caption = 'Destinatário:'
     Font.Color = clWhite
     Font.Style = [fsBold]
     ParentColor = True
