@@ -24,6 +24,9 @@ namespace Elrevia.Vcl {
             FItems = new TItemStrings(Box.Items);
             Box.TextChanged += delegate { Change(); };
             Box.SelectionChangeCommitted += delegate { Select(); };
+            // A drop-down list's choice made by the user raises neither of the above under Mono; a choice made
+            // by code (ItemIndex) raises no OnChange, as in the VCL.
+            Box.SelectedIndexChanged += delegate { if (Box.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDownList && !FSettingIndex) Change(); };
             Box.DropDown += delegate { DropDown(); };
             Box.DropDownClosed += delegate { if (OnCloseUp != null) OnCloseUp(this); };
         }
@@ -35,7 +38,8 @@ namespace Elrevia.Vcl {
         internal System.Windows.Forms.ComboBox Box { get { return (System.Windows.Forms.ComboBox)FWindow; } }
 
         public TStrings Items { get { return FItems; } set { FItems.Assign(value); } }
-        public int ItemIndex { get { return Box.SelectedIndex; } set { Box.SelectedIndex = value; } }
+        bool FSettingIndex;
+        public int ItemIndex { get { return Box.SelectedIndex; } set { FSettingIndex = true; try { Box.SelectedIndex = value; } finally { FSettingIndex = false; } } }
         public int DropDownCount { get { return Box.MaxDropDownItems; } set { Box.MaxDropDownItems = value; } }
         public bool DroppedDown { get { return Box.DroppedDown; } set { Box.DroppedDown = value; } }
         public int MaxLength { get { return Box.MaxLength; } set { Box.MaxLength = value; } }
