@@ -64,9 +64,6 @@ namespace Elrevia.Vcl {
 
         public TControl(Component AOwner) {
             FWindow = CreateWindowControl();
-            // A form left unfreed is not finalized: Mono's Form.Dispose from the finalizer lays out its owner,
-            // whose font may already be gone when the program ends.
-            if (FWindow is System.Windows.Forms.Form) GC.SuppressFinalize(FWindow);
             Owners.Add(FWindow, this);
             FFont = new TFont();
             FConstraints = new TSizeConstraints(this);
