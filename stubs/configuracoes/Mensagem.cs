@@ -1,5 +1,5 @@
 // Stands in for the settings module's messages (not in the repository): the messages sent to a user, read from the
-// tables MENSAGEM and MENSAGEMDEST.
+// tables MENSAGEM and MENSAGEMDEST, and their reading.
 using System.Data;
 using ControleAcesso.Classes;
 
@@ -29,5 +29,16 @@ namespace Configuracoes.Classes.Mensagem
                 "INNER JOIN MENSAGEMDEST D ON D.IDMENSAGEM = M.IDMENSAGEM " +
                 "WHERE D.IDUSUARIO = @p0 AND D.LIDA = 0 AND (M.SIGLAMODULO IS NULL OR M.SIGLAMODULO = @p1) ORDER BY M.DATAENVIO DESC",
                 idUsuario, siglaModulo);
+
+        /// <summary>The message, when it was sent to the user (else no row).</summary>
+        public DsMENSAGEM.MENSAGEMDataTable GetMensagemDestFindByIdMensagem(decimal idMensagem, decimal idUsuario) =>
+            Db.Preencher(new DsMENSAGEM.MENSAGEMDataTable(),
+                "SELECT M.IDMENSAGEM, M.ASSUNTO, M.TEXTO, M.DATAENVIO, M.EXIBIRPOPUP FROM MENSAGEM M " +
+                "INNER JOIN MENSAGEMDEST D ON D.IDMENSAGEM = M.IDMENSAGEM WHERE M.IDMENSAGEM = @p0 AND D.IDUSUARIO = @p1",
+                idMensagem, idUsuario);
+
+        /// <summary>Records the message read by the user (MENSAGEMDEST.LIDA = 1).</summary>
+        public void GravarLeitura(decimal idMensagem, decimal idUsuario) =>
+            Db.Executar("UPDATE MENSAGEMDEST SET LIDA = 1 WHERE IDMENSAGEM = @p0 AND IDUSUARIO = @p1", idMensagem, idUsuario);
     }
 }

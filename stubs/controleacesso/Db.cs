@@ -21,5 +21,17 @@ namespace ControleAcesso.Classes
             }
             return tabela;
         }
+
+        /// <summary>Runs the statement with its parameters @p0, @p1, ...; the number of rows it changed.</summary>
+        public static int Executar(string sql, params object[] valores)
+        {
+            using (var cn = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString))
+            using (var cmd = new NpgsqlCommand(sql, cn))
+            {
+                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("p" + i, valores[i] ?? System.DBNull.Value);
+                cn.Open();
+                return cmd.ExecuteNonQuery();
+            }
+        }
     }
 }

@@ -13,6 +13,6 @@ namespace Utils.Classes
         Visualizar = 4, View = Visualizar, Visualiza = Visualizar, Visualização = Visualizar,
         Consultar = 5, Consulta = Consultar, Consultando = Consultar,
         Pesquisar = 6,
-        Retornar = 7
+        Retornar = Consultar
     }
 }

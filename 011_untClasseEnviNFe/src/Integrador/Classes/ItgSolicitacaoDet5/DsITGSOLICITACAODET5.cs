@@ -16,9 +16,11 @@ namespace Integrador.Classes.ItgSolicitacaoDet5
             public decimal IDSOLICITACAO { get => (decimal)this["IDSOLICITACAO"]; set => this["IDSOLICITACAO"] = value; }
         }
 
+        [System.Serializable]
         public class ITGSOLICITACAODET5_CONSULTADataTable : TabelaTipada<ITGSOLICITACAODET5_CONSULTARow>
         {
             public ITGSOLICITACAODET5_CONSULTADataTable() : base("ITGSOLICITACAODET5_CONSULTA", "IDSOLICITACAO:N SEQRETORNO:N SEQLINHA:N IDBOLETOPOS:N LINHA:S DATAREF:D") { }
+            protected ITGSOLICITACAODET5_CONSULTADataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
         }
 
         public class ITGSOLICITACAODET5_CONSULTARow : DataRow

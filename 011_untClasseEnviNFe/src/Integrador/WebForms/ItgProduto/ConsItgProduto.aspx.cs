@@ -53,9 +53,9 @@ namespace Integrador.WebForms.ItgProduto
                 // A missing result or an empty action starts with an empty typed table, so Bind
                 // and the row count checks never see null.
                 if (DadosPesquisa == null || Utilitarios.GetAcao() == AcoesPagina.Vazio) { DadosPesquisa = new DsITGPRODUTO.ITGPRODUTODataTable(); }
-                else if (Utilitarios.GetAcao() == AcoesPagina.Consultar)
+                else if (Utilitarios.GetAcao() == AcoesPagina.Pesquisar)
                 {
-                    // Coming back with the Consultar action restores the filters saved by
+                    // Coming back with the Pesquisar action restores the filters saved by
                     // GuardaFiltros before searching again, so the user sees the same list.
                     RecuperaFiltros();
                     Consultar();

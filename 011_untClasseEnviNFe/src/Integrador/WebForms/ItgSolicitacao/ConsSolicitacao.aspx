@@ -4,7 +4,7 @@
     <asp:TextBox ID="txtCodigo" runat="server" Width="60px" />
     <asp:Label ID="lblLayout" runat="server" Text="Layout" AssociatedControlID="ddlLayout" />
     <asp:DropDownList ID="ddlLayout" runat="server" Width="300px" />
-    <asp:Label ID="lblDataInicial" runat="server" Text="Registro de" AssociatedControlID="txtDataInicial" />
+    <asp:Label ID="lblDataInicial" runat="server" Text="Data Inicial de" AssociatedControlID="txtDataInicial" />
     <asp:TextBox ID="txtDataInicial" runat="server" Width="90px" />
     <ajaxToolkit:CalendarExtender ID="CalendarExtender1" runat="server" TargetControlID="txtDataInicial" Format="dd/MM/yyyy" />
     <asp:Label ID="lblDataFinal" runat="server" Text="até" AssociatedControlID="txtDataFinal" />
