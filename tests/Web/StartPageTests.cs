@@ -1,5 +1,6 @@
 using System.Net;
 using System.Text.RegularExpressions;
+using Tests.WebPages;
 using Xunit;
 
 namespace Tests.Web
@@ -42,6 +43,25 @@ namespace Tests.Web
             Assert.DoesNotContain("disabled", button);
             // The page names the charset it is written in, else a browser reads its UTF-8 as Latin-1.
             Assert.Equal("utf-8", browser.Get(Start).Content.Headers.ContentType.CharSet);
+        }
+
+        [Fact]
+        public void TheInboxListsTheUnreadMessagesAndAMessageOpenedIsReadAndLeavesIt()
+        {
+            // A message of the test's own, which the start page opens by itself (EXIBIRPOPUP = 1).
+            object id = Db.Valor("INSERT INTO MENSAGEM (IDMENSAGEM, ASSUNTO, TEXTO, SIGLAMODULO, EXIBIRPOPUP) " +
+                "SELECT max(IDMENSAGEM) + 1, 'Aviso da tesouraria', 'Conferir os boletos.', 'IT', 1 FROM MENSAGEM RETURNING IDMENSAGEM");
+            Db.Valor("INSERT INTO MENSAGEMDEST (IDMENSAGEM, IDUSUARIO) SELECT $1, IDUSUARIO FROM USUARIO WHERE LOGIN = 'admin'", id);
+            Tela inicio = Tela.Entrar(site, "admin", Start);
+            Assert.Equal("/Integrador/WebForms/PopUp/PopUpVisualizaMensagem.aspx?Acao=1&idMensagem=" + id, inicio.Janela);
+
+            Tela caixa = new Tela(inicio.Browser, "/Integrador/WebForms/MensagemUsuario/ConsMensagemUsuario.aspx?Acao=1");
+            Assert.Contains(">Fechamento de caixa<", caixa.Texto);
+            caixa.Postar("btnVisualizar", "grdConsulta$F", caixa.Linha("Aviso da tesouraria"));
+            Assert.Contains("Conferir os boletos.", new Tela(caixa.Browser, caixa.Janela).Texto);
+            Assert.Equal(1m, Db.Valor("SELECT LIDA FROM MENSAGEMDEST WHERE IDMENSAGEM = $1", id));
+            Assert.DoesNotContain("Aviso da tesouraria", new Tela(caixa.Browser, caixa.Caminho).Texto);
+            Assert.Equal("", new Tela(caixa.Browser, Start).Janela);
         }
 
         [Fact]

@@ -65,6 +65,17 @@ namespace Tests.WebPages
         }
 
         [Fact]
+        public void ClosingARecordComesBackToTheSearchWithItsFilterAndRow()
+        {
+            Tela cons = Tela.Entrar(site, "admin", Raiz + "ItgCaixa/ConsItgCaixa.aspx").Postar("btnPesquisar", "txtDescricao", "CAIXA LOJA");
+            Tela cad = new Tela(cons.Browser, cons.Ir("btnAlterar", "grdConsulta$F", cons.Linha("CAIXA LOJA NORTE")));
+            Tela volta = new Tela(cons.Browser, cad.Ir("btnFechar"));
+            Assert.Contains("value=\"CAIXA LOJA\"", volta.Tag("txtDescricao"));
+            Assert.Contains(">CAIXA LOJA CENTRO<", volta.Texto);
+            Assert.Contains("class=\"dxgvFocusedRow\" data-index=\"" + volta.Linha("CAIXA LOJA NORTE") + "\"", volta.Html);
+        }
+
+        [Fact]
         public void ButtonsAreOffWithoutTheRightAndAPageOutsideTheMenuIsRefused()
         {
             Tela cons = Tela.Entrar(site, "maria", Raiz + "ItgCaixa/ConsItgCaixa.aspx");

@@ -75,5 +75,18 @@ namespace Tests.WebPages
                 Assert.Contains(p[3], arquivo.Content.ReadAsStringAsync().Result);
             }
         }
+
+        [Fact]
+        public void ALayout5RequestsDetailListsItsLines()
+        {
+            object id = Db.Valor("INSERT INTO ITGSOLICITACAO (IDLAYOUT, DATAINICIAL, IDUSUARIO, SITUACAO) VALUES (5, '2026-12-07', 1, 3) RETURNING IDSOLICITACAO");
+            Db.Valor("INSERT INTO ITGSOLICITACAODET5 (IDSOLICITACAO, SEQRETORNO, SEQLINHA, IDBOLETOPOS, LINHA) VALUES ($1, 1, 1, 1, 'RETORNO LINHA 1'), ($1, 1, 2, 2, 'RETORNO LINHA 2')", id);
+            Tela cons = Tela.Entrar(site, "admin", Pasta + "ItgSolicitacao/ConsSolicitacao.aspx?Acao=4&Id=" + id);
+            cons.Postar("btnDetalhe", "grdConsulta$F", cons.Linha(id.ToString()));
+            Assert.Equal(Pasta + "PopUp/PopUpDetalheSolicitacaoDet5.aspx?Acao=4&Id=" + id, cons.Janela);
+            string det = new Tela(cons.Browser, cons.Janela).Texto;
+            Assert.Contains(">RETORNO LINHA 1<", det);
+            Assert.Contains(">RETORNO LINHA 2<", det);
+        }
     }
 }
