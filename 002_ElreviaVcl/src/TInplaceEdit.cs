@@ -34,6 +34,8 @@ namespace Elrevia.Vcl {
             FPickList.Click += delegate { CloseUp(true); };
             FPickList.KeyDown += (sender, e) => { if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Escape) CloseUp(e.KeyCode == System.Windows.Forms.Keys.Return); };
             FWindow.Controls.Add(FButton);
+            // With goTabs, Tab and Shift+Tab are the edit's keys (VCL's DLGC_WANTTAB), which KeyDown hands to the grid.
+            FWindow.PreviewKeyDown += (sender, e) => { if (e.KeyCode == System.Windows.Forms.Keys.Tab && FGrid != null && (FGrid.Options & TGridOptions.goTabs) != 0) e.IsInputKey = true; };
         }
 
         public TCustomGrid Grid { get { return FGrid; } }

@@ -35,7 +35,10 @@ namespace Elrevia.Vcl
 					result = GetData(intPtr, false);
 					if (result)
 					{
-						Value = BitConverter.Int64BitsToDouble(Marshal.ReadInt64(intPtr));
+						// Date and time fields hold 4 bytes: days since 1/1/0001 or milliseconds since midnight.
+						Value = @DataType == TFieldType.ftDate ? Marshal.ReadInt32(intPtr) - SysUtils.DateDelta
+							: @DataType == TFieldType.ftTime ? Marshal.ReadInt32(intPtr) / (double)SysUtils.MSecsPerDay
+							: BitConverter.Int64BitsToDouble(Marshal.ReadInt64(intPtr));
 					}
 				}
 				finally
@@ -169,7 +172,9 @@ namespace Elrevia.Vcl
 			IntPtr intPtr = Marshal.AllocHGlobal(sizeof(TDateTime));
 			try
 			{
-				Marshal.WriteInt64(intPtr, BitConverter.DoubleToInt64Bits(Value));
+				Marshal.WriteInt64(intPtr, @DataType == TFieldType.ftDate ? (long)Math.Floor((double)Value) + SysUtils.DateDelta
+					: @DataType == TFieldType.ftTime ? SysUtils.DateTimeToTimeStamp(Value).Time
+					: BitConverter.DoubleToInt64Bits(Value));
 				SetData(intPtr, false);
 			}
 			finally

@@ -1,7 +1,8 @@
 // Stand-in for the Windows printer behind the Printers unit (Vcl Printers.pas / TPrinter): there is no
 // printer here, so the one printer is a page printer that draws each printed page on a System.Drawing
 // bitmap (Canvas) and writes it as a PNG file: <OutputFile or folder/Title>-<page>.png, the folder from the
-// setting TALDARA_PRINTER_DIR (default: <temp>/TaldaraPrinter).
+// setting TALDARA_PRINTER_DIR (default: <temp>/TaldaraPrinter). A later job whose first page would overwrite an
+// earlier job's takes the first free job number N (2, 3, ...): <OutputFile or folder/Title>-jobN-<page>.png.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -28,6 +29,8 @@ namespace Elrevia.Vcl
         public string OutputFile = "";
         public int PageNumber;
         public bool Printing;
+        /// <summary>The job's part of the page file names: empty, or "-jobN" beside an earlier job's pages.</summary>
+        string FJob = "";
 
         /// <summary>Letter, portrait, one copy, automatic bin.</summary>
         internal static _devicemode DefaultDevMode()
@@ -139,6 +142,12 @@ namespace Elrevia.Vcl
             EnsurePage();
             Canvas.Graphics.Clear(Color.White);
             PageNumber++;
+            if (PageNumber == 1)
+            {
+                FJob = "";
+                for (int N = 2; File.Exists(PageFile(1)); N++)
+                    FJob = "-job" + N;
+            }
         }
 
         /// <summary>Writes the page drawn as a PNG file.</summary>
@@ -176,7 +185,7 @@ namespace Elrevia.Vcl
                     Name = Name.Replace(C, '_');
                 Base = Path.Combine(Folder, Name);
             }
-            return Base + "-" + Page + ".png";
+            return Base + FJob + "-" + Page + ".png";
         }
     }
 }

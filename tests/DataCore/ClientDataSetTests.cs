@@ -185,6 +185,21 @@ namespace Tests.DataCore
 		}
 
 		[Fact]
+		public void DateAndTimeFieldsKeepTheirValueAfterPost()
+		{
+			TClientDataSet ds = new TClientDataSet((Component)null);
+			ds.FieldDefs.Add("DAY", TFieldType.ftDate);
+			ds.FieldDefs.Add("HOUR", TFieldType.ftTime);
+			ds.CreateDataSet();
+			ds.Append();
+			ds.FieldByName("DAY").AsDateTime = new DateTime(2024, 5, 17);
+			ds.FieldByName("HOUR").AsDateTime = new TimeSpan(14, 30, 15).TotalDays;
+			ds.Post();
+			Assert.Equal(new DateTime(2024, 5, 17), (DateTime)ds.FieldByName("DAY").AsDateTime);
+			Assert.Equal(new DateTime(1899, 12, 30, 14, 30, 15), (DateTime)ds.FieldByName("HOUR").AsDateTime);
+		}
+
+		[Fact]
 		public void ProviderFeedsAClientDataSet()
 		{
 			TClientDataSet source = People(new object[] { 1, "Ana" }, new object[] { 2, "Bia" });

@@ -81,6 +81,32 @@ namespace Tests.IB
 			}
 		}
 
+		/// <summary>Tab on the grid and on its cell editor (dgTabs): the message loop's key handling moves to the next column, the focus stays.</summary>
+		[Fact]
+		public void TabInTheGridMovesToTheNextColumn()
+		{
+			using (TForm1 form = new TForm1(null))
+			{
+				form.Show();
+				form.DBGrid1.SetFocus();
+				Tab(form.DBGrid1.Window);
+				Assert.Equal(1, form.DBGrid1.SelectedIndex);
+				form.DBGrid1.EditorMode = true;
+				Tab(form.DBGrid1.InplaceEditor.Window);
+				Assert.Equal(0, form.DBGrid1.SelectedIndex);
+				Assert.Equal(2, form.DEBNCOUNT.AsInteger);
+				Assert.True(form.DBGrid1.Focused() || form.DBGrid1.InplaceEditor.Focused());
+			}
+		}
+
+		/// <summary>A Tab key-down as the message loop hands it on: the control's pre-processing first, then its window.</summary>
+		static void Tab(Control Window)
+		{
+			Message m = Message.Create(Window.Handle, 0x100 /*WM_KEYDOWN*/, (IntPtr)Keys.Tab, IntPtr.Zero);
+			if (Window.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+				typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Window, new object[] { m });
+		}
+
 		/// <summary>The window's activation (WinForms Activated) reaches FormActivate through the form file's OnActivate.</summary>
 		[Fact]
 		public void ActivatingTheFormFocusesTheSpinEdit()

@@ -85,5 +85,23 @@ namespace Tests.Rave
             }
             Assert.True(Text.IndexOf("Left side") < Text.IndexOf("Right side"));
         }
+
+        /// <summary>RaveExample's code job run twice: the second job's printed pages stand beside the first's.</summary>
+        [Fact]
+        public void SecondPrintJobKeepsTheFirstJobsPages()
+        {
+            string Folder = Path.Combine(Path.GetTempPath(), "rave-print-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                RaveExample.Program.Main(new[] { "code", Folder });
+                RaveExample.Program.Main(new[] { "code", Folder });
+                Assert.Equal(4, Directory.GetFiles(Folder, "*.png").Length);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", null);
+                Directory.Delete(Folder, true);
+            }
+        }
     }
 }
