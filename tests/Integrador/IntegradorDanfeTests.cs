@@ -225,6 +225,7 @@ namespace Tests.Integrador
             Assert.Contains(Protocolo(Key) + "9", text);
             Assert.Contains("EMPRESA TESTE LTDA", text);
             Assert.Contains("3526 1212 3456 7800 0195", text);
+            Assert.Contains(DateTime.Parse(day + "T11:00:05-03:00").ToString("dd/MM/yyyy HH:mm:ss"), text);
         }
 
         [Fact]
