@@ -13,7 +13,8 @@ namespace Elrevia.Vcl
 	{
 		/// <summary>
 		/// Managed datasets hand back a variant; otherwise an 8-byte buffer is filled and read as a
-		/// double. Returns false when no value is present, leaving Value untouched.
+		/// double (date and time fields: as a 4-byte count). Returns false when no value is present,
+		/// leaving Value untouched.
 		/// </summary>
 		internal unsafe bool GetValue(ref TDateTime Value)
 		{
@@ -35,7 +36,7 @@ namespace Elrevia.Vcl
 					result = GetData(intPtr, false);
 					if (result)
 					{
-						// Date and time fields hold 4 bytes: days since 1/1/0001 or milliseconds since midnight.
+						// Date and time fields hold 4 bytes: the day number (1/1/0001 is day 1) or milliseconds since midnight.
 						Value = @DataType == TFieldType.ftDate ? Marshal.ReadInt32(intPtr) - SysUtils.DateDelta
 							: @DataType == TFieldType.ftTime ? Marshal.ReadInt32(intPtr) / (double)SysUtils.MSecsPerDay
 							: BitConverter.Int64BitsToDouble(Marshal.ReadInt64(intPtr));
