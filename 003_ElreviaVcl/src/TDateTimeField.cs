@@ -13,7 +13,8 @@ namespace Elrevia.Vcl
 	{
 		/// <summary>
 		/// Managed datasets hand back a variant; otherwise an 8-byte buffer is filled and read as a
-		/// double. Returns false when no value is present, leaving Value untouched.
+		/// double (date and time fields: as a 4-byte count). Returns false when no value is present,
+		/// leaving Value untouched.
 		/// </summary>
 		internal unsafe bool GetValue(ref TDateTime Value)
 		{
@@ -35,7 +36,10 @@ namespace Elrevia.Vcl
 					result = GetData(intPtr, false);
 					if (result)
 					{
-						Value = BitConverter.Int64BitsToDouble(Marshal.ReadInt64(intPtr));
+						// Date and time fields hold 4 bytes: the day number (1/1/0001 is day 1) or milliseconds since midnight.
+						Value = @DataType == TFieldType.ftDate ? Marshal.ReadInt32(intPtr) - SysUtils.DateDelta
+							: @DataType == TFieldType.ftTime ? Marshal.ReadInt32(intPtr) / (double)SysUtils.MSecsPerDay
+							: BitConverter.Int64BitsToDouble(Marshal.ReadInt64(intPtr));
 					}
 				}
 				finally
@@ -169,7 +173,9 @@ namespace Elrevia.Vcl
 			IntPtr intPtr = Marshal.AllocHGlobal(sizeof(TDateTime));
 			try
 			{
-				Marshal.WriteInt64(intPtr, BitConverter.DoubleToInt64Bits(Value));
+				Marshal.WriteInt64(intPtr, @DataType == TFieldType.ftDate ? (long)Math.Floor((double)Value) + SysUtils.DateDelta
+					: @DataType == TFieldType.ftTime ? SysUtils.DateTimeToTimeStamp(Value).Time
+					: BitConverter.DoubleToInt64Bits(Value));
 				SetData(intPtr, false);
 			}
 			finally
