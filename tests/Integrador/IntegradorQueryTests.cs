@@ -192,13 +192,19 @@ namespace Tests.Integrador
         [Fact]
         public void RecuperaRetornoLoteRebuildsEachNoteOfTheFile()
         {
-            StoredNote(Key);
-            File.WriteAllText(program.In("TXT/Remessa/recupera.txt"), Key + "\r\n");
+            string[] keys = { Key, KeyNFCe, "35261212345678000195550010000001251000000423" };
+            foreach (string key in keys)
+                StoredNote(key);
+            File.WriteAllText(program.In("TXT/Remessa/recupera.txt"), string.Join("\r\n", keys) + "\r\n");
             Ran(program.Run("/recuperaretornolote", "recupera.txt", 90));
             string nRec = "35" + Key.Substring(31);
             Assert.Equal(new[] { Key, nRec, Protocol(Key), "", "100", "Autorizado o uso da NF-e" }, Without(Lines("TXT/Retorno/recupera.txt")[0].Split('|'), 1));
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + "|" + Key + "|" + nRec + "|", Lines("TXT/Remessa/DANFE-recupera.txt")[0]);
             Assert.Contains("<nProt>" + Protocol(Key) + "</nProt>", File.ReadAllText(program.In(Today("XML/Remessa") + "/" + nRec + "_v4.00-procNfe.xml")));
+            // Every key's replies go in XML\Retorno\yyyy\mm\dd, none in a folder under it.
+            foreach (string key in keys)
+                Assert.True(File.Exists(program.In(Today("XML/Retorno") + "/" + key + "-sit.xml")), key);
+            Assert.Empty(Directory.GetDirectories(program.In(Today("XML/Retorno"))));
         }
 
         [Fact]

@@ -102,6 +102,42 @@ namespace Tests.Integrador
             Assert.True(IntegradorJobsTests.SignatureHolds(IntegradorJobsTests.Signed(Today(key + "-nfe.xml")), "NFe"));
         }
 
+        /// <summary>A batch (enviNFe) of two NFC-e, numbers nNF and nNF + 100, in TXT/Remessa.</summary>
+        private void NFCeBatch(string file, int nNF)
+        {
+            Note("1" + file, nNF, "65");
+            Note("2" + file, nNF + 100, "65");
+            File.WriteAllText(program.In("TXT/Remessa/" + file), "<enviNFe xmlns=\"" + NFe + "\" versao=\"4.00\"><idLote>1</idLote><indSinc>0</indSinc>"
+                + File.ReadAllText(program.In("TXT/Remessa/1" + file)) + File.ReadAllText(program.In("TXT/Remessa/2" + file)) + "</enviNFe>");
+        }
+
+        /// <summary>The batch file holds both notes, each with its own valid signature.</summary>
+        private static void EachSigned(string lotFile)
+        {
+            XmlNodeList notes = IntegradorJobsTests.Signed(lotFile).GetElementsByTagName("NFe", NFe);
+            Assert.Equal(2, notes.Count);
+            foreach (XmlElement note in notes)
+            {
+                var copy = new XmlDocument();
+                copy.LoadXml(note.OuterXml);
+                Assert.True(IntegradorJobsTests.SignatureHolds(copy, "NFe"));
+            }
+        }
+
+        [Fact]
+        public void EnviaNFeAuthorizesABatchOfTwoNFCeEachSigned()
+        {
+            program.Configure(c => { c.VersaoQRCode = "2"; c.IdCSC = "1"; c.CSC = "TOKEN-CSC"; });
+            NFCeBatch("lotenfce.xml", 311);
+
+            Run("/envianfe", "lotenfce.xml");
+
+            string[][] sent = Reply("lotenfce.xml");
+            string[][] prot = Reply(sent[0][6] + "-pro-rec.txt");
+            Assert.Equal(new[] { "100", "100" }, new[] { prot[1][9], prot[2][9] });
+            EachSigned(Directory.GetFiles(Path.GetDirectoryName(Today("x")), "*-lot.xml").Single(f => File.ReadAllText(f).Contains("<nNF>411<")));
+        }
+
         [Fact]
         public void NFeRetRecepcaoWritesTheProtocolsAndTheAuthorizedNote()
         {
@@ -157,7 +193,10 @@ namespace Tests.Integrador
             program.Configure(c => { if (model == "65") c.TipoEmissaoNFCe = emission; else c.TipoEmissao = emission; c.VersaoQRCode = "2"; c.IdCSC = "1"; c.CSC = "TOKEN-CSC"; });
             try
             {
-                Note(id + ".xml", nNF, model);
+                if (model == "65")
+                    NFCeBatch(id + ".xml", nNF);
+                else
+                    Note(id + ".xml", nNF, model);
                 Run("/nferecepcao", id + ".xml");
             }
             finally
@@ -169,6 +208,8 @@ namespace Tests.Integrador
             Assert.True(File.Exists(program.In("XML/Remessa/contingencia/" + folder + "/" + key + "-nfe.xml")));
 
             string lot = Path.GetFileName(Directory.GetFiles(program.In("XML/Remessa/contingencia/" + folder), "*-lot.xml").Single()).Replace("-lot.xml", "");
+            if (model == "65")
+                EachSigned(program.In("XML/Remessa/contingencia/" + folder + "/" + lot + "-lot.xml"));
             Run(Switch, id, p =>
             {
                 // The batch is listed (its number shown) before Enviar is pressed.

@@ -320,8 +320,18 @@ namespace untClasseEnviNFe {
                 ClasseEnviaNfe.NFe[I].infNFeSupl.qrCode = new TqrCodeCDATA();
                 ClasseEnviaNfe.NFe[I].infNFeSupl.qrCode.Url = MinEcoQrCode;
                 ClasseEnviaNfe.NFe[I].infNFeSupl.urlChave = Config.URLNFCeConsultaPublica;
+                // The classes keep no Signature: the notes signed before this one get theirs back after RecriaXML.
+                System.Xml.XmlNode[] Assinaturas = new System.Xml.XmlNode[I];
+                for (int J = 0; J < I; J++)
+                {
+                    Assinaturas[J] = ((System.Xml.XmlElement)(XML.DocumentElement.GetElementsByTagName("NFe").Item(J)))["Signature", "http://www.w3.org/2000/09/xmldsig#"];
+                };
                 ClasseEnviaNfe.RecriaXML(new System.Uri(XML.BaseURI).LocalPath);
                 XML.Load(new System.Uri(XML.BaseURI).LocalPath);
+                for (int J = 0; J < I; J++)
+                {
+                    XML.DocumentElement.GetElementsByTagName("NFe").Item(J).AppendChild(XML.ImportNode(Assinaturas[J], true));
+                };
             };
 
             XML.DocumentElement.GetElementsByTagName("NFe").Item(I).AppendChild(XML.ImportNode(SignedXml.GetXml(), true));

@@ -181,7 +181,7 @@ namespace untRecuperaRetornoLote
 				// in "_v3.10.xsd" gives "3.10".
 				ConsSitNFe.versao = Copiar(ConsSitNFe.XMLSchema, (ConsSitNFe.XMLSchema ?? "").Length - 7, 4);
 				ConsSitNFe.chNFe = ChaveRecupera;
-				Config.PastaXMLRetorno = Config.PastaXMLRetorno + "\\" + Copiar(Elrevia.Vcl.Units.SysUtils.DateToStr(Elrevia.Vcl.Units.SysUtils.Now()), 1, 4);  // Criar diretórios base
+				Config.PastaXMLRetorno = PastaXMLBase + "\\" + Copiar(Elrevia.Vcl.Units.SysUtils.DateToStr(Elrevia.Vcl.Units.SysUtils.Now()), 1, 4);  // Criar diretórios base
 				if (!Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRetorno))
 				{
 					Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRetorno);
