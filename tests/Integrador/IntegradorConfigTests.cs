@@ -141,11 +141,17 @@ namespace Tests.Integrador
                 Keys("Down Down Down Return");
                 ClickField("^Ambiente:$");
                 Keys("Up Return");
+                // "Pastas" is the sixth tab, 305 px right of the first; the SAT text replies' folder is in its right column.
+                IntegradorProgram.Click(Wait("^Ambiente$"), 305, -10);
+                ClickField("^Pasta TXT Retorno SAT:$");
+                Keys("Home shift+End");
+                Type("/tmp/retorno-sat");
                 SaveAndClose();
             });
             Assert.False(result.TimedOut, result.Output);
             Assert.Equal(0, result.ExitCode);
             TConfig c = program.Config();
+            Assert.Equal("/tmp/retorno-sat", c.PastaTXTRetornoSAT);
             Assert.Equal("43 - RS", c.UF);
             Assert.Equal("1 - Produção", c.Ambiente);
             Assert.Equal("Taldara Page Printer", c.Impressora);

@@ -967,7 +967,7 @@ object frmConfigurador: TfrmConfigurador
           BevelOuter = bvNone
           object Label71: TLabel
             Left = 8
-            Top = 22
+            Top = 8
             Width = 144
             Height = 13
             Caption = 'Arquivo Pfx:'
@@ -975,13 +975,13 @@ object frmConfigurador: TfrmConfigurador
           end
           object edtArquivoPfx: TEdit
             Left = 158
-            Top = 18
+            Top = 4
             Width = 200
             Height = 21
           end
           object btnSelecionarPfx: TSpeedButton
             Left = 364
-            Top = 18
+            Top = 4
             Width = 150
             Height = 22
             Caption = '...'
@@ -989,7 +989,7 @@ object frmConfigurador: TfrmConfigurador
           end
           object Label72: TLabel
             Left = 8
-            Top = 52
+            Top = 38
             Width = 144
             Height = 13
             Caption = 'Senha Pfx:'
@@ -997,21 +997,21 @@ object frmConfigurador: TfrmConfigurador
           end
           object edtSenhaPfx: TEdit
             Left = 158
-            Top = 48
+            Top = 34
             Width = 200
             Height = 21
             PasswordChar = '*'
           end
           object imgEyeOnCert: TImage
             Left = 364
-            Top = 48
+            Top = 34
             Width = 22
             Height = 22
             OnClick = imgEyeOnCertClick
           end
           object imgEyeOffCert: TImage
             Left = 392
-            Top = 48
+            Top = 34
             Width = 22
             Height = 22
             Visible = False
@@ -1185,7 +1185,7 @@ object frmConfigurador: TfrmConfigurador
       object GroupBox19: TGroupBox
         Left = 8
         Top = 8
-        Width = 430
+        Width = 850
         Height = 232
         Caption = 'Pastas NF-e e NFC-e'
         object Label85: TLabel
@@ -1368,7 +1368,7 @@ object frmConfigurador: TfrmConfigurador
       object GroupBox16: TGroupBox
         Left = 8
         Top = 244
-        Width = 430
+        Width = 850
         Height = 128
         Caption = 'Pastas CF-e SAT'
         object Label39: TLabel
