@@ -49,12 +49,12 @@ namespace Tests.Integrador
             return "13526" + nNF.ToString("0000000000");
         }
 
-        private const string GoodRemittance =
+        private static readonly string GoodRemittance =
             "NOTA FISCAL|1|\r\nA|4.00||\r\nB|35|00000042|VENDA|55|1|123|2026-12-13T10:00:00-03:00|||1|1|3550308||1|1|9|2|1|||1|1|||0|1.0|||\r\n"
             + "C|EMPRESA TESTE LTDA||123456789012||||3||\r\nC02|12345678000195|\r\nC05|RUA A|1||CENTRO|3550308|SAO PAULO|SP|01001000||||\r\n"
             + "E|CLIENTE TESTE|9|||||\r\nE02|98765432000198|\r\nH|1||\r\n"
-            + "I|P1|SEM GTIN||CAMISETA AZUL|61091000|||||||5102|UN|2.0000|5.0000|10.00|SEM GTIN||UN|2.0000|5.0000|||||1|\r\n"
-            + "M||\r\nN|\r\nN02|0|00|3|10.00|18.00|1.80|\r\nW|\r\nW02|10.00|1.80|\r\nX|9|\r\n";
+            + "I|P1|SEM GTIN||CAMISETA AZUL|61091000|||||||5102|UN|2.0000|5.0000|10.00|SEM GTIN||UN|2.0000|5.0000|||||1|||||\r\n"
+            + "M||\r\nN|\r\nN02|0|00|3|10.00|18.00|1.80|||\r\nW|\r\nW02|10.00|1.80|" + new string('|', 27) + "\r\nX|9|\r\n";
 
         [Fact]
         public void ValidaReportsAGoodRemittanceAndNamesTheBadRecord()
@@ -64,14 +64,18 @@ namespace Tests.Integrador
             Assert.Equal(0, result.ExitCode);
             Assert.Equal(new[] { "Arquivo validado sem erros" }, File.ReadAllLines(program.In("TXT/Retorno/nota-boa.txt")));
 
-            // A value with a comma in the item's product line, and the item's ICMS line without its N group.
-            File.WriteAllText(program.In("TXT/Remessa/nota-ruim.txt"), GoodRemittance.Replace("|5.0000|10.00|SEM GTIN", "|5.0000|10,00|SEM GTIN").Replace("N|\r\n", ""));
+            // A value with a comma in the item's product line, the item's ICMS line without its N group and a field
+            // short, and a record the layout lacks.
+            File.WriteAllText(program.In("TXT/Remessa/nota-ruim.txt"), GoodRemittance.Replace("|5.0000|10.00|SEM GTIN", "|5.0000|10,00|SEM GTIN").Replace("N|\r\n", "")
+                .Replace("1.80|||\r\n", "1.80||\r\n") + "N99|1|\r\n");
             result = program.Run("/valida", "nota-ruim.txt", 90);
             Assert.Equal(0, result.ExitCode);
             string[] report = File.ReadAllLines(program.In("TXT/Retorno/nota-ruim.txt"));
             // (Compared without the accents, whose bytes follow the program's locale.)
             Assert.Contains(report, l => l.StartsWith("001 - Registro I - Item 1 - vProd - ") && l.Contains(" , (v") && l.EndsWith(". (ponto)"));
             Assert.Contains(report, l => l.Contains(" - Registro N - Item 1 - Registro inexistente. ") && l.EndsWith(" pois existem outros registros N??"));
+            Assert.Contains(report, l => l.Contains(" - Registro N02 - Item 1 - Quantidade de campos (7) difere da do leiaute (8)"));
+            Assert.Contains(report, l => l.Contains(" - Registro N99 - Item 1 - Registro desconhecido: "));
         }
 
         [Fact]
@@ -87,7 +91,7 @@ namespace Tests.Integrador
             Assert.Contains("|12.34|", txt.Single(l => l.StartsWith("I|")));
             Assert.StartsWith("W02|12.34|1.80|", txt.Single(l => l.StartsWith("W02|")));
             Assert.StartsWith("AUTORIZACAO|" + Key(123) + "|", txt.Last());
-            Assert.Contains("|" + Protocol(123) + "|", txt.Last());
+            Assert.EndsWith("|" + Protocol(123) + "|AAAA|", txt.Last());
         }
 
         [Fact]

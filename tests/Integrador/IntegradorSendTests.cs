@@ -129,6 +129,83 @@ namespace Tests.Integrador
             Authorized(Today(prot[7] + "_v4.00-procNfe.xml"), sent[1][1]);
         }
 
+        /// <summary>
+        /// An authorized note (nfeProc) of today of three items (ICMS 00 and 40; PIS and COFINS by rate, other and
+        /// not taxed), with its carrier and volume, two duplicates, payment and additional information.
+        /// </summary>
+        private static string FullNote(int nNF)
+        {
+            string key = "35" + DateTime.Now.ToString("yyMM") + IntegradorProgram.Cnpj + "55001" + nNF.ToString("000000000") + "100000042";
+            key += untRotinas.Units.untRotinas.CalculaDV(key);
+            Func<int, string, string, string, string, string> item = (n, v, icms, pis, cofins) => "<det nItem=\"" + n + "\"><prod><cProd>P" + n + "</cProd><cEAN>SEM GTIN</cEAN>"
+                + "<xProd>PRODUTO " + n + "</xProd><NCM>61091000</NCM><CFOP>5102</CFOP><uCom>UN</uCom><qCom>" + n + ".0000</qCom><vUnCom>5.0000</vUnCom><vProd>" + v + "</vProd>"
+                + "<cEANTrib>SEM GTIN</cEANTrib><uTrib>UN</uTrib><qTrib>" + n + ".0000</qTrib><vUnTrib>5.0000</vUnTrib><indTot>1</indTot></prod><imposto><ICMS>" + icms + "</ICMS>"
+                + "<PIS>" + pis + "</PIS><COFINS>" + cofins + "</COFINS></imposto>" + (n == 2 ? "<infAdProd>LOTE 7</infAdProd>" : "") + "</det>";
+            return "<nfeProc versao=\"4.00\" xmlns=\"" + NFe + "\"><NFe><infNFe versao=\"4.00\" Id=\"NFe" + key + "\"><ide><cUF>35</cUF><cNF>00000042</cNF><natOp>VENDA</natOp>"
+                + "<mod>55</mod><serie>1</serie><nNF>" + nNF + "</nNF><dhEmi>" + DateTime.Now.ToString("yyyy-MM-dd") + "T08:00:00-03:00</dhEmi><tpNF>1</tpNF><idDest>1</idDest>"
+                + "<cMunFG>3550308</cMunFG><tpImp>1</tpImp><tpEmis>1</tpEmis><cDV>" + key.Substring(43) + "</cDV><tpAmb>2</tpAmb><finNFe>1</finNFe><indFinal>1</indFinal><indPres>1</indPres>"
+                + "<procEmi>0</procEmi><verProc>1.0</verProc></ide><emit><CNPJ>" + IntegradorProgram.Cnpj + "</CNPJ><xNome>EMPRESA TESTE LTDA</xNome><enderEmit><xLgr>RUA A</xLgr>"
+                + "<nro>1</nro><xBairro>CENTRO</xBairro><cMun>3550308</cMun><xMun>SAO PAULO</xMun><UF>SP</UF><CEP>01001000</CEP></enderEmit><IE>111111111111</IE><CRT>3</CRT></emit>"
+                + "<dest><CNPJ>11222333000181</CNPJ><xNome>CLIENTE TESTE</xNome><enderDest><xLgr>RUA B</xLgr><nro>2</nro><xBairro>CENTRO</xBairro><cMun>3550308</cMun>"
+                + "<xMun>SAO PAULO</xMun><UF>SP</UF></enderDest><indIEDest>9</indIEDest><email>cliente@teste.com.br</email></dest>"
+                + item(1, "5.00", "<ICMS00><orig>0</orig><CST>00</CST><modBC>3</modBC><vBC>5.00</vBC><pICMS>18.00</pICMS><vICMS>0.90</vICMS></ICMS00>",
+                    "<PISAliq><CST>01</CST><vBC>5.00</vBC><pPIS>1.65</pPIS><vPIS>0.08</vPIS></PISAliq>", "<COFINSAliq><CST>01</CST><vBC>5.00</vBC><pCOFINS>7.60</pCOFINS><vCOFINS>0.38</vCOFINS></COFINSAliq>")
+                + item(2, "10.00", "<ICMS40><orig>0</orig><CST>41</CST></ICMS40>",
+                    "<PISOutr><CST>99</CST><vBC>10.00</vBC><pPIS>0.65</pPIS><vPIS>0.07</vPIS></PISOutr>", "<COFINSOutr><CST>99</CST><vBC>10.00</vBC><pCOFINS>3.00</pCOFINS><vCOFINS>0.30</vCOFINS></COFINSOutr>")
+                + item(3, "15.00", "<ICMS00><orig>1</orig><CST>00</CST><modBC>3</modBC><vBC>15.00</vBC><pICMS>12.00</pICMS><vICMS>1.80</vICMS></ICMS00>",
+                    "<PISNT><CST>07</CST></PISNT>", "<COFINSNT><CST>07</CST></COFINSNT>")
+                + "<total><ICMSTot><vBC>20.00</vBC><vICMS>2.70</vICMS><vICMSDeson>0.00</vICMSDeson><vFCP>0.00</vFCP><vBCST>0.00</vBCST><vST>0.00</vST><vFCPST>0.00</vFCPST>"
+                + "<vFCPSTRet>0.00</vFCPSTRet><vProd>30.00</vProd><vFrete>0.00</vFrete><vSeg>0.00</vSeg><vDesc>0.00</vDesc><vII>0.00</vII><vIPI>0.00</vIPI><vIPIDevol>0.00</vIPIDevol>"
+                + "<vPIS>0.15</vPIS><vCOFINS>0.68</vCOFINS><vOutro>0.00</vOutro><vNF>30.00</vNF></ICMSTot></total>"
+                + "<transp><modFrete>0</modFrete><transporta><CNPJ>99888777000166</CNPJ><xNome>TRANSPORTES TESTE</xNome><IE>222222222222</IE><xEnder>RUA C, 3</xEnder>"
+                + "<xMun>SAO PAULO</xMun><UF>SP</UF></transporta><vol><qVol>3</qVol><esp>CAIXA</esp><pesoL>1.500</pesoL><pesoB>1.800</pesoB></vol></transp>"
+                + "<cobr><fat><nFat>" + nNF + "</nFat><vOrig>30.00</vOrig><vDesc>0.00</vDesc><vLiq>30.00</vLiq></fat><dup><nDup>001</nDup><dVenc>" + DateTime.Now.AddDays(30).ToString("yyyy-MM-dd")
+                + "</dVenc><vDup>15.00</vDup></dup><dup><nDup>002</nDup><dVenc>" + DateTime.Now.AddDays(60).ToString("yyyy-MM-dd") + "</dVenc><vDup>15.00</vDup></dup></cobr>"
+                + "<pag><detPag><indPag>1</indPag><tPag>15</tPag><vPag>30.00</vPag></detPag></pag><infAdic><infCpl>PEDIDO " + nNF + "</infCpl></infAdic></infNFe></NFe>"
+                + "<protNFe versao=\"4.00\"><infProt><tpAmb>2</tpAmb><verAplic>SP_NFE</verAplic><chNFe>" + key + "</chNFe><dhRecbto>" + DateTime.Now.ToString("yyyy-MM-dd")
+                + "T08:01:00-03:00</dhRecbto><nProt>135" + nNF.ToString("000000000000") + "</nProt><digVal>q83gkMdWlYbq/LaY8u+7jjMP2oM=</digVal><cStat>100</cStat>"
+                + "<xMotivo>Autorizado o uso da NF-e</xMotivo></infProt></protNFe></nfeProc>";
+        }
+
+        /// <summary>Every element and attribute value of a note's infNFe with its path (items by number), in path order.</summary>
+        private static string[] Values(XmlElement e, string path = "")
+        {
+            path += "/" + e.LocalName + (e.HasAttribute("nItem") ? e.GetAttribute("nItem") : "");
+            return e.Attributes.Cast<XmlAttribute>().Select(a => path + "@" + a.Name + "=" + a.Value)
+                .Concat(e.ChildNodes.OfType<XmlElement>().Any() ? e.ChildNodes.OfType<XmlElement>().SelectMany(c => Values(c, path)) : new[] { path + "=" + e.InnerText }).OrderBy(v => v, StringComparer.Ordinal).ToArray();
+        }
+
+        [Fact]
+        public void TheTxtRemittanceOfTwoImportedNotesIsValidatedAndSentAsABatchOfTwoWithTheirValues()
+        {
+            string txt = "";
+            foreach (int n in new[] { 311, 312 })
+            {
+                File.WriteAllText(program.In("XML/Importa/nota-" + n + ".xml"), FullNote(n));
+                Run("/importa", "nota-" + n + ".xml nota-" + n + ".txt");
+                txt += File.ReadAllText(program.In("TXT/Importa/nota-" + n + ".txt"), System.Text.Encoding.Default);
+            }
+            File.WriteAllText(program.In("TXT/Remessa/lote.txt"), txt, System.Text.Encoding.Default);
+
+            Run("/valida", "lote.txt");
+            Assert.Equal(new[] { "Arquivo validado sem erros" }, File.ReadAllLines(program.In("TXT/Retorno/lote.txt")));
+
+            Run("/envianfe", "lote.txt");
+            string[][] sent = Reply("lote.txt");
+            Assert.Equal(new[] { "103", "311", "312" }, new[] { sent[0][3], sent[1][2], sent[2][2] });
+            string[][] prots = Reply(sent[0][6] + "-pro-rec.txt").Skip(1).ToArray();
+            Assert.Equal(2, prots.Length);
+            foreach (string[] prot in prots)
+            {
+                Assert.Equal("100", prot[9]);
+                var original = new XmlDocument();
+                original.LoadXml(FullNote(int.Parse(prot[11])));
+                var authorized = new XmlDocument();
+                authorized.Load(Today(prot[7] + "_v4.00-procNfe.xml"));
+                Assert.Equal(Values((XmlElement)original.GetElementsByTagName("infNFe", NFe)[0]), Values((XmlElement)authorized.GetElementsByTagName("infNFe", NFe)[0]));
+            }
+        }
+
         [Fact]
         public void RecepcaoEventoCancelsAnAuthorizedNote()
         {

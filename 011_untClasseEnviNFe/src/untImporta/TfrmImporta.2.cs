@@ -124,30 +124,30 @@ namespace untImporta
                 }
                 else if (NFe.NFe.infNFe.ide.NFref[i].Item is TNFeInfNFeIdeNFrefRefNF)
                 {
-                    Arquivo.Write(string.Concat("BA03", ((TNFeInfNFeIdeNFrefRefNF)NFe.NFe.infNFe.ide.NFref[i].Item).cUF, "|", ((TNFeInfNFeIdeNFrefRefNF)NFe.NFe.infNFe.ide.NFref[i].Item).AAMM, "|", ((TNFeInfNFeIdeNFrefRefNF)NFe.NFe.infNFe.ide.NFref[i].Item).CNPJ, "|", ((TNFeInfNFeIdeNFrefRefNF)NFe.NFe.infNFe.ide.NFref[i].Item).modelo, "|", ((TNFeInfNFeIdeNFrefRefNF)NFe.NFe.infNFe.ide.NFref[i].Item).serie, "|", ((TNFeInfNFeIdeNFrefRefNF)NFe.NFe.infNFe.ide.NFref[i].Item).nNF, "|"));
+                    Arquivo.Write(string.Concat("BA03|", ((TNFeInfNFeIdeNFrefRefNF)NFe.NFe.infNFe.ide.NFref[i].Item).cUF, "|", ((TNFeInfNFeIdeNFrefRefNF)NFe.NFe.infNFe.ide.NFref[i].Item).AAMM, "|", ((TNFeInfNFeIdeNFrefRefNF)NFe.NFe.infNFe.ide.NFref[i].Item).CNPJ, "|", ((TNFeInfNFeIdeNFrefRefNF)NFe.NFe.infNFe.ide.NFref[i].Item).modelo, "|", ((TNFeInfNFeIdeNFrefRefNF)NFe.NFe.infNFe.ide.NFref[i].Item).serie, "|", ((TNFeInfNFeIdeNFrefRefNF)NFe.NFe.infNFe.ide.NFref[i].Item).nNF, "|"));
                     Arquivo.WriteLine();
                 }
                 else if (NFe.NFe.infNFe.ide.NFref[i].Item is TNFeInfNFeIdeNFrefRefNFP)
                 {
-                    Arquivo.Write(string.Concat("BA10", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).cUF, "|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).AAMM, "|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).IE, "|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).modelo, "|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).serie, "|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).nNF, "|"));
+                    Arquivo.Write(string.Concat("BA10|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).cUF, "|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).AAMM, "|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).IE, "|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).modelo, "|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).serie, "|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).nNF, "|"));
                     Arquivo.WriteLine();
                     
                     // Only tdCNPJ selects BA13, and any other element name falls to BA14. The same
                     // value Item is written in both cases, and only the tag differs.
                     if (((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).ItemElementName == TipoDocumento.tdCNPJ)
                     {
-                        Arquivo.Write(string.Concat("BA13", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).Item, "|"));
+                        Arquivo.Write(string.Concat("BA13|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).Item, "|"));
                         Arquivo.WriteLine();
                     }
                     else
                     {
-                        Arquivo.Write(string.Concat("BA14", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).Item, "|"));
+                        Arquivo.Write(string.Concat("BA14|", ((TNFeInfNFeIdeNFrefRefNFP)NFe.NFe.infNFe.ide.NFref[i].Item).Item, "|"));
                         Arquivo.WriteLine();
                     }
                 }
                 else if (NFe.NFe.infNFe.ide.NFref[i].Item is TNFeInfNFeIdeNFrefRefECF)
                 {
-                    Arquivo.Write(string.Concat("B20", ((TNFeInfNFeIdeNFrefRefECF)NFe.NFe.infNFe.ide.NFref[i].Item).modelo, "|", ((TNFeInfNFeIdeNFrefRefECF)NFe.NFe.infNFe.ide.NFref[i].Item).nECF, "|", ((TNFeInfNFeIdeNFrefRefECF)NFe.NFe.infNFe.ide.NFref[i].Item).nCOO, "|"));
+                    Arquivo.Write(string.Concat("B20|", ((TNFeInfNFeIdeNFrefRefECF)NFe.NFe.infNFe.ide.NFref[i].Item).modelo, "|", ((TNFeInfNFeIdeNFrefRefECF)NFe.NFe.infNFe.ide.NFref[i].Item).nECF, "|", ((TNFeInfNFeIdeNFrefRefECF)NFe.NFe.infNFe.ide.NFref[i].Item).nCOO, "|"));
                     Arquivo.WriteLine();
                 }
             }
@@ -155,7 +155,7 @@ namespace untImporta
             // lines and before the emitter block.
             for (i = 0, n = (NFe.NFe.infNFe.ide.gPagAntecipado != null ? NFe.NFe.infNFe.ide.gPagAntecipado.Length : 0) - 1; i <= n; i++)
             {
-                Arquivo.Write(string.Concat("BC", NFe.NFe.infNFe.ide.gPagAntecipado[i], "|"));
+                Arquivo.Write(string.Concat("BC|", NFe.NFe.infNFe.ide.gPagAntecipado[i], "|"));
                 Arquivo.WriteLine();
             }
 
@@ -464,7 +464,7 @@ namespace untImporta
                         {
                             Arquivo.Write("N|");
                             Arquivo.WriteLine();
-                            Arquivo.Write(string.Concat("N02A|", ((TNFeInfNFeDetImpostoICMSICMS02)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).orig, "|", ((TNFeInfNFeDetImpostoICMSICMS02)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).CST, "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS02)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).qBCMono, 4), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS02)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).adRemICMS, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS02)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vICMSMono, 2)));
+                            Arquivo.Write(string.Concat("N02A|", ((TNFeInfNFeDetImpostoICMSICMS02)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).orig, "|", ((TNFeInfNFeDetImpostoICMSICMS02)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).CST, "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS02)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).qBCMono, 4), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS02)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).adRemICMS, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS02)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vICMSMono, 2), "|"));
                             Arquivo.WriteLine();
                         }
                         else if (((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item is TNFeInfNFeDetImpostoICMSICMS10)
@@ -485,14 +485,14 @@ namespace untImporta
                         {
                             Arquivo.Write("N|");
                             Arquivo.WriteLine();
-                            Arquivo.Write(string.Concat("N04|", ((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).orig, "|", ((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).CST, "|", ((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).modBC, "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pRedBC, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vBC, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pICMS, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vICMS, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vBCFCP, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pFCP, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vFCP, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vICMSDeson, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).motDesICMS, 2), "|", ((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).indDeduzDeson, "|"));
+                            Arquivo.Write(string.Concat("N04|", ((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).orig, "|", ((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).CST, "|", ((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).modBC, "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pRedBC, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vBC, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pICMS, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vICMS, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vBCFCP, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pFCP, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vFCP, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vICMSDeson, 2), "|", ((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).motDesICMS, "|", ((TNFeInfNFeDetImpostoICMSICMS20)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).indDeduzDeson, "|"));
                             Arquivo.WriteLine();
                         }
                         else if (((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item is TNFeInfNFeDetImpostoICMSICMS30)
                         {
                             Arquivo.Write("N|");
                             Arquivo.WriteLine();
-                            Arquivo.Write(string.Concat("N05|", ((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).orig, "|", ((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).CST, "|", ((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).modBCST, "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pMVAST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pRedBCST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vBCST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pICMSST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vICMSST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vBCFCPST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pFCPST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vFCPST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vICMSDeson, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).motDesICMS, 2), "|", ((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).indDeduzDeson, "|"));
+                            Arquivo.Write(string.Concat("N05|", ((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).orig, "|", ((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).CST, "|", ((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).modBCST, "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pMVAST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pRedBCST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vBCST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pICMSST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vICMSST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vBCFCPST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).pFCPST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vFCPST, 2), "|", RetornaValor(((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).vICMSDeson, 2), "|", ((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).motDesICMS, "|", ((TNFeInfNFeDetImpostoICMSICMS30)((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item).indDeduzDeson, "|"));
                             Arquivo.WriteLine();
                         }
                         else if (((TNFeInfNFeDetImpostoICMS)NFe.NFe.infNFe.det[i].imposto.Items[j]).Item is TNFeInfNFeDetImpostoICMSICMS40)
@@ -1164,7 +1164,7 @@ namespace untImporta
 
                 if (NFe.NFe.infNFe.transp.retTransp != null)
                 {
-                    Arquivo.Write(string.Concat("X11|", RetornaValor(NFe.NFe.infNFe.transp.retTransp.vServ, 2), "|", RetornaValor(NFe.NFe.infNFe.transp.retTransp.vBCRet, 2), "|", RetornaValor(NFe.NFe.infNFe.transp.retTransp.pICMSRet, 2), "|", RetornaValor(NFe.NFe.infNFe.transp.retTransp.vICMSRet, 2), "|", RetornaValor(NFe.NFe.infNFe.transp.retTransp.CFOP, 2), "|", RetornaValor(NFe.NFe.infNFe.transp.retTransp.cMunFG, 2), "|"));
+                    Arquivo.Write(string.Concat("X11|", RetornaValor(NFe.NFe.infNFe.transp.retTransp.vServ, 2), "|", RetornaValor(NFe.NFe.infNFe.transp.retTransp.vBCRet, 2), "|", RetornaValor(NFe.NFe.infNFe.transp.retTransp.pICMSRet, 2), "|", RetornaValor(NFe.NFe.infNFe.transp.retTransp.vICMSRet, 2), "|", NFe.NFe.infNFe.transp.retTransp.CFOP, "|", NFe.NFe.infNFe.transp.retTransp.cMunFG, "|"));
                     Arquivo.WriteLine();
                 }
 
@@ -1440,7 +1440,7 @@ namespace untImporta
             // therefore be a processed file that carries the protocol. DateToStr formats only the
             // date part of a TDateTime, so the receipt time of day is not written, and the date
             // text follows the machine's short date format.
-            Arquivo.Write(string.Concat( "AUTORIZACAO|", NFe.protNFe.infProt.chNFe, "|", Elrevia.Vcl.Units.SysUtils.DateToStr((TDateTime)NFe.protNFe.infProt.dhRecbto), "|", NFe.protNFe.infProt.nProt, "|", NFe.protNFe.infProt.digVal, "|"));
+            Arquivo.Write(string.Concat( "AUTORIZACAO|", NFe.protNFe.infProt.chNFe, "|", Elrevia.Vcl.Units.SysUtils.DateToStr((TDateTime)NFe.protNFe.infProt.dhRecbto), "|", NFe.protNFe.infProt.nProt, "|", (NFe.protNFe.infProt.digVal != null ? Convert.ToBase64String(NFe.protNFe.infProt.digVal) : ""), "|"));
             Arquivo.WriteLine();
 
             // Close flushes the writer's buffer to disk and releases the file. Until this call,

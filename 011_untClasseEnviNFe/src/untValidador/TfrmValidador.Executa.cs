@@ -5,32 +5,6 @@ namespace untValidador
 
 	public partial class TfrmValidador
 	{
-		// The layout of the TXT remittance (the records TfrmImporta writes), field by field after the record
-		// name: S string, N number, D date, I access key; then minimum and maximum size, and decimals.
-		private static readonly System.Collections.Generic.Dictionary<string, string[]> Layout = new System.Collections.Generic.Dictionary<string, string[]>
-		{
-			{ "NOTA FISCAL", new[] { "N:qtd:1:3" } },
-			{ "A", new[] { "N:versao:4:4:2", "S:Id:0:47" } },
-			{ "B", new[] { "N:cUF:2:2", "S:cNF:8:8", "S:natOp:1:60", "N:mod:2:2", "N:serie:1:3", "N:nNF:1:9", "S:dhEmi:25:25", "S:dhSaiEnt:0:25", "D:dPrevEntrega", "N:tpNF:1:1", "N:idDest:1:1", "N:cMunFG:7:7", "N:cMunFGIBS:0:7", "N:tpImp:1:1", "N:tpEmis:1:1", "N:cDV:1:1", "N:tpAmb:1:1", "N:finNFe:1:1", "N:tpNFDebito:0:2", "N:tpNFCredito:0:2", "N:indFinal:1:1", "N:indPres:1:1", "N:indIntermed:0:1", "S:cIndOp:0:6", "N:procEmi:1:1", "S:verProc:1:20", "S:dhCont:0:25", "S:xJust:0:256" } },
-			{ "BA02", new[] { "I:refNFe" } },
-			{ "C", new[] { "S:xNome:2:60", "S:xFant:0:60", "S:IE:2:14", "S:IEST:0:14", "S:IM:0:15", "N:CNAE:0:7", "N:CRT:1:1", "S:ISUFEmit:0:9" } },
-			{ "C02", new[] { "S:CNPJ:14:14" } },
-			{ "C02A", new[] { "S:CPF:11:11" } },
-			{ "C05", new[] { "S:xLgr:2:60", "S:nro:1:60", "S:xCpl:0:60", "S:xBairro:2:60", "N:cMun:7:7", "S:xMun:2:60", "S:UF:2:2", "N:CEP:0:8", "N:cPais:0:4", "S:xPais:0:60", "N:fone:0:14" } },
-			{ "D", new[] { "S:CNPJ:14:14", "S:xOrgao:1:60", "S:matr:1:60", "S:xAgente:1:60", "N:fone:0:14", "S:UF:2:2", "S:nDAR:0:60", "D:dEmi", "N:vDAR:0:16:2", "S:repEmi:1:60", "D:dPag" } },
-			{ "E", new[] { "S:xNome:0:60", "N:indIEDest:1:1", "S:IE:0:14", "N:ISUF:0:9", "S:IM:0:15", "S:email:0:60" } },
-			{ "E02", new[] { "S:CNPJ:14:14" } },
-			{ "E03", new[] { "S:CPF:11:11" } },
-			{ "E05", new[] { "S:xLgr:2:60", "S:nro:1:60", "S:xCpl:0:60", "S:xBairro:2:60", "N:cMun:7:7", "S:xMun:2:60", "S:UF:2:2", "N:CEP:0:8", "N:cPais:0:4", "S:xPais:0:60", "N:fone:0:14" } },
-			{ "H", new[] { "N:nItem:1:3", "S:infAdProd:0:500" } },
-			{ "I", new[] { "S:cProd:1:60", "S:cEAN:0:14", "S:cBarra:0:30", "S:xProd:1:120", "S:NCM:2:8", "S:CEST:0:7", "S:indEscala:0:1", "S:CNPJFab:0:14", "S:cBenef:0:10", "S:tpCredPresIBSZFM:0:1", "S:EXTIPI:0:3", "N:CFOP:4:4", "S:uCom:1:6", "N:qCom:1:15:4", "N:vUnCom:1:21:4", "N:vProd:1:15:2", "S:cEANTrib:0:14", "S:cBarraTrib:0:30", "S:uTrib:1:6", "N:qTrib:1:15:4", "N:vUnTrib:1:21:4", "N:vFrete:0:15:2", "N:vSeg:0:15:2", "N:vDesc:0:15:2", "N:vOutro:0:15:2", "N:indTot:1:1" } },
-			{ "M", new[] { "N:vTotTrib:0:15:2" } },
-			{ "W02", new[] { "N:vBC:1:15:2", "N:vICMS:1:15:2" } },
-			{ "X", new[] { "N:modFrete:1:1" } },
-			{ "YA", new[] { "N:vTroco:0:15:2" } },
-			{ "Z", new[] { "S:infAdFisco:0:2000", "S:infCpl:0:5000" } },
-		};
-
 		/// <summary>
 		/// Checks the TXT remittance ArquivoVal (in PastaTXTRemessa) record by record with the TestaX routines, and
 		/// writes the report of the faults found (numbered, one a line, each naming its record) to the file of the
@@ -73,10 +47,26 @@ namespace untValidador
 					this.SalvaMensagem("NOTA FISCAL", " - Registro inexistente. O arquivo deve começar com o registro NOTA FISCAL");
 					V.ExisteNotaFiscal = true;
 				}
+				else if (Registro == "A" && V.ExisteA)
+				{
+					// The next note of the file.
+					LimpaNota();
+					V.ExisteNotaFiscal = true;
+				}
 				TestaGrupos(Registro, Campos);
 				string[] Especificacao;
-				if (Layout.TryGetValue(Registro, out Especificacao))
+				if (!untLayoutTXT.Units.untLayoutTXT.Layout.TryGetValue(Registro, out Especificacao))
 				{
+					this.SalvaMensagem(Registro, " - Registro desconhecido: não existe no leiaute do arquivo TXT");
+				}
+				else
+				{
+					// Every field is closed by "|", so the fields are the pieces between the record name and the last "|".
+					int Quantidade = Campos.Length - (SysUtils.Trim(Linha).EndsWith("|") ? 2 : 1);
+					if (Quantidade != Especificacao.Length)
+					{
+						this.SalvaMensagem(Registro, " - Quantidade de campos (" + SysUtils.IntToStr(Quantidade) + ") difere da do leiaute (" + SysUtils.IntToStr(Especificacao.Length) + ")");
+					}
 					for (int i = 0; i < Especificacao.Length; i++)
 					{
 						string[] e = Especificacao[i].Split(':');
