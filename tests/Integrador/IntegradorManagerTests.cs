@@ -88,7 +88,10 @@ namespace Tests.Integrador
         {
             // Printing and e-mail after authorization belong to the DANFE jobs.
             program.Configure(c => { c.EmitirDANFE = c.EmitirDANFENFCe = c.SempreGerarPDF = c.EnviarEmailAutorizacao = false; });
-            File.WriteAllText(program.In("TXT/Remessa/nota-401.txt"), IntegradorFileJobsTests.Note(401, DateTime.Now.Day, false));
+            // The TXT remittance of the note, as /importa writes it.
+            File.WriteAllText(program.In("XML/Importa/nota-401.xml"), IntegradorFileJobsTests.Note(401, DateTime.Now.Day, true));
+            program.Run("/importa", "nota-401.xml nota-401.txt", 90);
+            File.Copy(program.In("TXT/Importa/nota-401.txt"), program.In("TXT/Remessa/nota-401.txt"));
             string enviado = program.In("TXT/Remessa/Enviados/nota-401.txt");
             string failed = null;
             var result = program.Run("/gerenciador", "", 300, p =>

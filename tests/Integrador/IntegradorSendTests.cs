@@ -289,9 +289,14 @@ namespace Tests.Integrador
         [Theory]
         [InlineData("naoexiste.xml", false, "encontrado")]
         [InlineData("sempag.xml", true, "Erro: ")]
+        [InlineData("desconhecido.txt", true, "Linha 3, registro QQ: ")]
         public void NFeRecepcaoWritesTheFailureAsStatus999(string file, bool write, string reason)
         {
-            if (write)
+            if (write && file.EndsWith(".txt"))
+            {
+                File.WriteAllText(program.In("TXT/Remessa/" + file), "NOTA FISCAL|1|\r\nA|4.00||\r\nQQ|1|\r\n");
+            }
+            else if (write)
             {
                 Note(file, 308, withPag: false);
             }

@@ -17,7 +17,8 @@ namespace untNFeRecepcao
 	public partial class TfrmNFeRecepcao
 	{
 		/// <summary>
-		/// Sends the batch of the file ArquivoRec (PastaTXTRemessa): reads the notes, gives each its
+		/// Sends the batch of the file ArquivoRec (PastaTXTRemessa): reads the notes (the TXT remittance, LeTXT;
+		/// or a note or batch in XML), gives each its
 		/// environment, emission type and access key (MontaID), signs and validates the batch
 		/// (TEnviNFe.GeraXML) and sends it to nferecepcao. In EPEC contingency the batch stays in
 		/// the contingency folder and the EPEC event goes to the national environment (GeraEPEC);
