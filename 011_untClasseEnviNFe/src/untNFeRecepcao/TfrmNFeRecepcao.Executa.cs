@@ -279,7 +279,7 @@ namespace untNFeRecepcao
 					continue;
 				}
 				string[] C = Linha.Split('|');
-				string Registro = SysUtils.Trim(C[0]);
+				string Registro = SysUtils.Trim(C[0]).ToUpper();
 				string[] Especificacao;
 				string Onde = "Linha " + (L + 1) + ", registro " + Registro + ": ";
 				if (!untLayoutTXT.Units.untLayoutTXT.Layout.TryGetValue(Registro, out Especificacao))
@@ -406,14 +406,14 @@ namespace untNFeRecepcao
 						case "N08A": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMS61()); break;
 						case "N09": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMS70()); break;
 						case "N10": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMS90()); break;
-						case "N10a": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSPart()); break;
-						case "N10b": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSST()); break;
-						case "N10c": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSSN101()); break;
-						case "N10d": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSSN102()); break;
-						case "N10e": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSSN201()); break;
-						case "N10f": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSSN202()); break;
-						case "N10g": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSSN500()); break;
-						case "N10h": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSSN900()); break;
+						case "N10A": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSPart()); break;
+						case "N10B": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSST()); break;
+						case "N10C": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSSN101()); break;
+						case "N10D": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSSN102()); break;
+						case "N10E": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSSN201()); break;
+						case "N10F": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSSN202()); break;
+						case "N10G": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSSN500()); break;
+						case "N10H": ICMS(Det, Registro, C, new TNFeInfNFeDetImpostoICMSICMSSN900()); break;
 						case "NA": Preenche(Filho(Det.imposto, "ICMSUFDest"), Registro, C); break;
 						case "O": Preenche(Novo(Det.imposto, "Items", typeof(TIpi)), Registro, C); break;
 						case "O07": Preenche(((TIpi)Ultimo(Det.imposto.Items)).Item = new TIpiIPITrib(), Registro, C); break;
