@@ -61,6 +61,21 @@ namespace IntegradorRav
             return Result;
         }
 
+        /// <summary>
+        /// A data band of the note's rows of View (those whose DetailKey is the note's Id), printed
+        /// under the note's band Note.
+        /// </summary>
+        static TRaveDataBand DetailBand(TRavePage Page, TRaveRegion Parent, string Name, TRaveDataView View, double Height, TRaveDataBand Note, string DetailKey)
+        {
+            TRaveDataBand Result = DataBand(Page, Parent, Name, View, Height);
+            Result.ControllerBand = Note;
+            Result.BandStyle.PrintLoc = TBandPrintLocSet.plDetail;
+            Result.MasterDataView = Note.DataView;
+            Result.MasterKey = "Id";
+            Result.DetailKey = DetailKey;
+            return Result;
+        }
+
         static TRaveMemo Memo(TRavePage Page, TRaveComponent Parent, string Name, string Value, double Left, double Top, double Width, double Size = 7)
         {
             TRaveMemo Result = Add(new TRaveMemo(Page), Parent, Name);
@@ -110,7 +125,9 @@ namespace IntegradorRav
             TRaveRegion Reg = Region(Page);
             double W = Reg.Width;
 
-            TRaveBand Cab = Band(Page, Reg, "bndCabecalho", 4.3);
+            // one note a row, each from a new page; its volumes, duplicates, items and footer under it
+            TRaveDataBand Cab = DataBand(Page, Reg, "bndCabecalho", Nfe, 4.3);
+            Cab.StartNewPage = true;
             Rect(Page, Cab, "rectEmitente", 0, 0, W, 1.3);
             DataText(Page, Cab, "dtEmitente", Nfe, "emit_xNome", 0.1, 0.05, 3.6, 10);
             DataText(Page, Cab, "dtLogradouro", Nfe, "emit_xLgr + ', ' + emit_nro + ' ' + emit_xCpl", 0.1, 0.3, 3.6);
@@ -122,7 +139,9 @@ namespace IntegradorRav
             DataText(Page, Cab, "dtEmail", Nfe, "emit_email", 1.9, 1.05, 1.8);
             Text(Page, Cab, "txtDANFE", "DANFE", 3.8, 0.05, 12);
             Memo(Page, Cab, "mmDANFE", "Documento Auxiliar da Nota Fiscal Eletrônica", 3.8, 0.3, 1.1);
-            DataText(Page, Cab, "dtTipo", Nfe, "'0 - ENTRADA  1 - SAÍDA:  ' + ide_tpNF", 3.8, 0.65, 1.2);
+            Text(Page, Cab, "txtEntrada", "0 - ENTRADA", 3.8, 0.62, 6);
+            Text(Page, Cab, "txtSaida", "1 - SAÍDA", 3.8, 0.72, 6);
+            DataText(Page, Cab, "dtTipo", Nfe, "ide_tpNF", 4.6, 0.63, 0.3, 10);
             DataText(Page, Cab, "dtNumero", Nfe, "'Nº ' + ide_nNF + '  SÉRIE ' + ide_serie", 3.8, 0.85, 1.2, 9);
             Text(Page, Cab, "lblChave", "CHAVE DE ACESSO", 5.1, 0.05, 5);
             TRaveCode128BarCode Chave = Add(new TRaveCode128BarCode(Page), Cab, "cbChave");
@@ -185,12 +204,12 @@ namespace IntegradorRav
             Box(Page, Cab, "dtTranspIE", "INSCRIÇÃO ESTADUAL", Nfe, "transp_transporta_ie", 6.6, 3.95, W - 6.7);
 
             TRaveDataView Vol = DataView(Project, Tdm, "RvDscVol");
-            TRaveDataBand BVol = DataBand(Page, Reg, "bndVol", Vol, 0.2);
+            TRaveDataBand BVol = DetailBand(Page, Reg, "bndVol", Vol, 0.2, Cab, "IdNFe");
             DataText(Page, BVol, "dtVol", Vol, "'QUANTIDADE: ' + qVol + '   ESPÉCIE: ' + esp + '   MARCA: ' + marca + '   NUMERAÇÃO: ' + nVol + '   PESO BRUTO: ' + pesoB + '   PESO LÍQUIDO: ' + pesoL", 0.1, 0.03, W - 0.2);
 
             TRaveDataView Dup = DataView(Project, Tdm, "RvDscDup");
             TRaveBand TDup = Band(Page, Reg, "bndFatura", 0.35);
-            TRaveDataBand BDup = DataBand(Page, Reg, "bndDup", Dup, 0.18);
+            TRaveDataBand BDup = DetailBand(Page, Reg, "bndDup", Dup, 0.18, Cab, "IdNFe");
             TDup.ControllerBand = BDup;
             Text(Page, TDup, "lblFatura", "FATURA / DUPLICATAS", 0.1, 0.03, 6);
             DataText(Page, TDup, "dtnFat", Nfe, "cobr_fat_nFat", 0.1, 0.18, W - 0.2);
@@ -198,7 +217,7 @@ namespace IntegradorRav
 
             TRaveDataView Det = DataView(Project, Tdm, "RvDscDet");
             TRaveBand TDet = Band(Page, Reg, "bndItens", 0.35);
-            TRaveDataBand BDet = DataBand(Page, Reg, "bndDet", Det, 0.18);
+            TRaveDataBand BDet = DetailBand(Page, Reg, "bndDet", Det, 0.18, Cab, "idNFe");
             TDet.ControllerBand = BDet;
             Text(Page, TDet, "lblItens", "DADOS DOS PRODUTOS / SERVIÇOS", 0.1, 0.02, 6);
             string[,] Colunas =
@@ -219,7 +238,7 @@ namespace IntegradorRav
             TRaveBand InfAdProd = Band(Page, Reg, "bndinfAdProd", 0.15, BDet, TBandPrintLocSet.plDetail);
             DataMemo(Page, InfAdProd, "mmInfAdProd", Det, "infAdProd", 0.9, 0.0, 2.3, 5).ExpandParent = true;
 
-            TRaveBand Rodape = Band(Page, Reg, "bndRodape", 1.0, null, TBandPrintLocSet.plBodyFooter);
+            TRaveBand Rodape = Band(Page, Reg, "bndRodape", 1.0, Cab, TBandPrintLocSet.plDetail);
             Text(Page, Rodape, "lblDadosAdicionais", "DADOS ADICIONAIS - INFORMAÇÕES COMPLEMENTARES", 0.1, 0.05, 6);
             DataMemo(Page, Rodape, "mmInfCpl", Nfe, "infAdic_infCpl", 0.1, 0.2, 4.8).ExpandParent = true;
             Text(Page, Rodape, "lblReservado", "RESERVADO AO FISCO", 5.0, 0.05, 6);
@@ -242,7 +261,9 @@ namespace IntegradorRav
             Reg.Width = 2.95;
             double W = Reg.Width;
 
-            TRaveBand Cab = Band(Page, Reg, "bndCabecalho", 1.0);
+            // one note a row, each from a new page; its items, totals, payments and footer under it
+            TRaveDataBand Cab = DataBand(Page, Reg, "bndCabecalho", Nfe, 1.0);
+            Cab.StartNewPage = true;
             DataMemo(Page, Cab, "mmEmitente", Nfe, "emit_xNome", 0.0, 0.0, W, 8);
             DataText(Page, Cab, "dtCNPJ", Nfe, "'CNPJ: ' + emit_CPFCNPJ + '  IE: ' + emit_IE", 0.0, 0.3, W, 6);
             DataText(Page, Cab, "dtLogradouro", Nfe, "emit_xLgr + ', ' + emit_nro + ' ' + emit_xBairro", 0.0, 0.42, W, 6);
@@ -251,7 +272,7 @@ namespace IntegradorRav
             Text(Page, Cab, "lblItens", "CÓDIGO  DESCRIÇÃO  QTDE  UN  VL UNIT  VL TOTAL", 0.0, 0.88, 6);
 
             TRaveDataView Det = DataView(Project, Tdm, "RvDscDet2");
-            TRaveDataBand BDet = DataBand(Page, Reg, "bndDet", Det, 0.3);
+            TRaveDataBand BDet = DetailBand(Page, Reg, "bndDet", Det, 0.3, Cab, "idNFe");
             DataText(Page, BDet, "txtcProd", Det, "prod_cProd", 0.0, 0.0, 0.6, 6);
             DataMemo(Page, BDet, "mmxProd", Det, "prod_xProd", 0.6, 0.0, W - 0.6, 6).ExpandParent = true;
             DataText(Page, BDet, "txtqComNFCe", Det, "prod_qComNFCe", 0.6, 0.14, 0.5, 6);
@@ -259,28 +280,29 @@ namespace IntegradorRav
             DataText(Page, BDet, "txtvUnComNFCe", Det, "prod_vUnComNFCe", 1.4, 0.14, 0.7, 6);
             DataText(Page, BDet, "txtvProd", Det, "prod_vProd", 2.1, 0.14, W - 2.1, 6);
 
-            TRaveBand Tot = Band(Page, Reg, "bndTotais", 0.5, null, TBandPrintLocSet.plBodyFooter);
+            TRaveBand Tot = Band(Page, Reg, "bndTotais", 0.5, Cab, TBandPrintLocSet.plDetail);
             DataText(Page, Tot, "dtvProd", Nfe, "'Valor total R$  ' + totalICMS_vProd", 0.0, 0.0, W, 7);
             DataText(Page, Tot, "dtvDesc", Nfe, "'Descontos R$  ' + totalICMS_vDesc", 0.0, 0.13, W, 7);
             DataText(Page, Tot, "dtvNF", Nfe, "'Valor a pagar R$  ' + totalICMS_vNF", 0.0, 0.26, W, 8);
             TRaveDataView Pag = DataView(Project, Tdm, "RvDscPag");
             TRaveBand TPag = Band(Page, Reg, "bndFormaPag", 0.14);
-            TRaveDataBand BPag = DataBand(Page, Reg, "bndPag", Pag, 0.14);
+            TRaveDataBand BPag = DetailBand(Page, Reg, "bndPag", Pag, 0.14, Cab, "IdNFe");
             TPag.ControllerBand = BPag;
             Text(Page, TPag, "lblPag", "FORMA DE PAGAMENTO              VALOR PAGO R$", 0.0, 0.0, 6);
             DataText(Page, BPag, "dtPag", Pag, "tPag + '   ' + vPag", 0.0, 0.0, W, 6);
 
-            TRaveBand Rod = Band(Page, Reg, "bndRodape", 3.6, null, TBandPrintLocSet.plBodyFooter);
+            TRaveBand Rod = Band(Page, Reg, "bndRodape", 3.6, Cab, TBandPrintLocSet.plDetail);
             DataText(Page, Rod, "dtTroco", Nfe, "'Troco R$  ' + pag_troco", 0.0, 0.0, W, 7);
             Memo(Page, Rod, "mmMensagem", "EMITIDA EM AMBIENTE DE HOMOLOGAÇÃO - SEM VALOR FISCAL", 0.0, 0.15, W, 7);
             Memo(Page, Rod, "mmContingencia", "EMITIDA EM CONTINGÊNCIA", 0.0, 0.4, W, 7);
             DataText(Page, Rod, "dtNumero", Nfe, "'NFC-e nº ' + ide_nNF + '  Série ' + ide_serie + '  ' + ide_dEmi", 0.0, 0.6, W, 6);
-            DataText(Page, Rod, "dtURL", Nfe, "'Consulte pela chave de acesso em ' + URLNFCeConsultaPublica", 0.0, 0.72, W, 5);
-            DataText(Page, Rod, "dtChave", Nfe, "IdImpressao", 0.0, 0.84, W, 6);
-            DataText(Page, Rod, "dtConsumidor", Nfe, "dest_consumidor", 0.0, 0.98, W, 6);
-            DataText(Page, Rod, "dtEndConsumidor", Nfe, "dest_endconsumidor", 0.0, 1.1, W, 6);
-            DataText(Page, Rod, "txtProtocolo", Nfe, "Protocolo", 0.0, 1.24, W, 6);
-            DataText(Page, Rod, "txtDataAutorizacao", Nfe, "DataRecbto", 0.0, 1.36, W, 6);
+            Text(Page, Rod, "txtURL", "Consulte pela chave de acesso em", 0.0, 0.72, 5);
+            DataText(Page, Rod, "dtURL", Nfe, "URLNFCeConsultaPublica", 0.0, 0.8, W, 5);
+            DataText(Page, Rod, "dtChave", Nfe, "IdImpressao", 0.0, 0.9, W, 6);
+            DataText(Page, Rod, "dtConsumidor", Nfe, "dest_consumidor", 0.0, 1.02, W, 6);
+            DataText(Page, Rod, "dtEndConsumidor", Nfe, "dest_endconsumidor", 0.0, 1.14, W, 6);
+            DataText(Page, Rod, "txtProtocolo", Nfe, "Protocolo", 0.0, 1.26, W, 6);
+            DataText(Page, Rod, "txtDataAutorizacao", Nfe, "DataRecbto", 0.0, 1.38, W, 6);
             TRaveBitmap QR = Add(new TRaveBitmap(Page), Rod, "imgQRCode");
             QR.DataView = Nfe;
             QR.DataField = "QRCode";

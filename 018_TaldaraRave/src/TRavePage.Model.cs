@@ -14,5 +14,16 @@ namespace Taldara.Rave
                     Control.Paint(Canvas);
             }
         }
+
+        /// <summary>A page is done when every component on it is (a region with a band left for the next page is not).</summary>
+        protected internal override bool GetDonePrinting()
+        {
+            for (int I = 0; I < ChildCount; I++)
+            {
+                if (!GetChild(I).DonePrinting)
+                    return false;
+            }
+            return true;
+        }
     }
 }

@@ -10,8 +10,8 @@ namespace Taldara.Rave
     public partial class TRaveProjectManager
     {
         /// <summary>
-        /// Finds a component by name. "Item.Name" looks in the named project item (report, global
-        /// page or data object); a plain name looks in DefRoot and then in each of its owners, and
+        /// Finds a component by name. "Item.Name" looks in the owner of DefRoot so named, else in the
+        /// named project item (report, global page or data object); a plain name looks in DefRoot and then in each of its owners, and
         /// last in the whole project.
         /// </summary>
         public TRaveComponent FindRaveComponent(string Name, TRaveComponent DefRoot)
@@ -21,8 +21,14 @@ namespace Taldara.Rave
             int P = Name.IndexOf('.');
             if (P >= 0)
             {
-                TRaveComponent Root = FindRaveComponent(Name.Substring(0, P), null);
-                return Root == null ? null : FindRaveComponent(Name.Substring(P + 1), Root);
+                // "Page1.Band1" of a reference read from a report: the Page1 that owns DefRoot (every
+                // report has its own)
+                Component Root = DefRoot;
+                while (Root != null && !(Root is TRaveComponent && SysUtils.SameText(TComponentHelper.get_Name(Root), Name.Substring(0, P))))
+                    Root = TComponentHelper.get_Owner(Root);
+                if (Root == null)
+                    Root = FindRaveComponent(Name.Substring(0, P), null);
+                return Root == null ? null : FindRaveComponent(Name.Substring(P + 1), (TRaveComponent)Root);
             }
             for (Component Root = DefRoot; Root != null; Root = TComponentHelper.get_Owner(Root))
             {

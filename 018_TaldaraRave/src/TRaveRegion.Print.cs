@@ -14,6 +14,18 @@ namespace Taldara.Rave
             {
                 PrintTop = 0;
                 FTopOfRegion = true;
+                // A pass that resumes the band left by Restart is a new page's (no band is on it yet),
+                // and restarts only when a band asks again.
+                if (RestartBand != null)
+                {
+                    PrintOcc = TBandPrintOcc.poNewPage;
+                    FRestarting = false;
+                }
+                for (int I = 0; I < ChildCount; I++)
+                {
+                    if (GetChild(I) is TRaveBand)
+                        ((TRaveBand)GetChild(I)).OnCurrPage = false;
+                }
                 PrintBands(Report, null, TBandPrintLoc.plDetail);
             }
             finally

@@ -37,14 +37,14 @@ namespace Tests.Integrador
             "<dup><nDup>001</nDup><dVenc>2027-01-12</dVenc><vDup>25.00</vDup></dup><dup><nDup>002</nDup><dVenc>2027-02-11</dVenc><vDup>25.00</vDup></dup></cobr>";
 
         /// <summary>A signed-form note (model 55 or 65) of three items, with a carrier and a volume; with duplicates when asked.</summary>
-        private string Nota(string key, string model, bool dups, string dest = "98765432000198")
+        private string Nota(string key, string model, bool dups, string dest = "98765432000198", string items = Items)
         {
             return "<?xml version=\"1.0\" encoding=\"utf-8\"?><NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\" Id=\"NFe" + key + "\">" +
                 "<ide><cUF>35</cUF><cNF>00000042</cNF><natOp>VENDA DE MERCADORIA</natOp><mod>" + model + "</mod><serie>1</serie><nNF>123</nNF><dhEmi>" + day + "T10:00:00-03:00</dhEmi>" +
                 "<tpNF>1</tpNF><idDest>1</idDest><cMunFG>3550308</cMunFG><tpImp>1</tpImp><tpEmis>1</tpEmis><cDV>9</cDV><tpAmb>2</tpAmb><finNFe>1</finNFe><indFinal>1</indFinal><indPres>1</indPres><procEmi>0</procEmi><verProc>1.0</verProc></ide>" +
                 "<emit><CNPJ>12345678000195</CNPJ><xNome>EMPRESA TESTE LTDA</xNome><enderEmit><xLgr>RUA DAS FLORES</xLgr><nro>100</nro><xBairro>CENTRO</xBairro><cMun>3550308</cMun><xMun>SAO PAULO</xMun><UF>SP</UF><CEP>01001000</CEP><cPais>1058</cPais><xPais>BRASIL</xPais><fone>1133334444</fone></enderEmit><IE>111111111111</IE><CRT>3</CRT></emit>" +
                 "<dest><CNPJ>" + dest + "</CNPJ><xNome>CLIENTE DESTINO SA</xNome><enderDest><xLgr>AVENIDA BRASIL</xLgr><nro>2000</nro><xBairro>JARDIM</xBairro><cMun>3304557</cMun><xMun>RIO DE JANEIRO</xMun><UF>RJ</UF><CEP>20000000</CEP><cPais>1058</cPais><xPais>BRASIL</xPais></enderDest><indIEDest>1</indIEDest><IE>22222222</IE></dest>" +
-                Items +
+                items +
                 "<total><ICMSTot><vBC>50.00</vBC><vICMS>9.00</vICMS><vICMSDeson>0.00</vICMSDeson><vBCST>0.00</vBCST><vST>0.00</vST><vProd>50.00</vProd><vFrete>0.00</vFrete><vSeg>0.00</vSeg><vDesc>0.00</vDesc><vII>0.00</vII><vIPI>0.00</vIPI><vPIS>0.00</vPIS><vCOFINS>0.00</vCOFINS><vOutro>0.00</vOutro><vNF>50.00</vNF></ICMSTot></total>" +
                 "<transp><modFrete>0</modFrete><transporta><CNPJ>11222333000144</CNPJ><xNome>TRANSPORTADORA RAPIDA LTDA</xNome><IE>333333333</IE><xEnder>RODOVIA 1 KM 5</xEnder><xMun>CAMPINAS</xMun><UF>SP</UF></transporta>" +
                 "<vol><qVol>2</qVol><esp>CAIXA</esp><marca>TESTE</marca><nVol>1</nVol><pesoL>12.500</pesoL><pesoB>13.000</pesoB></vol></transp>" +
@@ -59,11 +59,11 @@ namespace Tests.Integrador
         }
 
         /// <summary>The note under XML/Remessa and its batch result under XML/Retorno, as /envianfe leaves them; returns the job line.</summary>
-        private string Autorizada(string key, string model = "55", bool dups = true)
+        private string Autorizada(string key, string model = "55", bool dups = true, string items = Items)
         {
             Directory.CreateDirectory(program.In("XML/Remessa/" + dayFolder));
             Directory.CreateDirectory(program.In("XML/Retorno/" + dayFolder));
-            File.WriteAllText(program.In("XML/Remessa/" + dayFolder + "/" + key + "-nfe.xml"), Nota(key, model, dups));
+            File.WriteAllText(program.In("XML/Remessa/" + dayFolder + "/" + key + "-nfe.xml"), Nota(key, model, dups, items: items));
             File.WriteAllText(program.In("XML/Retorno/" + dayFolder + "/" + Recibo(key) + "-pro-rec.xml"),
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?><retConsReciNFe xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\"><tpAmb>2</tpAmb><verAplic>SP</verAplic><nRec>" + Recibo(key) +
                 "</nRec><cStat>104</cStat><xMotivo>Lote processado</xMotivo><cUF>35</cUF><dhRecbto>" + day + "T10:05:00-03:00</dhRecbto>" + ProtNFe(key) + "</retConsReciNFe>");
@@ -144,8 +144,11 @@ namespace Tests.Integrador
             Assert.Contains(Protocolo(Key), text);
             Assert.Contains("EMITIDA EM AMBIENTE DE HOMOLOGAÇÃO", text);
             // the totals, printed with the Brazilian separators
-            Assert.Matches(@"V\. TOTAL DA NOTA[\s\S]*\b50\b", text);
-            Assert.Contains("12,5", text);
+            Assert.Matches(@"V\. TOTAL DA NOTA[\s\S]*\b50,00\b", text);
+            Assert.Contains("Valor: 25,00", text);
+            // quantities, unit prices and weights with the decimals the note gives them
+            Assert.Matches(@"10,0000\s+1,50\s+15,00", text);
+            Assert.Contains("PESO BRUTO: 13,000", text);
         }
 
         [Fact]
@@ -171,6 +174,33 @@ namespace Tests.Integrador
                 p.Kill();
             });
             Assert.True(previewed);
+        }
+
+        [Fact]
+        public void AJobOfTwoNotesGivesEachNoteItsOwnDanfe()
+        {
+            string other = "35261212345678000195550010000001241000000430";
+            File.WriteAllText(program.In("TXT/Remessa/duas.txt"), Autorizada(Key) + "\r\n" + Autorizada(other, dups: false, items: Items.Replace("PROD-", "ITEM-")) + "\r\n");
+            // printed in one run: a page each note
+            string printed = program.In("Impressos-duas");
+            Directory.CreateDirectory(printed);
+            Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", printed);
+            program.Configure(c => { c.ImprimirDireto = true; c.Impressora = "SELECIONAR IMPRESSORA"; });
+            var result = program.Run("/danfe", "duas.txt", 120);
+            Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", null);
+            Assert.False(result.TimedOut, result.Output);
+            Assert.Equal(2, Directory.GetFiles(printed, "*.png").Length);
+
+            // each note's DANFE with its own items, in the note's order
+            RunUntil("/gerapdf", "duas.txt", program.In("PDF/" + dayFolder + "/" + Protocolo(other) + "_v4.00-procNfe.pdf"));
+            string first = PdfText(program.In("PDF/" + dayFolder + "/" + Protocolo(Key) + "_v4.00-procNfe.pdf"));
+            string second = PdfText(program.In("PDF/" + dayFolder + "/" + Protocolo(other) + "_v4.00-procNfe.pdf"));
+            Assert.Matches(@"PROD-001[\s\S]*PROD-002[\s\S]*PROD-003", first);
+            Assert.Matches(@"Num\.: 001[\s\S]*Num\.: 002", first);
+            Assert.DoesNotContain("ITEM-", first);
+            Assert.Matches(@"ITEM-001[\s\S]*ITEM-002[\s\S]*ITEM-003", second);
+            Assert.DoesNotContain("PROD-", second);
+            Assert.DoesNotContain("Num.:", second);
         }
 
         [Fact]

@@ -310,60 +310,79 @@ object DM: TDM
     end
     object cdsNFetotalICMS_vBC: TFloatField
       FieldName = 'totalICMS_vBC'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vICMS: TFloatField
       FieldName = 'totalICMS_vICMS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vBCST: TFloatField
       FieldName = 'totalICMS_vBCST'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vST: TFloatField
       FieldName = 'totalICMS_vST'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vProd: TFloatField
       FieldName = 'totalICMS_vProd'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vFrete: TFloatField
       FieldName = 'totalICMS_vFrete'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vSeg: TFloatField
       FieldName = 'totalICMS_vSeg'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vDesc: TFloatField
       FieldName = 'totalICMS_vDesc'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vII: TFloatField
       FieldName = 'totalICMS_vII'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vIPI: TFloatField
       FieldName = 'totalICMS_vIPI'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vPIS: TFloatField
       FieldName = 'totalICMS_vPIS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vCOFINS: TFloatField
       FieldName = 'totalICMS_vCOFINS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vOutro: TFloatField
       FieldName = 'totalICMS_vOutro'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vNF: TFloatField
       FieldName = 'totalICMS_vNF'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalISSQN_vServ: TFloatField
       FieldName = 'totalISSQN_vServ'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalISSQN_vBC: TFloatField
       FieldName = 'totalISSQN_vBC'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalISSQN_vISS: TFloatField
       FieldName = 'totalISSQN_vISS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalISSQN_vPIS: TFloatField
       FieldName = 'totalISSQN_vPIS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalISSQN_vCOFINS: TFloatField
       FieldName = 'totalISSQN_vCOFINS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalRetTrib_vRetPIS: TStringField
       FieldName = 'totalRetTrib_vRetPIS'
@@ -459,12 +478,15 @@ object DM: TDM
     end
     object cdsNFecobr_fat_vOrig: TFloatField
       FieldName = 'cobr_fat_vOrig'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFecobr_fat_vDesc: TFloatField
       FieldName = 'cobr_fat_vDesc'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFecobr_fat_vLiq: TFloatField
       FieldName = 'cobr_fat_vLiq'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFeinfAdic_infAdFisco: TStringField
       FieldName = 'infAdic_infAdFisco'
@@ -518,6 +540,7 @@ object DM: TDM
     end
     object cdsNFetotalICMS_TotalImpostos: TFloatField
       FieldName = 'totalICMS_TotalImpostos'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFeMsgCancelado: TStringField
       FieldName = 'MsgCancelado'
@@ -559,12 +582,15 @@ object DM: TDM
     end
     object cdsNFetotalICMS_vICMSDeson: TFloatField
       FieldName = 'totalICMS_vICMSDeson'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFepag_troco: TFloatField
       FieldName = 'pag_troco'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vIPIDevol: TFloatField
       FieldName = 'totalICMS_vIPIDevol'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFeimpCobr: TBooleanField
       FieldName = 'impCobr'
@@ -587,9 +613,11 @@ object DM: TDM
     end
     object cdsNFetotalIBSCBS_vIBS: TFloatField
       FieldName = 'totalIBSCBS_vIBS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalIBSCBS_vCBS: TFloatField
       FieldName = 'totalIBSCBS_vCBS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFeInfNfe_cUF: TStringField
       FieldName = 'ide_cUF'
@@ -633,45 +661,57 @@ object DM: TDM
     end
     object cdsNFetotalICMS_vFCP: TFloatField
       FieldName = 'totalICMS_vFCP'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vFCPSTRet: TFloatField
       FieldName = 'totalICMS_vFCPSTRet'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_vFCPUFDest: TFloatField
       FieldName = 'totalICMS_vFCPUFDest'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_qBCMono: TFloatField
       FieldName = 'totalICMS_qBCMono'
     end
     object cdsNFetotalICMS_vICMSMono: TFloatField
       FieldName = 'totalICMS_vICMSMono'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalICMS_qBCMonoReten: TFloatField
       FieldName = 'totalICMS_qBCMonoReten'
     end
     object cdsNFetotalICMS_vICMSMonoReten: TFloatField
       FieldName = 'totalICMS_vICMSMonoReten'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalIBSCBS_vIBSUF: TFloatField
       FieldName = 'totalIBSCBS_vIBSUF'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalIBSCBS_vIBSMun: TFloatField
       FieldName = 'totalIBSCBS_vIBSMun'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalIBSCBS_vIBSMono: TFloatField
       FieldName = 'totalIBSCBS_vIBSMono'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalIBSCBS_vCBSMono: TFloatField
       FieldName = 'totalIBSCBS_vCBSMono'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalIBSCBS_vIBSMonoReten: TFloatField
       FieldName = 'totalIBSCBS_vIBSMonoReten'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalIBSCBS_vCBSMonoReten: TFloatField
       FieldName = 'totalIBSCBS_vCBSMonoReten'
+      DisplayFormat = '#,##0.00'
     end
     object cdsNFetotalIBSCBS_vIS: TFloatField
       FieldName = 'totalIBSCBS_vIS'
+      DisplayFormat = '#,##0.00'
     end
   end
   object RvDscNfe: TRvDataSetConnection
@@ -778,6 +818,7 @@ object DM: TDM
     end
     object cdsDupvDup: TFloatField
       FieldName = 'vDup'
+      DisplayFormat = '#,##0.00'
     end
   end
   object RvDscObsCont: TRvDataSetConnection
@@ -891,6 +932,7 @@ object DM: TDM
     end
     object cdsDetprod_vProd: TFloatField
       FieldName = 'prod_vProd'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetprod_CEANTrib: TStringField
       FieldName = 'prod_CEANTrib'
@@ -912,9 +954,11 @@ object DM: TDM
     end
     object cdsDetprod_vSeg: TFloatField
       FieldName = 'prod_vSeg'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetprod_vDesc: TFloatField
       FieldName = 'prod_vDesc'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_ICMS_ICMS00_orig: TStringField
       FieldName = 'imposto_ICMS_ICMS00_orig'
@@ -1242,9 +1286,11 @@ object DM: TDM
     end
     object cdsDetimposto_IPI_IPITrib_pIPI: TFloatField
       FieldName = 'imposto_IPI_IPITrib_pIPI'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_IPI_IPITrib_vIPI: TFloatField
       FieldName = 'imposto_IPI_IPITrib_vIPI'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_II_vBC: TStringField
       FieldName = 'imposto_II_vBC'
@@ -1428,12 +1474,15 @@ object DM: TDM
     end
     object cdsDetBase_ICMS: TFloatField
       FieldName = 'Base_ICMS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetValor_ICMS: TFloatField
       FieldName = 'Valor_ICMS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetAliq_ICMS: TFloatField
       FieldName = 'Aliq_ICMS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetCST_ICMS: TStringField
       FieldName = 'CST_ICMS'
@@ -1701,15 +1750,19 @@ object DM: TDM
     end
     object cdsDetValor_PIS: TFloatField
       FieldName = 'Valor_PIS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetValor_COFINS: TFloatField
       FieldName = 'Valor_COFINS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetValor_ICMSST: TFloatField
       FieldName = 'Valor_ICMSST'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetTotalImpostos: TFloatField
       FieldName = 'TotalImpostos'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetprod_qComNFCe: TFloatField
       FieldName = 'prod_qComNFCe'
@@ -1719,9 +1772,11 @@ object DM: TDM
     end
     object cdsDetprod_vUnCom4Dec: TFloatField
       FieldName = 'prod_vUnCom4Dec'
+      DisplayFormat = '#,##0.0000'
     end
     object cdsDetBase_ICMSST: TFloatField
       FieldName = 'Base_ICMSST'
+      DisplayFormat = '#,##0.00'
     end
     object StringField6: TStringField
       FieldName = 'idNFe'
@@ -1745,6 +1800,7 @@ object DM: TDM
     end
     object cdsDetimposto_ISSQN_vISSQN: TFloatField
       FieldName = 'imposto_ISSQN_vISSQN'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_ISSQN_cMunFG: TStringField
       FieldName = 'imposto_ISSQN_cMunFG'
@@ -1756,9 +1812,11 @@ object DM: TDM
     end
     object cdsDetimposto_IPI_IPITrib_vIPIDevol: TFloatField
       FieldName = 'imposto_IPI_IPITrib_vIPIDevol'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_IPI_IPIDevol_pIPIDevol: TFloatField
       FieldName = 'imposto_IPI_IPIDevol_pIPIDevol'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetprod_cClassTrib: TStringField
       FieldName = 'prod_cClassTrib'
@@ -1766,33 +1824,43 @@ object DM: TDM
     end
     object cdsDetimposto_IBSCBS_vBC: TFloatField
       FieldName = 'imposto_IBSCBS_vBC'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_IBSCBS_pCBS: TFloatField
       FieldName = 'imposto_IBSCBS_pCBS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_IBSCBS_vCBS: TFloatField
       FieldName = 'imposto_IBSCBS_vCBS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_IBSCBS_pIBSUF: TFloatField
       FieldName = 'imposto_IBSCBS_pIBSUF'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_IBSCBS_vIBSUF: TFloatField
       FieldName = 'imposto_IBSCBS_vIBSUF'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_IBSCBS_pIBSMun: TFloatField
       FieldName = 'imposto_IBSCBS_pIBSMun'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_IBSCBS_vIBSMun: TFloatField
       FieldName = 'imposto_IBSCBS_vIBSMun'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_IS_vBCIS: TFloatField
       FieldName = 'imposto_IS_vBCIS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_IS_pIS: TFloatField
       FieldName = 'imposto_IS_pIS'
+      DisplayFormat = '#,##0.00'
     end
     object cdsDetimposto_IS_vIS: TFloatField
       FieldName = 'imposto_IS_vIS'
+      DisplayFormat = '#,##0.00'
     end
   end
   object RvDscProdDI: TRvDataSetConnection
@@ -2167,6 +2235,7 @@ object DM: TDM
     end
     object cdsPagvPag: TFloatField
       FieldName = 'vPag'
+      DisplayFormat = '#,##0.00'
     end
   end
   object RvDscObsDup: TRvDataSetConnection
@@ -2241,6 +2310,7 @@ object DM: TDM
     end
     object FloatField1: TFloatField
       FieldName = 'TotalImpostos'
+      DisplayFormat = '#,##0.00'
     end
     object FloatField2: TFloatField
       FieldName = 'prod_qCom'
@@ -2253,6 +2323,7 @@ object DM: TDM
     end
     object FloatField5: TFloatField
       FieldName = 'prod_vUnCom4Dec'
+      DisplayFormat = '#,##0.0000'
     end
     object FloatField6: TFloatField
       FieldName = 'prod_vUnComNFCe'
@@ -2267,6 +2338,7 @@ object DM: TDM
     end
     object FloatField7: TFloatField
       FieldName = 'prod_vProd'
+      DisplayFormat = '#,##0.00'
     end
     object FloatField8: TFloatField
       FieldName = 'prod_qTrib'
@@ -2280,6 +2352,7 @@ object DM: TDM
     end
     object FloatField10: TFloatField
       FieldName = 'prod_vSeg'
+      DisplayFormat = '#,##0.00'
     end
     object StringField40: TStringField
       FieldName = 'imposto_ICMS_ICMS00_cST'
@@ -2867,9 +2940,11 @@ object DM: TDM
     end
     object FloatField11: TFloatField
       FieldName = 'prod_vDesc'
+      DisplayFormat = '#,##0.00'
     end
     object FloatField12: TFloatField
       FieldName = 'imposto_IPI_IPITrib_cST'
+      DisplayFormat = '#,##0.00'
     end
     object StringField186: TStringField
       FieldName = 'imposto_IPI_IPITrib_vBC'
@@ -3057,6 +3132,7 @@ object DM: TDM
     end
     object FloatField13: TFloatField
       FieldName = 'imposto_COFINS_COFINSST_pCOFINS'
+      DisplayFormat = '#,##0.00'
     end
     object StringField232: TStringField
       FieldName = 'imposto_COFINS_COFINSST_qBCProd'
@@ -3068,12 +3144,15 @@ object DM: TDM
     end
     object FloatField14: TFloatField
       FieldName = 'imposto_COFINS_COFINSST_vBC'
+      DisplayFormat = '#,##0.00'
     end
     object FloatField15: TFloatField
       FieldName = 'imposto_COFINS_COFINSST_vCOFINS'
+      DisplayFormat = '#,##0.00'
     end
     object FloatField16: TFloatField
       FieldName = 'FloatField16'
+      DisplayFormat = '#,##0.00'
     end
     object StringField234: TStringField
       FieldName = 'StringField234'
@@ -3085,15 +3164,19 @@ object DM: TDM
     end
     object FloatField17: TFloatField
       FieldName = 'FloatField17'
+      DisplayFormat = '#,##0.00'
     end
     object FloatField18: TFloatField
       FieldName = 'FloatField18'
+      DisplayFormat = '#,##0.00'
     end
     object FloatField19: TFloatField
       FieldName = 'FloatField19'
+      DisplayFormat = '#,##0.00'
     end
     object FloatField20: TFloatField
       FieldName = 'FloatField20'
+      DisplayFormat = '#,##0.00'
     end
   end
   object RvDscDet2: TRvDataSetConnection

@@ -288,20 +288,20 @@ namespace untVisualizador
 				if (untVisualizador.Units.untVisualizador.Dados.NFe != null)
 				{
 					sbImprimir.Enabled = true;
-					// Copy is 1-based, so this takes 44 characters starting at the fifth character
-					// of Id.
-					lblChave.Caption = Elrevia.Delphi.Units.System.Copy(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.Id, 5, 44);
+					// Copy is 1-based, so this takes the 44 characters after the "NFe" prefix of
+					// Id.
+					lblChave.Caption = Elrevia.Delphi.Units.System.Copy(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.Id, 4, 44);
 					if (untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.ItemElementName == 0)
 					{
-						// Delphi Copy is 1-based and the first character is skipped. For example,
-						// characters 2 to 15 of "X12345678000195" display as "12.345.678/0001-95".
-						lblEmitente.Caption = Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 2, 2) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 4, 3) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 7, 3) + "/" + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 10, 4) + "-" + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 14, 2);
+						// Delphi Copy is 1-based. For example, the 14 characters of "12345678000195"
+						// display as "12.345.678/0001-95".
+						lblEmitente.Caption = Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 1, 2) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 3, 3) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 6, 3) + "/" + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 9, 4) + "-" + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 13, 2);
 					}
 					else
 					{
-						// Characters 2 to 12 are formatted as 3.3.3/2. For example, "X12345678901"
+						// The 11 characters are formatted as 3.3.3/2. For example, "12345678901"
 						// displays as "123.456.789/01".
-						lblEmitente.Caption = Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 2, 3) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 5, 3) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 8, 3) + "/" + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 11, 2);
+						lblEmitente.Caption = Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 1, 3) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 4, 3) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 7, 3) + "/" + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.Item), 10, 2);
 					}
 					lblEmitente.Caption = lblEmitente.Caption + " - " + untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.emit.xNome;
 					// A note without a recipient shows a fixed placeholder instead of an
@@ -310,12 +310,12 @@ namespace untVisualizador
 					{
 						if (untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.ItemElementName == 0)
 						{
-							lblDestinatario.Caption = Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 2, 2) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 4, 3) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 7, 3) + "/" + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 10, 4) + "-" + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 14, 2);
+							lblDestinatario.Caption = Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 1, 2) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 3, 3) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 6, 3) + "/" + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 9, 4) + "-" + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 13, 2);
 							lblDestinatario.Caption = lblDestinatario.Caption + " - " + untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.xNome;
 						}
 						else
 						{
-							lblDestinatario.Caption = Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 2, 3) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 5, 3) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 8, 3) + "/" + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 11, 2);
+							lblDestinatario.Caption = Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 1, 3) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 4, 3) + "." + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 7, 3) + "/" + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.Item), 10, 2);
 							lblDestinatario.Caption = lblDestinatario.Caption + " - " + untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.dest.xNome;
 						}
 					}
@@ -341,8 +341,8 @@ namespace untVisualizador
 					{
 						lblAmbiente.Caption = "2-Homologação";
 					}
-					// Keeps the 10 characters starting at the second character of dhEmi.
-					lblDataEmissao.Caption = Elrevia.Delphi.Units.System.Copy(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.ide.dhEmi, 2, 10);
+					// Keeps the 10 characters of the date at the start of dhEmi.
+					lblDataEmissao.Caption = Elrevia.Delphi.Units.System.Copy(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.ide.dhEmi, 1, 10);
 					lblNotaFiscal.Caption = untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.ide.nNF;
 					// A bare NFe has an empty nProt here, so the user is prompted to run a query.
 					if (string.IsNullOrEmpty(untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.nProt))
@@ -352,7 +352,7 @@ namespace untVisualizador
 					}
 					else
 					{
-						lblAutorizacao.Caption = untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.nProt + " em " + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.dhRecbto), 2, 10) + " as " + SysUtils.TimeToStr((TDateTime) untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.dhRecbto);
+						lblAutorizacao.Caption = untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.nProt + " em " + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.dhRecbto), 1, 10) + " as " + SysUtils.TimeToStr((TDateTime) untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.dhRecbto);
 						lblAutorizacao.Font.Color = TColor.clYellow;
 					}
 					// The cancellation status is never read from the file. It is set only by a
@@ -396,12 +396,12 @@ namespace untVisualizador
 			untClasseConfig.Units.untClasseConfig.ModeloNota = untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.ide.modelo;
 			consSitNFe = new TConsSitNFe();
 			retConsSitNFe = new TRetConsSitNFe();
-			// versao is cut from XMLSchema as 4 characters starting at position Length - 6
+			// versao is cut from XMLSchema as 4 characters starting at position Length - 7
 			// (1-based).
-			consSitNFe.versao = Elrevia.Delphi.Units.System.Copy(consSitNFe.XMLSchema, (System.Convert.ToString(consSitNFe.XMLSchema) == null ? 0 : System.Convert.ToString(consSitNFe.XMLSchema).Length) - 6, 4);
+			consSitNFe.versao = Elrevia.Delphi.Units.System.Copy(consSitNFe.XMLSchema, (System.Convert.ToString(consSitNFe.XMLSchema) == null ? 0 : System.Convert.ToString(consSitNFe.XMLSchema).Length) - 7, 4);
 			consSitNFe.tpAmb = untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.ide.tpAmb;
 			consSitNFe.xServ = "CONSULTAR";
-			consSitNFe.chNFe = Elrevia.Delphi.Units.System.Copy(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.Id, 5, 44);
+			consSitNFe.chNFe = Elrevia.Delphi.Units.System.Copy(untVisualizador.Units.untVisualizador.Dados.NFe.infNFe.Id, 4, 44);
 			doc = new XmlDocument();
 			doc = consSitNFe.GeraXML(dlbNFes.Directory + "\\consulta.xml");
 			doc1 = null;
@@ -440,14 +440,14 @@ namespace untVisualizador
 			// "rejeitada".
 			if (untVisualizador.Units.untVisualizador.Dados.protNFe != null)
 			{
-				lblAutorizacao.Caption = untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.nProt + " em " + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.dhRecbto), 2, 10) + " as " + SysUtils.TimeToStr((TDateTime) untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.dhRecbto);
+				lblAutorizacao.Caption = untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.nProt + " em " + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.dhRecbto), 1, 10) + " as " + SysUtils.TimeToStr((TDateTime) untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.dhRecbto);
 				lblAutorizacao.Font.Color = TColor.clYellow;
 				lblCancelamento.Caption = text1 + " válida";
 				lblCancelamento.Font.Color = TColor.clYellow;
 				// A retCancNFe in the response replaces the "válida" text set just above.
 				if (retConsSitNFe.retCancNFe != null)
 				{
-					lblCancelamento.Caption = retConsSitNFe.retCancNFe.infCanc.nProt + " em " + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(retConsSitNFe.retCancNFe.infCanc.dhRecbto), 2, 10) + " as " + SysUtils.TimeToStr((TDateTime) retConsSitNFe.retCancNFe.infCanc.dhRecbto);
+					lblCancelamento.Caption = retConsSitNFe.retCancNFe.infCanc.nProt + " em " + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(retConsSitNFe.retCancNFe.infCanc.dhRecbto), 1, 10) + " as " + SysUtils.TimeToStr((TDateTime) retConsSitNFe.retCancNFe.infCanc.dhRecbto);
 				}
 				if (retConsSitNFe.procEventoNFe != null)
 				{
@@ -457,9 +457,9 @@ namespace untVisualizador
 					{
 						if (string.Equals(retConsSitNFe.procEventoNFe[i].evento.infEvento.tpEvento, "110111"))
 						{
-							// Date is the 10 characters from position 2 and time is the 8
-							// characters from position 13 of the dhRegEvento string.
-							lblCancelamento.Caption = retConsSitNFe.procEventoNFe[i].retEvento.infEvento.nProt + " em " + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(retConsSitNFe.procEventoNFe[i].retEvento.infEvento.dhRegEvento.ToString()), 2, 10) + " as " + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(retConsSitNFe.procEventoNFe[i].retEvento.infEvento.dhRegEvento.ToString()), 13, 8);
+							// Date is the 10 characters from position 1 and time is the 8
+							// characters from position 12 of the dhRegEvento string.
+							lblCancelamento.Caption = retConsSitNFe.procEventoNFe[i].retEvento.infEvento.nProt + " em " + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(retConsSitNFe.procEventoNFe[i].retEvento.infEvento.dhRegEvento.ToString()), 1, 10) + " as " + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(retConsSitNFe.procEventoNFe[i].retEvento.infEvento.dhRegEvento.ToString()), 12, 8);
 						}
 					}
 				}

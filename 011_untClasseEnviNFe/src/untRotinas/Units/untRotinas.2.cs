@@ -180,7 +180,7 @@ namespace untRotinas.Units
         }
 
         // Armazenando os dados no dataset
-        cdsNFe.Insert();
+        cdsNFe.Append();
 
         cdsNFe.FieldByName("Versao").Text = NFe.infNFe.versao;
         // Substring(3) drops the three-character prefix of the Id attribute and leaves the

@@ -39,7 +39,7 @@ namespace untRotinas.Units
 			// When det is null the upper bound is 0 - 1 = -1, so no row is added.
 			for (J = 0; J <= (Dados.infNFe.det != null ? Dados.infNFe.det.Length : 0) - 1; J++ )
 			{
-				DM.Insert();
+				DM.Append();
 				// Drops the first three characters of Id and keeps the rest as the row key. An Id
 				// shorter than three characters throws here, before the row is posted.
 				DM.FieldByName("idNFe").Text = Dados.infNFe.Id.Substring(3);
@@ -119,18 +119,18 @@ namespace untRotinas.Units
 					DM.FieldByName("prod_EXTIPI").Text = Dados.infNFe.det[J].prod.EXTIPI;
 					DM.FieldByName("prod_CFOP").Text = Dados.infNFe.det[J].prod.CFOP;
 					DM.FieldByName("prod_uCom").Text = Dados.infNFe.det[J].prod.uCom;
-					DM.FieldByName("prod_qCom").AsFloat = ConverteStrToFloat(Dados.infNFe.det[J].prod.qCom);
+					ValorDaNota(DM.FieldByName("prod_qCom"), Dados.infNFe.det[J].prod.qCom);
 					// The same parsed quantity is stored again in an NFC-e field. The unit price
 					// below is likewise stored in three fields.
-					DM.FieldByName("prod_qComNFCe").AsFloat = ConverteStrToFloat(Dados.infNFe.det[J].prod.qCom);
-					DM.FieldByName("prod_vUnCom").AsFloat = ConverteStrToFloat(Dados.infNFe.det[J].prod.vUnCom);
+					ValorDaNota(DM.FieldByName("prod_qComNFCe"), Dados.infNFe.det[J].prod.qCom);
+					ValorDaNota(DM.FieldByName("prod_vUnCom"), Dados.infNFe.det[J].prod.vUnCom);
 					DM.FieldByName("prod_vUnCom4Dec").AsFloat = ConverteStrToFloat(Dados.infNFe.det[J].prod.vUnCom);
-					DM.FieldByName("prod_vUnComNFCe").AsFloat = ConverteStrToFloat(Dados.infNFe.det[J].prod.vUnCom);
+					ValorDaNota(DM.FieldByName("prod_vUnComNFCe"), Dados.infNFe.det[J].prod.vUnCom);
 					DM.FieldByName("prod_vProd").AsFloat = ConverteStrToFloat(Dados.infNFe.det[J].prod.vProd);
 					DM.FieldByName("prod_CEANTrib").Text = Dados.infNFe.det[J].prod.cEANTrib;
 					DM.FieldByName("prod_uTrib").Text = Dados.infNFe.det[J].prod.uTrib;
-					DM.FieldByName("prod_qTrib").AsFloat = ConverteStrToFloat(Dados.infNFe.det[J].prod.qTrib);
-					DM.FieldByName("prod_vUnTrib").AsFloat = ConverteStrToFloat(Dados.infNFe.det[J].prod.vUnTrib);
+					ValorDaNota(DM.FieldByName("prod_qTrib"), Dados.infNFe.det[J].prod.qTrib);
+					ValorDaNota(DM.FieldByName("prod_vUnTrib"), Dados.infNFe.det[J].prod.vUnTrib);
 					DM.FieldByName("prod_vFrete").Text = Dados.infNFe.det[J].prod.vFrete;
 					DM.FieldByName("prod_vSeg").AsFloat = ConverteStrToFloat(Dados.infNFe.det[J].prod.vSeg);
 					DM.FieldByName("prod_vDesc").AsFloat = ConverteStrToFloat(Dados.infNFe.det[J].prod.vDesc);

@@ -55,7 +55,7 @@ namespace untRotinas.Units
 			int totalItens = itens != null ? itens.Length : 0;
 			for (int i = 0; i < totalItens; i++)
 			{
-				cds.Insert();
+				cds.Append();
 				// Id must have at least three characters. Substring(3) drops the first three and
 				// throws on a shorter or null Id, and this happens before the try around Post.
 				cds.FieldByName("idNFe").Text = Dados.infNFe.Id.Substring(3);
@@ -142,16 +142,16 @@ namespace untRotinas.Units
 					cds.FieldByName("prod_uCom").Text = Dados.infNFe.det[i].prod.uCom;
 					// The same parsed value fills several columns here and just below. A change to
 					// the source must go to every copy.
-					cds.FieldByName("prod_qCom").AsFloat = ConverteStrToFloat(Dados.infNFe.det[i].prod.qCom);
-					cds.FieldByName("prod_qComNFCe").AsFloat = ConverteStrToFloat(Dados.infNFe.det[i].prod.qCom);
-					cds.FieldByName("prod_vUnCom").AsFloat = ConverteStrToFloat(Dados.infNFe.det[i].prod.vUnCom);
+					ValorDaNota(cds.FieldByName("prod_qCom"), Dados.infNFe.det[i].prod.qCom);
+					ValorDaNota(cds.FieldByName("prod_qComNFCe"), Dados.infNFe.det[i].prod.qCom);
+					ValorDaNota(cds.FieldByName("prod_vUnCom"), Dados.infNFe.det[i].prod.vUnCom);
 					cds.FieldByName("prod_vUnCom4Dec").AsFloat = ConverteStrToFloat(Dados.infNFe.det[i].prod.vUnCom);
-					cds.FieldByName("prod_vUnComNFCe").AsFloat = ConverteStrToFloat(Dados.infNFe.det[i].prod.vUnCom);
+					ValorDaNota(cds.FieldByName("prod_vUnComNFCe"), Dados.infNFe.det[i].prod.vUnCom);
 					cds.FieldByName("prod_vProd").AsFloat = ConverteStrToFloat(Dados.infNFe.det[i].prod.vProd);
 					cds.FieldByName("prod_CEANTrib").Text = Dados.infNFe.det[i].prod.cEANTrib;
 					cds.FieldByName("prod_uTrib").Text = Dados.infNFe.det[i].prod.uTrib;
-					cds.FieldByName("prod_qTrib").AsFloat = ConverteStrToFloat(Dados.infNFe.det[i].prod.qTrib);
-					cds.FieldByName("prod_vUnTrib").AsFloat = ConverteStrToFloat(Dados.infNFe.det[i].prod.vUnTrib);
+					ValorDaNota(cds.FieldByName("prod_qTrib"), Dados.infNFe.det[i].prod.qTrib);
+					ValorDaNota(cds.FieldByName("prod_vUnTrib"), Dados.infNFe.det[i].prod.vUnTrib);
 					cds.FieldByName("prod_vFrete").Text = Dados.infNFe.det[i].prod.vFrete;
 					cds.FieldByName("prod_vSeg").AsFloat = ConverteStrToFloat(Dados.infNFe.det[i].prod.vSeg);
 					cds.FieldByName("prod_vDesc").AsFloat = ConverteStrToFloat(Dados.infNFe.det[i].prod.vDesc);

@@ -20,6 +20,21 @@ namespace untRotinas.Units
 			return Dados.infNFe.Id.Substring(3);
 		}
 
+		/// <summary>
+		/// Sets a quantity, unit price or weight of the note and shows it with the decimals the note
+		/// gives it ("10.0000": four), or with more when an earlier row of this run gave more (the
+		/// run's first row sets them anew).
+		/// </summary>
+		static void ValorDaNota(TField Campo, string Valor)
+		{
+			Campo.AsFloat = ConverteStrToFloat(Valor);
+			TFloatField Numero = (TFloatField)Campo;
+			int Casas = Valor == null || Valor.IndexOf('.') < 0 ? 0 : Valor.Length - Valor.IndexOf('.') - 1;
+			if (Campo.DataSet.RecordCount > 0 && Numero.DisplayFormat.IndexOf('.') >= 0)
+				Casas = Math.Max(Casas, Numero.DisplayFormat.Length - Numero.DisplayFormat.IndexOf('.') - 1);
+			Numero.DisplayFormat = Casas > 0 ? "#,##0." + new string('0', Casas) : "#,##0";
+		}
+
 		/// <summary>The import declarations (DI) of item J and their additions.</summary>
 		public static void GeraProdDI(untClasseEnviNFe.TNFe Dados, int J)
 		{
@@ -28,7 +43,7 @@ namespace untRotinas.Units
 			untClasseEnviNFe.TNFeInfNFeDetProdDI[] Lista = Dados.infNFe.det[J].prod.DI;
 			for (int I = 0; I <= (Lista != null ? Lista.Length : 0) - 1; I++)
 			{
-				DI.Insert();
+				DI.Append();
 				DI.FieldByName("IdNFe").Text = IdNFe(Dados);
 				DI.FieldByName("det").Text = J.ToString();
 				DI.FieldByName("seq").Text = I.ToString();
@@ -41,7 +56,7 @@ namespace untRotinas.Units
 				DI.Post();
 				for (int K = 0; K <= (Lista[I].adi != null ? Lista[I].adi.Length : 0) - 1; K++)
 				{
-					Adi.Insert();
+					Adi.Append();
 					Adi.FieldByName("IdNFe").Text = IdNFe(Dados);
 					Adi.FieldByName("det").Text = J.ToString();
 					Adi.FieldByName("prodDI").Text = I.ToString();
@@ -60,7 +75,7 @@ namespace untRotinas.Units
 		{
 			TClientDataSet DM = DMDanfe.Units.DMDanfe.DM.cdsProdArma;
 			untClasseEnviNFe.TNFeInfNFeDetProdArma Arma = (untClasseEnviNFe.TNFeInfNFeDetProdArma)Dados.infNFe.det[J].prod.Items[I];
-			DM.Insert();
+			DM.Append();
 			DM.FieldByName("IdNFe").Text = IdNFe(Dados);
 			DM.FieldByName("det").Text = J.ToString();
 			DM.FieldByName("seq").Text = I.ToString();
@@ -76,7 +91,7 @@ namespace untRotinas.Units
 		{
 			TClientDataSet DM = DMDanfe.Units.DMDanfe.DM.cdsProdComb;
 			untClasseEnviNFe.TNFeInfNFeDetProdComb Comb = (untClasseEnviNFe.TNFeInfNFeDetProdComb)Dados.infNFe.det[J].prod.Items[I];
-			DM.Insert();
+			DM.Append();
 			DM.FieldByName("IdNFe").Text = IdNFe(Dados);
 			DM.FieldByName("det").Text = J.ToString();
 			DM.FieldByName("seq").Text = I.ToString();
@@ -98,7 +113,7 @@ namespace untRotinas.Units
 		{
 			TClientDataSet DM = DMDanfe.Units.DMDanfe.DM.cdsProdMed;
 			untClasseEnviNFe.TNFeInfNFeDetProdMed Med = (untClasseEnviNFe.TNFeInfNFeDetProdMed)Dados.infNFe.det[J].prod.Items[I];
-			DM.Insert();
+			DM.Append();
 			DM.FieldByName("IdNFe").Text = IdNFe(Dados);
 			DM.FieldByName("det").Text = J.ToString();
 			DM.FieldByName("seq").Text = I.ToString();
@@ -119,7 +134,7 @@ namespace untRotinas.Units
 		{
 			TClientDataSet DM = DMDanfe.Units.DMDanfe.DM.cdsProdVeicProd;
 			untClasseEnviNFe.TNFeInfNFeDetProdVeicProd V = (untClasseEnviNFe.TNFeInfNFeDetProdVeicProd)Dados.infNFe.det[J].prod.Items[I];
-			DM.Insert();
+			DM.Append();
 			DM.FieldByName("IdNFe").Text = IdNFe(Dados);
 			DM.FieldByName("det").Text = J.ToString();
 			DM.FieldByName("seq").Text = I.ToString();
@@ -154,7 +169,7 @@ namespace untRotinas.Units
 			untClasseEnviNFe.TNFeInfNFeCobrDup[] Lista = Dados.infNFe.cobr.dup;
 			for (int I = 0; I <= (Lista != null ? Lista.Length : 0) - 1; I++)
 			{
-				DM.Insert();
+				DM.Append();
 				DM.FieldByName("IdNFe").Text = IdNFe(Dados);
 				DM.FieldByName("seq").Text = I.ToString();
 				DM.FieldByName("nDup").Text = Lista[I].nDup;
@@ -171,7 +186,7 @@ namespace untRotinas.Units
 			untClasseEnviNFe.TNFeInfNFePagDetPag[] Lista = Dados.infNFe.pag.detPag;
 			for (int I = 0; I <= (Lista != null ? Lista.Length : 0) - 1; I++)
 			{
-				DM.Insert();
+				DM.Append();
 				DM.FieldByName("IdNFe").Text = IdNFe(Dados);
 				DM.FieldByName("tPag").Text = Lista[I].tPag;
 				DM.FieldByName("vPag").AsFloat = ConverteStrToFloat(Lista[I].vPag);
@@ -193,19 +208,19 @@ namespace untRotinas.Units
 			untClasseEnviNFe.TNFeInfNFeTranspVol[] Lista = Dados.infNFe.transp.vol;
 			for (int I = 0; I <= (Lista != null ? Lista.Length : 0) - 1; I++)
 			{
-				DM.Insert();
+				DM.Append();
 				DM.FieldByName("IdNFe").Text = IdNFe(Dados);
 				DM.FieldByName("seq").Text = I.ToString();
 				DM.FieldByName("qVol").AsFloat = ConverteStrToFloat(Lista[I].qVol);
 				DM.FieldByName("esp").Text = Lista[I].esp;
 				DM.FieldByName("marca").Text = Lista[I].marca;
 				DM.FieldByName("nVol").Text = Lista[I].nVol;
-				DM.FieldByName("pesoL").AsFloat = ConverteStrToFloat(Lista[I].pesoL);
-				DM.FieldByName("pesoB").AsFloat = ConverteStrToFloat(Lista[I].pesoB);
+				ValorDaNota(DM.FieldByName("pesoL"), Lista[I].pesoL);
+				ValorDaNota(DM.FieldByName("pesoB"), Lista[I].pesoB);
 				DM.Post();
 				for (int K = 0; K <= (Lista[I].lacres != null ? Lista[I].lacres.Length : 0) - 1; K++)
 				{
-					Lacres.Insert();
+					Lacres.Append();
 					Lacres.FieldByName("IdNFe").Text = IdNFe(Dados);
 					Lacres.FieldByName("vol").Text = I.ToString();
 					Lacres.FieldByName("seq").Text = K.ToString();
@@ -225,7 +240,7 @@ namespace untRotinas.Units
 				if (Transp.ItemsElementName[I] == untClasseEnviNFe.TipoVeiculoTransp.tvtReboque)
 				{
 					untClasseEnviNFe.TVeiculo Reboque = (untClasseEnviNFe.TVeiculo)Transp.Items[I];
-					DM.Insert();
+					DM.Append();
 					DM.FieldByName("IdNFe").Text = IdNFe(Dados);
 					DM.FieldByName("seq").Text = I.ToString();
 					DM.FieldByName("placa").Text = Reboque.placa;
@@ -243,7 +258,7 @@ namespace untRotinas.Units
 			untClasseEnviNFe.TNFeInfNFeInfAdicProcRef[] Lista = Dados.infNFe.infAdic.procRef;
 			for (int I = 0; I <= (Lista != null ? Lista.Length : 0) - 1; I++)
 			{
-				DM.Insert();
+				DM.Append();
 				DM.FieldByName("IdNFe").Text = IdNFe(Dados);
 				DM.FieldByName("seq").Text = I.ToString();
 				DM.FieldByName("nProc").Text = Lista[I].nProc;
@@ -259,7 +274,7 @@ namespace untRotinas.Units
 			untClasseEnviNFe.TNFeInfNFeInfAdicObsCont[] Lista = Dados.infNFe.infAdic.obsCont;
 			for (int I = 0; I <= (Lista != null ? Lista.Length : 0) - 1; I++)
 			{
-				DM.Insert();
+				DM.Append();
 				DM.FieldByName("IdNFe").Text = IdNFe(Dados);
 				DM.FieldByName("seq").Text = I.ToString();
 				DM.FieldByName("xCampo").Text = Lista[I].xCampo;
@@ -275,7 +290,7 @@ namespace untRotinas.Units
 			untClasseEnviNFe.TNFeInfNFeInfAdicObsFisco[] Lista = Dados.infNFe.infAdic.obsFisco;
 			for (int I = 0; I <= (Lista != null ? Lista.Length : 0) - 1; I++)
 			{
-				DM.Insert();
+				DM.Append();
 				DM.FieldByName("IdNFe").Text = IdNFe(Dados);
 				DM.FieldByName("seq").Text = I.ToString();
 				DM.FieldByName("xCampo").Text = Lista[I].xCampo;
