@@ -125,9 +125,8 @@ namespace IntegradorRav
             TRaveRegion Reg = Region(Page);
             double W = Reg.Width;
 
-            // one note a row, each from a new page; its volumes, duplicates, items and footer under it
+            // one note a row, its volumes, duplicates, items and footer under it; the footer ends the page
             TRaveDataBand Cab = DataBand(Page, Reg, "bndCabecalho", Nfe, 4.3);
-            Cab.StartNewPage = true;
             Rect(Page, Cab, "rectEmitente", 0, 0, W, 1.3);
             DataText(Page, Cab, "dtEmitente", Nfe, "emit_xNome", 0.1, 0.05, 3.6, 10);
             DataText(Page, Cab, "dtLogradouro", Nfe, "emit_xLgr + ', ' + emit_nro + ' ' + emit_xCpl", 0.1, 0.3, 3.6);
@@ -239,6 +238,7 @@ namespace IntegradorRav
             DataMemo(Page, InfAdProd, "mmInfAdProd", Det, "infAdProd", 0.9, 0.0, 2.3, 5).ExpandParent = true;
 
             TRaveBand Rodape = Band(Page, Reg, "bndRodape", 1.0, Cab, TBandPrintLocSet.plDetail);
+            Rodape.FinishNewPage = true;
             Text(Page, Rodape, "lblDadosAdicionais", "DADOS ADICIONAIS - INFORMAÇÕES COMPLEMENTARES", 0.1, 0.05, 6);
             DataMemo(Page, Rodape, "mmInfCpl", Nfe, "infAdic_infCpl", 0.1, 0.2, 4.8).ExpandParent = true;
             Text(Page, Rodape, "lblReservado", "RESERVADO AO FISCO", 5.0, 0.05, 6);
@@ -261,9 +261,8 @@ namespace IntegradorRav
             Reg.Width = 2.95;
             double W = Reg.Width;
 
-            // one note a row, each from a new page; its items, totals, payments and footer under it
+            // one note a row, its items, totals, payments and footer under it; the footer ends the page
             TRaveDataBand Cab = DataBand(Page, Reg, "bndCabecalho", Nfe, 1.0);
-            Cab.StartNewPage = true;
             DataMemo(Page, Cab, "mmEmitente", Nfe, "emit_xNome", 0.0, 0.0, W, 8);
             DataText(Page, Cab, "dtCNPJ", Nfe, "'CNPJ: ' + emit_CPFCNPJ + '  IE: ' + emit_IE", 0.0, 0.3, W, 6);
             DataText(Page, Cab, "dtLogradouro", Nfe, "emit_xLgr + ', ' + emit_nro + ' ' + emit_xBairro", 0.0, 0.42, W, 6);
@@ -292,6 +291,7 @@ namespace IntegradorRav
             DataText(Page, BPag, "dtPag", Pag, "tPag + '   ' + vPag", 0.0, 0.0, W, 6);
 
             TRaveBand Rod = Band(Page, Reg, "bndRodape", 3.6, Cab, TBandPrintLocSet.plDetail);
+            Rod.FinishNewPage = true;
             DataText(Page, Rod, "dtTroco", Nfe, "'Troco R$  ' + pag_troco", 0.0, 0.0, W, 7);
             Memo(Page, Rod, "mmMensagem", "EMITIDA EM AMBIENTE DE HOMOLOGAÇÃO - SEM VALOR FISCAL", 0.0, 0.15, W, 7);
             Memo(Page, Rod, "mmContingencia", "EMITIDA EM CONTINGÊNCIA", 0.0, 0.4, W, 7);

@@ -11,8 +11,8 @@ namespace Taldara.Rave
     {
         /// <summary>
         /// Finds a component by name. "Item.Name" looks in the owner of DefRoot so named, else in the
-        /// named project item (report, global page or data object); a plain name looks in DefRoot and then in each of its owners, and
-        /// last in the whole project.
+        /// named project item (report, global page or data object); a plain name looks in DefRoot
+        /// and then in each of its owners, and last in the whole project.
         /// </summary>
         public TRaveComponent FindRaveComponent(string Name, TRaveComponent DefRoot)
         {

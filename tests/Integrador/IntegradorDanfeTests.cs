@@ -279,13 +279,20 @@ namespace Tests.Integrador
         [Fact(Skip = "the viewer's window does not come after IntegradorConfigTests in the whole run")]
         public void VisualizaShowsTheViewerUntilClosed()
         {
-            bool shown = false;
+            // a processed note in the folder the viewer opens (PastaXMLRemessa), chosen in its file list
+            File.Copy(Processada(Key, true), program.In("XML/Remessa/" + Key.Substring(30) + "_v4.00-procNfe.xml"), true);
+            bool shown = false, chave = false, cnpj = false;
             var result = program.Run("/visualiza", "", 90, p =>
             {
                 shown = IntegradorProgram.WaitWindow("^Visualizador de NF-e$", 60) != null;
+                IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Arquivos de NF-e$"), 47, 270);
+                // the note's key and the emitter's CNPJ as the note gives them
+                chave = IntegradorProgram.WaitWindow("^" + Key + "$", 10) != null;
+                cnpj = IntegradorProgram.WaitWindow(@"^12\.345\.678/0001-95 - EMPRESA TESTE LTDA$", 10) != null;
                 Sair(p);
             });
             Assert.True(shown, result.Output);
+            Assert.True(chave && cnpj, result.Output);
             Assert.False(result.TimedOut, result.Output);
         }
 
