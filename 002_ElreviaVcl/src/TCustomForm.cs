@@ -50,13 +50,17 @@ namespace Elrevia.Vcl {
         public TCustomForm(Component AOwner, int Dummy, __n42ae3995bb5a27f8201ec102 Flags) : base(AOwner) {
             Visible = false;
             Color = TColor.clBtnFace;
+            // An exception in OnShow, OnHide or OnActivate goes to the application's handler (TApplication.HandleException).
             FWindow.VisibleChanged += delegate {
-                if (FWindow.Visible) DoShow(); else if (OnHide != null) OnHide(this);
+                try { if (FWindow.Visible) DoShow(); else if (OnHide != null) OnHide(this); }
+                catch (Exception E) { System.Windows.Forms.Application.OnThreadException(E); }
             };
             System.Windows.Forms.Form form = (System.Windows.Forms.Form)FWindow;
             form.Activated += delegate {
-                if (FActiveControl != null && FActiveControl.CanFocus()) FActiveControl.SetFocus();
-                if (OnActivate != null) OnActivate(this);
+                try {
+                    if (FActiveControl != null && FActiveControl.CanFocus()) FActiveControl.SetFocus();
+                    if (OnActivate != null) OnActivate(this);
+                } catch (Exception E) { System.Windows.Forms.Application.OnThreadException(E); }
             };
             form.Deactivate += delegate { if (OnDeactivate != null) OnDeactivate(this); };
             form.FormClosed += delegate { Units.Forms.Screen.FForms.Remove(this); };
@@ -175,9 +179,11 @@ namespace Elrevia.Vcl {
 
         public bool Modal { get { return FModal; } }
 
+        /// <summary>Shows the form and, as Windows does, activates it: OnShow and OnActivate have run when it returns.</summary>
         public new void Show() {
             Visible = true;
             Form.BringToFront();
+            ((TFormWindow)Form).ActivateShown();
         }
 
         /// <summary>Shows the form modally and returns the ModalResult it closed with.</summary>

@@ -32,13 +32,24 @@ namespace Elrevia.Vcl {
             base.OnActivated(e);
         }
 
+        /// <summary>Hidden, the form is no longer active: shown again, it activates again.</summary>
+        protected override void OnVisibleChanged(EventArgs e) {
+            if (!Visible) FActivated = false;
+            base.OnVisibleChanged(e);
+        }
+
+        /// <summary>Activates the shown form unless it is active already.</summary>
+        internal void ActivateShown() {
+            if (!FActivated && Visible) OnActivated(EventArgs.Empty);
+        }
+
         /// <summary>
         /// Windows activates a form when it is shown. On a display without a window manager no activation
         /// arrives, so a shown form that nothing has activated activates itself.
         /// </summary>
         protected override void OnShown(EventArgs e) {
             base.OnShown(e);
-            BeginInvoke((Action)delegate { if (!FActivated && Visible) OnActivated(EventArgs.Empty); });
+            BeginInvoke((Action)ActivateShown);
         }
 
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e) {

@@ -10,7 +10,7 @@ namespace Elrevia.Vcl {
 
         public TListColumn(TCollection Collection) : base(Collection) {
             FHeader.Width = 50;
-            TListView view = Collection == null ? null : TPersistentHelper.GetOwner(Collection) as TListView;
+            TListView view = Collection == null ? null : Collection.Owner as TListView;
             if (view != null) {
                 view.View.Columns.Add(FHeader);
             }

@@ -68,6 +68,61 @@ namespace VisualTests
         }
 
         [Fact]
+        public void ShowRunsOnShowAndOnActivateOnceBeforeItReturns()
+        {
+            TTestForm form = new TTestForm(null);
+            string events = "";
+            form.OnShow = delegate { events += "show "; };
+            form.OnActivate = delegate { events += "activate "; };
+            form.Show();
+            Assert.Equal("show activate ", events);
+            System.Windows.Forms.Application.DoEvents();
+            form.Free();
+            Assert.Equal("show activate ", events);
+        }
+
+        [Fact]
+        public void ExceptionInOnShowOrOnActivateGoesToOnException()
+        {
+            TApplication application = Elrevia.Vcl.Units.Forms.Application;
+            string caught = "";
+            application.OnException = (sender, e) => caught += e.Message + " ";
+            try
+            {
+                TTestForm form = new TTestForm(null);
+                form.OnShow = delegate { throw new InvalidOperationException("show"); };
+                form.OnActivate = delegate { throw new InvalidOperationException("activate"); };
+                form.Show();
+                form.Free();
+                Assert.Equal("show activate ", caught);
+            }
+            finally
+            {
+                application.OnException = null;
+            }
+        }
+
+        [Fact]
+        public void ListViewColumnsAndItemsAreOnItsWindow()
+        {
+            TTestForm form = new TTestForm(null);
+            TListView list = new TListView(form);
+            list.Parent = form;
+            list.ViewStyle = TViewStyle.vsReport;
+            ((TListColumn)list.Columns.Add()).Caption = "Code";
+            ((TListColumn)list.Columns.Add()).Caption = "Name";
+            TListItem item = list.Items.Add();
+            item.Caption = "P1";
+            item.SubItems.Add("SHIRT");
+            form.Show();
+            var view = (System.Windows.Forms.ListView)list.Window;
+            Assert.Equal(new[] { "Code", "Name" }, new[] { view.Columns[0].Text, view.Columns[1].Text });
+            Assert.Equal(new[] { "P1", "SHIRT" }, new[] { view.Items[0].SubItems[0].Text, view.Items[0].SubItems[1].Text });
+            Assert.Equal("SHIRT", list.Items[0].SubItems[0]);
+            form.Free();
+        }
+
+        [Fact]
         public void ExceptionInAHandlerGoesToOnExceptionAndTheProgramGoesOn()
         {
             TApplication application = Elrevia.Vcl.Units.Forms.Application;
