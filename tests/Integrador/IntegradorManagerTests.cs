@@ -51,6 +51,7 @@ namespace Tests.Integrador
             };
             bool answered = false;
             string failed = null;
+            string status = program.In("TXT/Retorno/StatusServico.txt");
             var result = program.Run("/gerenciador", "", 300, p =>
             {
               try
@@ -65,6 +66,10 @@ namespace Tests.Integrador
                     IntegradorProgram.Click(Newest("^Sair$"));
                     Assert.True(Gone(panel[1]), panel[0] + " closes");
                 }
+                // The status panel shows its screen and frees it at once: the query has run by then.
+                Thread.Sleep(1000);
+                IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Status NFe$"));
+                for (DateTime end = DateTime.Now.AddSeconds(60); !File.Exists(status) && DateTime.Now < end; Thread.Sleep(500)) { }
                 // The update asks first; No leaves the program as it is.
                 Thread.Sleep(1000);
                 IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Atualizar$"));
@@ -79,6 +84,7 @@ namespace Tests.Integrador
             });
             Assert.True(failed == null, failed + "\n" + result.Output);
             Assert.True(answered, result.Output);
+            Assert.Equal("107", File.ReadAllLines(status).Last().Split('|')[3]);
             Assert.False(result.TimedOut, result.Output);
             Assert.Equal(0, result.ExitCode);
         }
