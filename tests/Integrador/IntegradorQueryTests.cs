@@ -212,9 +212,11 @@ namespace Tests.Integrador
             string report = folder + "/result.txt";
             var result = program.Run("/verificavalidade", folder, 90, p =>
             {
-                // The report is handed to the system to be shown; with nothing here to show it, the form stays and is closed by Sair.
+                // The report is handed to the system to be shown; with nothing here to show it, the error is told in a
+                // box (its OK answers it) and the form stays until Sair.
                 for (int i = 0; i < 120 && !(File.Exists(report) && File.ReadAllText(report).Contains("outro.xml")); i++)
                     Thread.Sleep(500);
+                IntegradorProgram.Click(IntegradorProgram.WaitWindow("^OK$"));
                 Thread.Sleep(1000);
                 if (!p.HasExited)
                     IntegradorProgram.Click(IntegradorProgram.XDoTool("search --onlyvisible --name \"^Sair$\"").Trim().Split('\n')[0]);
