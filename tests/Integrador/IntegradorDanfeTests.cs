@@ -287,14 +287,18 @@ namespace Tests.Integrador
             string missing = "35261212345678000195550010000009991000000999";
             File.WriteAllText(program.In("TXT/Remessa/gerapdf-falta.txt"), day + "|" + missing + "|" + Recibo(Key) + "|\r\n");
             bool shown = false;
+            string told = null;
             var result = program.Run("/gerapdf", "gerapdf-falta.txt", 120, p =>
             {
-                // the job stops at the missing file; its form stays until Sair
+                // the job stops at the missing file, told in an error box (OK answers it); its form stays until Sair
                 shown = IntegradorProgram.WaitWindow("^Gera.*o de PDF$", 60) != null;
-                System.Threading.Thread.Sleep(3000);
+                told = IntegradorProgram.WaitWindow("^OK$", 30);
+                IntegradorProgram.Click(told);
+                System.Threading.Thread.Sleep(1000);
                 Sair(p);
             });
             Assert.True(shown, result.Output);
+            Assert.NotNull(told);
             Assert.False(result.TimedOut, result.Output);
             Assert.Empty(Directory.GetFiles(program.In("PDF"), "*" + missing.Substring(36) + "*", SearchOption.AllDirectories));
         }
