@@ -1,8 +1,8 @@
 // Stand-in for the SEFAZ NF-e web services (the states' authorizers, SVAN, SVRS, SVC-AN and the
 // national environment AN). A SOAP 1.2 server on 127.0.0.1 that answers every service operation
 // with a reply built from the request: status, receipt number, protocol and result codes. It keeps
-// the batches it received (by receipt number) and the events (by access key), so the batch result,
-// the invoice query and the document download answer for what was sent before.
+// the batches it received (by receipt number), the protocols it authorized and the events (by access
+// key), so the batch result, the invoice query and the document download answer for what was sent before.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,7 +19,8 @@ namespace SefazStub
         const string NFe = "http://www.portalfiscal.inf.br/nfe";
 
         readonly HttpListener listener = new HttpListener();
-        readonly Dictionary<string, List<XmlElement>> lotes = new Dictionary<string, List<XmlElement>>();
+        readonly Dictionary<string, string> lotes = new Dictionary<string, string>();
+        readonly Dictionary<string, string> autorizadas = new Dictionary<string, string>();
         readonly Dictionary<string, List<XmlElement>> eventos = new Dictionary<string, List<XmlElement>>();
         long numero = 1;
 
@@ -137,15 +138,12 @@ namespace SefazStub
                     return Autoriza(doc, versao);
                 case "consReciNFe":
                     string nRec = Campo(doc, "nRec");
-                    List<XmlElement> notas;
+                    string prots;
                     lock (lotes)
-                        lotes.TryGetValue(nRec, out notas);
-                    if (notas == null)
+                        lotes.TryGetValue(nRec, out prots);
+                    if (prots == null)
                         return "<retConsReciNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("nRec", nRec) + El("cStat", "106") + El("xMotivo", "Lote nao localizado") +
                             El("cUF", nRec.Substring(0, 2)) + El("dhRecbto", Agora()) + "</retConsReciNFe>";
-                    StringBuilder prots = new StringBuilder();
-                    foreach (XmlElement nota in notas)
-                        prots.Append(ProtNFe(nota, versao));
                     return "<retConsReciNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("nRec", nRec) + El("cStat", "104") + El("xMotivo", "Lote processado") +
                         El("cUF", nRec.Substring(0, 2)) + El("dhRecbto", Agora()) + prots + "</retConsReciNFe>";
                 case "consSitNFe":
@@ -166,8 +164,8 @@ namespace SefazStub
             throw new InvalidOperationException("Pedido desconhecido: " + doc.LocalName);
         }
 
-        // Every invoice of the batch is accepted. indSinc 1 answers with the protocols at once
-        // (104); otherwise the batch gets a receipt number to ask for later (103).
+        // Every invoice of the batch is accepted as it is received. indSinc 1 answers with the protocols
+        // at once (104); otherwise the batch gets a receipt number to ask for them later (103).
         string Autoriza(XmlElement lote, string versao)
         {
             List<XmlElement> notas = new List<XmlElement>();
@@ -179,17 +177,17 @@ namespace SefazStub
             XmlElement ide = (XmlElement)notas[0].GetElementsByTagName("ide", NFe)[0];
             string cUF = Campo(ide, "cUF");
             string cab = El("tpAmb", Campo(ide, "tpAmb")) + El("verAplic", "STUB-1.00");
+            StringBuilder prots = new StringBuilder();
+            foreach (XmlElement nota in notas)
+                prots.Append(ProtNFe(nota, versao));
             if (Campo(lote, "indSinc") == "1")
             {
-                StringBuilder prots = new StringBuilder();
-                foreach (XmlElement nota in notas)
-                    prots.Append(ProtNFe(nota, versao));
                 return "<retEnviNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", "104") + El("xMotivo", "Lote processado") +
                     El("cUF", cUF) + El("dhRecbto", Agora()) + prots + "</retEnviNFe>";
             }
             string nRec = cUF.PadLeft(2, '0') + Protocolo(cUF).Substring(3);
             lock (lotes)
-                lotes[nRec] = notas;
+                lotes[nRec] = prots.ToString();
             return "<retEnviNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", "103") + El("xMotivo", "Lote recebido com sucesso") +
                 El("cUF", cUF) + El("dhRecbto", Agora()) + "<infRec>" + El("nRec", nRec) + El("tMed", "1") + "</infRec></retEnviNFe>";
         }
@@ -204,9 +202,13 @@ namespace SefazStub
             if (!CnpjValido(chave.Substring(6, 14)))
                 return "<protNFe versao=\"" + versao + "\"><infProt>" + El("tpAmb", Campo(ide, "tpAmb")) + El("verAplic", "STUB-1.00") + El("chNFe", chave) +
                     El("dhRecbto", Agora()) + El("cStat", "207") + El("xMotivo", "Rejeicao: CNPJ do emitente invalido") + "</infProt></protNFe>";
-            return "<protNFe versao=\"" + versao + "\"><infProt>" + El("tpAmb", Campo(ide, "tpAmb")) + El("verAplic", "STUB-1.00") + El("chNFe", chave) +
+            string prot = "<protNFe versao=\"" + versao + "\"><infProt>" + El("tpAmb", Campo(ide, "tpAmb")) + El("verAplic", "STUB-1.00") + El("chNFe", chave) +
                 El("dhRecbto", Agora()) + El("nProt", Protocolo(chave.Substring(0, 2))) + (digest == null ? "" : El("digVal", digest.InnerText)) +
                 El("cStat", "100") + El("xMotivo", "Autorizado o uso da NF-e") + "</infProt></protNFe>";
+            // The authorization is kept for the key's query.
+            lock (autorizadas)
+                autorizadas[chave] = prot;
+            return prot;
         }
 
         static bool CnpjValido(string cnpj)
@@ -223,8 +225,8 @@ namespace SefazStub
             return true;
         }
 
-        // The key is authorized (100); with a cancel event received for it, it is cancelled (101)
-        // and the events come along.
+        // A key authorized here answers its own protocol (100); with a cancel event received for it, it
+        // is cancelled (101) and the events come along. A key never authorized here is not found (217).
         string Situacao(XmlElement doc, string versao, string cab)
         {
             string chave = Campo(doc, "chNFe");
@@ -232,6 +234,12 @@ namespace SefazStub
             if (erro != null)
                 return "<retConsSitNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + erro + El("cUF", chave.Length < 2 ? "" : chave.Substring(0, 2)) +
                     El("dhRecbto", Agora()) + El("chNFe", chave) + "</retConsSitNFe>";
+            string prot;
+            lock (autorizadas)
+                autorizadas.TryGetValue(chave, out prot);
+            if (prot == null)
+                return "<retConsSitNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", "217") + El("xMotivo", "Rejeicao: NF-e nao consta na base de dados da SEFAZ") +
+                    El("cUF", chave.Substring(0, 2)) + El("dhRecbto", Agora()) + El("chNFe", chave) + "</retConsSitNFe>";
             List<XmlElement> evs;
             lock (eventos)
                 eventos.TryGetValue(chave, out evs);
@@ -242,9 +250,7 @@ namespace SefazStub
                     procs.Append(ev.OuterXml);
             return "<retConsSitNFe versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", cancelada ? "101" : "100") +
                 El("xMotivo", cancelada ? "Cancelamento de NF-e homologado" : "Autorizado o uso da NF-e") + El("cUF", chave.Substring(0, 2)) + El("dhRecbto", Agora()) +
-                El("chNFe", chave) + "<protNFe versao=\"" + versao + "\"><infProt>" + El("tpAmb", Campo(doc, "tpAmb")) + El("verAplic", "STUB-1.00") + El("chNFe", chave) +
-                El("dhRecbto", Agora()) + El("nProt", "1" + chave.Substring(0, 2) + chave.Substring(25, 9) + "0001") + El("cStat", "100") + El("xMotivo", "Autorizado o uso da NF-e") +
-                "</infProt></protNFe>" + procs + "</retConsSitNFe>";
+                El("chNFe", chave) + prot + procs + "</retConsSitNFe>";
         }
 
         // Each event is registered (135) and kept, as a procEventoNFe, for the key's query.
@@ -279,7 +285,8 @@ namespace SefazStub
                 El("verAplic", "STUB-1.00") + El("cOrgao", cOrgao) + El("cStat", "128") + El("xMotivo", "Lote de Evento Processado") + rets + "</retEnvEvento>";
         }
 
-        // A query by key gives the invoice summary (resNFe) in one document; by NSU, nothing new.
+        // A query by key gives the invoice summary (resNFe) in one document, with the protocol and time of
+        // its authorization when it was authorized here; by NSU, nothing new.
         string Distribuicao(XmlElement doc, string versao, string cab)
         {
             string chave = Campo(doc, "chNFe");
@@ -289,8 +296,18 @@ namespace SefazStub
             if (chave == "")
                 return "<retDistDFeInt versao=\"" + versao + "\" xmlns=\"" + NFe + "\">" + cab + El("cStat", "137") +
                     El("xMotivo", "Nenhum documento localizado") + El("dhResp", Agora()) + El("ultNSU", "000000000000000") + El("maxNSU", "000000000000000") + "</retDistDFeInt>";
+            string prot, nProt = "1" + chave.Substring(0, 2) + chave.Substring(25, 9) + "0001", dhRecbto = Agora();
+            lock (autorizadas)
+                autorizadas.TryGetValue(chave, out prot);
+            if (prot != null)
+            {
+                XmlDocument autorizada = new XmlDocument();
+                autorizada.LoadXml(prot);
+                nProt = autorizada.GetElementsByTagName("nProt")[0].InnerText;
+                dhRecbto = autorizada.GetElementsByTagName("dhRecbto")[0].InnerText;
+            }
             string res = "<resNFe versao=\"1.01\" xmlns=\"" + NFe + "\">" + El("chNFe", chave) + El("CNPJ", chave.Substring(6, 14)) + El("xNome", "EMITENTE") +
-                El("dhEmi", Agora()) + El("tpNF", "1") + El("vNF", "0.00") + El("dhRecbto", Agora()) + El("nProt", "1" + chave.Substring(0, 2) + chave.Substring(25, 9) + "0001") +
+                El("dhEmi", Agora()) + El("tpNF", "1") + El("vNF", "0.00") + El("dhRecbto", dhRecbto) + El("nProt", nProt) +
                 El("cSitNFe", "1") + "</resNFe>";
             MemoryStream zip = new MemoryStream();
             using (System.IO.Compression.GZipStream gz = new System.IO.Compression.GZipStream(zip, System.IO.Compression.CompressionMode.Compress))

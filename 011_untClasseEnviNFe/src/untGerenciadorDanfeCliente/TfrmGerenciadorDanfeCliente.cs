@@ -181,14 +181,13 @@ namespace untGerenciadorDanfeCliente {
             untClasseConfig.Units.untClasseConfig.ModeloNota = NFe.infNFe.ide.modelo;
             untClasseConsSitNFe.TConsSitNFe Consulta = new untClasseConsSitNFe.TConsSitNFe();
             System.String Schema = Consulta.XMLSchema;
-            // Takes 4 characters ending 3 before the end of the schema name; for a 20-character
-            // name that is characters 14 to 17.
-            Consulta.versao = Elrevia.Delphi.Units.System.Copy(Schema, (Schema != null ? Schema.Length : 0)-6, 4);
+            // Takes the 4 characters before ".xsd" at the end of the schema name (the version, e.g. "4.00").
+            Consulta.versao = Elrevia.Delphi.Units.System.Copy(Schema, (Schema != null ? Schema.Length : 0)-7, 4);
             Consulta.tpAmb = NFe.infNFe.ide.tpAmb;
             Consulta.xServ = "CONSULTAR";
-            // Copy is 1-based, so this skips the first 4 characters of Id and takes the next 44
-            // (characters 5 to 48) as the access key.
-            Consulta.chNFe = Elrevia.Delphi.Units.System.Copy(NFe.infNFe.Id, 5, 44);
+            // Copy is 1-based, so this skips "NFe" (the first 3 characters of Id) and takes the next 44
+            // (characters 4 to 47) as the access key.
+            Consulta.chNFe = Elrevia.Delphi.Units.System.Copy(NFe.infNFe.Id, 4, 44);
             System.Xml.XmlDocument XMLConsulta = new System.Xml.XmlDocument();
             XMLConsulta = Consulta.GeraXML("consulta.xml");
             System.Xml.XmlDocument XMLRetorno = default;
@@ -208,7 +207,7 @@ namespace untGerenciadorDanfeCliente {
             // filled from the stored processed file with the same 44-character key.
             if (RetornoConsulta.protNFe == null) {
                 if (((RetornoConsulta.cStat == "100" || RetornoConsulta.cStat == "101") || RetornoConsulta.cStat == "110")) {
-                    RetornoConsulta.protNFe = untRotinas.Units.untRotinas.BuscaNFeProc(Elrevia.Delphi.Units.System.Copy(NFe.infNFe.Id, 5, 44)).protNFe;
+                    RetornoConsulta.protNFe = untRotinas.Units.untRotinas.BuscaNFeProc(Elrevia.Delphi.Units.System.Copy(NFe.infNFe.Id, 4, 44)).protNFe;
                 }
             }
             // The fixed file names are reused by every query, so each one removes them before the
