@@ -60,10 +60,10 @@ namespace Tests.Connect
         [Fact]
         public void ConsultaPelaChave()
         {
-            // The key's state (43, RS) picks the service, not the configured one (SP).
+            // The key's state (43, RS) picks the service, not the configured one (SP); a key never authorized is not found (217).
             string chave = Chave("55", 21, "43");
             XmlElement r = f.Servico("55", "nfeconsulta", "1", "<consSitNFe versao=\"4.00\" xmlns=\"" + NFe + "\"><tpAmb>2</tpAmb><xServ>CONSULTAR</xServ><chNFe>" + chave + "</chNFe></consSitNFe>");
-            Assert.Equal("100", Campo(r, "cStat"));
+            Assert.Equal("217", Campo(r, "cStat"));
             Assert.StartsWith("nfe-homologacao.sefazrs.rs.gov.br/", f.Sefaz.UltimoServico);
         }
 
@@ -112,6 +112,7 @@ namespace Tests.Connect
             string dia = Path.Combine(f.Pasta, "XML", "Remessa", "2024", "05", "10");
             Directory.CreateDirectory(dia);
             File.WriteAllText(Path.Combine(dia, chave + "-nfe.xml"), NFeDoc(chave));
+            string nProt = Campo(f.Servico("55", "nferecepcao", "1", "<enviNFe versao=\"4.00\" xmlns=\"" + NFe + "\"><idLote>1</idLote><indSinc>1</indSinc>" + NFeDoc(chave) + "</enviNFe>"), "nProt");
             f.Servico("55", "recepcaoevento", "1", Evento(chave, "110111", "35"));
             string lista = Path.Combine(f.Pasta, "TXT", "Remessa", "recover.txt");
             File.WriteAllLines(lista, new[] { chave });
@@ -126,6 +127,7 @@ namespace Tests.Connect
             Assert.Equal("nfeProc", proc.DocumentElement.LocalName);
             Assert.Equal("NFe" + chave, ((XmlElement)proc.GetElementsByTagName("infNFe", NFe)[0]).GetAttribute("Id"));
             Assert.Equal(chave, Campo((XmlElement)proc.GetElementsByTagName("protNFe", NFe)[0], "chNFe"));
+            Assert.EndsWith(nProt + "_v4.00-procNfe.xml", arquivos[0]);
             Assert.EndsWith("-proccan.xml", arquivos[1]);
             proc.Load(arquivos[1]);
             Assert.Equal("110111", Campo(proc.DocumentElement, "tpEvento"));

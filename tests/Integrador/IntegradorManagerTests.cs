@@ -125,5 +125,38 @@ namespace Tests.Integrador
             string[] prot = File.ReadAllLines(program.In("TXT/Retorno/" + sent[6] + "-pro-rec.txt"))[1].Split('|');
             Assert.Equal(new[] { "100", "401" }, new[] { prot[9], prot[11] });
         }
+
+        [Fact]
+        public void ItsClientScreenShowsTheDanfesOfTheClientsAuthorizedNotes()
+        {
+            // Two notes of today to the client 98765432000198, authorized through the SEFAZ stand-in.
+            IntegradorQueryTests.Authorized(program, 511);
+            IntegradorQueryTests.Authorized(program, 512);
+            bool shown = false;
+            string failed = null;
+            var result = program.Run("/gerenciador", "", 300, p =>
+            {
+                try
+                {
+                    Assert.NotNull(IntegradorProgram.WaitWindow("^Gerenciador Integrador NFe$", 60));
+                    Thread.Sleep(1000);
+                    IntegradorProgram.Click(IntegradorProgram.WaitWindow("^DANFE por cliente"));
+                    string screen = IntegradorProgram.WaitWindow("DANFEs por cliente$", 30);
+                    Thread.Sleep(1000);
+                    IntegradorProgram.Click(screen, 200, 100);
+                    IntegradorProgram.XDoTool("type --delay 60 98765432000198");
+                    IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Processar$"));
+                    // Each note is queried; both DANFEs come in the report engine's preview.
+                    shown = IntegradorProgram.WaitWindow("^Page 1 of 2$", 120) != null;
+                }
+                catch (Exception e)
+                {
+                    failed = e.Message;
+                }
+                p.Kill();
+            });
+            Assert.True(failed == null, failed + "\n" + result.Output);
+            Assert.True(shown, result.Output);
+        }
     }
 }

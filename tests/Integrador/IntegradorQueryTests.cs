@@ -42,10 +42,21 @@ namespace Tests.Integrador
             Assert.Equal(0, result.ExitCode);
         }
 
-        // The number the stand-in gives a protocol of this key: 1, the state, the note's number and series, 0001.
+        // The number the stand-in's document download gives a key it never authorized: 1, the state, the note's number and series, 0001.
         private static string Protocol(string key)
         {
             return "1" + key.Substring(0, 2) + key.Substring(25, 9) + "0001";
+        }
+
+        // Note nNF of today sent as the program sends it (/envianfe) and authorized by the stand-in: its key and protocol.
+        internal static string[] Authorized(IntegradorProgram program, int nNF)
+        {
+            program.Configure(c => { c.EmitirDANFE = c.EmitirDANFENFCe = c.SempreGerarPDF = c.EnviarEmailAutorizacao = false; });
+            File.WriteAllText(program.In("TXT/Remessa/nota-" + nNF + ".txt"), IntegradorFileJobsTests.Note(nNF, DateTime.Now.Day, false));
+            Assert.Equal(0, program.Run("/envianfe", "nota-" + nNF + ".txt", 120).ExitCode);
+            string nRec = File.ReadAllLines(program.In("TXT/Retorno/nota-" + nNF + ".txt"))[0].Split('|')[6];
+            string[] prot = File.ReadAllLines(program.In("TXT/Retorno/" + nRec + "-pro-rec.txt"))[1].Split('|');
+            return new[] { prot[5], prot[7] };
         }
 
         [Fact]
@@ -79,10 +90,15 @@ namespace Tests.Integrador
         [Fact]
         public void NFeConsultaWritesTheStateOfTheKey()
         {
+            // A key the service never authorized is not found (217); an authorized one answers the protocol of its authorization.
             Ran(program.Run("/nfeconsulta", Key, 90));
             string[] f = Lines("TXT/Retorno/" + Key + "-sit.txt")[0].Split('|');
-            Assert.Equal(new[] { "4.00", "2", "100", "Autorizado o uso da NF-e", "35", Key, Protocol(Key) }, new[] { f[0], f[2], f[4], f[5], f[6], f[7], f[9] });
-            Assert.True(File.Exists(program.In(Today("XML/Retorno") + "/" + Key + "-sit.xml")));
+            Assert.Equal(new[] { "4.00", "2", "217", "Rejeicao: NF-e nao consta na base de dados da SEFAZ", "35", Key }, new[] { f[0], f[2], f[4], f[5], f[6], f[7] });
+            string[] note = Authorized(program, 501);
+            Ran(program.Run("/nfeconsulta", note[0], 90));
+            f = Lines("TXT/Retorno/" + note[0] + "-sit.txt")[0].Split('|');
+            Assert.Equal(new[] { "100", "Autorizado o uso da NF-e", note[0], note[1] }, new[] { f[4], f[5], f[7], f[9] });
+            Assert.True(File.Exists(program.In(Today("XML/Retorno") + "/" + note[0] + "-sit.xml")));
         }
 
         [Fact]
@@ -104,12 +120,13 @@ namespace Tests.Integrador
         [Fact]
         public void NFeConsultaLoteWritesOneLinePerKey()
         {
-            File.WriteAllText(program.In("TXT/Remessa/consulta.txt"), Key + "|\r\n" + KeyNFCe + "|\r\n");
+            string[] note = Authorized(program, 502);
+            File.WriteAllText(program.In("TXT/Remessa/consulta.txt"), note[0] + "|\r\n" + KeyNFCe + "|\r\n");
             Ran(program.Run("/nfeconsultalote", "consulta.txt", 90));
             string[] lines = Lines("TXT/Retorno/consulta.txt");
             Assert.Equal(2, lines.Length);
-            Assert.Equal(new[] { "100", Key, Protocol(Key) }, new[] { lines[0].Split('|')[4], lines[0].Split('|')[7], lines[0].Split('|')[9] });
-            Assert.Equal(new[] { "100", KeyNFCe, Protocol(KeyNFCe) }, new[] { lines[1].Split('|')[4], lines[1].Split('|')[7], lines[1].Split('|')[9] });
+            Assert.Equal(new[] { "100", note[0], note[1] }, new[] { lines[0].Split('|')[4], lines[0].Split('|')[7], lines[0].Split('|')[9] });
+            Assert.Equal(new[] { "217", KeyNFCe }, new[] { lines[1].Split('|')[4], lines[1].Split('|')[7] });
         }
 
         [Fact]
@@ -155,30 +172,24 @@ namespace Tests.Integrador
             Assert.StartsWith("A|2.00|STUB-1.00|263|Rejeicao: CPF da consulta invalido|MG|11144477736|", lines[4]);
         }
 
-        // The note as the send job keeps it: <key>-nfe.xml under the day it went.
-        private void StoredNote(string key)
-        {
-            string folder = program.In(Today("XML/Remessa"));
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(folder + "/" + key + "-nfe.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?><NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\" Id=\"NFe" + key +
-                "\"><ide><cUF>35</cUF><natOp>VENDA</natOp><mod>55</mod><serie>1</serie><nNF>123</nNF><tpAmb>2</tpAmb></ide><emit><CNPJ>" + Cnpj +
-                "</CNPJ><xNome>EMPRESA TESTE LTDA</xNome></emit></infNFe><Signature xmlns=\"http://www.w3.org/2000/09/xmldsig#\"><SignatureValue>QUJD</SignatureValue></Signature></NFe>");
-        }
-
         [Fact]
         public void RecuperaRetornoRebuildsTheReturnFilesOfTheNote()
         {
-            StoredNote(Key);
-            Ran(program.Run("/recuperaretorno", Key, 90));
-            string nRec = "35" + Key.Substring(31);
-            Assert.Equal(new[] { Key, nRec, Protocol(Key), "", "100", "Autorizado o uso da NF-e" }, Without(Lines("TXT/Retorno/" + Key + "-rec-ret.txt")[0].Split('|'), 1));
+            // The note the send kept (<key>-nfe.xml), its processed note gone.
+            string[] note = Authorized(program, 503);
+            string procFile = program.In(Today("XML/Remessa") + "/" + note[1] + "_v4.00-procNfe.xml");
+            File.Delete(procFile);
+            Ran(program.Run("/recuperaretorno", note[0], 90));
+            string nRec = "35" + note[0].Substring(31);
+            string[] f = Without(Lines("TXT/Retorno/" + note[0] + "-rec-ret.txt")[0].Split('|'), 1);
+            Assert.Equal(new[] { note[0], nRec, note[1], "100", "Autorizado o uso da NF-e" }, new[] { f[0], f[1], f[2], f[4], f[5] });
             Assert.Contains("<nRec>" + nRec + "</nRec>", File.ReadAllText(program.In(Today("XML/Retorno") + "/" + nRec + "-pro-rec.xml")));
-            // The processed note: the stored note with its signature, and the protocol of the query.
-            string proc = File.ReadAllText(program.In(Today("XML/Remessa") + "/" + Protocol(Key) + "_v4.00-procNfe.xml"));
+            // The processed note: the stored note with its signature, and the protocol of its authorization.
+            string proc = File.ReadAllText(procFile);
             Assert.Contains("<nfeProc versao=\"4.00\"", proc);
-            Assert.Contains("Id=\"NFe" + Key + "\"", proc);
-            Assert.Contains("<SignatureValue>QUJD</SignatureValue>", proc);
-            Assert.Contains("<nProt>" + Protocol(Key) + "</nProt>", proc);
+            Assert.Contains("Id=\"NFe" + note[0] + "\"", proc);
+            Assert.Contains("<SignatureValue>", proc);
+            Assert.Contains("<nProt>" + note[1] + "</nProt>", proc);
         }
 
         private static string[] Without(string[] fields, int index)
@@ -192,22 +203,24 @@ namespace Tests.Integrador
         [Fact]
         public void RecuperaRetornoLoteRebuildsEachNoteOfTheFile()
         {
-            StoredNote(Key);
-            File.WriteAllText(program.In("TXT/Remessa/recupera.txt"), Key + "\r\n");
+            string[] note = Authorized(program, 504);
+            File.WriteAllText(program.In("TXT/Remessa/recupera.txt"), note[0] + "\r\n");
             Ran(program.Run("/recuperaretornolote", "recupera.txt", 90));
-            string nRec = "35" + Key.Substring(31);
-            Assert.Equal(new[] { Key, nRec, Protocol(Key), "", "100", "Autorizado o uso da NF-e" }, Without(Lines("TXT/Retorno/recupera.txt")[0].Split('|'), 1));
-            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + "|" + Key + "|" + nRec + "|", Lines("TXT/Remessa/DANFE-recupera.txt")[0]);
-            Assert.Contains("<nProt>" + Protocol(Key) + "</nProt>", File.ReadAllText(program.In(Today("XML/Remessa") + "/" + nRec + "_v4.00-procNfe.xml")));
+            string nRec = "35" + note[0].Substring(31);
+            string[] f = Without(Lines("TXT/Retorno/recupera.txt")[0].Split('|'), 1);
+            Assert.Equal(new[] { note[0], nRec, note[1], "100", "Autorizado o uso da NF-e" }, new[] { f[0], f[1], f[2], f[4], f[5] });
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + "|" + note[0] + "|" + nRec + "|", Lines("TXT/Remessa/DANFE-recupera.txt")[0]);
+            Assert.Contains("<nProt>" + note[1] + "</nProt>", File.ReadAllText(program.In(Today("XML/Remessa") + "/" + nRec + "_v4.00-procNfe.xml")));
         }
 
         [Fact]
         public void VerificaValidadeReportsEachNoteOfTheFolder()
         {
+            string key = Authorized(program, 505)[0];
             string folder = program.In("validade");
             Directory.CreateDirectory(folder);
-            File.WriteAllText(folder + "/nota.xml", "<nfeProc versao=\"4.00\" xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe versao=\"4.00\" Id=\"NFe" + Key +
-                "\"><ide><nNF>123</nNF><tpEmis>1</tpEmis><tpAmb>2</tpAmb></ide><emit><CNPJ>" + Cnpj + "</CNPJ><xNome>EMPRESA TESTE LTDA</xNome></emit></infNFe></NFe></nfeProc>");
+            File.WriteAllText(folder + "/nota.xml", "<nfeProc versao=\"4.00\" xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe versao=\"4.00\" Id=\"NFe" + key +
+                "\"><ide><nNF>505</nNF><tpEmis>1</tpEmis><tpAmb>2</tpAmb></ide><emit><CNPJ>" + Cnpj + "</CNPJ><xNome>EMPRESA TESTE LTDA</xNome></emit></infNFe></NFe></nfeProc>");
             File.WriteAllText(folder + "/outro.xml", "<outro/>");
             string report = folder + "/result.txt";
             var result = program.Run("/verificavalidade", folder, 90, p =>
@@ -222,7 +235,7 @@ namespace Tests.Integrador
             Assert.False(result.TimedOut, result.Output);
             string text = File.ReadAllText(report);
             Assert.Contains("NOTAS VALIDAS", text);
-            Assert.Matches(Key + " - 00000123 - 2-Homologa.*o - 100-Autorizado o uso da NF-e - EMPRESA TESTE LTDA", text);
+            Assert.Matches(key + " - 00000505 - 2-Homologa.*o - 100-Autorizado o uso da NF-e - EMPRESA TESTE LTDA", text);
             Assert.Contains("Total de notas autorizadas: 1", text);
             Assert.Matches("Outros 1 arquivos n.*o foram consultados", text);
         }
