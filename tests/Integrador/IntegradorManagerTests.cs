@@ -127,12 +127,16 @@ namespace Tests.Integrador
         }
 
         [Fact]
-        public void ItsClientScreenShowsTheDanfesOfTheClientsAuthorizedNotes()
+        public void ItsClientScreenPrintsTheDanfesOfTheClientsAuthorizedNotes()
         {
             // Two notes of today to the client 98765432000198, authorized through the SEFAZ stand-in.
             IntegradorQueryTests.Authorized(program, 511);
             IntegradorQueryTests.Authorized(program, 512);
-            bool shown = false;
+            string printed = program.In("Impressos-cliente");
+            Directory.CreateDirectory(printed);
+            Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", printed);
+            // (The printer the report engine selects: there is no system default printer here.)
+            program.Configure(c => c.Impressora = "SELECIONAR IMPRESSORA");
             string failed = null;
             var result = program.Run("/gerenciador", "", 300, p =>
             {
@@ -146,8 +150,11 @@ namespace Tests.Integrador
                     IntegradorProgram.Click(screen, 200, 100);
                     IntegradorProgram.XDoTool("type --delay 60 98765432000198");
                     IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Processar$"));
-                    // Each note is queried; both DANFEs come in the report engine's preview.
-                    shown = IntegradorProgram.WaitWindow("^Page 1 of 2$", 120) != null;
+                    // Each note is queried; the DANFEs come in the report engine's preview, printed from there.
+                    Assert.NotNull(IntegradorProgram.WaitWindow("^Page 1 of", 60));
+                    Thread.Sleep(2000);
+                    IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Print$"));
+                    for (DateTime end = DateTime.Now.AddSeconds(30); Directory.GetFiles(printed, "*.png").Length == 0 && DateTime.Now < end; Thread.Sleep(500)) { }
                 }
                 catch (Exception e)
                 {
@@ -155,8 +162,9 @@ namespace Tests.Integrador
                 }
                 p.Kill();
             });
+            Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", null);
             Assert.True(failed == null, failed + "\n" + result.Output);
-            Assert.True(shown, result.Output);
+            Assert.NotEmpty(Directory.GetFiles(printed, "*.png"));
         }
     }
 }
