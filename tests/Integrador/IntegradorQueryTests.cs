@@ -13,9 +13,8 @@ namespace Tests.Integrador
     [Collection("FormatGlobals")]
     public sealed class IntegradorQueryTests : IClassFixture<IntegradorProgram>
     {
-        // 35 (SP) 2612 12345678000195 55 001 000000123 1 00000042, check digit 9; the same note as NFC-e (65) and another.
+        // 35 (SP) 2612 12345678000195 55 001 000000123 1 00000042, check digit 9 (a key the SEFAZ stand-in never authorized).
         private const string Key = "35261212345678000195550010000001231000000429";
-        private const string KeyNFCe = "35261212345678000195650010000001241000000437";
         private const string Cnpj = IntegradorProgram.Cnpj;
 
         private readonly IntegradorProgram program;
@@ -120,13 +119,13 @@ namespace Tests.Integrador
         [Fact]
         public void NFeConsultaLoteWritesOneLinePerKey()
         {
-            string[] note = Authorized(program, 502);
-            File.WriteAllText(program.In("TXT/Remessa/consulta.txt"), note[0] + "|\r\n" + KeyNFCe + "|\r\n");
+            string[] note = Authorized(program, 502), other = Authorized(program, 506);
+            File.WriteAllText(program.In("TXT/Remessa/consulta.txt"), note[0] + "|\r\n" + other[0] + "|\r\n");
             Ran(program.Run("/nfeconsultalote", "consulta.txt", 90));
             string[] lines = Lines("TXT/Retorno/consulta.txt");
             Assert.Equal(2, lines.Length);
             Assert.Equal(new[] { "100", note[0], note[1] }, new[] { lines[0].Split('|')[4], lines[0].Split('|')[7], lines[0].Split('|')[9] });
-            Assert.Equal(new[] { "217", KeyNFCe }, new[] { lines[1].Split('|')[4], lines[1].Split('|')[7] });
+            Assert.Equal(new[] { "100", other[0], other[1] }, new[] { lines[1].Split('|')[4], lines[1].Split('|')[7], lines[1].Split('|')[9] });
         }
 
         [Fact]
