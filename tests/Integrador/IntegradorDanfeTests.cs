@@ -117,8 +117,12 @@ namespace Tests.Integrador
         /// <summary>Clicks the job form's Sair: the windows so named from the newest on (the main form has one too) until the program ends.</summary>
         private static void Sair(Process p)
         {
-            IntegradorProgram.WaitWindow("^Sair$", 10);
-            string[] windows = IntegradorProgram.XDoTool("search --onlyvisible --name \"^Sair$\"").Trim().Split('\n');
+            // The form's windows exist before it shows: its Sair is looked for until it is visible.
+            string found;
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while ((found = IntegradorProgram.XDoTool("search --onlyvisible --name \"^Sair$\"").Trim()) == "" && DateTime.Now < end)
+                System.Threading.Thread.Sleep(250);
+            string[] windows = found.Split('\n');
             for (int i = windows.Length - 1; i >= 0 && !p.WaitForExit(i == windows.Length - 1 ? 0 : 3000); i--)
                 IntegradorProgram.Click(windows[i].Trim());
         }
@@ -244,9 +248,7 @@ namespace Tests.Integrador
             Assert.NotEmpty(Directory.GetFiles(printed, "*.png"));
         }
 
-        // Passes alone and with its class; in the whole run, after IntegradorConfigTests, the viewer's window did not come
-        // within the minute (cause not found yet).
-        [Fact(Skip = "the viewer's window does not come after IntegradorConfigTests in the whole run")]
+        [Fact]
         public void VisualizaShowsTheViewerUntilClosed()
         {
             bool shown = false;
