@@ -288,9 +288,12 @@ namespace Tests.Integrador
             var result = program.Run("/visualiza", "", 90, p =>
             {
                 shown = IntegradorProgram.WaitWindow("^Visualizador de NF-e$", 60) != null;
-                IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Arquivos de NF-e$"), 47, 270);
-                // the note's key and the emitter's CNPJ as the note gives them
-                chave = IntegradorProgram.WaitWindow("^" + Key + "$", 10) != null;
+                // the note's key and the emitter's CNPJ as the note gives them (a click before the list is drawn is lost: clicked again)
+                for (int i = 0; i < 10 && !chave; i++)
+                {
+                    IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Arquivos de NF-e$"), 47, 270);
+                    chave = IntegradorProgram.WaitWindow("^" + Key + "$", 2) != null;
+                }
                 cnpj = IntegradorProgram.WaitWindow(@"^12\.345\.678/0001-95 - EMPRESA TESTE LTDA$", 10) != null;
                 Sair(p);
             });
@@ -332,8 +335,7 @@ namespace Tests.Integrador
             {
                 // the job stops at the missing file, told in an error box (OK answers it); its form stays until Sair
                 shown = IntegradorProgram.WaitWindow("^Gera.*o de PDF$", 60) != null;
-                told = IntegradorProgram.WaitWindow("^OK$", 30);
-                IntegradorProgram.Click(told);
+                told = IntegradorProgram.ClickVisible("^OK$");
                 System.Threading.Thread.Sleep(1000);
                 Sair(p);
             });

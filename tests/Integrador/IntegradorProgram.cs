@@ -221,6 +221,29 @@ namespace Tests.Integrador
             return null;
         }
 
+        /// <summary>
+        /// Clicks the window named Name once it is visible (a window exists before it shows, and a click on it then is
+        /// lost) until it goes; the window, or null when none showed within TimeoutSeconds.
+        /// </summary>
+        public static string ClickVisible(string Name, int TimeoutSeconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(TimeoutSeconds);
+            string found;
+            while ((found = XDoTool("search --onlyvisible --name \"" + Name + "\"").Trim()) == "" && DateTime.Now < end)
+                Thread.Sleep(250);
+            if (found == "")
+                return null;
+            string window = found.Split('\n')[0].Trim();
+            // clicked again while it stays on screen (a click that comes while it is being drawn is lost)
+            for (int i = 0; i < 5 && XDoTool("search --onlyvisible --name \"" + Name + "\"").Contains(window); i++)
+            {
+                Thread.Sleep(300);
+                Click(window);
+                Thread.Sleep(1500);
+            }
+            return window;
+        }
+
         /// <summary>Answers the dialog whose title matches Name with the keys given (xdotool key names: "Return", "Escape", "Tab Return"); false when it did not come.</summary>
         public static bool Answer(string Name, string Keys = "Return", int TimeoutSeconds = 30)
         {

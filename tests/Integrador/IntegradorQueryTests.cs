@@ -233,10 +233,10 @@ namespace Tests.Integrador
                 // box (its OK answers it) and the form stays until Sair.
                 for (int i = 0; i < 120 && !(File.Exists(report) && File.ReadAllText(report).Contains("outro.xml")); i++)
                     Thread.Sleep(500);
-                IntegradorProgram.Click(IntegradorProgram.WaitWindow("^OK$"));
+                IntegradorProgram.ClickVisible("^OK$");
                 Thread.Sleep(1000);
                 if (!p.HasExited)
-                    IntegradorProgram.Click(IntegradorProgram.XDoTool("search --onlyvisible --name \"^Sair$\"").Trim().Split('\n')[0]);
+                    IntegradorProgram.ClickVisible("^Sair$");
             });
             Assert.False(result.TimedOut, result.Output);
             string text = File.ReadAllText(report);
