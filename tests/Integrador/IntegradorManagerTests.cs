@@ -159,11 +159,11 @@ namespace Tests.Integrador
                     IntegradorProgram.Click(screen, 200, 100);
                     IntegradorProgram.XDoTool("type --delay 60 98765432000198");
                     IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Processar$"));
-                    // Each note is queried; the DANFEs come in the report engine's preview, printed from there.
-                    Assert.NotNull(IntegradorProgram.WaitWindow("^Page 1 of", 60));
+                    // Each note is queried; the two DANFEs, a page each, come in the report engine's preview, printed from there.
+                    Assert.NotNull(IntegradorProgram.WaitWindow("^Page 1 of 2$", 60));
                     Thread.Sleep(2000);
                     IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Print$"));
-                    for (DateTime end = DateTime.Now.AddSeconds(30); Directory.GetFiles(printed, "*.png").Length == 0 && DateTime.Now < end; Thread.Sleep(500)) { }
+                    for (DateTime end = DateTime.Now.AddSeconds(30); Directory.GetFiles(printed, "*.png").Length < 2 && DateTime.Now < end; Thread.Sleep(500)) { }
                 }
                 catch (Exception e)
                 {
@@ -173,7 +173,7 @@ namespace Tests.Integrador
             });
             Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", null);
             Assert.True(failed == null, failed + "\n" + result.Output);
-            Assert.NotEmpty(Directory.GetFiles(printed, "*.png"));
+            Assert.Equal(2, Directory.GetFiles(printed, "*.png").Length);
         }
     }
 }
