@@ -138,9 +138,11 @@ namespace Tests.Integrador
         [Fact]
         public void ItsClientScreenPrintsTheDanfesOfTheClientsAuthorizedNotes()
         {
-            // Two notes of today to the client 98765432000198, authorized through the SEFAZ stand-in.
+            // Two notes of today to the client 98765432000198, authorized through the SEFAZ stand-in (with the
+            // notes the class's other tests sent: each note of the day's folder, a page each).
             IntegradorQueryTests.Authorized(program, 511);
             IntegradorQueryTests.Authorized(program, 512);
+            int notes = Directory.GetFiles(program.In("XML/Remessa/" + DateTime.Now.ToString("yyyy/MM/dd")), "*-nfe.xml").Length;
             string printed = program.In("Impressos-cliente");
             Directory.CreateDirectory(printed);
             Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", printed);
@@ -159,11 +161,11 @@ namespace Tests.Integrador
                     IntegradorProgram.Click(screen, 200, 100);
                     IntegradorProgram.XDoTool("type --delay 60 98765432000198");
                     IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Processar$"));
-                    // Each note is queried; the two DANFEs, a page each, come in the report engine's preview, printed from there.
-                    Assert.NotNull(IntegradorProgram.WaitWindow("^Page 1 of 2$", 60));
+                    // Each note is queried; the DANFEs come in the report engine's preview, printed from there.
+                    Assert.NotNull(IntegradorProgram.WaitWindow("^Page 1 of " + notes + "$", 60));
                     Thread.Sleep(2000);
                     IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Print$"));
-                    for (DateTime end = DateTime.Now.AddSeconds(30); Directory.GetFiles(printed, "*.png").Length < 2 && DateTime.Now < end; Thread.Sleep(500)) { }
+                    for (DateTime end = DateTime.Now.AddSeconds(30); Directory.GetFiles(printed, "*.png").Length < notes && DateTime.Now < end; Thread.Sleep(500)) { }
                 }
                 catch (Exception e)
                 {
@@ -173,7 +175,7 @@ namespace Tests.Integrador
             });
             Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", null);
             Assert.True(failed == null, failed + "\n" + result.Output);
-            Assert.Equal(2, Directory.GetFiles(printed, "*.png").Length);
+            Assert.Equal(notes, Directory.GetFiles(printed, "*.png").Length);
         }
     }
 }
