@@ -43,7 +43,9 @@ namespace DevExpress.Web
 
         public string HeaderText { get => (string)ViewState["HeaderText"]; set => ViewState["HeaderText"] = value; }
         public string ContentUrl { get => (string)ViewState["ContentUrl"]; set => ViewState["ContentUrl"] = value; }
-        public bool ShowOnPageLoad { get => (bool?)ViewState["ShowOnPageLoad"] ?? false; set => ViewState["ShowOnPageLoad"] = value; }
+        // Not kept in the view state: closing the window in the browser never reaches the server, so the window shows on
+        // the response that opens it (by code or by the markup) and on no later postback unless it is opened again.
+        public bool ShowOnPageLoad { get; set; }
         public bool Modal { get => (bool?)ViewState["Modal"] ?? false; set => ViewState["Modal"] = value; }
         public bool ShowCloseButton { get => (bool?)ViewState["ShowCloseButton"] ?? true; set => ViewState["ShowCloseButton"] = value; }
         public PopupVerticalAlign PopupVerticalAlign { get => (PopupVerticalAlign?)ViewState["PVA"] ?? PopupVerticalAlign.NotSet; set => ViewState["PVA"] = value; }

@@ -271,7 +271,7 @@ namespace untGerenciadorEnviar
           lbArquivos.set_Selected(ItemLista, false);
       }
       text.Close();
-      LinhasProtocolo.Free();
+      LinhasProtocolo?.Free();
       Linhas.Free();
       Config.ExibirTelas = true;
       Config.ExibirMensagens = true;

@@ -116,7 +116,7 @@ namespace untValidador
 			}
 			V.ExisteNotaFiscal = false;
 			V.ExisteA = V.ExisteB = V.ExisteC = false;
-			V.ExisteE = V.ExisteW = V.ExisteW02 = false;
+			V.ExisteE = V.ExisteH = V.ExisteW = V.ExisteW02 = false;
 			V.ExisteX = V.ExisteX03 = V.ExisteX26 = false;
 			V.ExisteY = V.ExisteZ = false;
 			LimpaItem();
@@ -152,6 +152,11 @@ namespace untValidador
 		// Marks the record as present and checks that the group it belongs to was opened before it.
 		private void TestaGrupos(string Registro, string[] Campos)
 		{
+			// The item's records (I to V) come after the item's H record, as the send reads them.
+			if (!V.ExisteH && Registro != "NOTA FISCAL" && string.CompareOrdinal(Registro, "H") > 0 && string.CompareOrdinal(Registro, "W") < 0)
+			{
+				this.SalvaMensagem(Registro, " - Registro de item antes do registro H");
+			}
 			switch (Registro)
 			{
 				case "A": V.ExisteA = true; return;
@@ -159,6 +164,7 @@ namespace untValidador
 				case "C": V.ExisteC = true; return;
 				case "E": V.ExisteE = true; return;
 				case "H":
+					V.ExisteH = true;
 					LimpaItem();
 					V.nItem = Campos.Length > 1 ? Campos[1] : "";
 					return;

@@ -25,6 +25,7 @@ namespace untValidador.Units
 		public static bool ExisteB;
 		public static bool ExisteC;
 		public static bool ExisteE;
+		public static bool ExisteH;
 		public static bool ExisteM;
 		public static bool ExisteN;
 		public static bool ExisteO;
