@@ -63,6 +63,10 @@ namespace Tests.WebPages
             Tela cons = Tela.Entrar(site, "admin", Pasta + "ItgSolicitacao/ConsSolicitacao.aspx?Acao=4&Id=1");
             cons.Postar("btnDetalhe", "grdConsulta$F", cons.Linha("1"));
             Assert.Equal(Pasta + "PopUp/PopUpDetalheSolicitacao.aspx?Acao=4&Id=1", cons.Janela);
+            cons.Postar("btnPesquisar");
+            Assert.Equal("", cons.Janela);
+            cons.Postar("btnDetalhe", "grdConsulta$F", cons.Linha("1"));
+            Assert.Equal(Pasta + "PopUp/PopUpDetalheSolicitacao.aspx?Acao=4&Id=1", cons.Janela);
 
             foreach (string[] p in new[] { new[] { "PopUpDetalheSolicitacao", "DOC1", "001-20261201-20261205.txt", "101;202;20261202;80.00" },
                                            new[] { "PopUpDetalheSolicitacaoDet3", "00012345", "CB06122601.REM", "0011234500012345" } })
