@@ -76,6 +76,14 @@ namespace Tests.Integrador
             Assert.Contains(report, l => l.Contains(" - Registro N - Item 1 - Registro inexistente. ") && l.EndsWith(" pois existem outros registros N??"));
             Assert.Contains(report, l => l.Contains(" - Registro N02 - Item 1 - Quantidade de campos (7) difere da do leiaute (8)"));
             Assert.Contains(report, l => l.Contains(" - Registro N99 - Item 1 - Registro desconhecido: "));
+
+            // A second note in the file (from its A record) whose item has no H record, which the send refuses.
+            File.WriteAllText(program.In("TXT/Remessa/nota-sem-h.txt"), GoodRemittance + GoodRemittance.Substring(GoodRemittance.IndexOf("A|")).Replace("H|1||\r\n", ""));
+            result = program.Run("/valida", "nota-sem-h.txt", 90);
+            Assert.Equal(0, result.ExitCode);
+            report = File.ReadAllLines(program.In("TXT/Retorno/nota-sem-h.txt"));
+            Assert.Contains(report, l => l.Contains(" - Registro I - ") && l.EndsWith("Registro de item antes do registro H"));
+            Assert.All(report, l => Assert.EndsWith(" - Registro de item antes do registro H", l));
         }
 
         [Fact]
