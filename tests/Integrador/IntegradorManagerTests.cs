@@ -90,14 +90,18 @@ namespace Tests.Integrador
         }
 
         [Fact]
-        public void ItsSendScreenSendsTheChosenNoteOfTheFolder()
+        public void ItsSendScreenSendsTheChosenNotesOfTheFolderPastARefusedOne()
         {
             // Printing and e-mail after authorization belong to the DANFE jobs.
-            program.Configure(c => { c.EmitirDANFE = c.EmitirDANFENFCe = c.SempreGerarPDF = c.EnviarEmailAutorizacao = false; });
+            program.Configure(c => { c.EmitirDANFE = c.EmitirDANFENFCe = c.SempreGerarPDF = c.EnviarEmailAutorizacao = false; c.ExibirTelas = false; });
             // The TXT remittance of the note, as /importa writes it.
             File.WriteAllText(program.In("XML/Importa/nota-401.xml"), IntegradorFileJobsTests.Note(401, DateTime.Now.Day, true));
             program.Run("/importa", "nota-401.xml nota-401.txt", 90);
             File.Copy(program.In("TXT/Importa/nota-401.txt"), program.In("TXT/Remessa/nota-401.txt"));
+            // With a record the layout lacks, refused by the send with its one 999 line; newer, so first of the list.
+            File.WriteAllText(program.In("TXT/Remessa/nota-recusada.txt"), "NOTA FISCAL|1|\r\nA|4.00||\r\nQQ|1|\r\n");
+            File.SetLastWriteTime(program.In("TXT/Remessa/nota-401.txt"), DateTime.Today.AddHours(10));
+            File.SetLastWriteTime(program.In("TXT/Remessa/nota-recusada.txt"), DateTime.Today.AddHours(11));
             string enviado = program.In("TXT/Remessa/Enviados/nota-401.txt");
             string failed = null;
             var result = program.Run("/gerenciador", "", 300, p =>
@@ -109,8 +113,11 @@ namespace Tests.Integrador
                     IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Enviar NFe$"));
                     string screen = IntegradorProgram.WaitWindow("^Envio de NFe$", 30);
                     Thread.Sleep(2000);
-                    // The note, first of the list of files to send; then the send picture under the list.
+                    // Both files of the list of files to send (the second with ctrl); then the send picture under the list.
                     IntegradorProgram.Click(screen, 40, 78);
+                    IntegradorProgram.XDoTool("keydown ctrl");
+                    IntegradorProgram.Click(screen, 40, 91);
+                    IntegradorProgram.XDoTool("keyup ctrl");
                     IntegradorProgram.Click(screen, 20, 396);
                     for (DateTime end = DateTime.Now.AddSeconds(120); !File.Exists(enviado) && DateTime.Now < end; Thread.Sleep(500)) { }
                     Thread.Sleep(3000);
@@ -125,9 +132,12 @@ namespace Tests.Integrador
                 }
             });
             // The send switches screens and messages back on as it ends.
+            var config = program.Config();
             program.Configure(c => c.ExibirMensagens = false);
             Assert.True(failed == null, failed + "\n" + result.Output);
             Assert.Equal(0, result.ExitCode);
+            Assert.True(config.ExibirTelas && config.ExibirMensagens);
+            Assert.Equal("999", File.ReadAllLines(program.In("TXT/Retorno/nota-recusada.txt")).Single().Split('|')[3]);
             Assert.True(File.Exists(enviado));
             string[] sent = File.ReadAllLines(program.In("TXT/Retorno/nota-401.txt"))[0].Split('|');
             Assert.Equal("103", sent[3]);
