@@ -729,7 +729,12 @@ namespace Elrevia.Vcl
       if (!Restart)
         Origin = FRecordCache[CacheIndex].RecordNumber;
       if (!Filtered && (Filter != null ? Filter.Length : 0) > 0)
-        DetailRows = new DataView(DataTable, GetDetailFilterStr(), Sort, DataViewRowState.CurrentRows);
+      {
+        // The filter text is not applied to the view while Filtered is off, so it is joined
+        // here to the master condition that GetDetailFilterStr gives.
+        string DetailFilter = GetDetailFilterStr();
+        DetailRows = new DataView(DataTable, String.IsNullOrEmpty(DetailFilter) ? Filter : "(" + Filter + ") AND " + DetailFilter, Sort, DataViewRowState.CurrentRows);
+      }
       else
         DetailRows = null;
       Origin += Dir;
@@ -1469,6 +1474,8 @@ namespace Elrevia.Vcl
           // browse state. Field reads during the handler therefore see the error row, not the
           // current record, and the buffer must be cleared again afterwards.
           FErrorBuffer = TempBuffer();
+          try
+          {
           Index = BufferToIndex(FErrorBuffer);
           Rows = Table.GetErrors();
           Cnt = (Rows != null ? Rows.Length : 0) - 1;
@@ -1523,7 +1530,11 @@ namespace Elrevia.Vcl
           // come back into the table. This happens only when the table has a primary key to match
           // rows by and belongs to a DataSet that can merge. Otherwise the adapter works on the
           // table itself.
-          FErrorBuffer = IntPtr.Zero;
+          }
+          finally
+          {
+            FErrorBuffer = IntPtr.Zero;
+          }
         }
         if (Action != TBeforeUpdateAction.buaAbort)
         {
@@ -1726,7 +1737,7 @@ namespace Elrevia.Vcl
         CacheIndex = BufferToIndex(CalcBuffer);
       else
         CacheIndex = BufferToIndex(ActiveBuffer());
-      switch ((FRecordCache[CacheIndex].DataRow as DataRow).RowState)
+      switch ((FRecordCache[CacheIndex].DataRow as DataRow)?.RowState ?? DataRowState.Detached)
       {
         case DataRowState.Added:
           Result = TUpdateStatus.usInserted;
