@@ -604,7 +604,10 @@ namespace Elrevia.Vcl.Units
 					column.AllowDBNull = !tField.Required;
 					column.Caption = tField.DisplayLabel;
 					column.ColumnName = tField.FieldName;
-					column.MaxLength = tField.Size;
+					if (column.DataType == typeof(string))
+					{
+						column.MaxLength = tField.Size;
+					}
 					if (tField.DataType == TFieldType.ftAutoInc)
 					{
 						column.AutoIncrement = true;
