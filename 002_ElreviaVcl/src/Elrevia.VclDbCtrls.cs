@@ -544,9 +544,8 @@ namespace Elrevia.Vcl
         public override void UpdateTarget(object Target)
         {
             TDataSet ds = GetDataSet(Target);
-            // Refresh is enabled only for a dataset that can be modified, not for every open
-            // dataset.
-            Enabled = ds.Active && ds.CanModify;
+            // Every open dataset can be refreshed (TDataSet.Refresh), read-only ones too.
+            Enabled = ds.Active;
         }
 
         [Browsable(true)]
