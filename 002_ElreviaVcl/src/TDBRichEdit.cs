@@ -428,7 +428,7 @@ namespace Elrevia.Vcl
                 if (Elrevia.Delphi.Units.System.Copy(Strm, 1, 5) == "{\\rtf")
                 {
                     TStringStream Stringstream1 = new TStringStream(
-                    Elrevia.Delphi.Units.System.Ansi.Chr(Elrevia.Delphi.Units.System.Length(Strm)));
+                    Strm);
                     try
                     {
                         Lines.LoadFromStream((TStream)Stringstream1);
