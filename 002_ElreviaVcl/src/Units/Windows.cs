@@ -203,8 +203,14 @@ namespace Elrevia.Vcl.Units
 		/// must hold a reference to it for as long as it stays installed. Once the collector frees
 		/// it, the next message jumps into freed code.
 		/// </summary>
-		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true), SuppressUnmanagedCodeSecurity]
-		internal static extern IntPtr SetWindowLong([Elrevia.Vcl.THandle] nint hWnd, int nIndex, TFNWndProc dwNewLong);
+		internal static IntPtr SetWindowLong([Elrevia.Vcl.THandle] nint hWnd, int nIndex, TFNWndProc dwNewLong)
+		{
+			return IntPtr.Size == 8 ? SetWindowLongPtr64(hWnd, nIndex, dwNewLong) : SetWindowLong32(hWnd, nIndex, dwNewLong);
+		}
+		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true, EntryPoint = "SetWindowLongPtr"), SuppressUnmanagedCodeSecurity]
+		private static extern IntPtr SetWindowLongPtr64([Elrevia.Vcl.THandle] nint hWnd, int nIndex, TFNWndProc dwNewLong);
+		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true, EntryPoint = "SetWindowLong"), SuppressUnmanagedCodeSecurity]
+		private static extern IntPtr SetWindowLong32([Elrevia.Vcl.THandle] nint hWnd, int nIndex, TFNWndProc dwNewLong);
 		internal static partial LongBool SetWindowPos([Elrevia.Vcl.THandle] nint hWnd, [Elrevia.Vcl.THandle] nint hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags);
 		internal static partial LongBool ValidateRect([Elrevia.Vcl.THandle] nint hWnd, [In] ref TRect lpRect);
 		/// <summary>
