@@ -88,8 +88,8 @@ namespace DBByteBuffer
 		public void SetString(string Value)
 		{
 			byte[] LBuf = null;
-			int LLength = (Value != null) ? Value.Length : 0;
-			// The buffer is resized to exactly Value.Length; old bytes are kept only up to that
+			int LLength = (Value != null) ? Elrevia.Delphi.Units.System.BytesOf(Value).Length : 0;
+			// The buffer is resized to exactly the encoded length of Value; old bytes are kept only up to that
 			// length and are then overwritten by Append.
 			LBuf = new byte[((LLength > 0) ? LLength : 0)];
 			if ((LLength > 0) && (this.FBuffer != null))
@@ -102,6 +102,7 @@ namespace DBByteBuffer
 			}
 			FBuffer = LBuf;
 			FOffset = 0;
+			FUsed = 0;
 			this.Append(Value);
 		}
 		
@@ -122,6 +123,7 @@ namespace DBByteBuffer
 			}
 			FBuffer = LBuf;
 			FOffset = 0;
+			FUsed = 0;
 			// A null or empty Value leaves an empty array, not null, so later CheckSpace calls see
 			// length 0.
 			this.Append(Value);
@@ -129,10 +131,16 @@ namespace DBByteBuffer
 		
 		public void Append(string Value)
 		{
-			this.CheckSpace(((Value != null) ? Value.Length : 0));
-			// The copy length is the character count of Value, and the destination always starts
-			// at index 0.
-			Array.Copy(Elrevia.Delphi.Units.System.BytesOf(Value), this.FBuffer, ((Value != null) ? Value.Length : 0));
+			byte[] LBytes = Elrevia.Delphi.Units.System.BytesOf(Value);
+			int LCount = (LBytes != null) ? LBytes.Length : 0;
+			this.CheckSpace(LCount);
+			// The copy length is the encoded byte count of Value, and the destination starts
+			// after the bytes already used.
+			if (LCount > 0)
+			{
+				Array.Copy(LBytes, 0, this.FBuffer, this.FUsed, LCount);
+				this.FUsed += LCount;
+			}
 		}
 		
 		public void Append(byte[] Value)
@@ -140,9 +148,9 @@ namespace DBByteBuffer
 			this.CheckSpace(((Value != null) ? Value.Length : 0));
 			if ((Value != null) && (Value.Length > 0))
 			{
-				// Bytes always land at index 0, overwriting the start of the buffer rather than
-				// following earlier data.
-				Array.Copy(Value, this.FBuffer, Value.Length);
+				// Bytes land after the bytes already used, following earlier data.
+				Array.Copy(Value, 0, this.FBuffer, this.FUsed, Value.Length);
+				this.FUsed += Value.Length;
 			}
 		}
 		
