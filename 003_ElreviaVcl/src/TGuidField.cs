@@ -44,13 +44,13 @@ namespace Elrevia.Vcl
 		}
 
 		/// <summary>
-		/// Guid.ToString() gives the 36-character form without braces, which fits within a Size of
+		/// Guid.ToString("B") gives the 38-character braced form, which matches a Size of
 		/// 38.
 		/// </summary>
 		protected internal void SetAsGuid([In] System.Guid Value)
 		{
 			System.Guid __temp_Value = Value;
-			string __with4 = __temp_Value.ToString();
+			string __with4 = __temp_Value.ToString("B");
 			((Elrevia.Vcl.TStringField)this).SetAsString(__with4);
 		}
 
