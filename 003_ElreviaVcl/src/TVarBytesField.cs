@@ -72,8 +72,9 @@ namespace Elrevia.Vcl {
           }
           else {
             // -1 is the constructor's marker for "length not yet known"; it then falls back to the
-            // whole buffer, so all DataSize bytes are copied.
-            if (FActualSize == -1) {
+            // whole buffer, so all DataSize bytes are copied. A length over DataSize, left by a
+            // longer value assigned earlier, is cut to DataSize the same way.
+            if (FActualSize == -1 || FActualSize > DataSize) {
               FActualSize = DataSize;
             }
             byte[] resultG = (Result == null) ? new byte[FActualSize] : Result;
