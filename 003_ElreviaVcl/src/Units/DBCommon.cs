@@ -509,20 +509,20 @@ public sealed class DBCommon
             }
         }
 
-        if (clause is not null)
+        if (command.SQL is not null)
         {
-            lowered = clause.ToLower();
+            lowered = command.SQL.ToLower();
         }
         else
         {
             lowered = "";
         }
 
-        // Only the clause built here is searched for " where ", not the query. The prefix chosen
-        // therefore depends on the parameter names, not on any WHERE already in the SQL.
+        // The query is searched for " where ". When one exists, the clause is placed right after
+        // that keyword and joined to the existing condition with " and ".
         if (Elrevia.Delphi.Units.System.Pos(" where ", lowered) > 0)
         {
-            clause = " and " + clause;
+            clause = clause + " and ";
         }
         else
         {
@@ -533,8 +533,8 @@ public sealed class DBCommon
     }
 
     /// <summary>
-    /// Puts the parameter clause after the first token that follows FROM, normally the table name.
-    /// If the query has no FROM, the clause goes at the end.
+    /// Puts the parameter clause after the first token that follows FROM, normally the table name,
+    /// or right after " where " when the query has one. If the query has neither, the clause goes at the end.
     /// </summary>
     internal static System.String InsertParamsIntoSql([In] ref SqlCommandInfo command)
     {
@@ -553,6 +553,12 @@ public sealed class DBCommon
         if (token == TSQLToken.stFrom)
         {
             NextSQLToken(command.SQL, ref position, out tokenText, section);
+        }
+
+        System.Int32 wherePosition = Elrevia.Delphi.Units.System.Pos(" where ", (command.SQL ?? "").ToLower());
+        if (wherePosition > 0)
+        {
+            position = wherePosition + 7;
         }
 
         System.String sqlText = command.SQL;
