@@ -1153,16 +1153,8 @@ namespace Elrevia.Vcl
 					int Count = Infos != null ? Infos.Length : 0;
 					for (I = 0; I < Count; I++)
 					{
-						// A failure in one column does not stop the row; the remaining columns are
-						// still written.
-						try
-						{
-							PutProc(Infos[I]);
-						}
-						catch (System.Exception)
-						{
-							// a field that cannot be written is skipped
-						}
+						// A failure in one column stops the packet and is passed on to the caller.
+						PutProc(Infos[I]);
 					} // for
 					RecsPut++;
 					// The cursor is not advanced past the last requested row, so the next packet
