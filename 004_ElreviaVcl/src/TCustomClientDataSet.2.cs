@@ -140,9 +140,9 @@ namespace Elrevia.Vcl {
         // Calculated and lookup values are kept after the FRecordSize bytes of the record. Each
         // has a one-byte null flag at Field.Offset, followed by DataSize bytes of data.
         ActiveBuf = ActiveBuf+FRecordSize+Field.Offset;
-        // A null buffer, or one whose first four bytes are zero, is stored as no value. In that
+        // A null buffer is stored as no value. In that
         // case the flag is cleared and the data bytes are left unchanged.
-        if (Buffer != IntPtr.Zero  &&  Marshal.ReadInt32(Buffer) != 0) HasData = true; else HasData = false;
+        if (Buffer != IntPtr.Zero) HasData = true; else HasData = false;
         Marshal.WriteByte(ActiveBuf, (byte) (HasData ? 1 : 0));
         if (HasData) {
           Last = Field.DataSize;
@@ -248,7 +248,7 @@ namespace Elrevia.Vcl {
           for (I = 0; I < Count; I++) {
             GetIndexField(I+1).AssignValue(Values[I]);
           }
-          FKeyBuffers[(int) FKeyBuffer].FieldCount = Count;
+          FKeyBuffers[(int) FKeyBuffer].FieldCount = Count + 1;
         }
         // The key counts as modified only if assigning the values changed something.
         FKeyBuffers[(int) FKeyBuffer].Modified = base.Modified;
