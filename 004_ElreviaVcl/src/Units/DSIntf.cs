@@ -247,7 +247,7 @@ public sealed partial class DSIntf
 		0,//ftInterface
 		0,//ftIDispatch
 		fldstGUID,//ftGuid
-		fldstFMTMEMO,//ftTimeStamp
+		0,//ftTimeStamp
 		0,//ftFMTBcd
 		fldstFIXED,//ftFixedWideChar
 		fldstWIDEMEMO,//ftWideMemo
