@@ -111,7 +111,7 @@ namespace Elrevia.Vcl
             {
                 // Counts the LOB columns that will appear in the RETURNING list. This count must
                 // agree with the loop below that emits the column names.
-                if (!Elrevia.Vcl.Units.Provider.InformixLob)
+                if (UseFieldInUpdate(Tree.Delta.Fields.get_Fields(i)) && !Elrevia.Vcl.Units.Provider.InformixLob)
                 {
                     count++;
                 }
@@ -134,9 +134,8 @@ namespace Elrevia.Vcl
 
       SQL.Add("values");
       SQL.Add(Elrevia.Delphi.Units.System.__n96faef23f3f411bd0cf79c45(SParamLine, 1, (SParamLine?.Length ?? 0) - 2) + ")");
-      // In this loop a column is also filtered by UseFieldInUpdate, while the counting loop above
-      // does not filter. If a LOB field is excluded from update, the names emitted here and the
-      // "?" placeholders below can differ in number.
+      // In this loop a column is also filtered by UseFieldInUpdate, as in the counting loop above,
+      // so the names emitted here and the "?" placeholders below agree in number.
       if (count > 0)
       {
         SQL.Add(" RETURNING ");
@@ -943,9 +942,8 @@ namespace Elrevia.Vcl
         {
             do 
             {
-              // Once Result is true, the || skips the remaining children. Later attributes
-              // therefore emit nothing.
-              if (Result || CheckObjectFields(Self, ref v, (Field as TObjectField).Fields.get_Fields(i), true, InArray))
+              // Every child is processed first, so later attributes still emit their items.
+              if (CheckObjectFields(Self, ref v, (Field as TObjectField).Fields.get_Fields(i), true, InArray) || Result)
               {
                 Result = true;
               } 
@@ -976,7 +974,7 @@ namespace Elrevia.Vcl
         {
             do 
             {
-              if (Result || CheckObjectFields(Self, ref v, (Field as TObjectField).Fields.get_Fields(i), InObject, true))
+              if (CheckObjectFields(Self, ref v, (Field as TObjectField).Fields.get_Fields(i), InObject, true) || Result)
               {
                 Result = true;
               } 
