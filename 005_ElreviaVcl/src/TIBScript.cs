@@ -16,6 +16,8 @@ namespace Elrevia.Vcl
         /// </summary>
         static TIBScript() { RuntimeHelpers.RunClassConstructor(typeof(Units.IBScript).TypeHandle); }
 
+        private bool FDMLPaused;
+
         public TIBScript(TComponent AOwner)
         {
             TComponentHelper.Create(this, AOwner);
@@ -50,8 +52,9 @@ namespace Elrevia.Vcl
         /// </summary>
         internal void SetPaused(bool Value)
         {
-            if (this.FSQLParser.Paused && this.FCurrentStmt == TIBParseKind.stmtDML)
+            if (this.FSQLParser.Paused && this.FDMLPaused && this.FCurrentStmt == TIBParseKind.stmtDML)
             {
+                this.FDMLPaused = false;
                 if (this.FDataset != null)
                 {
                     if (this.FDataset.SQLType() == TIBSQLTypes.SQLSelect)
@@ -253,6 +256,7 @@ namespace Elrevia.Vcl
                     this.FOnParamCheck(this, ref pause);
                     if (pause)
                     {
+                        this.FDMLPaused = true;
                         this.FSQLParser.Paused = true;
                         return;
                     }
@@ -285,6 +289,7 @@ namespace Elrevia.Vcl
                     this.FOnParamCheck(this, ref pause);
                     if (pause)
                     {
+                        this.FDMLPaused = true;
                         this.FSQLParser.Paused = true;
                         return;
                     }
@@ -458,6 +463,7 @@ namespace Elrevia.Vcl
             try
             {
                 this.FCurrentStmt = AKind;
+                this.FDMLPaused = false;
                 if (!this.FValidating)
                 {
                     switch (AKind)
