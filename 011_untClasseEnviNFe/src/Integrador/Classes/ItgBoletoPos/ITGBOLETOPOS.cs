@@ -218,9 +218,9 @@ namespace Integrador.Classes.ItgBoletoPos
                     catch (Exception ex)
                     {
                         // If Open or the audit setup fails before BeginTransaction, the
-                        // transaction is still null here, and this line throws a
-                        // NullReferenceException that replaces the original error.
-                        oracleTransaction.Rollback();
+                        // transaction is still null here, so there is nothing to roll back.
+                        if (oracleTransaction != null)
+                            oracleTransaction.Rollback();
                         // Only the message is carried on; the original exception type and stack
                         // trace are lost.
                         throw new Exception(ex.Message);
@@ -277,7 +277,8 @@ namespace Integrador.Classes.ItgBoletoPos
                     }
                     catch (Exception ex)
                     {
-                        oracleTransaction.Rollback();
+                        if (oracleTransaction != null)
+                            oracleTransaction.Rollback();
                         throw new Exception(ex.Message);
                     }
                 }
