@@ -38,7 +38,7 @@ namespace Integrador.Classes.ItgProduto
                             NomeParametro = "codigo",
                             TipoCampo = DomTipoCampo.cp_Numero,
                             TipoPesquisa = DomTipoPesq.cp_Igual,
-                            ValorPesquisa = codigo.ToString()
+                            ValorPesquisa = codigo
                         },
                         [1] =
                         {
@@ -46,7 +46,7 @@ namespace Integrador.Classes.ItgProduto
                             NomeParametro = "idIntegracao",
                             TipoCampo = DomTipoCampo.cp_Numero,
                             TipoPesquisa = DomTipoPesq.cp_Igual,
-                            ValorPesquisa = idIntegracao.ToString()
+                            ValorPesquisa = idIntegracao
                         },
                         [2] =
                         {
@@ -62,7 +62,7 @@ namespace Integrador.Classes.ItgProduto
                             NomeParametro = "situacao",
                             TipoCampo = DomTipoCampo.cp_Numero,
                             TipoPesquisa = DomTipoPesq.cp_Igual,
-                            ValorPesquisa = situacao.ToString()
+                            ValorPesquisa = situacao
                         }
                     }
                 };
