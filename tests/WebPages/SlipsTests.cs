@@ -95,11 +95,11 @@ namespace Tests.WebPages
             Assert.StartsWith("Código Inválido! O código de barras deve conter 44 digitos.", cad.Alertas);
             cad.Postar("@txtCodBarras", "txtCodBarras", codigo);
             Assert.Equal("", cad.Alertas);
-            foreach (string valor in new[] { "value=\"123,45\"", "value=\"77770002\"", "value=\"25/05/2022\"" }) Assert.Contains(valor, cad.Html);
+            foreach (string valor in new[] { "value=\"123,45\"", "value=\"77770002\"", "value=\"29/05/2022\"" }) Assert.Contains(valor, cad.Html);
 
             Assert.StartsWith(Consulta, cad.Ir("btnSalvarFechar", "ddlIdLocalConf", "1", "txtValorConf", "123,45"));
             long id = (long)Db.Valor("SELECT IDBOLETO FROM ITGBOLETOPOS WHERE NOSSONUMERO = '77770002' AND NUMERODOC = '77770002' AND VALOR = 123.45 " +
-                "AND DATADOC = '2022-05-25' AND IDPROMOTOR = 1 AND IDLOCALCONF = 1 AND SITUACAO = 1 AND IDUSUARIOLANC = 1 " +
+                "AND DATADOC = '2022-05-29' AND IDPROMOTOR = 1 AND IDLOCALCONF = 1 AND SITUACAO = 1 AND IDUSUARIOLANC = 1 " +
                 "AND IDOPERADOR = (SELECT max(IDOPERADOR) FROM ITGOPERADOR WHERE IDUSUARIO = 1)");
             Assert.Equal(DBNull.Value, Db.Valor("SELECT GETITGBOLETOPOSRECIBO($1)", id));
 

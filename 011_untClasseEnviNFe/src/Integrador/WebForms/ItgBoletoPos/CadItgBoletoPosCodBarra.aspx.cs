@@ -520,10 +520,10 @@ namespace Integrador.WebForms.ItgBoletoPos
         private DateTime GetDataVencimentoCodBarras(int fatorVencto)
         {
             DateTime dataBase = new DateTime(1997, 10, 7);
-            // The due-date factor counts days from a base date, so the result is base + factor - 4
-            // days. Example: factor 1000 gives 7 Oct 1997 plus 996 days. Changing the base date or
-            // the offset shifts every due date filled in from a barcode.
-            return dataBase.AddDays(fatorVencto - 4);
+            // The due-date factor counts days from a base date, so the result is base + factor
+            // days. Example: factor 1000 gives 7 Oct 1997 plus 1000 days. Changing the base date
+            // shifts every due date filled in from a barcode.
+            return dataBase.AddDays(fatorVencto);
         }
         #endregion
     }
