@@ -102,15 +102,18 @@ namespace Integrador.WebForms.ItgBoletoPos
                 string id;
                 id = Request.QueryString["Id"];
 
-                // Without an Id in the query string the grid always resets to the first page and
-                // row, on every request including paging postbacks.
+                // On the first request the grid goes to the first page and row, or with an Id in the
+                // query string to that row; paging postbacks keep the chosen page.
                 if (string.IsNullOrEmpty(id))
                 {
                     // Posiciona a grid no inicio sempre que o evento nao eh PageIndexChanging                 
-                    grdConsulta.PageIndex = 0;
-                    grdConsulta.FocusedRowIndex = 0;
+                    if (!this.IsPostBack)
+                    {
+                        grdConsulta.PageIndex = 0;
+                        grdConsulta.FocusedRowIndex = 0;
+                    }
                 }
-                else
+                else if (!this.IsPostBack)
                 {
                     // Posiciona a linha atual selecionada na tela de cadastro (edicao ou visualizacao)
                     GridViewDX.PosicionaLinha(grdConsulta, id);
@@ -120,6 +123,8 @@ namespace Integrador.WebForms.ItgBoletoPos
 
         protected void btnPesquisar_Click(object sender, System.EventArgs e)
         {
+            grdConsulta.PageIndex = 0;
+            grdConsulta.FocusedRowIndex = 0;
             Consultar();
         }
 
