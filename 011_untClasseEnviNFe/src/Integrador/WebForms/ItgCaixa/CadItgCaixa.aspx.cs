@@ -68,9 +68,9 @@ namespace Integrador.WebForms.ItgCaixa
         protected void btnFechar_Click(object sender, EventArgs e)
         {
             if (Request.QueryString["Id"] != null)
-                Response.Redirect(Utilitarios.Redirecionar(PaginaConsulta, AcoesPagina.Consultar, "Id", Request.QueryString["Id"]));
+                Response.Redirect(Utilitarios.Redirecionar(PaginaConsulta, AcoesPagina.Retornar, "Id", Request.QueryString["Id"]));
             else
-                Response.Redirect(Utilitarios.Redirecionar(PaginaConsulta, AcoesPagina.Consultar));
+                Response.Redirect(Utilitarios.Redirecionar(PaginaConsulta, AcoesPagina.Retornar));
         }
 
         protected void btnHistorico_Click(object sender, EventArgs e)
@@ -171,9 +171,9 @@ namespace Integrador.WebForms.ItgCaixa
                 // Returning the "Id" lets the search page restore its filters and focus the edited
                 // row.
                 if (Request.QueryString["Id"] != null)
-                    Response.Redirect(Utilitarios.Redirecionar(PaginaConsulta, AcoesPagina.Consultar, "Id", Request.QueryString["Id"]));
+                    Response.Redirect(Utilitarios.Redirecionar(PaginaConsulta, AcoesPagina.Retornar, "Id", Request.QueryString["Id"]));
                 else
-                    Response.Redirect(Utilitarios.Redirecionar(PaginaConsulta, AcoesPagina.Consultar));
+                    Response.Redirect(Utilitarios.Redirecionar(PaginaConsulta, AcoesPagina.Retornar));
             }
             else
             {
