@@ -66,8 +66,9 @@ namespace Integrador.WebForms.ItgOperador
         {
             base.OnPreRender(e);
 
-            // With no Id the grid shows its first page and first row; otherwise the row whose key
-            // matches the Id returned by the record page is focused.
+            // On the first load, with no Id the grid shows its first page and first row; otherwise
+            // the row whose key matches the Id returned by the record page is focused.
+            if (IsPostBack) { return; }
             string codigo = Request.QueryString["Id"];
             if (String.IsNullOrEmpty(codigo)){ grdConsulta.PageIndex = grdConsulta.FocusedRowIndex = 0; }
             else{ GridViewDX.PosicionaLinha(grdConsulta, codigo); }
@@ -79,6 +80,7 @@ namespace Integrador.WebForms.ItgOperador
 
         protected void btnPesquisar_Click(object sender, EventArgs e)
         {
+            grdConsulta.PageIndex = grdConsulta.FocusedRowIndex = 0;
             Consultar();
         }
         protected void btnIncluir_Click(object sender, EventArgs e)
