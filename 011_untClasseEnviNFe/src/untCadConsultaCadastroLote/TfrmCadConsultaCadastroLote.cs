@@ -191,14 +191,17 @@ namespace untCadConsultaCadastroLote
                 ArqXML = new System.Xml.XmlDocument();
                 // Connect reads the request from this path, so both calls must build the name the
                 // same way.
-                ArqXML = ConsCad.GeraXML(Config.PastaXMLRemessa + "\\" + TipoDoc + Documento + UF + Elrevia.Vcl.Units.SysUtils.DateToStr(Elrevia.Vcl.Units.SysUtils.Now()) + "-cons-cad.xml");
+                ArqXML = ConsCad.GeraXML(Config.PastaXMLRemessa + "\\" + TipoDoc + Documento + UF + Elrevia.Vcl.Units.SysUtils.DateToStr(Elrevia.Vcl.Units.SysUtils.Now()).Replace("/", "-") + "-cons-cad.xml");
                 try
                 {
-                    ArqRetorno = untConnect.Units.untConnect.Connect("55", "cadconsultacadastro", Config.PastaXMLRemessa + "\\" + TipoDoc + Documento + UF + Elrevia.Vcl.Units.SysUtils.DateToStr(Elrevia.Vcl.Units.SysUtils.Now()) + "-cons-cad.xml", Config.PastaXMLRetorno + "\\" + TipoDoc + Documento + UF + Elrevia.Vcl.Units.SysUtils.DateToStr(Elrevia.Vcl.Units.SysUtils.Now()) + "-ret-cons-cad.xml");
+                    ArqRetorno = untConnect.Units.untConnect.Connect("55", "cadconsultacadastro", Config.PastaXMLRemessa + "\\" + TipoDoc + Documento + UF + Elrevia.Vcl.Units.SysUtils.DateToStr(Elrevia.Vcl.Units.SysUtils.Now()).Replace("/", "-") + "-cons-cad.xml", Config.PastaXMLRetorno + "\\" + TipoDoc + Documento + UF + Elrevia.Vcl.Units.SysUtils.DateToStr(Elrevia.Vcl.Units.SysUtils.Now()).Replace("/", "-") + "-ret-cons-cad.xml");
                 }
                 catch (Exception E)
                 {
-                    System.Windows.Forms.MessageBox.Show("Falha ao tentar conexão com a SEFAZ com a seguinte mensagem: " + '\r' + '\r' + E.Message, "Falha na conexão", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                    if (Config.ExibirMensagens)
+                    {
+                        System.Windows.Forms.MessageBox.Show("Falha ao tentar conexão com a SEFAZ com a seguinte mensagem: " + '\r' + '\r' + E.Message, "Falha na conexão", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                    }
                     untRotinas.Units.untRotinas.Fechar(this, untConsts.TipoFinalizacao.tfAplicacao);
                 }
                 RetConsCad = (untClasseRetConsCad.TRetConsCad) RetConsCad.GerarObjeto(ArqRetorno);
