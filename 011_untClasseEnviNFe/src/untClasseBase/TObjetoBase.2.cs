@@ -92,8 +92,6 @@ namespace untClasseBase
 		{
 			var Config = new TConfig();
 			Config = (TConfig)Config.GerarObjeto();
-			// Reset on every event, so only the last reported message survives one Validate call.
-			untClasseBase.Units.untClasseBase.ValidationError = "";
 			switch (e.Severity)
 			{
 				case XmlSeverityType.Error:
@@ -314,7 +312,7 @@ namespace untClasseBase
 			GeraLog("GeraXML - Carrega arquivo XML para Result", Config);
 
 			// These classes are returned without schema validation.
-			if (TObjectHelper.ClassName(ClassType()).ToLower() != "tnfeproc" && TObjectHelper.ClassName(ClassType()).ToLower() != "tproccancnfe" && TObjectHelper.ClassName(ClassType()).ToLower() != "procEventoNFe" && TObjectHelper.ClassName(ClassType()).ToLower() != "tcfe" && TObjectHelper.ClassName(ClassType()).ToLower() != "canccfe" && TObjectHelper.ClassName(ClassType()).ToLower() != "canccfecfecanc")
+			if (TObjectHelper.ClassName(ClassType()).ToLower() != "tnfeproc" && TObjectHelper.ClassName(ClassType()).ToLower() != "tproccancnfe" && TObjectHelper.ClassName(ClassType()).ToLower() != "proceventonfe" && TObjectHelper.ClassName(ClassType()).ToLower() != "tcfe" && TObjectHelper.ClassName(ClassType()).ToLower() != "canccfe" && TObjectHelper.ClassName(ClassType()).ToLower() != "canccfecfecanc")
 			{
 				ValidaXML(Result);
 			}
@@ -406,6 +404,7 @@ namespace untClasseBase
 		{
 			// Uses the path set by the constructor, registered under the NFe namespace.
 			XML.Schemas.Add("http://www.portalfiscal.inf.br/nfe", XMLSchema);
+			untClasseBase.Units.untClasseBase.ValidationError = "";
 			XML.Validate(ValidationEventHandler);
 		}
 
