@@ -2056,28 +2056,28 @@ namespace untClasseConfig
     {
       // Saves this object to Integrador.cfg beside the executable and returns the serialized
       // document. In that document the twelve secret members are encrypted, but the document as a
-      // whole is not. Side effects: those members on this instance are left encrypted, the shared
-      // GlobalConfig is cleared, and a temp file is created and deleted.
+      // whole is not. Side effects: the shared GlobalConfig is cleared, and a temp file is created
+      // and deleted. This instance keeps its plain values.
       XmlDocument result = default;
       XmlTextWriter xmlText = default;
       XmlSerializer serializador = default;
-      // These twelve properties are encrypted in place on this object before it is serialized, so
-      // when GeraXML returns they still hold the encrypted form. Anything that reads them from
-      // this instance afterwards gets that encrypted text, not the plain value. GerarObjeto
+      // These twelve properties are encrypted on a copy of this object, and the copy is
+      // serialized, so this instance keeps the plain values. GerarObjeto
       // decrypts the same twelve members after loading. The two lists must name exactly the same
       // members, or a value will come back encrypted, or decrypted twice.
-      SenhaCertificadoDigital = untRotinas.Units.untRotinas.Cripto("E", SenhaCertificadoDigital);
-      SenhaSMTP = untRotinas.Units.untRotinas.Cripto("E", SenhaSMTP);
-      SenhaProxy = untRotinas.Units.untRotinas.Cripto("E", SenhaProxy);
-      dhCont = untRotinas.Units.untRotinas.Cripto("E", dhCont);
-      xJust = untRotinas.Units.untRotinas.Cripto("E", xJust);
-      dhContNFCe = untRotinas.Units.untRotinas.Cripto("E", dhContNFCe);
-      xJustNFCe = untRotinas.Units.untRotinas.Cripto("E", xJustNFCe);
-      ValidacaoNFe = untRotinas.Units.untRotinas.Cripto("E", ValidacaoNFe);
-      ValidacaoNFCe = untRotinas.Units.untRotinas.Cripto("E", ValidacaoNFCe);
-      ValidacaoSAT = untRotinas.Units.untRotinas.Cripto("E", ValidacaoSAT);
-      CodigoAtivacaoSAT = untRotinas.Units.untRotinas.Cripto("E", CodigoAtivacaoSAT);
-      SenhaADM = untRotinas.Units.untRotinas.Cripto("E", SenhaADM);
+      TConfig copia = (TConfig) Clone(this);
+      copia.SenhaCertificadoDigital = untRotinas.Units.untRotinas.Cripto("E", copia.SenhaCertificadoDigital);
+      copia.SenhaSMTP = untRotinas.Units.untRotinas.Cripto("E", copia.SenhaSMTP);
+      copia.SenhaProxy = untRotinas.Units.untRotinas.Cripto("E", copia.SenhaProxy);
+      copia.dhCont = untRotinas.Units.untRotinas.Cripto("E", copia.dhCont);
+      copia.xJust = untRotinas.Units.untRotinas.Cripto("E", copia.xJust);
+      copia.dhContNFCe = untRotinas.Units.untRotinas.Cripto("E", copia.dhContNFCe);
+      copia.xJustNFCe = untRotinas.Units.untRotinas.Cripto("E", copia.xJustNFCe);
+      copia.ValidacaoNFe = untRotinas.Units.untRotinas.Cripto("E", copia.ValidacaoNFe);
+      copia.ValidacaoNFCe = untRotinas.Units.untRotinas.Cripto("E", copia.ValidacaoNFCe);
+      copia.ValidacaoSAT = untRotinas.Units.untRotinas.Cripto("E", copia.ValidacaoSAT);
+      copia.CodigoAtivacaoSAT = untRotinas.Units.untRotinas.Cripto("E", copia.CodigoAtivacaoSAT);
+      copia.SenhaADM = untRotinas.Units.untRotinas.Cripto("E", copia.SenhaADM);
       // The serializer writes to a temp file that is loaded straight back. The encoding given here
       // writes no byte-order mark. GerarObjeto uses the same temp path when reading, and each
       // method deletes the file when done.
@@ -2090,7 +2090,7 @@ namespace untClasseConfig
       // of this instance. GerarObjeto builds its serializer the same way from the instance it is
       // called on.
       serializador = new XmlSerializer(GetType());
-      serializador.Serialize(xmlText, this);
+      serializador.Serialize(xmlText, copia);
       // The writer is closed, which flushes and releases the file, before Load reads the same
       // path. Buffered output reaches the file only when the writer is closed.
       xmlText.Close();
@@ -2209,9 +2209,7 @@ namespace untClasseConfig
         P.FonteItensDescNFCe = 6;
         P.FonteItensValorNFCe = 6;
         // GeraXML writes Integrador.cfg and also sets GlobalConfig to null, so the null check
-        // below always reads the file just created. It also leaves P's twelve secret members
-        // encrypted. That has no effect here, because P is freed right after and is never cached
-        // or returned.
+        // below always reads the file just created.
         P.GeraXML();
         // P only serves to write the file; it is never cached or returned.
         P.Free();
