@@ -5,7 +5,7 @@ namespace untClasseConsCad {
   [System.CodeDom.Compiler.GeneratedCode("xsd", "2.0.50727.42")]
   [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace= "http://www.portalfiscal.inf.br/nfe")]
   [Elrevia.Delphi.TUnitName("untClasseConsCad")]
-  public class TConsCadInfCons {
+  public partial class TConsCadInfCons {
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
     public class iq : Elrevia.Delphi.__na21253d601aa31a4612b438b {
