@@ -11,7 +11,7 @@ namespace untClasseConsSitNFe
     [Elrevia.Delphi.TUnitName("untClasseConsSitNFe")]
     [XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
     [XmlRootAttribute("consSitNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
-    public class TConsSitNFe : TObjetoBase
+    public partial class TConsSitNFe : TObjetoBase
     {
         internal string ftpAmb;
 
