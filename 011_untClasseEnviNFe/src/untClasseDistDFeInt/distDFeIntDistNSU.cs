@@ -13,7 +13,7 @@ namespace untClasseDistDFeInt
     /// as a child of its parent, never as a root of its own.
     /// </summary>
     [Serializable, GeneratedCode("xsd", "2.0.50727.3038"), DebuggerStepThrough, DesignerCategory("code"), TUnitName("untClasseDistDFeInt"), XmlType(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
-    public class distDFeIntDistNSU
+    public partial class distDFeIntDistNSU
     {
         /// <summary>
         /// Kept as a string, so leading zeros of the sequence number are preserved as received.
