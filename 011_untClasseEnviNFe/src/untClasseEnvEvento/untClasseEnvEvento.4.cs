@@ -19,7 +19,7 @@ namespace untClasseEnvEvento
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnvEvento")]
-    public class TEvento : untClasseBase.TObjetoBase
+    public partial class TEvento : untClasseBase.TObjetoBase
     {
         
         internal TEventoInfEvento finfEvento;
@@ -67,7 +67,7 @@ namespace untClasseEnvEvento
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/nfe")]
     [Elrevia.Delphi.TUnitNameAttribute("untClasseEnvEvento")]
-    public class TEventoInfEvento
+    public partial class TEventoInfEvento
     {
         
         internal string fcOrgao;
