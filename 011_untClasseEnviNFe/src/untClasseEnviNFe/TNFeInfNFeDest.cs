@@ -161,11 +161,11 @@ namespace untClasseEnviNFe {
         }
         
         internal void SetiSUF(string iSUF) {
-            this.fiSUF = untTrataStrings.VerificaNulo(untTrataStrings.VerificaCaracteres(iSUF.ToUpper()));
+            this.fiSUF = untTrataStrings.VerificaNulo(untTrataStrings.VerificaCaracteres(iSUF == null ? null : iSUF.ToUpper()));
         }
         
         internal void SetIM(string IM) {
-            this.fim = untTrataStrings.VerificaNulo(untTrataStrings.VerificaCaracteres(IM.ToUpper()));
+            this.fim = untTrataStrings.VerificaNulo(untTrataStrings.VerificaCaracteres(IM == null ? null : IM.ToUpper()));
         }
         
         internal void Setemail(string email) {
