@@ -422,9 +422,6 @@ namespace untClasseEnviNFe {
                 System.Array.Copy(this.fitems, newItems, System.Math.Min(this.fitems.Length, newLength));
             }
             this.fitems = newItems;
-            for (int index = 0; (index < Tam); index++) {
-                Items[index] = new object();
-            }
         }
 
         public void Free() {
