@@ -189,12 +189,11 @@ namespace untClasseEnviNFe
 		internal string fnNF;
 
 		/// <summary>
-		/// ToUpper runs before the cleaning, so assigning null to cUF throws a
-		/// NullReferenceException.
+		/// ToUpper runs before the cleaning, and a null cUF is passed to the cleaning as is.
 		/// </summary>
 		internal void SetcUF(string cUF)
 		{
-			fcUF = Trata.VerificaCaracteres(cUF.ToUpper());
+			fcUF = Trata.VerificaCaracteres(cUF == null ? null : cUF.ToUpper());
 		}
 
 		/// <summary>
@@ -623,23 +622,24 @@ namespace untClasseEnviNFe
 		}
 
 		/// <summary>
-		/// Sizes refDFeAnt to Tam slots and blanks every slot. Any value already held is
-		/// overwritten, even in slots kept by the resize. A Tam of zero or less leaves the array
-		/// untouched, including a null one.
+		/// Sizes refDFeAnt to Tam slots and blanks the slots the resize adds. The values held in
+		/// the slots kept by the resize stay. A Tam of zero or less leaves the array untouched,
+		/// including a null one.
 		/// </summary>
 		public void SetaOcorrefDFeAnt(int Tam)
 		{
 			if (Tam > 0)
 			{
+				// The first new slot: the kept entries come before it.
+				int num = (frefDFeAnt == null) ? 0 : Math.Min(frefDFeAnt.Length, Tam);
 				// Array.Resize creates the array when it is null and drops trailing entries when
 				// Tam is smaller. For example, 5 entries resized to 3 keeps indices 0 to 2.
 				Array.Resize(ref frefDFeAnt, Tam);
 				int b = Tam - 1;
-				int num = 0;
 				if (b >= num)
 				{
 					// The bound is raised to Tam so the do-while stops after index Tam-1. For Tam
-					// = 3 it fills indices 0, 1 and 2.
+					// = 3 from one entry it fills indices 1 and 2.
 					b++;
 					do
 					{
