@@ -443,7 +443,7 @@ namespace untClasseEnviNFe {
                     }
                 }
                 this.frefDFeAnt = Novo;
-                for (int Indice = 0; (Indice < Tam); Indice = (Indice + 1)) {
+                for (int Indice = ((Anterior != null) ? System.Math.Min(Anterior.Length, Tam) : 0); (Indice < Tam); Indice = (Indice + 1)) {
                     this.frefDFeAnt[Indice] = untTrataStrings.Units.untTrataStrings.VerificaNulo("");
                 }
             }
