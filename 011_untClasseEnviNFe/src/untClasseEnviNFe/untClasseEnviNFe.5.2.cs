@@ -486,7 +486,9 @@ public class TNFeInfNFeDetProdComb {
       }
       this.forigComb = novaLista;
       for (int indice = 0; indice < Tam; indice++) {
-        this.origComb[indice] = new TNFeInfNFeDetProdCombOrigComb();
+        if (this.origComb[indice] == null) {
+          this.origComb[indice] = new TNFeInfNFeDetProdCombOrigComb();
+        }
       }
     }
 }
