@@ -5,7 +5,7 @@ namespace untClasseRetConsCad {
   [System.CodeDom.Compiler.GeneratedCode("xsd", "2.0.50727.42")]
   [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace= "http://www.portalfiscal.inf.br/nfe")]
   [Elrevia.Delphi.TUnitName("untClasseRetConsCad")]
-  public class TRetConsCadInfCons {
+  public partial class TRetConsCadInfCons {
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
     public class it : Elrevia.Delphi.__na21253d601aa31a4612b438b {
