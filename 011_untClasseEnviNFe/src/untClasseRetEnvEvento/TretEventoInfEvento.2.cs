@@ -13,7 +13,7 @@ namespace untClasseRetEnvEvento
 	[GeneratedCode("xsd", "2.0.50727.3038")]
 	[DebuggerStepThrough]
 	[DesignerCategory("code")]
-	public class TretEventoInfEvento
+	public partial class TretEventoInfEvento
 	{
 		
 		internal System.String ftpAmb;
