@@ -281,7 +281,7 @@ public class envCFeCFeInfCFe
       int indice = 0;
       for(int ultimo = Tam - 1; indice <= ultimo; indice++) 
       {
-        det[indice] = new envCFeCFeInfCFeDet();
+        if (det[indice] == null) det[indice] = new envCFeCFeInfCFeDet();
       }
     }
     
@@ -314,7 +314,7 @@ public class envCFeCFeInfCFe
       int indice = 0;
       for(int ultimo = Tam - 1; indice <= ultimo; indice++) 
       {
-        obsFisco[indice] = new envCFeCFeInfCFeObsFisco();
+        if (obsFisco[indice] == null) obsFisco[indice] = new envCFeCFeInfCFeObsFisco();
       }
     }
     
