@@ -306,11 +306,11 @@ namespace untTestaNTs.Units
 		{
 			untClasseConfig.TConfig tConfig = new untClasseConfig.TConfig();
 			untClasseConfig.TConfig config = (untClasseConfig.TConfig)tConfig.GerarObjeto();
-			if (string.IsNullOrEmpty(SysUtils.Trim(config.NT2026008Homologacao)) || SysUtils.StrToDate(config.NT2026008Homologacao) < SysUtils.StrToDate("2026-10-05"))
+			if (string.IsNullOrEmpty(SysUtils.Trim(config.NT2026008Homologacao)) || DataISO(config.NT2026008Homologacao) < DataISO("2026-10-05"))
 			{
 				config.NT2026008Homologacao = "2026-10-05";
 			}
-			if (string.IsNullOrEmpty(SysUtils.Trim(config.NT2026008Producao)) || SysUtils.StrToDate(config.NT2026008Producao) < SysUtils.StrToDate("2026-11-16"))
+			if (string.IsNullOrEmpty(SysUtils.Trim(config.NT2026008Producao)) || DataISO(config.NT2026008Producao) < DataISO("2026-11-16"))
 			{
 				config.NT2026008Producao = "2026-11-16";
 			}
@@ -318,11 +318,11 @@ namespace untTestaNTs.Units
 			bool result;
 			if (config.Ambiente != null && config.Ambiente.StartsWith("1", StringComparison.Ordinal))
 			{
-				dataVigencia = SysUtils.StrToDate(config.NT2026008Producao);
+				dataVigencia = DataISO(config.NT2026008Producao);
 			}
 			else
 			{
-				dataVigencia = SysUtils.StrToDate(config.NT2026008Homologacao);
+				dataVigencia = DataISO(config.NT2026008Homologacao);
 			}
 			if (TDateTime.Now() >= dataVigencia)
 			{
@@ -333,6 +333,16 @@ namespace untTestaNTs.Units
 				result = false;
 			}
 			return result;
+		}
+
+		private static TDateTime DataISO(string texto)
+		{
+			string t = SysUtils.Trim(texto);
+			if (t.Length != 10 || t[4] != '-' || t[7] != '-')
+			{
+				return SysUtils.StrToDate(t);
+			}
+			return SysUtils.EncodeDate((ushort)int.Parse(t.Substring(0, 4)), (ushort)int.Parse(t.Substring(5, 2)), (ushort)int.Parse(t.Substring(8, 2)));
 		}
 
 		public static void Initialization()
