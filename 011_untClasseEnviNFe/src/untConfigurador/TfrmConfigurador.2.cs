@@ -606,6 +606,7 @@ namespace untConfigurador
 			this.rgModoCertificado.ItemIndex = Config.ModoCertificado;
 			if (this.rgModoCertificado.ItemIndex == 1)
 			{
+				global::untConfigurador.Units.untConfigurador.CertificadoSelecionado = Config.ArqCertificadoDigital;
 				if (!string.IsNullOrEmpty(Config.ArqCertificadoDigital))
 				{
 					BuscaDadosCertificadoDigital(untClasseCertificadoDigital.Units.untClasseCertificadoDigital.ObterCertificadoRepositorio(Config.ArqCertificadoDigital, Config.SenhaCertificadoDigital));
