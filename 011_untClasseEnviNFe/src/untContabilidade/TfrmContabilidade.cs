@@ -170,6 +170,8 @@ namespace untContabilidade
 							};
 							for (I = 0; I <= (Files==null? 0 : Files.Length)-1; I += 1)
 							{
+								try
+								{
 								doc = new System.Xml.XmlDocument();
 								doc.Load(Files[I]);
 								NFe = new untClasseEnviNFe.TNFe();
@@ -182,11 +184,10 @@ namespace untContabilidade
 								Elrevia.Delphi.TObjectHelper.Free(doc);
 								if ((untContabilidade.Units.untContabilidade.ProcessarNFe && System.String.CompareOrdinal(NFe.infNFe.ide.modelo, "55") == 0) || (untContabilidade.Units.untContabilidade.ProcessarNCFe && System.String.CompareOrdinal(NFe.infNFe.ide.modelo, "65") == 0))
 								{
-									// StrToDate reads the first 10 characters of dhEmi using the
-									// current locale's date format. If they do not parse, it
-									// raises, and the rest of the day is skipped as described
-									// above.
-									S = this.BuscaProcessamento(Elrevia.Vcl.Units.SysUtils.StrToDate(NFe.infNFe.ide.dhEmi.Substring(0, 10)), NaoProcessado);
+									// The date is built from the year, month and day in the first
+									// 10 characters of dhEmi ("YYYY-MM-DD"), whatever the locale.
+									// If they do not parse, it raises, and this file is skipped.
+									S = this.BuscaProcessamento(Elrevia.Vcl.Units.SysUtils.EncodeDate((ushort) System.Int32.Parse(NFe.infNFe.ide.dhEmi.Substring(0, 4)), (ushort) System.Int32.Parse(NFe.infNFe.ide.dhEmi.Substring(5, 2)), (ushort) System.Int32.Parse(NFe.infNFe.ide.dhEmi.Substring(8, 2))), NaoProcessado);
 									if (System.String.CompareOrdinal(Elrevia.Vcl.Units.SysUtils.Trim(S), "") == 0)
 									{
 										// A blank result means no authorized file was found within
@@ -256,14 +257,18 @@ namespace untContabilidade
 									NFe.Free();
 									Elrevia.Delphi.TObjectHelper.Free(doc);
 								};
+								}
+								catch (System.Exception E0)
+								{
+									System.Windows.Forms.MessageBox.Show("Falha na leitura do arquivo da nota fiscal " + Files[I] + ".", "Erro na leitura", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+								};
 							};
 						};
 					}
 					catch (System.Exception E)
 					{
-						// Any exception inside this block ends the invoice pass for the whole day.
-						// The remaining files of that day are skipped with no message; only Files
-						// is cleared.
+						// An exception outside the per-file handling ends the invoice pass for the
+						// whole day; only Files is cleared.
 						Files = null;
 					};
 				};
@@ -595,6 +600,9 @@ namespace untContabilidade
 									// The copy keeps the last 52 characters of the void file's
 									// path as its name.
 									NomeOrigem = PastaLocal+ "\\" + Files[I5].Substring(Files[I5].Length-52);
+									// Voids have no recipient, so CNPJProc gets the fixed value
+									// used when none is known.
+									CNPJProc = "99999999999999";
 									if ((System.String.CompareOrdinal(Elrevia.Vcl.Units.SysUtils.Trim(untContabilidade.Units.untContabilidade.CNPJCont), "") == 0 || System.String.CompareOrdinal(untContabilidade.Units.untContabilidade.CNPJCont, null) == 0) || System.String.CompareOrdinal(untContabilidade.Units.untContabilidade.CNPJCont, CNPJProc) == 0)
 									{
 										if ( ! Elrevia.Vcl.Units.Windows.CopyFile(Files[I5], NomeOrigem, false))
@@ -690,6 +698,7 @@ namespace untContabilidade
 					xml = new System.Xml.XmlDocument();
 					procNFe = new untClasseProcNFe.TNfeProc();
 					bool Encontrado = false;
+					bool SemProcessamento = false;
 					while ( ! Encontrado)
 					{
 						try
@@ -707,8 +716,19 @@ namespace untContabilidade
 							{
 								CNPJProc = "99999999999999";
 								Encontrado = true;
+								SemProcessamento = true;
 							};
 						};
+					};
+					// Without its authorized note the event is still copied when nothing below needs
+					// the note: joined folder, no ICMS filter and no renaming.
+					if (SemProcessamento && ( ! untContabilidade.Units.untContabilidade.JuntarArquivos || untContabilidade.Units.untContabilidade.ExportarICMSUFDest || (Config.UsarNomeNaCopia && System.String.CompareOrdinal(Elrevia.Vcl.Units.SysUtils.Trim(Config.CamposPDF), "") != 0)))
+					{
+						procNFe.Free();
+						Elrevia.Delphi.TObjectHelper.Free(xml);
+						procEvento.Free();
+						Elrevia.Delphi.TObjectHelper.Free(docEvento);
+						continue;
 					};
 					if (untContabilidade.Units.untContabilidade.JuntarArquivos)
 					{
