@@ -90,6 +90,7 @@ namespace untDanfe
 		{
 			XmlTextReader xmlTextReader;
 			bool flag;
+			bool achou;
 			string numeroNFe;
 			string cStat = null;
 			string xMotivo = null;
@@ -137,7 +138,10 @@ namespace untDanfe
 					str = Elrevia.Delphi.Units.System.Copy(str, Elrevia.Delphi.Units.System.Pos("|", str) + 1, (str == null ? 0 : str.Length));
 					XmlDocument xmlDocument = new XmlDocument();
 					xmlDocument.XmlResolver = null;
+					cStat = null;
+					xMotivo = null;
 					flag = false;
+					achou = false;
 					// The return file is searched day by day from the emission date. Each failed
 					// Load moves one day forward, and once the date passes now the user is told
 					// and the search stops.
@@ -153,6 +157,7 @@ namespace untDanfe
 							"-pro-rec.xml"
 						}));
 							flag = true;
+							achou = true;
 						}
 						catch (Exception exception1)
 						{
@@ -186,6 +191,10 @@ namespace untDanfe
 					// This document only proves the file loads. The reader below reopens it from
 					// the date the search ended on.
 					TObjectHelper.Free(xmlDocument);
+					if (!achou)
+					{
+						continue;
+					}
 					xmlTextReader = new XmlTextReader(string.Concat(new string[]
 				{
 					tConfig.PastaXMLRetorno, "\\", SysUtils.FormatFloat("00", (double)tDateTime.Year()), "\\", SysUtils.FormatFloat("00", (double)tDateTime.Month()), "\\",
@@ -224,7 +233,7 @@ namespace untDanfe
 							}
 							else
 							{
-								str = string.Concat(str, " |");
+								str1 = string.Concat(str1, " |");
 							}
 							xmlTextReader.ReadToFollowing("digVal");
 							xmlTextReader.Read();
