@@ -61,6 +61,7 @@ namespace untEmail
 			tConfig = (TConfig)tConfig.GerarObjeto();
 			if (!tConfig.ExibirTelas)
 			{
+				untEmail.Units.untEmail.executar = false;
 				Executa();
 			}
 			tConfig.Free();
@@ -174,6 +175,11 @@ namespace untEmail
 						Elrevia.Delphi.Units.System.ExceptionObject = null;
 					}
 				}
+				// A return file that was not found leaves the line unsent.
+				if (xmlDocument1.DocumentElement == null)
+				{
+					continue;
+				}
 				tRetConsReciNFe = new TRetConsReciNFe();
 				tRetConsReciNFe = (TRetConsReciNFe)tRetConsReciNFe.GerarObjeto(xmlDocument1);
 				// A null protNFe gives -1 here, so the loop does not run and nothing is queued for
@@ -233,7 +239,14 @@ namespace untEmail
 			Elrevia.Delphi.Units.System.AssignFile(ref regB, string.Concat(tConfig.PastaTXTRetorno, "\\erros.txt"));
 			// Append keeps the earlier content of erros.txt, and each returned line becomes one
 			// line.
-			Elrevia.Delphi.Units.System.Append(regB);
+			if (SysUtils.FileExists(string.Concat(tConfig.PastaTXTRetorno, "\\erros.txt")))
+			{
+				Elrevia.Delphi.Units.System.Append(regB);
+			}
+			else
+			{
+				Elrevia.Delphi.Units.System.Rewrite(regB);
+			}
 			Elrevia.Delphi.Units.System.IOResult();
 			if (tStringList1.Count > 0)
 			{
