@@ -276,9 +276,18 @@ using untClasseEnviNFe;
 			}
 		}
 		
+		// The list is filled on the first activation only: a later one (back from another window)
+		// keeps the batches and their checks as the user left them. sbEnviarClick fills it anew
+		// after a send.
+		private bool Iniciado;
+		
 		public void FormActivate(object Sender)
 		{
-			Inicia();
+			if (!Iniciado)
+			{
+				Iniciado = true;
+				Inicia();
+			}
 		}
 		
 		public void pnlSairClick(object Sender)
@@ -490,7 +499,9 @@ using untClasseEnviNFe;
 							// and the invoice file is named after the key. MoveFile does not
 							// overwrite an existing target.
 							Elrevia.Vcl.Units.Windows.MoveFile(string.Concat(untEnviaContingencia.Units.untEnviaContingencia.PastaContingencia, "\\", Copy(ConfENFe.NFe[Linha].infNFe.Id, 4, 44), "-nfe.xml"), string.Concat(PastaDia, "\\", Copy(ConfENFe.NFe[Linha].infNFe.Id, 4, 44), "-nfe.xml"));
-							if ((TipoRetEnviNFe.protNFe != null))
+							// The protocols are handled once, after the last invoice of the batch
+							// has been moved.
+							if ((TipoRetEnviNFe.protNFe != null) && (Linha == (ConfENFe.NFe != null ? ConfENFe.NFe.Length : 0) - 1))
 							{
 								for (pos = 0; pos <= (TipoRetEnviNFe.protNFe != null ? TipoRetEnviNFe.protNFe.Length : 0) - 1; pos++)
 								{
@@ -541,6 +552,11 @@ using untClasseEnviNFe;
 													}
 												}
 											}
+											if (CFeVendaCanc["NFe"] == null)
+											{
+												Elrevia.Delphi.TObjectHelper.Free(CFeVendaCanc);
+												continue;
+											}
 											untClasseProcNFe.TNfeProc ProcNFe;
 											XmlDocument ConfXML2;
 											XmlNode nodeA;
@@ -551,12 +567,11 @@ using untClasseEnviNFe;
 											// characters) it takes "1.23", starting at character
 											// 6.
 											ProcNFe.versao = Copy(ProcNFe.XMLSchema, (ProcNFe.XMLSchema?.Length ?? 0) - 7, 4);
-											// The folder is cut from dhRecbto.ToString(), which
-											// assumes a day-first form where the day is at 1-2,
-											// the month at 4-5 and the year at 7-10. The file is
+											// The folder is built from the year, month and day of
+											// dhRecbto, as in the search path above. The file is
 											// named nProt, then "_v" and the schema version, then
 											// "-procNfe.xml".
-											PastaXMLNotaProc = string.Concat(Config.PastaXMLRemessa, "\\", Copy(TipoRetEnviNFe.protNFe[pos].infProt.dhRecbto.ToString(), 7, 4), "\\", Copy(TipoRetEnviNFe.protNFe[pos].infProt.dhRecbto.ToString(), 4, 2), "\\", Copy(TipoRetEnviNFe.protNFe[pos].infProt.dhRecbto.ToString(), 1, 2), "\\", TipoRetEnviNFe.protNFe[pos].infProt.nProt, "_v", Copy(ProcNFe.XMLSchema, (ProcNFe.XMLSchema?.Length ?? 0) - 7, 4), "-procNfe.xml");
+											PastaXMLNotaProc = string.Concat(Config.PastaXMLRemessa, "\\", Elrevia.Vcl.Units.SysUtils.FormatFloat("00", ((Elrevia.Delphi.TDateTime)TipoRetEnviNFe.protNFe[pos].infProt.dhRecbto).Year()), "\\", Elrevia.Vcl.Units.SysUtils.FormatFloat("00", ((Elrevia.Delphi.TDateTime)TipoRetEnviNFe.protNFe[pos].infProt.dhRecbto).Month()), "\\", Elrevia.Vcl.Units.SysUtils.FormatFloat("00", ((Elrevia.Delphi.TDateTime)TipoRetEnviNFe.protNFe[pos].infProt.dhRecbto).Day()), "\\", TipoRetEnviNFe.protNFe[pos].infProt.nProt, "_v", Copy(ProcNFe.XMLSchema, (ProcNFe.XMLSchema?.Length ?? 0) - 7, 4), "-procNfe.xml");
 											// The document returned by GeraXML gets the invoice's
 											// NFe element and its protNFe appended, and is then
 											// written to the same path.
@@ -798,13 +813,18 @@ using untClasseEnviNFe;
 									}
 								}
 							}
+							if (CFeVendaCanc["NFe"] == null)
+							{
+								Elrevia.Delphi.TObjectHelper.Free(CFeVendaCanc);
+								continue;
+							}
 							untClasseProcNFe.TNfeProc ProcNFe;
 							XmlDocument ConfXML2;
 							XmlNode nodeA;
 							System.Xml.XmlTextWriter textWriter = default;
 							ProcNFe = new untClasseProcNFe.TNfeProc();
 							ProcNFe.versao = Copy(ProcNFe.XMLSchema, (ProcNFe.XMLSchema?.Length ?? 0) - 7, 4);
-							PastaXMLNotaProc = string.Concat(Config.PastaXMLRemessa, "\\", Copy(TipoRetConsReciNFe.protNFe[Linha].infProt.dhRecbto.ToString(), 7, 4), "\\", Copy(TipoRetConsReciNFe.protNFe[Linha].infProt.dhRecbto.ToString(), 4, 2), "\\", Copy(TipoRetConsReciNFe.protNFe[Linha].infProt.dhRecbto.ToString(), 1, 2), "\\", TipoRetConsReciNFe.protNFe[Linha].infProt.nProt, "_v", Copy(ProcNFe.XMLSchema, (ProcNFe.XMLSchema?.Length ?? 0) - 7, 4), "-procNfe.xml");
+							PastaXMLNotaProc = string.Concat(Config.PastaXMLRemessa, "\\", Elrevia.Vcl.Units.SysUtils.FormatFloat("00", ((Elrevia.Delphi.TDateTime)TipoRetConsReciNFe.protNFe[Linha].infProt.dhRecbto).Year()), "\\", Elrevia.Vcl.Units.SysUtils.FormatFloat("00", ((Elrevia.Delphi.TDateTime)TipoRetConsReciNFe.protNFe[Linha].infProt.dhRecbto).Month()), "\\", Elrevia.Vcl.Units.SysUtils.FormatFloat("00", ((Elrevia.Delphi.TDateTime)TipoRetConsReciNFe.protNFe[Linha].infProt.dhRecbto).Day()), "\\", TipoRetConsReciNFe.protNFe[Linha].infProt.nProt, "_v", Copy(ProcNFe.XMLSchema, (ProcNFe.XMLSchema?.Length ?? 0) - 7, 4), "-procNfe.xml");
 							ConfXML2 = ProcNFe.GeraXML(PastaXMLNotaProc);
 							nodeA = ConfXML2["nfeProc"];
 							nodeA.AppendChild(ConfXML2.ImportNode(CFeVendaCanc["NFe"], true));
