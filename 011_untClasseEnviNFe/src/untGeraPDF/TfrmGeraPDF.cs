@@ -48,6 +48,7 @@ namespace untGeraPDF
             // Não exibe as telas
             if (Config.ExibirTelas == false)
             {
+                untGeraPDF.Units.untGeraPDF.executar = false;
                 Executa();
             }
             Config.Free();
@@ -164,6 +165,11 @@ namespace untGeraPDF
                             achou = true;
                         }
                     }
+                }
+                // A return file that was not found leaves the line without a PDF.
+                if (doc1.DocumentElement == null)
+                {
+                    continue;
                 }
                 retConsReciNFe = new untClasseRetConsReciNFe.TRetConsReciNFe();
                 retConsReciNFe = (untClasseRetConsReciNFe.TRetConsReciNFe)(retConsReciNFe.GerarObjeto(doc1));
