@@ -57,6 +57,7 @@ namespace untGeraPDFCCe
             config = (TConfig) config.GerarObjeto();
             if (!config.ExibirTelas)
             {
+                untGeraPDFCCe.Units.untGeraPDFCCe.executar = false;
                 this.Executa();
             }
             config.Free();
