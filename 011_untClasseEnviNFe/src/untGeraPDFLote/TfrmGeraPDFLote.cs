@@ -151,11 +151,20 @@ namespace untGeraPDFLote
                                 this.GaugeArquivo.Progress = this.GaugeArquivo.Progress + 1;
                                 this.Refresh();
                                 document = new XmlDocument();
-                                // Only DirectoryNotFoundException is caught around this loop. A
-                                // load or parse error here ends the whole run.
-                                document.Load(filesFiltered[num]);
-                                proc = new TNfeProc();
-                                proc = (TNfeProc) proc.GerarObjeto(document);
+                                // A load or parse error here is reported and the file is skipped.
+                                try
+                                {
+                                    document.Load(filesFiltered[num]);
+                                    proc = new TNfeProc();
+                                    proc = (TNfeProc) proc.GerarObjeto(document);
+                                }
+                                catch (Exception exception)
+                                {
+                                    MessageBox.Show("Erro ao ler o arquivo " + SysUtils.ExtractFileName(filesFiltered[num]) + " " + "com a seguinte mensagem: " + "\r" + "\r" + exception.Message);
+                                    TObjectHelper.Free(document);
+                                    num++;
+                                    continue;
+                                }
                                 // A blank or null CNPJPDF means no filter. Otherwise it must equal
                                 // the recipient ID exactly, with no trimming or reformatting.
                                 if (((SysUtils.Trim(untGeraPDFLote.Units.untGeraPDFLote.CNPJPDF) == "") || (untGeraPDFLote.Units.untGeraPDFLote.CNPJPDF == null)) || (untGeraPDFLote.Units.untGeraPDFLote.CNPJPDF == proc.NFe.infNFe.dest.Item))
