@@ -66,7 +66,7 @@ namespace Tests.Integrador
                     IntegradorProgram.Click(Newest("^Sair$"));
                     Assert.True(Gone(panel[1]), panel[0] + " closes");
                 }
-                // The status panel shows its screen and frees it at once: the query has run by then.
+                // The status panel shows its screen until the query has run (the screen then closes itself).
                 Thread.Sleep(1000);
                 IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Status NFe$"));
                 for (DateTime end = DateTime.Now.AddSeconds(60); !File.Exists(status) && DateTime.Now < end; Thread.Sleep(500)) { }

@@ -113,7 +113,7 @@ namespace untGerenciador
             // 65 is the NFC-e model code. The NF-e button uses 55 with this same form.
             untNFeStatusServico.Units.untNFeStatusServico.ModeloStatus = "65";
             untVars.Units.untVars.bits = "";
-            untNFeStatusServico.Units.untNFeStatusServico.frmNFeStatusServico.Show();
+            untNFeStatusServico.Units.untNFeStatusServico.frmNFeStatusServico.ShowModal();
             untNFeStatusServico.Units.untNFeStatusServico.frmNFeStatusServico.Free();
         }
 
@@ -312,7 +312,7 @@ namespace untGerenciador
             // created still sees the value from the previous click.
             untNFeStatusServico.Units.untNFeStatusServico.ModeloStatus = "55";
             untVars.Units.untVars.bits = "";
-            untNFeStatusServico.Units.untNFeStatusServico.frmNFeStatusServico.Show();
+            untNFeStatusServico.Units.untNFeStatusServico.frmNFeStatusServico.ShowModal();
             untNFeStatusServico.Units.untNFeStatusServico.frmNFeStatusServico.Free();
         }
     }
