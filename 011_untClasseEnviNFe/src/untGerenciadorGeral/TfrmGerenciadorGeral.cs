@@ -140,7 +140,7 @@ namespace untGerenciadorGeral {
 				Done = false;
 				// Setting Directory raises when the folder does not exist, so the loop steps back
 				// one day at a time until a year\month\day folder under PastaXMLRemessa is
-				// accepted.
+				// accepted or no year folder at or before that date remains.
 				while (!Done) {
 					try {
 						dlbNFes.Directory = Config.PastaXMLRemessa + "\\" + SysUtils.FormatFloat("0000", Data.Year()) + "\\" + SysUtils.FormatFloat("00", Data.Month()) + "\\" + SysUtils.FormatFloat("00", Data.Day());
@@ -150,7 +150,7 @@ namespace untGerenciadorGeral {
 						// TDateTime counts in days, so subtracting 1 gives the previous day at the
 						// same time.
 						Data -= 1;
-						Done = false;
+						Done = !ExistePastaAno(Config.PastaXMLRemessa, (int)Data.Year());
 					}
 				}
 				Config.Free();
@@ -339,8 +339,8 @@ namespace untGerenciadorGeral {
 				TStringList S = new TStringList();
 				S.Clear();
 				// The folder comes from the emission date, not from the folder being browsed.
-				// StrToDateTime parses with the current locale settings.
-				TDateTime DataEmissao = SysUtils.StrToDateTime(untGerenciadorGeral.Units.untGerenciadorGeral.NFe.infNFe.ide.dhEmi.Substring(0, 10));
+				// A year-month-day date is read by its parts; any other form uses the locale.
+				TDateTime DataEmissao = DataAnoMesDia(untGerenciadorGeral.Units.untGerenciadorGeral.NFe.infNFe.ide.dhEmi.Substring(0, 10));
 				// This is one entry with XML path, receipt date-time, protocol and a blank field,
 				// separated by "|".
 				S.Add(Config.PastaXMLRemessa + "\\" + SysUtils.FormatFloat("0000", DataEmissao.Year()) + "\\" + SysUtils.FormatFloat("00", DataEmissao.Month()) + "\\" + SysUtils.FormatFloat("00", DataEmissao.Day()) + "\\" + untGerenciadorGeral.Units.untGerenciadorGeral.RetornoConsulta.chNFe + "-nfe.xml|" + SysUtils.DateTimeToStr(untGerenciadorGeral.Units.untGerenciadorGeral.RetornoConsulta.protNFe.infProt.dhRecbto) + "|" + untGerenciadorGeral.Units.untGerenciadorGeral.RetornoConsulta.protNFe.infProt.nProt + "| |");
@@ -415,7 +415,7 @@ namespace untGerenciadorGeral {
 				TStringList S = new TStringList();
 				S.Clear();
 				int i;
-				TDateTime DataEmissao = SysUtils.StrToDateTime(untGerenciadorGeral.Units.untGerenciadorGeral.NFe.infNFe.ide.dhEmi.Substring(0, 10));
+				TDateTime DataEmissao = DataAnoMesDia(untGerenciadorGeral.Units.untGerenciadorGeral.NFe.infNFe.ide.dhEmi.Substring(0, 10));
 				// The first entry is the authorized proc file in the emission-date folder, named
 				// protocol + "_v" + the layout version on screen, followed by the address. Every
 				// part ends with "|".
@@ -428,7 +428,7 @@ namespace untGerenciadorGeral {
 				else if (untGerenciadorGeral.Units.untGerenciadorGeral.RetornoConsulta.procEventoNFe != null) {
 					for (i = 0; i <= untGerenciadorGeral.Units.untGerenciadorGeral.RetornoConsulta.procEventoNFe.Length - 1; i++) {
 						if (untGerenciadorGeral.Units.untGerenciadorGeral.RetornoConsulta.procEventoNFe[i].retEvento.infEvento.tpEvento == "110111") {
-							TDateTime DataEvento = SysUtils.StrToDate(untGerenciadorGeral.Units.untGerenciadorGeral.RetornoConsulta.procEventoNFe[i].retEvento.infEvento.dhRegEvento.Substring(0, 10));
+							TDateTime DataEvento = DataAnoMesDia(untGerenciadorGeral.Units.untGerenciadorGeral.RetornoConsulta.procEventoNFe[i].retEvento.infEvento.dhRegEvento.Substring(0, 10));
 							// Cancellation-event files are looked up in the folder of the event's
 							// registration date and use the fixed "_v1.00" suffix, not the invoice
 							// layout version.
@@ -575,6 +575,26 @@ namespace untGerenciadorGeral {
 
 		public void edtEmailExit(Object Sender) {
 			edtEmail.Text = SysUtils.Trim(edtEmail.Text);
+		}
+
+		private TDateTime DataAnoMesDia(string Texto) {
+			if (Texto.Length == 10 && Texto[4] == '-' && Texto[7] == '-') {
+				return SysUtils.EncodeDate((ushort)SysUtils.StrToInt(Texto.Substring(0, 4)), (ushort)SysUtils.StrToInt(Texto.Substring(5, 2)), (ushort)SysUtils.StrToInt(Texto.Substring(8, 2)));
+			}
+			return SysUtils.StrToDate(Texto);
+		}
+
+		private bool ExistePastaAno(string Pasta, int Ano) {
+			if (!global::System.IO.Directory.Exists(Pasta)) {
+				return false;
+			}
+			foreach (string Sub in global::System.IO.Directory.GetDirectories(Pasta)) {
+				int A;
+				if (int.TryParse(global::System.IO.Path.GetFileName(Sub), out A) && A <= Ano) {
+					return true;
+				}
+			}
+			return false;
 		}
 
 		/// <summary>
