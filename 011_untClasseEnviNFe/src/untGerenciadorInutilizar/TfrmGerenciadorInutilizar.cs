@@ -270,15 +270,18 @@ public partial class TfrmGerenciadorInutilizar : Elrevia.Vcl.TForm {
 		
 		// Only the first line is read. It must split into at least 6 fields, because fields 4 and
 		// 5 are shown.
-		System.IO.StreamReader ArquivoRetornoTXT = new System.IO.StreamReader(ArqRetorno, System.Text.Encoding.Default);
-		string LinhaDoArquivo;
-		LinhaDoArquivo = ArquivoRetornoTXT.ReadLine();
-		ArquivoRetornoTXT.Close();
-		// Lendo os campos
-		ArquivoRetorno = untRotinas.Units.untRotinas.Split(LinhaDoArquivo,"|");
-		lbMensagem.Items.Add(ArquivoRetorno[4]+" - "+ArquivoRetorno[5]);
-		lbMensagem.Refresh();
-		ArquivoRetorno.Free();
+		if (System.IO.File.Exists(ArqRetorno))
+		{
+			System.IO.StreamReader ArquivoRetornoTXT = new System.IO.StreamReader(ArqRetorno, System.Text.Encoding.Default);
+			string LinhaDoArquivo;
+			LinhaDoArquivo = ArquivoRetornoTXT.ReadLine();
+			ArquivoRetornoTXT.Close();
+			// Lendo os campos
+			ArquivoRetorno = untRotinas.Units.untRotinas.Split(LinhaDoArquivo,"|");
+			lbMensagem.Items.Add(ArquivoRetorno[4]+" - "+ArquivoRetorno[5]);
+			lbMensagem.Refresh();
+			ArquivoRetorno.Free();
+		}
 		// Liberando a Gravação dos XML após o gerenciador
 		Cfg.ExibirTelas = true;
 		Cfg.ExibirMensagens = true;
