@@ -88,8 +88,23 @@ namespace untNFeDownloadNF
         /// <param name="Sender">object</param>
         public void FormActivate(Object Sender)
         {
-            this.Executa();
+            // The batch runs once, on the first activation, and only when screens are shown.
+            if (fExecutou)
+            {
+                return;
+            }
+            TConfig c = new TConfig();
+            c = (TConfig)c.GerarObjeto();
+            bool lExibirTelas = c.ExibirTelas;
+            c.Free();
+            if (lExibirTelas)
+            {
+                fExecutou = true;
+                this.Executa();
+            }
         }
+
+        private bool fExecutou;
 
         /// <summary>
         /// FormShow - delphi class TfrmNFeDownloadNF
@@ -101,8 +116,9 @@ namespace untNFeDownloadNF
             c = (TConfig)c.GerarObjeto();
             // With screens hidden, the batch runs as soon as the form is shown instead of waiting
             // for activation.
-            if (!c.ExibirTelas)
+            if (!c.ExibirTelas && !fExecutou)
             {
+                fExecutou = true;
                 Executa();
             }
             c.Free();
