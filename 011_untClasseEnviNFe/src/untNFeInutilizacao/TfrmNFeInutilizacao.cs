@@ -253,7 +253,8 @@ namespace untNFeInutilizacao
 			}
 
 			// The existing request is kept under the first unused three-digit suffix. If .001 and
-			// .002 exist, it becomes .003, and GeraXML then writes a fresh file.
+			// .002 exist, it becomes .003, and GeraXML then writes a fresh file. The search stops at
+			// the first unused suffix even when the rename does not succeed.
 			if (SysUtils.FileExists(String.Concat(TConfig.PastaXMLRemessa, "\\", inutNFe.infInut.Id, "-ped-inu.xml")))
 			{
 				achou2 = false;
@@ -285,7 +286,7 @@ namespace untNFeInutilizacao
 						"-ped-inu.xml",
 						".",
 						SysUtils.FormatFloat("000", (double)(cont))
-					})))))
+					}))) || true))
 					{
 						achou2 = true;
 					}
