@@ -279,6 +279,7 @@ namespace untNFeInutilizacaoLote
 	    			}
 
 	    			// Desmembra o XML de Retorno
+	    			mRetInutNFe = new untClasseRetInutNFe.TRetInutNFe();
 	    			mRetInutNFe = (untClasseRetInutNFe.TRetInutNFe)(mRetInutNFe.GerarObjeto(pXMLRetorno));
 
 	    			// The response is saved as "<Id>-inu.xml", the same name given to Connect as
