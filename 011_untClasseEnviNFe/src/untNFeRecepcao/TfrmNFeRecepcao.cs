@@ -271,7 +271,14 @@ namespace untNFeRecepcao
 			}
 			catch (Exception)
 			{
+				// The caller writes the 999 line.
 				_result = false;
+				Evento.Free();
+				retEvento.Free();
+				TObjectHelper.Free(ret);
+				TObjectHelper.Free(Doc);
+				Config.Free();
+				return _result;
 			}
 	
 			ret.Save(Config.PastaXMLRetorno + "\\ret-epec-" + Copy(
