@@ -620,7 +620,7 @@ namespace untRecepcaoEvento
 										EnvEvento.evento[ind].infEvento.detEvento.gCredPresOper[Linha - Inicio].nitem = LSub.get_Strings(1);
 										EnvEvento.evento[ind].infEvento.detEvento.gCredPresOper[Linha - Inicio].vBCCredPres = LSub.get_Strings(2);
 										EnvEvento.evento[ind].infEvento.detEvento.gCredPresOper[Linha - Inicio].cCredPres = LSub.get_Strings(3);
-										if (!string.IsNullOrEmpty(SysUtils.Trim(LSub.get_Strings(3)))) 
+										if (!string.IsNullOrEmpty(SysUtils.Trim(LSub.get_Strings(4)))) 
 										{
 											EnvEvento.evento[ind].infEvento.detEvento.gCredPresOper[Linha - Inicio].gIBSCredPres = new TEventoInfEventoDetEventogCredPresOpergIBSCredPres();
 											EnvEvento.evento[ind].infEvento.detEvento.gCredPresOper[Linha - Inicio].gIBSCredPres.pCredPres = LSub.get_Strings(4);
