@@ -52,7 +52,10 @@ public class TfrmRecuperaRetorno : TForm
 	public void FormActivate(System.Object Sender)
 	{
 		
-		Executa();
+		if (!Executou)
+		{
+			Executa();
+		}
 	}
 	
 	public void FormShow(System.Object Sender)
@@ -91,8 +94,11 @@ public class TfrmRecuperaRetorno : TForm
 	
 	internal bool Abriu;
 	
+	private bool Executou;
+	
 	internal void Executa()
 	{
+		Executou = true;
 		TConfig Config = new TConfig();
 		Config = (TConfig) Config.GerarObjeto();
 		TRetConsSitNFe RetConsSit;
@@ -326,44 +332,48 @@ public class TfrmRecuperaRetorno : TForm
 
 								"A pesquisa foi feita nos arquivos dos dias anteriores até o limite de 5 anos " + "a partir da data de protocolo.", "NF-e não encontrada", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						this.FormStyle = TFormStyle.fsStayOnTop;
-						// Setting Abriu only ends the loop; NomeArq still holds the last path
-						// tried, and the procNFe name below is built from its folder.
+						// Setting Abriu only ends the loop; DOMNota stays empty, so no procNFe
+						// is written below.
 						Abriu = true;
 					}
 				}
 			}
 			
-			Nota_Proc = new TNfeProc();
-			Nota_Proc.NFe = Nota;
-			Nota_Proc.protNFe = RetConsSit.protNFe;
-			Nota_Proc.protNFe.infProt.digVal = RetConsSit.protNFe.infProt.digVal;
-			
-			Nota_Proc.versao = RetConsSit.versao;
-			
-			
-			DOMRet = new XmlDocument();
-			RetornoRemessa = Elrevia.Vcl.Units.SysUtils.ExtractFilePath(NomeArq) + Nota_Proc.protNFe.infProt.nProt + '_' + 'v' + Nota_Proc.versao + "-procNfe.xml";
-			DOMRet = Nota_Proc.GeraXML(RetornoRemessa);
-			
-			untRecuperaRetorno.Units.untRecuperaRetorno.RetornoRec = RetornoRemessa;
-
-
-            // The signature from the stored note is copied under the NFe element of the generated
-            // document.
-            if (DOMNota.DocumentElement.GetElementsByTagName("Signature").Item(0) != null)
+			// A note found in none of the folders gets no procNFe.
+			if (DOMNota.DocumentElement != null)
 			{
-				DOMRet.DocumentElement.GetElementsByTagName("NFe").Item(0).AppendChild(DOMRet.ImportNode(DOMNota.DocumentElement.GetElementsByTagName("Signature").Item(0), true));
-			}
+				Nota_Proc = new TNfeProc();
+				Nota_Proc.NFe = Nota;
+				Nota_Proc.protNFe = RetConsSit.protNFe;
+				Nota_Proc.protNFe.infProt.digVal = RetConsSit.protNFe.infProt.digVal;
+			
+				Nota_Proc.versao = RetConsSit.versao;
+			
+			
+				DOMRet = new XmlDocument();
+				RetornoRemessa = Elrevia.Vcl.Units.SysUtils.ExtractFilePath(NomeArq) + Nota_Proc.protNFe.infProt.nProt + '_' + 'v' + Nota_Proc.versao + "-procNfe.xml";
+				DOMRet = Nota_Proc.GeraXML(RetornoRemessa);
+			
+				untRecuperaRetorno.Units.untRecuperaRetorno.RetornoRec = RetornoRemessa;
+
+
+				// The signature from the stored note is copied under the NFe element of the generated
+				// document.
+				if (DOMNota.DocumentElement.GetElementsByTagName("Signature").Item(0) != null)
+				{
+					DOMRet.DocumentElement.GetElementsByTagName("NFe").Item(0).AppendChild(DOMRet.ImportNode(DOMNota.DocumentElement.GetElementsByTagName("Signature").Item(0), true));
+				}
 			
 
-			// Rewrites the file GeraXML just produced, now with the imported signature. The
-			// parameterless UTF8Encoding writes no byte-order mark.
-			xmltw1 = new XmlTextWriter(RetornoRemessa, new UTF8Encoding());
-			DOMRet.WriteTo(xmltw1);
-			xmltw1.Close();
+				// Rewrites the file GeraXML just produced, now with the imported signature. The
+				// parameterless UTF8Encoding writes no byte-order mark.
+				xmltw1 = new XmlTextWriter(RetornoRemessa, new UTF8Encoding());
+				DOMRet.WriteTo(xmltw1);
+				xmltw1.Close();
+				Nota_Proc.Free();
+			}
 			RetConsRecibo.Free();
 			Nota.Free();
-			Nota_Proc.Free();
 		}
 		
 		if (Elrevia.Delphi.Units.System.Compare(RetConsSit.cStat, "101")==0)
