@@ -252,7 +252,7 @@ public partial class TURLWebServices  {
                                         this.fNFeAutorizacao = "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeAutorizacao4";
                                         this.fNFeRetAutorizacao = "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeRetAutorizacao4";
                                         this.fNFeInutilizacao = "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeInutilizacao4";
-                                        this.fNFeEvvoNextocolo = "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeConsulta4";
+                                        this.fNFeEvvoNextocolo = "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeEvvoNextocolo4";
                                         this.fNFeStatusServico = "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeStatusServico4";
                                         this.fCadConsultaCadastro = "";
                                         this.fRecepcaoEvento = "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeRecepcaoEvento4";
