@@ -999,8 +999,8 @@ namespace untRotinas.Units
         if (NFe.infNFe.compra != null)
         {
           cdsNFe.FieldByName("compra_xNEmp").Text = NFe.infNFe.compra.xNEmp;
-          cdsNFe.FieldByName("compra_xNEmp").Text = NFe.infNFe.compra.xPed;
-          cdsNFe.FieldByName("compra_xNEmp").Text = NFe.infNFe.compra.xCont;
+          cdsNFe.FieldByName("compra_xPed").Text = NFe.infNFe.compra.xPed;
+          cdsNFe.FieldByName("compra_xCont").Text = NFe.infNFe.compra.xCont;
         }
 
         //PAG
@@ -1078,8 +1078,8 @@ namespace untRotinas.Units
           }
           catch (Exception E)
           {
-            // A connection failure is reported only when ExibirMensagens is on. Processing
-            // continues with whatever RetornoConsulta holds.
+            // A connection failure is reported only when ExibirMensagens is on; the print is then
+            // aborted, so the parsing below never runs without a query response.
             Elrevia.Delphi.Units.System.__n27183e02080b4dd4d85181a9 = E;
             if (ZConfig.ExibirMensagens) {
               System.Windows.Forms.MessageBox.Show("Falha ao tentar conexão com a SEFAZ com a seguinte mensagem: \r\r" + E.Message, "Falha na conexão",
