@@ -73,6 +73,10 @@ namespace untRotinas.Units
                 {
                     Dialogs.ShowMessage("CFe cancelada não encontrada nos últimos 5 anos."
                         + "\r" + "\r" + "ID=" + XML.infCFe.chCanc);
+                    DMCFe.Units.DMCFe.DM2.cdsCFe.Close();
+                    XML.Free();
+                    TObjectHelper.Free(Doc);
+                    Config.Free();
                     return;
                 }
                 else
@@ -200,18 +204,18 @@ namespace untRotinas.Units
                     }
                     else
                     {
-                        // With no consumer, the data comes from the Id and ide fields. The empty
-                        // fourth field is written as "||" so the signature stays in fifth
-                        // position.
+                        // With no consumer, the data comes from the canc key and emission fields.
+                        // The empty fourth field is written as "||" so the signature stays in
+                        // fifth position.
                         QRCode.GenerateBitmap(
                             SysUtils.ExtractFilePath(Application.ExecutablePath) + XML.infCFe.chCanc.Substring(3) + "-qrcode.bmp",
-                            DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("Id").AsString + '|'
-                            + SysUtils.FormatFloat("0000", DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("ide_dEmi").AsDateTime.Year())
-                            + SysUtils.FormatFloat("00", DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("ide_dEmi").AsDateTime.Month())
-                            + SysUtils.FormatFloat("00", DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("ide_dEmi").AsDateTime.Day())
-                            + SysUtils.FormatFloat("00", DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("ide_hEmi").AsDateTime.Hour())
-                            + SysUtils.FormatFloat("00", DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("ide_hEmi").AsDateTime.Minute())
-                            + SysUtils.FormatFloat("00", DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("ide_hEmi").AsDateTime.Second()) + '|'
+                            DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("canc_chCanc").AsString + '|'
+                            + SysUtils.FormatFloat("0000", DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("canc_dEmi").AsDateTime.Year())
+                            + SysUtils.FormatFloat("00", DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("canc_dEmi").AsDateTime.Month())
+                            + SysUtils.FormatFloat("00", DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("canc_dEmi").AsDateTime.Day())
+                            + SysUtils.FormatFloat("00", DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("canc_hEmi").AsDateTime.Hour())
+                            + SysUtils.FormatFloat("00", DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("canc_hEmi").AsDateTime.Minute())
+                            + SysUtils.FormatFloat("00", DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("canc_hEmi").AsDateTime.Second()) + '|'
                             + SysUtils.FormatFloat("##############0.00", (double)DMCFe.Units.DMCFe.DM2.cdsCFe.FieldByName("total_vCFe").AsCurrency) + "||"
                             + CFeConsulta.infCFe.ide.assinaturaQRCODE,
                             0, 4, ErrorCorrectionLevel.M);
