@@ -513,7 +513,10 @@ namespace untRotinas.Units
 						}
 					}
 
-					icms.Free();
+					if (itensImposto == null || Array.IndexOf(itensImposto, icms) < 0)
+					{
+						icms.Free();
+					}
 					ipi = new untClasseEnviNFe.TIpi();
 					itensImposto = Dados.infNFe.det[i].imposto.Items;
 					total = itensImposto != null ? itensImposto.Length : 0;
@@ -576,7 +579,10 @@ namespace untRotinas.Units
 						}
 					}
 
-					ipi.Free();
+					if (itensImposto == null || Array.IndexOf(itensImposto, ipi) < 0)
+					{
+						ipi.Free();
+					}
 					impostoII = new untClasseEnviNFe.TNFeInfNFeDetImpostoII();
 					itensImposto = Dados.infNFe.det[i].imposto.Items;
 					total = itensImposto != null ? itensImposto.Length : 0;
