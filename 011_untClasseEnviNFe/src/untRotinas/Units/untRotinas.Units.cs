@@ -61,13 +61,19 @@ namespace untRotinas.Units {
         {
             MemoryStream ms     = new MemoryStream(value);
             GZipStream   zip    = new GZipStream(ms,CompressionMode.Decompress);
-            ASCIIEncoding codec;
+            UTF8Encoding codec;
             String retorno;
             byte[] buffer = new byte[500000];
+            MemoryStream saida = new MemoryStream();
+            int lidos;
 
-            zip.Read(buffer,0,buffer.Length);
-            codec = new ASCIIEncoding();
-            retorno = codec.GetString(buffer);
+            while ((lidos = zip.Read(buffer,0,buffer.Length)) > 0)
+            {
+                saida.Write(buffer,0,lidos);
+            }
+            codec = new UTF8Encoding();
+            retorno = codec.GetString(saida.ToArray());
+            saida.Close();
             Delphi.TObjectHelper.Free(codec);
             zip.Close();
             ms.Close();
