@@ -61,6 +61,8 @@ namespace untRotinas.Units
                 }
                 var pdfNFe = "";
                 var pdfCCe = "";
+                protocoloCancelamento = "";
+                anexos = new TStringList();
                 if (tConfig.EnviarPDF && gerarPDF == "S")
                 {
                     GeraLog("EnviaEmail - Iniciando geração do PDF da NFe", tConfig);
@@ -99,7 +101,7 @@ namespace untRotinas.Units
                 tNfeProc = (TNfeProc)tNfeProc.GerarObjeto(xmlDocument);
                 // A cancellation file may be either a ProcCancNFe or a cancellation event. It is
                 // first parsed as ProcCancNFe, and any exception falls back to the event layout.
-                // If both fail, protocoloCancelamento is left unchanged and the file is still
+                // If both fail, protocoloCancelamento is left empty and the file is still
                 // attached later.
                 if (!string.IsNullOrEmpty(arquivoCancelamento))
                 {
