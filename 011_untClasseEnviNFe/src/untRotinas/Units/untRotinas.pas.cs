@@ -197,6 +197,7 @@ namespace untRotinas.Units
 					// anexa o XML da CC-e na mensagem
 					Email.Attachments.Add(new System.Net.Mail.Attachment(ArqEvento));
 					// ListaAnexos is only read by the TLS batch file below.
+					ListaAnexos.Clear();
 					ListaAnexos.Add(ArqEvento);
 					// anexa o PDF da CC-e na mensagem
 					if (Elrevia.Delphi.Units.System.__n5c13c701d68c16d38d30a747(procEvento.evento.infEvento.tpEvento, "110110") == 0 && Config.EnviarPDFCCe)
