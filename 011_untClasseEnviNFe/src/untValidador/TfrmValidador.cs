@@ -59,13 +59,13 @@ namespace untValidador
 		
 		internal void TestaData(string Registro, string Campo, string Valor, bool Obrigatorio)
 		{
-			// Dates are only parsed when the field is required and not blank. StrToDate follows
-			// the current date settings, not the format named in the message.
+			// Dates are only parsed when the field is required and not blank. Parsing uses the
+			// format named in the message, whatever the current date settings are.
 			if (Obrigatorio && (SysUtils.Trim(Valor) ?? "") != "")
 			{
 				try
 				{
-					SysUtils.StrToDate(SysUtils.Trim(Valor));
+					System.DateTime.ParseExact(SysUtils.Trim(Valor), "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 				}
 				catch (System.Exception)
 				{
