@@ -384,6 +384,10 @@ namespace untVisualizador
 
 		public void sbConsultarClick(Object Sender)
 		{
+			if (untVisualizador.Units.untVisualizador.Dados == null || untVisualizador.Units.untVisualizador.Dados.NFe == null)
+			{
+				return;
+			}
 			pnlDANFE.Caption = "Consultando NFe... Aguarde...";
 			pnlDANFE.Visible = true;
 			pnlDANFE.Refresh();
@@ -418,8 +422,9 @@ namespace untVisualizador
 			}
 			retConsSitNFe = (TRetConsSitNFe) retConsSitNFe.GerarObjeto(doc1);
 			// A protocol already loaded from the file is kept. The one in the response is used
-			// only when Dados has none.
-			if (untVisualizador.Units.untVisualizador.Dados.protNFe == null)
+			// only when Dados has none or has one without a protocol number; a response without
+			// one leaves the empty protocol of a bare NFe in place for printing.
+			if ((untVisualizador.Units.untVisualizador.Dados.protNFe == null || untVisualizador.Units.untVisualizador.Dados.protNFe.infProt == null || string.IsNullOrEmpty(untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.nProt)) && retConsSitNFe.protNFe != null)
 			{
 				untVisualizador.Units.untVisualizador.Dados.protNFe = retConsSitNFe.protNFe;
 			}
@@ -435,10 +440,10 @@ namespace untVisualizador
 			{
 				text1 = "NFe";
 			}
-			// Without a protocol, the status code and reason from the response are shown instead.
-			// Only cStat "217" is reported as "não existe". Every other code is reported as
-			// "rejeitada".
-			if (untVisualizador.Units.untVisualizador.Dados.protNFe != null)
+			// Without a protocol number, the status code and reason from the response are shown
+			// instead. Only cStat "217" is reported as "não existe". Every other code is reported
+			// as "rejeitada".
+			if (untVisualizador.Units.untVisualizador.Dados.protNFe != null && untVisualizador.Units.untVisualizador.Dados.protNFe.infProt != null && !string.IsNullOrEmpty(untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.nProt))
 			{
 				lblAutorizacao.Caption = untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.nProt + " em " + Elrevia.Delphi.Units.System.Copy(System.Convert.ToString(untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.dhRecbto), 1, 10) + " as " + SysUtils.TimeToStr((TDateTime) untVisualizador.Units.untVisualizador.Dados.protNFe.infProt.dhRecbto);
 				lblAutorizacao.Font.Color = TColor.clYellow;
