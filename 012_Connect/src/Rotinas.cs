@@ -33,9 +33,9 @@ namespace Connect
         public static string GZipCompress(XmlDocument XML)
         {
             string sTempXML = XML.InnerXml;
-            // ASCII encoding turns every non-ASCII character into '?', so the prefix counts these
-            // single-byte characters, not the original text.
-            byte[] bufferXML = System.Text.Encoding.ASCII.GetBytes(sTempXML);
+            // UTF-8 encoding keeps non-ASCII characters as multi-byte sequences, so the prefix counts
+            // the encoded bytes, not the characters of the original text.
+            byte[] bufferXML = System.Text.Encoding.UTF8.GetBytes(sTempXML);
 
             MemoryStream msZipStream = new MemoryStream();
             // leaveOpen is true so the memory stream survives disposing the GZip stream, which
