@@ -262,6 +262,10 @@ namespace Elrevia.Delphi.Units
                                     }
                                     while (num1 <= length);
                                 }
+                                if (num3 != 0)
+                                {
+                                    num2 = (num2 == MinValue) ? num2 : -num2;
+                                }
                             }
                             else
                             {
