@@ -17,21 +17,16 @@ namespace Taldara.Rave
 		public int Pos;
 
 		/// <summary>
-		/// Appends one marked command to Data. A null Data is counted as length zero, so the first
-		/// call works without SetRPTF.
+		/// Appends the commands to Data as they are, with nothing between them. A null Data is
+		/// counted as empty, so the first call works without SetRPTF.
 		/// </summary>
 		public void AddRPTF(String RPTFStr)
 		{
-			GlobalVars.SetLength(ref Data, (Data == null ? 0 : Data.Length) + 1);
-			// Puts the character with code 2 in front of the command, so every command added here
-			// starts with that marker inside Data.
-			RPTFStr = RPTFStr.Insert(0, Convert.ToString(Convert.ToChar(2)));
-			
 			Data += RPTFStr;
 		}
 
 		/// <summary>
-		/// Replaces all commands at once with no marker added. Passing null leaves Data null, which
+		/// Replaces all commands at once. Passing null leaves Data null, which
 		/// AddRPTF then treats as empty.
 		/// </summary>
 		public void SetRPTF(String RPTFStr)
