@@ -324,12 +324,15 @@ namespace Taldara.Rave
 								try
 								{
 									// Memo fields are not blobs: their buffer is sized from
-									// DataSize without copying any content, so the row receives
-									// that many bytes from a stream whose content this method
-									// never writes.
+									// DataSize and filled with the field's data.
 									if (!(Elrevia.Delphi.Units.System.__nef0726f7190bd53527b35cfc(xvDataSet.Fields[xiFldCnt]) as TField.__n0a334d9a714ffb93c2afa89e).IsBlob())
 									{
 										xvMemStream.SetSize(xvDataSet.Fields[xiFldCnt].DataSize);
+										byte[] xvFieldData = xvDataSet.Fields[xiFldCnt].AsBytes;
+										if (xvFieldData != null)
+										{
+											Array.Copy(xvFieldData, xvMemStream.Memory, Math.Min(xvFieldData.Length, (int) xvMemStream.Size));
+										}
 									}
 									else
 									{
