@@ -735,10 +735,10 @@ namespace Taldara.Rave
         {
             double V;
             bool B = false;
-            // A linked calculation that reports null is skipped entirely, so it neither adds to
+            // Unless CountNulls is set, a linked calculation that reports null is skipped entirely, so it neither adds to
             // the total nor raises the count. Without a linked calculation the data field is
             // always read.
-            if (CalcVar == null || !CalcVar.IsNull)
+            if (CountNulls || CalcVar == null || !CalcVar.IsNull)
             {
                 // The constant and function arguments are fixed at 0 and cfNone here, so a total
                 // reads its source raw. OnCalcValue may adjust each value before it is added.
