@@ -72,6 +72,7 @@ namespace Taldara.Rave
         /// </summary>
         protected internal override void Loaded()
         {
+            base.Loaded();
             CreateEvent();
         }
 
@@ -581,7 +582,7 @@ namespace Taldara.Rave
             for (I = loopVar2; I <= loopVar3; I++)
             {
                 Report = ((TRaveReport) ReportsList[I]);
-                if (Taldara.Rave.Units.RpDefine.RavePos(Taldara.Rave.Units.RpDefine.RaveUpperCase(Report.Category), UCategories) > 0)
+                if (Taldara.Rave.Units.RpDefine.RavePos(";" + Taldara.Rave.Units.RpDefine.RaveUpperCase(Report.Category) + ";", UCategories) > 0)
                 {
                     if (FullNames)
                     {
