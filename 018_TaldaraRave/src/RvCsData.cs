@@ -176,23 +176,24 @@ namespace Taldara.Rave
         do
         {
           NewMirror = null;
-          MirrorValue = RvData.ProcessDataStr(this, DataView, DataField);
+          TRaveDataMirrorSection CurSection = (TRaveDataMirrorSection)(TempComp);
+          MirrorValue = RvData.ProcessDataStr(CurSection, CurSection.DataView, CurSection.DataField);
           // The script event may rewrite the field value before it is matched.
-          if (FOnMirrorValue != null)
+          if (CurSection.FOnMirrorValue != null)
           {
-            FOnMirrorValue.Value = MirrorValue;
-            FOnMirrorValue.Execute();
-            MirrorValue = FOnMirrorValue.Value;
+            CurSection.FOnMirrorValue.Value = MirrorValue;
+            CurSection.FOnMirrorValue.Execute();
+            MirrorValue = CurSection.FOnMirrorValue.Value;
           }
           int Temp8 = 0;
-          int Temp9 = DataMirrors.Count - 1;
+          int Temp9 = CurSection.DataMirrors.Count - 1;
           int Temp10 = Temp8;
           if (Temp9 >= Temp10)
           {
             Temp9++;
             do
             {
-              DataMirror = DataMirrors.get_Items(Temp10) as TRaveDataMirror;
+              DataMirror = CurSection.DataMirrors.get_Items(Temp10) as TRaveDataMirror;
               // Only the first default entry is taken. A later exact match still overrides it,
               // because the match breaks out of the loop.
               if (DataMirror.IsDefault && (NewMirror == null))
@@ -201,7 +202,7 @@ namespace Taldara.Rave
               }
               // CompareCase chooses between a case-sensitive and a case-insensitive comparison.
               // For example, "abc" matches "ABC" only when CompareCase is false.
-              if ((CompareCase && (SysUtils.WideCompareStr(MirrorValue, DataMirror.DataValue) == 0)) || (!CompareCase && (RpDefine.RaveCompareText(MirrorValue, DataMirror.DataValue) == 0)))
+              if ((CurSection.CompareCase && (SysUtils.WideCompareStr(MirrorValue, DataMirror.DataValue) == 0)) || (!CurSection.CompareCase && (RpDefine.RaveCompareText(MirrorValue, DataMirror.DataValue) == 0)))
               {
                 NewMirror = DataMirror.SectionMirror;
                 break;
