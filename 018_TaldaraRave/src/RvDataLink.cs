@@ -322,6 +322,7 @@ namespace Taldara.Rave
 		public TDataConnection(TRaveDataLink ADataLink)
 		{
 			this.FDataLink = ADataLink;
+			this.FConnectionHandle = -1;
 		}
 
 
