@@ -113,6 +113,7 @@ namespace Taldara.Rave
                 RecType = Data.ReadByte();
                 Data.Read(ref FMajorVersion);
                 Data.Read(ref FMinorVersion);
+                Data.Read(ref FCompileDate);
                 UsedModules = new TList();
                 Params = new TList();
                 ForwardRefList = new TStringList();
@@ -132,7 +133,10 @@ namespace Taldara.Rave
                     }
                     else
                     {
-                        AddModule(ModuleName_);
+                        if (AddModule(ModuleName_) == null)
+                        {
+                            UsedModules.Add(null);
+                        }
                     }
                 }
                 FScope = new TScopeManager(null, this);
