@@ -460,8 +460,8 @@ namespace Taldara.Rave {
 		
 		/// <summary>
 		/// FRaveInstanceSize of -1 means not yet computed. The size is the parent's instance size
-		/// plus the Size of every entry's BaseType in TypeList; for example, a parent of 8 plus two
-		/// entries of size 4 gives 16. The result is cached, so members added later are not
+		/// plus the Size of every field entry's BaseType in TypeList; for example, a parent of 8 plus two
+		/// fields of size 4 gives 16. The result is cached, so members added later are not
 		/// counted.
 		/// </summary>
 		protected internal int GetRaveInstanceSize() {
@@ -483,9 +483,11 @@ namespace Taldara.Rave {
 						object MemberObject;
 						MemberObject = this.FTypeList.get_Objects(Index);
 						MemberData = MemberObject as TStructureMember;
-						// Every entry in the list is added here, methods and properties as well as
-						// fields.
-						FRaveInstanceSize += MemberData.BaseType.Size;
+						// Only field entries are added here; methods and properties take no
+						// instance space.
+						if (MemberData.MemberType == TMemberType.mtField) {
+							FRaveInstanceSize += MemberData.BaseType.Size;
+						}
 						Index++;
 					} while (!(Index == Last));
 				}
