@@ -4517,9 +4517,9 @@ namespace Taldara.Rave
             {
                 CalcWidth = RpRPTF.RPTFTextWidth(this, Text);
             }
-            // The pixel width is converted to inches at XDPI and scaled by ScaleX/100. Example:
-            // 600 px at 600 dpi with scale 100 gives 1.0 in.
-            result = XI2U(((TempNum = CalcWidth * FScaleX / (FXDPI * 100.0))) == 0 ? 0 : (float.IsPositiveInfinity((float)TempNum) ? float.MaxValue : (float.IsNegativeInfinity((float)TempNum) ? float.MinValue : TempNum)));
+            // The pixel width is converted to inches at XDPI and divided by ScaleX*Zoom/10000, as
+            // in XD2I. Example: 600 px at 600 dpi with scale and zoom 100 gives 1.0 in.
+            result = XI2U(((TempNum = CalcWidth * 10000.0 / (FXDPI * FScaleX * FZoom))) == 0 ? 0 : (float.IsPositiveInfinity((float)TempNum) ? float.MaxValue : (float.IsNegativeInfinity((float)TempNum) ? float.MinValue : TempNum)));
             return result;
         }
 
