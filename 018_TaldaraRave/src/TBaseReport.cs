@@ -3122,7 +3122,7 @@ namespace Taldara.Rave
 			}
 			else
 				TempWidth = Taldara.Rave.Units.RpRPTF.RPTFTextWidth(this ,Text);
-			result = XI2U(TempWidth * FScaleX / (FXDPI * 100f));
+			result = XI2U(TempWidth * 100f / (FXDPI * FScaleX));
 			return result;
 		}
 		public int MemoLines(TBaseMemoBuf MemoBuf)
@@ -3348,8 +3348,8 @@ namespace Taldara.Rave
 			return result;
 		}
 		/// <summary>
-		/// A negative width is in thousandths of an inch scaled to device pixels, with a minimum of
-		/// 1. At scale and zoom 100, -10 at 600 dpi gives 6 px.
+		/// A negative width is in hundredths of an inch, as in SetPen, scaled to device pixels, with
+		/// a minimum of 1. At scale and zoom 100, -1 at 600 dpi gives 6 px.
 		/// </summary>
 		public Elrevia.Vcl.TPen CreatePen(Elrevia.Vcl.TColor NewColor,Elrevia.Vcl.TPenStyle NewStyle,int NewWidth,Elrevia.Vcl.TPenMode NewMode)
 		{
