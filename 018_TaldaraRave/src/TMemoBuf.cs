@@ -782,7 +782,7 @@ namespace Taldara.Rave
 			{
 				// The host state that resumes after the inserted text is written just past it, so
 				// the inserted runs do not carry over into the host text that follows.
-				string StateAtPos = RpRPTF.StateToRPTF(GetStateAtPos(BufPos+MemoBuf.Size));
+				string StateAtPos = HasRPTF() ? RpRPTF.StateToRPTF(GetStateAtPos(BufPos+MemoBuf.Size)) : RpRPTF.StateToRPTF(RpRPTF.GetBaseRPTFState());
 				AddRPTFString(StateAtPos, BufPos+MemoBuf.Size);
 				for (I = 0; I < MemoBuf.FRPTFList.Count; I++)
 				{
@@ -825,6 +825,17 @@ namespace Taldara.Rave
 			if (Buffer == null)
 			{
 				FBuffer = new System.Text.StringBuilder();
+			}
+			if (HasRPTF())
+			{
+				for (int I = 0; I < FRPTFList.Count; I++)
+				{
+					DefaultInstance R_ = FRPTFList[I] as DefaultInstance;
+					if (R_.Pos >= BufPos)
+					{
+						R_.Pos += Text != null ? Text.Length : 0;
+					}
+				}
 			}
 			Buffer.Insert(BufPos, Text);
 		}
@@ -870,9 +881,9 @@ namespace Taldara.Rave
 					}
 				}
 			}
-			if (BufPos < Size && BufPos >= 0 && DelLen < Size-BufPos)
+			if (BufPos < Size && BufPos >= 0 && DelLen <= Size-BufPos)
 			{
-				Buffer.Remove(BufPos-1, DelLen);
+				Buffer.Remove(BufPos, DelLen);
 			}
 		}
 
@@ -921,8 +932,8 @@ namespace Taldara.Rave
 			}
 			if (Index >= 0)
 			{
-				// Pos is set to one past the 0-based match index.
-				Pos = Index+1;
+				// Pos is set to the 0-based match index.
+				Pos = Index;
 				Result = true;
 			}
 			return Result;
@@ -1194,7 +1205,7 @@ namespace Taldara.Rave
 			}
 			TBaseReport _with0 = BaseReport;
 			_with0.AdjustLine();
-			if (HasRPTF())
+			if (HasRPTF() && _with0.LineHeightMethod == TLineHeightMethod.lhmFont)
 			{
 				FMaxHeight = Height;
                 Result = PrintLines(0, PrintTabs);
@@ -1206,7 +1217,11 @@ namespace Taldara.Rave
                 // Without format codes, the height becomes a line count. The 0.00001 stops
                 // rounding error from losing a line, for example when 3.0 / 1.0 comes out as
                 // 2.9999.
-                Result = PrintLines((int)Elrevia.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(0.00001 + Height / _with0.LineHeight), PrintTabs);
+                int LineCount = (int)Elrevia.Delphi.Units.System.__nc995c433d07adee8dfab3c3e(0.00001 + Height / _with0.LineHeight);
+                if (LineCount > 0)
+                {
+                    Result = PrintLines(LineCount, PrintTabs);
+                }
 			}
 			return Result;
 		}
