@@ -155,7 +155,7 @@ namespace Taldara.Rave
 										NewCodePage = TCodePage128.cpCodeC;
 										break;
 									case 101:
-										NewCodePage = TCodePage128.cpCodeB;
+										NewCodePage = TCodePage128.cpCodeA;
 										break;
 								}
 							}
