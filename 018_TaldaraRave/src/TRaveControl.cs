@@ -607,7 +607,7 @@ namespace Taldara.Rave
     }
 
     /// <summary>
-    /// Same as SetWidth for the vertical axis. The bottom-anchor shift here is not skipped while
+    /// Same as SetWidth for the vertical axis. The bottom-anchor shift here is also skipped while
     /// loading.
     /// </summary>
     protected internal virtual void SetHeight(double Value)
@@ -615,7 +615,7 @@ namespace Taldara.Rave
       if (Units.RvUtil.FNE(Value, FHeight)) 
       {
         AnchorAdjustAll(false, 0F, 0F, true, FHeight, Value);
-        if (VAnchor == TRaveVAnchor.anvBottom) 
+        if (VAnchor == TRaveVAnchor.anvBottom && (ControlStyle & TRaveComponentStyleSet.rcsLoading) == 0) 
         {
           FTop = CheckFinite(FTop + (FHeight - Value));
         }
