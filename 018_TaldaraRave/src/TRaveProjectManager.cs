@@ -231,7 +231,7 @@ namespace Taldara.Rave
             ClearIncludedList(DataObjectList);
             Included = true;
             AReport.Included = true;
-            IncludeReferences(AReport, false);
+            IncludeReferences(AReport, true);
         }
 
         /// <summary>
@@ -255,11 +255,11 @@ namespace Taldara.Rave
             finally
             {
                 TObjectHelper.Free(helper);
+                // ExportList is freed even if SaveToStreamHelper throws, so later full saves are
+                // not filtered by it.
+                TObjectHelper.Free(ExportList);
+                ExportList = null;
             }
-            // ExportList is freed only on success; if SaveToStreamHelper throws it stays set and
-            // later full saves would be filtered by it.
-            TObjectHelper.Free(ExportList);
-            ExportList = null;
         }
 
         public TRaveReport FindReport([In] string AName, [In] bool AIsFullName)
@@ -698,10 +698,10 @@ namespace Taldara.Rave
             {
                 ExportList = Items;
                 SaveToStream(stream);
-                ExportList = null;
             }
             finally
             {
+                ExportList = null;
                 TObjectHelper.Free(stream);
             }
         }
