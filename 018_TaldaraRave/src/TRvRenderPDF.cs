@@ -723,7 +723,7 @@
 			Elrevia.Vcl.TFormatSettings vSettings = default(Elrevia.Vcl.TFormatSettings);
 			Elrevia.Vcl.Units.SysUtils.GetLocaleFormatSettings(1033, ref vSettings);
 			vSettings.ShortDateFormat = "yyyy/mm/dd";
-			vSettings.LongDateFormat = "hh:mm:ss";
+			vSettings.LongTimeFormat = "hh:mm:ss";
 			string S = Elrevia.Vcl.Units.SysUtils.FormatDateTime(vSettings.ShortDateFormat + " hh:nn:ss", Value);
 			result = CopyStr(S, 1, 4) + CopyStr(S, 6, 2) + CopyStr(S, 9, 2);
 			result = result + CopyStr(S, 12, 2) + CopyStr(S, 15, 2) + CopyStr(S, 18, 2);
