@@ -278,11 +278,12 @@ namespace Taldara.Rave
 			// then becomes the one owned by the image's picture.
 			if (FImage == null || !Equals(FImage.Parent, FScrollBox))
 			{
+				bool OwnBitmap = FImage == null;
 				FImage = new Elrevia.Vcl.TImage(Elrevia.Vcl.TComponentHelper.get_Owner(FScrollBox));
 				FImage.Parent = FScrollBox;
 				FImage.Align = Elrevia.Vcl.TAlign.alNone;
 				FImage.AutoSize = true;
-				if (FBitmap != null)
+				if (FBitmap != null && OwnBitmap)
 				{
 					object OldBitmap = FBitmap;
 					Elrevia.Vcl.Units.SysUtils.FreeAndNil(ref OldBitmap);
@@ -705,11 +706,11 @@ namespace Taldara.Rave
 			IT.Left = Margin;
 			SB = FScrollBox;
 			HSB = SB.HorzScrollBar;
-			HSB.Position = FSaveHorzPos;
 			HSB.Range = checked((int)(FBitmap.Width + 2 * Margin));
+			HSB.Position = FSaveHorzPos;
 			VSB = SB.VertScrollBar;
-			VSB.Position = FSaveVertPos;
 			VSB.Range = checked((int)(FBitmap.Height + 2 * Margin));
+			VSB.Position = FSaveVertPos;
 		}
 		protected internal override void PageEnd()
 		{
