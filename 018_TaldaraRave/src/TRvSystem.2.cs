@@ -286,6 +286,7 @@ namespace Taldara.Rave
         		// print or preview renderers take their macros from that copy.
         		this.StorageMacroData = BaseReport.MacroData;
         		this.Aborted = BaseReport.Aborted;
+        		FOnOverrideStatus(this, TOverrideMode.omWait, ref StatusForm);
         	} 
         	finally
         	{ 
