@@ -347,6 +347,10 @@ namespace Taldara.Rave
 					// the writer is freed.
 					StorageMacroData = BaseReport.MacroData;
 					Aborted = BaseReport.Aborted;
+					if(!(Aborted))
+					{
+						FOnOverrideStatus(this, TOverrideMode.omWait, ref StatusForm);
+					} /* if */
 				}
 				finally
 				{
