@@ -154,9 +154,9 @@ public partial class TSystemPreview: MarshalByRefObject, IDisposable, IPersisten
 	public TPen GridPen	
 	{
 		get { TPen result = FGridPen; return result; }
-		// Stores the given pen reference itself, replacing the owned pen without freeing it.
-		// Dispose then frees the pen assigned here.
-		set { FGridPen = value; }
+		// Copies the given pen's settings into the owned pen; the caller keeps its own pen.
+		// Dispose frees only the owned pen.
+		set { FGridPen.Assign(value); }
 	}
 
 	[Browsable(true)]
