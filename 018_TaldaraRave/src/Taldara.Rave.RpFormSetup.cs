@@ -264,10 +264,14 @@ namespace Taldara.Rave {
                 if (SelectionRB.Checked) {
                     FilePrinter.Selection = SelectionED.Text;
                 } else if (PagesRB.Checked) {
-                    // StrToInt raises an exception on empty or non-numeric text, unlike
-                    // TryStrToInt, which is used for copies.
-                    FilePrinter.FirstPage = Elrevia.Vcl.Units.SysUtils.StrToInt(FromED.Text);
-                    FilePrinter.LastPage = Elrevia.Vcl.Units.SysUtils.StrToInt(ToED.Text);
+                    // Empty or non-numeric text leaves the default bound in place, as TryStrToInt
+                    // does for copies.
+                    if (Elrevia.Vcl.Units.SysUtils.TryStrToInt(FromED.Text, out int fromPage)) {
+                        FilePrinter.FirstPage = fromPage;
+                    }
+                    if (Elrevia.Vcl.Units.SysUtils.TryStrToInt(ToED.Text, out int toPage)) {
+                        FilePrinter.LastPage = toPage;
+                    }
                 }
                 if ((system.SystemSetups & TSystemSetups.ssAllowCopies) != 0) {
                     if (Elrevia.Vcl.Units.SysUtils.TryStrToInt(CopiesED.Text, out tempCopies)) {
