@@ -495,6 +495,7 @@ namespace Taldara.Rave
             if (!this.Disposed_)
             {
                 Taldara.Rave.Units.RpRender.RaveUnRegisterRender(this.DisplayName, this);
+                this.CloseInternalNDRStream();
                 global::System.Object o = this.FMacroData;
                 Elrevia.Vcl.Units.SysUtils.FreeAndNil(ref o);
                 this.FMacroData = o as global::Elrevia.Vcl.TStringList;
@@ -503,11 +504,29 @@ namespace Taldara.Rave
             }
         }
 
+        /// <summary>
+        /// Closes a stream that Render opened on InputFileName. It stays open after Render, as
+        /// the preview renders further pages from it, until the next Render or Dispose.
+        /// </summary>
+        protected internal void CloseInternalNDRStream()
+        {
+            if (this.IsInternalNDRStream)
+            {
+                global::System.Object o = this.FNDRStream;
+                Elrevia.Vcl.Units.SysUtils.FreeAndNil(ref o);
+                this.FNDRStream = null;
+                this.IsInternalNDRStream = false;
+            }
+        }
+
         public virtual void Render([DefaultParameterValue(null)] global::Elrevia.Vcl.TStream ANDRStream)
         {
             // A nested call made while a render is running does nothing.
             if (!this.Rendering)
             {
+                // A stream opened by an earlier Render is read to its end: it is closed, and
+                // InputFileName is opened anew below.
+                this.CloseInternalNDRStream();
                 if (ANDRStream != null)
                 {
                     this.FNDRStream = ANDRStream;
@@ -532,7 +551,8 @@ namespace Taldara.Rave
         {
             this.InputFileName = AInputFileName;
             // Clearing the stream first makes Render open InputFileName instead of reusing an
-            // earlier stream.
+            // earlier stream; one that Render opened itself is closed.
+            this.CloseInternalNDRStream();
             this.FNDRStream = null;
             this.Render((global::Elrevia.Vcl.TStream)null);
         }
@@ -812,7 +832,9 @@ namespace Taldara.Rave
             }
             set
             {;
+                // A stream set from outside is the caller's, so it is not closed here.
                 this.FNDRStream = value;
+                this.IsInternalNDRStream = false;
             }
         }
 
