@@ -788,7 +788,7 @@ namespace Taldara.Rave
 			bool Result;
 			// One byte at the offset, where any non-zero value means true.
 			if (Ptr > 0) Result = System.BitConverter.ToBoolean(((TRaveBaseDataView) Parent).ActiveDataRow().DataPtr, Ptr);
-			else Result = (NullText ?? "") == (TextTrue ?? "");
+			else Result = !string.IsNullOrEmpty(TextTrue) && NullText == TextTrue;
 			return Result;
 		}
 
