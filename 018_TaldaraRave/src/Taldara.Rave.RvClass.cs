@@ -490,7 +490,7 @@ namespace Taldara.Rave
                     Local_sh.WriteByte(1);
                     Local_sh.WriteIndex(System.Math.Abs(Value));
                 }
-                else if (Value < 0 && System.Math.Abs(Value) < 268435456)
+                else if (Value < 0 && Value > -268435456)
                     {
                         Local_sh.WriteByte(2);
                         Local_sh.WriteIndex(System.Math.Abs(Value));
