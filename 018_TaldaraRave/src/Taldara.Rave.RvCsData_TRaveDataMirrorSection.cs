@@ -245,24 +245,25 @@ namespace Taldara.Rave
         do
         {
           AParentControl = null;
-          DataValue = Taldara.Rave.Units.RvData.ProcessDataStr(this, DataView, DataField);
-          if (FOnMirrorValue != null)
+          Taldara.Rave.TRaveDataMirrorSection Current = (Dummy as Taldara.Rave.TRaveDataMirrorSection);
+          DataValue = Taldara.Rave.Units.RvData.ProcessDataStr(Current, Current.DataView, Current.DataField);
+          if (Current.FOnMirrorValue != null)
           {
             // Lets the handler rewrite the field value before matching. For example, a handler
             // could map "01" to "Jan".
-            FOnMirrorValue.Value = DataValue;
-            FOnMirrorValue.Execute();
-            DataValue = FOnMirrorValue.Value;
+            Current.FOnMirrorValue.Value = DataValue;
+            Current.FOnMirrorValue.Execute();
+            DataValue = Current.FOnMirrorValue.Value;
           }
           int n = 0;
-          int lvb = DataMirrors.Count - 1;
+          int lvb = Current.DataMirrors.Count - 1;
           int i = n;
           if (lvb >= i)
           {
             n = lvb + 1;
             do
             {
-              DataMirror = (DataMirrors.get_Items(i) as Taldara.Rave.TRaveDataMirror);
+              DataMirror = (Current.DataMirrors.get_Items(i) as Taldara.Rave.TRaveDataMirror);
               // Remembers the first default entry only. It is used when the loop ends without an
               // exact match.
               if (DataMirror.IsDefault && AParentControl == null)
@@ -271,7 +272,7 @@ namespace Taldara.Rave
               }
               // WideCompareStr is used when CompareCase is true, RaveCompareText otherwise. With
               // CompareCase false, "abc" matches "ABC".
-              if (CompareCase && (Elrevia.Vcl.Units.SysUtils.WideCompareStr(DataValue, DataMirror.DataValue) == 0) || !CompareCase && (Taldara.Rave.Units.RpDefine.RaveCompareText(DataValue, DataMirror.DataValue) == 0))
+              if (Current.CompareCase && (Elrevia.Vcl.Units.SysUtils.WideCompareStr(DataValue, DataMirror.DataValue) == 0) || !Current.CompareCase && (Taldara.Rave.Units.RpDefine.RaveCompareText(DataValue, DataMirror.DataValue) == 0))
               {
                 AParentControl = DataMirror.SectionMirror;
                 break;
