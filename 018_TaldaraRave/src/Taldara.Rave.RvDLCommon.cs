@@ -143,7 +143,7 @@ namespace Taldara.Rave
 			else
 				this.AllocateSpace((NativeData != null ? NativeData.Length : 0) + 6 * 2);
 			this.AddingNative();
-			this.WriteStr(NativeData);
+			this.WriteStr(NativeData ?? "");
 			this.FFieldIndex++;
 		}
 		
