@@ -268,13 +268,15 @@ namespace Taldara.Rave {
         /// <remarks>Useful for implementing a "lookahead."</remarks>
         public virtual bool CheckBeforeEOF() {
             bool Result;
-            // When already Saving, only the pointer is put back. Calling SaveState would raise
+            // When already Saving, only the pointer and the EOF flag are put back. Calling SaveState would raise
             // because saves do not nest.
             if (Saving) {
                 SaveValueListPtr = ValueListPtr;
+                bool SaveEOF = AtEOF;
                 Next();
                 Result = !Eof();
                 ValueListPtr = SaveValueListPtr;
+                AtEOF = SaveEOF;
             } else {
                 SaveState();
                 Next();
@@ -533,6 +535,7 @@ namespace Taldara.Rave {
                 // when the flag is false.
                 AtEOF = _ddv.RaveDataSystem.ReadBool();
                 if (AtEOF) {
+                    if (EventType == 1) { FEmpty = true; }
                     if (Saving) {
                         // While Saving, an empty result on the first fetch still needs a node, so
                         // that a replay sees an rtLast node with no data and reports Empty.
