@@ -185,7 +185,9 @@ namespace Taldara.Rave
 		public TConstID AddConst(string ID, TBaseType BaseType, ref object Data)
 		{
 			TConstID Result;
-			TConstID IDObject = default(TConstID);
+			// The constant's data is a block of BaseType.Size bytes.
+			byte[] DataBytes = Data as byte[];
+			TConstID IDObject = new TConstID(ID, BaseType, ref DataBytes, BaseType.Size);
 			TConstID Output = (TConstID)IDManager.Add(IDObject);
 			if (Output == null)
 			{
