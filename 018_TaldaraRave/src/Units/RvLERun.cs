@@ -26,8 +26,7 @@ namespace Taldara.Rave.Units
         }
         /// <summary>
         /// Looks up or creates the list for the module, upper-casing the name so lookups ignore
-        /// case. It never adds FuncName or Proc to that list, so a registration leaves at most an
-        /// empty module entry behind.
+        /// case, then adds the upper-cased FuncName with Proc as its object to that list.
         /// </summary>
         internal static void RCPURegisterFunc(Object Proc, string FuncName, string ModuleName)
         {
@@ -49,6 +48,7 @@ namespace Taldara.Rave.Units
                     StrList.Sorted = true;
                     ModuleRegList.AddObject(SysUtils.UpperCase(ModuleName), StrList);
                 }
+                StrList.AddObject(SysUtils.UpperCase(FuncName), Proc);
             }
         }
         /// <summary>
