@@ -115,7 +115,21 @@ namespace Taldara.Rave
         {
           // AddObject on a sorted list keeps the keys in order, so Find keeps working after each
           // insert.
-          FFontList.AddObject(FontNameOf(Font),result);
+          Taldara.Rave.Units.RpFont.CriticalSection.Enter();
+          try
+          {
+            if( FFontList.Find(FontNameOf(Font),out pos) )
+            {
+              result.Free();
+              result = FFontList.get_Objects(pos) as TRPBaseFontHandler;
+            }
+            else
+              FFontList.AddObject(FontNameOf(Font),result);
+          }
+          finally
+          {
+            Taldara.Rave.Units.RpFont.CriticalSection.Leave();
+          }
         }
       }
 
