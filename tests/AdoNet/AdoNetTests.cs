@@ -67,6 +67,37 @@ namespace Tests.AdoNet
 		}
 
 		[Fact]
+		public void FindFirstAndFindNextUseTheFilterTextWhileFilteredIsOff()
+		{
+			TADONETConnector c = Open(People());
+			c.Filter = "ID > 1";
+			Assert.True(c.FindFirst());
+			Assert.Equal("Bruno", c.FieldByName("NAME").AsString);
+			Assert.True(c.FindNext());
+			Assert.Equal("Carla", c.FieldByName("NAME").AsString);
+			Assert.False(c.FindNext());
+			Assert.Equal(3, c.RecordCount);
+
+			DataTable items = new DataTable("Items");
+			items.Columns.Add("ID", typeof(int));
+			items.Columns.Add("ITEM", typeof(string));
+			items.Rows.Add(1, "pen");
+			items.Rows.Add(2, "cup");
+			items.Rows.Add(2, "mug");
+			items.AcceptChanges();
+			TADONETConnector detail = new TADONETConnector(null);
+			detail.DataTable = items;
+			detail.MasterFields = "ID";
+			detail.MasterSource = new TDataSource(null) { DataSet = c };
+			detail.Open();
+			c.Locate("ID", 2, 0);
+			detail.Filter = "ITEM <> 'mug'";
+			Assert.True(detail.FindFirst());
+			Assert.Equal("cup", detail.FieldByName("ITEM").AsString);
+			Assert.False(detail.FindNext());
+		}
+
+		[Fact]
 		public void XmlSaveAndLoadRoundTrip()
 		{
 			string file = Path.Combine(Path.GetTempPath(), "adonet-" + System.Guid.NewGuid() + ".xml");

@@ -141,6 +141,21 @@ namespace Tests.DataCore
 		}
 
 		[Fact]
+		public void CalculatedFieldKeepsAZeroValue()
+		{
+			TClientDataSet ds = new TClientDataSet((Component)null);
+			ds.FieldDefs.Add("QTY", TFieldType.ftInteger);
+			ds.FieldDefs[0].CreateField(ds, null, "", true);
+			new TIntegerField((Component)null) { FieldName = "DOUBLE_QTY", FieldKind = TFieldKind.fkCalculated }.DataSet = ds;
+			ds.OnCalcFields = d => d.FieldByName("DOUBLE_QTY").AsInteger = d.FieldByName("QTY").AsInteger * 2;
+			ds.CreateDataSet();
+			ds.AppendRecord(new object[] { 0 });
+			ds.First();
+			Assert.False(ds.FieldByName("DOUBLE_QTY").IsNull);
+			Assert.Equal("0", ds.FieldByName("DOUBLE_QTY").AsString);
+		}
+
+		[Fact]
 		public void DetailFollowsItsMaster()
 		{
 			TClientDataSet master = People(new object[] { 1, "Ana" }, new object[] { 2, "Bia" });
