@@ -266,8 +266,8 @@ namespace Taldara.Rave
             }
         }
         /// <summary>
-        /// Replacing the pen swaps only the reference held here. Dispose later frees whichever pen
-        /// is held at that time.
+        /// Setting the pen copies the given pen's settings into the owned pen; the caller keeps
+        /// its own pen, and Dispose frees only the owned pen.
         /// </summary>
         [Browsable(true)]
         public TPen GridPen
@@ -278,7 +278,7 @@ namespace Taldara.Rave
             }
             set
             {
-                FGridPen = value;
+                FGridPen.Assign(value);
             }
         }
         [Browsable(true)]
