@@ -308,17 +308,18 @@ namespace Taldara.Rave
 			TImage tempImage = null;
 			object _t = null;
 			// The image is rebuilt when none exists or it sits in a different scroll box. Its
-			// picture's bitmap becomes the drawing target, and any separately created bitmap is
-			// freed first.
+			// picture's bitmap becomes the drawing target. The separately created bitmap is freed
+			// first; a bitmap of an earlier image stays with that image's picture.
 			if (FImage == null || !Object.Equals(FImage.Parent, FScrollBox))
 			{
+				bool OwnBitmap = FImage == null;
 				FImage = new TImage(TComponentHelper.get_Owner(FScrollBox));
 				tempImage = FImage;
 				{
 					tempImage.Parent = FScrollBox;
 					tempImage.Align = TAlign.alNone;
 					tempImage.AutoSize = true;
-					if (FBitmap != null)
+					if (FBitmap != null && OwnBitmap)
 					{
 						_t = FBitmap;
 						SysUtils.FreeAndNil(ref _t);
@@ -799,11 +800,11 @@ namespace Taldara.Rave
 				tempScroll3 = FScrollBox;
 				{
 					horzScroll = tempScroll3.HorzScrollBar;
-					horzScroll.Position = FSaveHorzPos;
 					horzScroll.Range = FBitmap.Width + 2 * temp;
+					horzScroll.Position = FSaveHorzPos;
 					vertScroll = tempScroll3.VertScrollBar;
-					vertScroll.Position = FSaveVertPos;
 					vertScroll.Range = FBitmap.Height + 2 * temp;
+					vertScroll.Position = FSaveVertPos;
 				}
 			}
 		}
