@@ -115,6 +115,10 @@ namespace Taldara.Rave
             AtEOF = Link.ResultSetEOF(FResultSet);
             if (AtEOF)
             {
+                if (EventType == 1)
+                {
+                    FEmpty = true;
+                }
                 if (Saving)
                 {
                     if (EventType == 1)
