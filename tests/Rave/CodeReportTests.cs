@@ -86,6 +86,34 @@ namespace Tests.Rave
             Assert.True(Text.IndexOf("Left side") < Text.IndexOf("Right side"));
         }
 
+        /// <summary>A printer job generated into an NDR file (SystemFiler in smFile mode): once Execute returns, the printer has let the file go.</summary>
+        [Fact]
+        public void PrinterJobFromAnNdrFileClosesTheFile()
+        {
+            string Folder = Path.Combine(Path.GetTempPath(), "rave-ndr-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            string FileName = Path.Combine(Folder, "report.ndr");
+            TRvSystem System = new TRvSystem(null);
+            System.DefaultDest = TReportDest.rdPrinter;
+            System.SystemSetups = 0;
+            System.SystemOptions = 0;
+            System.SystemFiler.StreamMode = TStreamMode.smFile;
+            System.SystemFiler.FileName = FileName;
+            System.OnPrint += Sender => ((TBaseReport)Sender).PrintLeft("Sales Report", 1.0);
+            try
+            {
+                Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", Folder);
+                System.Execute();
+                Assert.Single(Directory.GetFiles(Folder, "*.png"));
+                using (new FileStream(FileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", null);
+                Directory.Delete(Folder, true);
+            }
+        }
+
         /// <summary>RaveExample's code job run twice: the second job's printed pages stand beside the first's.</summary>
         [Fact]
         public void SecondPrintJobKeepsTheFirstJobsPages()
