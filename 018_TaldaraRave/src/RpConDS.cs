@@ -105,10 +105,15 @@ namespace Taldara.Rave
 				        var AStream = new TMemoryStream();
 						try
 						{
-							// A non-blob field in a blob-type column gets a zero-filled stream of
-							// its DataSize rather than its contents.
+							// A non-blob field in a blob-type column gets a stream of its DataSize
+							// filled with the field's data.
 							if (!FDataSet.Fields[I].IsBlob())
+							{
 								AStream.SetSize(FDataSet.Fields[I].DataSize);
+								byte[] FieldData = FDataSet.Fields[I].AsBytes;
+								if (FieldData != null)
+									Array.Copy(FieldData, AStream.Memory, Math.Min(FieldData.Length, (int) AStream.Size));
+							}
 							else 
 								((TBlobField)(FDataSet.Fields[I])).SaveToStream(AStream);
 
