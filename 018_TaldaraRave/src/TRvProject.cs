@@ -62,6 +62,7 @@ namespace Taldara.Rave
 		}
 		protected internal override void Loaded()
 		{
+			base.Loaded();
 			CreateEvent();
 		}
 		protected internal string GetReportDesc()
@@ -431,9 +432,9 @@ namespace Taldara.Rave
 			}
 		}
 		/// <summary>
-		/// Each category is matched as a substring of the ";"-wrapped, upper-cased list. For
+		/// Each category is matched, ";"-wrapped, against the ";"-wrapped, upper-cased list. For
 		/// example, Categories "Sales;HR" becomes ";SALES;HR;", and a report category "HR" matches
-		/// it. A category holding ";" or a fragment such as "ALE" can also match.
+		/// it as ";HR;", while a fragment such as "ALE" does not.
 		/// </summary>
 		public void GetReportCategoryList(TStrings ReportList, string Categories, bool FullNames)
 		{
@@ -443,7 +444,7 @@ namespace Taldara.Rave
 			for (int i = 0; i < reports.Count; i++)
 			{
 				TRaveReport report = reports[i] as TRaveReport;
-				if (RpDefine.RavePos(RpDefine.RaveUpperCase(report.Category), categoryList) > 0)
+				if (RpDefine.RavePos(";" + RpDefine.RaveUpperCase(report.Category) + ";", categoryList) > 0)
 				{
 					if (FullNames)
 					{
