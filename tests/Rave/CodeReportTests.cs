@@ -11,7 +11,7 @@ namespace Tests.Rave
     /// <summary>Issue 11 job 3: a code-based report (TRvSystem.OnPrint drawing with TBaseReport) rendered to PDF and to text.</summary>
     public class CodeReportTests
     {
-        static string Run(TRPRender Render, string Extension)
+        static string Run(TRPRender Render, string Extension, Action<TBaseReport> Body = null)
         {
             string FileName = Path.Combine(Path.GetTempPath(), "rave-code-" + Guid.NewGuid().ToString("N") + Extension);
             TRvSystem System = new TRvSystem(null);
@@ -24,6 +24,11 @@ namespace Tests.Rave
             System.OnPrint += Sender =>
             {
                 TBaseReport Report = (TBaseReport)Sender;
+                if (Body != null)
+                {
+                    Body(Report);
+                    return;
+                }
                 Report.PrintCenter("Sales Report", 4.25);
                 Report.NewLine();
                 Report.PrintLeft("Left side", 1.0);
@@ -130,6 +135,55 @@ namespace Tests.Rave
                 Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", null);
                 Directory.Delete(Folder, true);
             }
+        }
+
+        static void PrintMemo(TBaseReport Report, TMemoBuf Memo)
+        {
+            Memo.PrintStart = 1.0;
+            Memo.PrintEnd = 7.0;
+            Report.PrintMemo(Memo, 0, false);
+        }
+
+        /// <summary>A memo's text replaced (as a mail merge does, the token also at the end) and cut from the start prints as edited.</summary>
+        [Fact]
+        public void MemoReplaceAllAndDeletePrintTheEditedText()
+        {
+            string Text = Run(new TRvRenderText(null), ".txt", Report =>
+            {
+                TMemoBuf Memo = new TMemoBuf();
+                Memo.Text = "Dear NAME, welcome to NAME";
+                Memo.ReplaceAll("NAME", "Bob", true);
+                Memo.Delete(0, 5);
+                PrintMemo(Report, Memo);
+            });
+            Assert.Contains("Bob, welcome to Bob", Text);
+            Assert.DoesNotContain("NAME", Text);
+            Assert.DoesNotContain("Dear", Text);
+        }
+
+        /// <summary>A formatted memo put into a plain memo and in front of a formatted one prints its words with no stray characters.</summary>
+        [Fact]
+        public void FormattedMemoAppendedOrInsertedPrintsItsText()
+        {
+            string Text = Run(new TRvRenderText(null), ".txt", Report =>
+            {
+                TMemoBuf Plain = new TMemoBuf();
+                Plain.Text = "Total ";
+                TMemoBuf Bold = new TMemoBuf();
+                Bold.Text = "\u0001B1\u0004due";
+                Plain.AppendMemoBuf(Bold);
+                PrintMemo(Report, Plain);
+                TMemoBuf Letter = new TMemoBuf();
+                Letter.Text = "\u0001B1\u0004Hello";
+                TMemoBuf Greeting = new TMemoBuf();
+                Greeting.Text = "\u0001I1\u0004Dear ";
+                Letter.InsertMemoBuf(0, Greeting);
+                PrintMemo(Report, Letter);
+            });
+            Assert.Contains("due", Text);
+            Assert.Contains("Hello", Text);
+            Assert.DoesNotContain("\u0000", Text);
+            Assert.DoesNotContain("\u0002", Text);
         }
     }
 }
