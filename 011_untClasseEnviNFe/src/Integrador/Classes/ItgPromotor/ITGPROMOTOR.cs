@@ -121,7 +121,8 @@ namespace Integrador.Classes.ItgPromotor
                     }
                     catch (Exception ex)
                     {
-                        ot.Rollback();
+                        if (ot != null)
+                            ot.Rollback();
                         throw new Exception(ex.Message);
                     }
                 }
@@ -160,7 +161,8 @@ namespace Integrador.Classes.ItgPromotor
                     }
                     catch (Exception ex)
                     {
-                        ot.Rollback();
+                        if (ot != null)
+                            ot.Rollback();
                         throw new Exception(ex.Message);
                     }
                 }
