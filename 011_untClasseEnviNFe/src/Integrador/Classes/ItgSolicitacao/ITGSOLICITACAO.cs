@@ -17,9 +17,7 @@ namespace Integrador.Classes.ItgSolicitacao
 					campos.ListaCampos[0].NomeParametro = "codigo";
 					campos.ListaCampos[0].TipoCampo = Utils.Classes.READ.DomTipoCampo.TipoInteiro;
 					campos.ListaCampos[0].TipoPesquisa = Utils.Classes.READ.DomTipoPesq.Igual;
-					// codigo must not be null, since ToString on null throws and the catch below
-					// rewraps it.
-					campos.ListaCampos[0].ValorPesquisa = codigo.ToString();
+					campos.ListaCampos[0].ValorPesquisa = codigo;
 
 					campos.ListaCampos[1].NomeCampo = "S.IDLAYOUT";
 					campos.ListaCampos[1].NomeParametro = "idLayout";
