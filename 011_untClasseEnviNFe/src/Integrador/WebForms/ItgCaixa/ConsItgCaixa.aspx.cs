@@ -75,8 +75,9 @@ namespace Integrador.WebForms.ItgCaixa
 
             string Id = Request.QueryString["Id"];
 
-            // Without an Id the first row of the first page gets focus; with one, the returned-to
-            // record is located.
+            // On the first load, without an Id the first row of the first page gets focus; with one,
+            // the returned-to record is located. Postbacks (paging) keep the grid where it is.
+            if (IsPostBack) { return; }
             if (String.IsNullOrEmpty(Id))
             {
                 grdConsulta.PageIndex = 0;
@@ -90,6 +91,7 @@ namespace Integrador.WebForms.ItgCaixa
 
         protected void btnPesquisar_Click(object sender, EventArgs e)
         {
+            grdConsulta.PageIndex = grdConsulta.FocusedRowIndex = 0;
             Consultar();
         }
 
