@@ -77,8 +77,10 @@ namespace Integrador.WebForms.ItgCaixaColeta
 
             string Id = Request.QueryString["Id"];
 
-            // Without an Id the first row of the first page gets focus; with one, the row of the
-            // record just edited or viewed is located.
+            // On the first load, without an Id the first row of the first page gets focus; with one,
+            // the row of the record just edited or viewed is located. Postbacks (paging) keep the
+            // grid where it is.
+            if (IsPostBack) { return; }
             if (String.IsNullOrEmpty(Id))
             {
                 grdConsulta.PageIndex = 0;
@@ -92,6 +94,7 @@ namespace Integrador.WebForms.ItgCaixaColeta
 
         protected void btnPesquisar_Click(object sender, EventArgs e)
         {
+            grdConsulta.PageIndex = grdConsulta.FocusedRowIndex = 0;
             Consultar();
         }
 
