@@ -93,8 +93,9 @@ namespace Integrador.WebForms.ItgPromotor
         {
             base.OnPreRender(e);
 
-            // OnPreRender runs after the event handlers, so the row placement reflects any search
-            // or delete done during this request.
+            // Only on the first load: postbacks (paging) keep the grid where it is, and a new
+            // search goes back to the first row itself.
+            if (IsPostBack) { return; }
             string codigo = Request.QueryString["Id"];
 
             // With no Id, the grid goes to the first page and first row. A non-empty Id focuses
@@ -116,7 +117,8 @@ namespace Integrador.WebForms.ItgPromotor
         /// <param name="e"></param>
         protected void btnPesquisar_Click(object sender, EventArgs e)
         {
-            // Runs the search with the values currently in the filter controls.
+            // Runs the search with the values currently in the filter controls, from the first row.
+            grdConsulta.PageIndex = grdConsulta.FocusedRowIndex = 0;
             Consultar();
         }
 
