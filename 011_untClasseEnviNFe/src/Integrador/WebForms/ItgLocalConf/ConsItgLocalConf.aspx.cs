@@ -72,8 +72,10 @@ namespace Integrador.WebForms.ItgLocalConf
 
             string id = Request.QueryString["Id"];
 
-            // Without an "Id" the grid shows page 1 with row 0 focused. With one, the grid is
-            // moved to the page and row of the record just edited or viewed.
+            // On the first load, without an "Id" the grid shows page 1 with row 0 focused. With one,
+            // the grid is moved to the page and row of the record just edited or viewed. Postbacks
+            // (paging) keep the grid where it is.
+            if (IsPostBack) { return; }
             if (String.IsNullOrEmpty(id))
             {
                 this.grdConsulta.PageIndex = 0;
@@ -87,6 +89,7 @@ namespace Integrador.WebForms.ItgLocalConf
         
         protected void btnPesquisar_Click(object sender, EventArgs e)
         {
+            grdConsulta.PageIndex = grdConsulta.FocusedRowIndex = 0;
             Consultar();
         }
 
