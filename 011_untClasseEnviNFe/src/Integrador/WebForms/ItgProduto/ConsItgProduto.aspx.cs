@@ -68,8 +68,9 @@ namespace Integrador.WebForms.ItgProduto
         {
             base.OnPreRender(e);
 
-            // An empty Id resets the grid to its first page and row; an Id returned from the
-            // record page refocuses the row with that key value.
+            // On the first load, an empty Id resets the grid to its first page and row; an Id
+            // returned from the record page refocuses the row with that key value.
+            if (IsPostBack) { return; }
             string codigo = Request.QueryString["Id"];
             if (String.IsNullOrEmpty(codigo)){ grdConsulta.PageIndex = grdConsulta.FocusedRowIndex = 0; }
             else{ GridViewDX.PosicionaLinha(grdConsulta, codigo); }
@@ -81,6 +82,7 @@ namespace Integrador.WebForms.ItgProduto
 
         protected void btnPesquisar_Click(object sender, EventArgs e)
         {
+            grdConsulta.PageIndex = grdConsulta.FocusedRowIndex = 0;
             Consultar();
         }
         protected void btnIncluir_Click(object sender, EventArgs e)
