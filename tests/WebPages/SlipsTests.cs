@@ -53,6 +53,23 @@ namespace Tests.WebPages
         }
 
         [Fact]
+        public void TheSearchPagesOnAndANewSearchStartsAgainOnItsFirstPage()
+        {
+            for (int n = 0; n < 12; n++) NovoBoleto("777701" + n.ToString("00"), 10m, 10m);
+            Tela cons = Tela.Entrar(site, "admin", Consulta);
+            cons.Postar("btnPesquisar", "txtDataLancIni", "20/11/2026", "txtDataLancFim", "22/11/2026");
+            Assert.Contains("data-index=\"9\"", cons.Html);
+            string grade = System.Text.RegularExpressions.Regex.Match(cons.Texto, "__doPostBack\\('([^']*grdConsulta)','PAGE\\|1'\\)").Groups[1].Value;
+            cons.Html = cons.Browser.PostBack(cons.Caminho, cons.Html, "__EVENTTARGET", grade, "__EVENTARGUMENT", "PAGE|1").Content.ReadAsStringAsync().Result;
+            Assert.Contains(" <b>2</b>", cons.Html);
+            Assert.Contains("data-index=\"11\"", cons.Html);
+            Assert.DoesNotContain("data-index=\"0\"", cons.Html);
+            cons.Postar("btnPesquisar");
+            Assert.Contains(" <b>1</b>", cons.Html);
+            Assert.Contains("data-index=\"0\"", cons.Html);
+        }
+
+        [Fact]
         public void CancellingASlipCancelsItsPostingAndOnlyALaunchedSlipIsCancelledOrChanged()
         {
             long id = NovoBoleto("77770001", 50m, 50m);
