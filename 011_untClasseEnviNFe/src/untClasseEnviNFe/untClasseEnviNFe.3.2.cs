@@ -153,11 +153,11 @@ namespace untClasseEnviNFe {
         }
         
         internal void SetiSUF(string iSUF) {
-            this.fiSUF = untTrataStrings.Units.untTrataStrings.VerificaNulo(untTrataStrings.Units.untTrataStrings.VerificaCaracteres(iSUF.ToUpper()));
+            this.fiSUF = untTrataStrings.Units.untTrataStrings.VerificaNulo(untTrataStrings.Units.untTrataStrings.VerificaCaracteres(iSUF == null ? null : iSUF.ToUpper()));
         }
         
         internal void SetIM(string IM) {
-            this.fim = untTrataStrings.Units.untTrataStrings.VerificaNulo(untTrataStrings.Units.untTrataStrings.VerificaCaracteres(IM.ToUpper()));
+            this.fim = untTrataStrings.Units.untTrataStrings.VerificaNulo(untTrataStrings.Units.untTrataStrings.VerificaCaracteres(IM == null ? null : IM.ToUpper()));
         }
         
         internal void Setemail(string email) {
