@@ -694,7 +694,10 @@ namespace untClasseEnviNFe
 				}
 				for ( i = 0; i <= Tam - 1; i++ )
 				{
-					origComb[i] = new TNFeInfNFeDetProdCombOrigComb();
+					if ( origComb[i] == null )
+					{
+						origComb[i] = new TNFeInfNFeDetProdCombOrigComb();
+					}
 				}
 			}
 		}
