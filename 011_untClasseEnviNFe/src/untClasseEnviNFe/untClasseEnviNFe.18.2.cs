@@ -473,11 +473,11 @@ namespace untClasseEnviNFe
 		}
 		
 		/// <summary>
-		/// Resizes Items to exactly Tam slots and fills every slot with a new
+		/// Resizes Items to exactly Tam slots and fills each slot the resize adds with a new
 		/// TNFeInfNFeAgropecuarioDefensivo. A negative Tam is treated as zero. For example, with
-		/// three existing items and Tam 2 the array becomes length 2, and with Tam 5 it becomes
-		/// length 5. In both cases every index then holds a fresh defensivo object, so any
-		/// guiaTransito entries have to be placed into Items after this call.
+		/// three existing items and Tam 2 the array becomes length 2 and keeps the first two
+		/// items, and with Tam 5 it becomes length 5, keeps the three items and adds two fresh
+		/// defensivo objects.
 		/// </summary>
 		public void SetaOcorItems(int Tam)
 		{
@@ -523,7 +523,8 @@ namespace untClasseEnviNFe
 			if (b >= e)
 				do
 				{
-					this.Items[e] = new global::untClasseEnviNFe.TNFeInfNFeAgropecuarioDefensivo();
+					if (this.Items[e] == null)
+						this.Items[e] = new global::untClasseEnviNFe.TNFeInfNFeAgropecuarioDefensivo();
 					e++;
 				}
 				while (e != b + 1);
