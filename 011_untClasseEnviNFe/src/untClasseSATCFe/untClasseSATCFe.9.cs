@@ -291,7 +291,10 @@ namespace untClasseSATCFe
                 i++;
                 do
                 {
-                    this.det[x] = new envCFeCFeInfCFeDet();
+                    if (this.det[x] == null)
+                    {
+                        this.det[x] = new envCFeCFeInfCFeDet();
+                    }
                     x++;
                 }
                 while (x != i);
@@ -332,7 +335,10 @@ namespace untClasseSATCFe
                 i++;
                 do
                 {
-                    this.obsFisco[x] = new envCFeCFeInfCFeObsFisco();
+                    if (this.obsFisco[x] == null)
+                    {
+                        this.obsFisco[x] = new envCFeCFeInfCFeObsFisco();
+                    }
                     x++;
                 }
                 while (x != i);
