@@ -64,6 +64,21 @@ namespace Tests.Integrador
         }
 
         [Fact]
+        public void SettingsSavedTwiceKeepTheirSecrets()
+        {
+            var config = (TConfig)new TConfig().GerarObjeto();
+            config.SenhaSMTP = "SEGREDO-SMTP";
+            config.SenhaCertificadoDigital = "teste";
+            config.GeraXML();
+            config.GeraXML();
+
+            Assert.Equal("SEGREDO-SMTP", config.SenhaSMTP);
+            var read = (TConfig)new TConfig().GerarObjeto();
+            Assert.Equal("SEGREDO-SMTP", read.SenhaSMTP);
+            Assert.Equal("teste", read.SenhaCertificadoDigital);
+        }
+
+        [Fact]
         public void NFCeQRCodeLink()
         {
             const string Key = "35261212345678000195650010000001231000000428";
