@@ -192,7 +192,10 @@ namespace untCadConsultaCadastro
 			catch (global::System.Exception VException)
 			{
 				E = VException;
-				global::System.Windows.Forms.MessageBox.Show("Falha ao tentar conexão com a SEFAZ com a seguinte mensagem: \r\r" + E.Message, "Falha na conexão", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				if (AConfig.ExibirMensagens)
+				{
+					global::System.Windows.Forms.MessageBox.Show("Falha ao tentar conexão com a SEFAZ com a seguinte mensagem: \r\r" + E.Message, "Falha na conexão", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
 				untRotinas.Units.untRotinas.Fechar(this, untConsts.TipoFinalizacao.tfAplicacao);
 			}
 			VRetConsCad = (TRetConsCad)VRetConsCad.GerarObjeto(XMLDados);
