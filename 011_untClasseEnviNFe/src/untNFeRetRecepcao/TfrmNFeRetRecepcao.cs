@@ -481,9 +481,13 @@ namespace untNFeRetRecepcao
                             }
                         }
                         #endregion
+                        if (doc["NFe"] == null)
+                        {
+                            continue;
+                        }
                         var proc= new untClasseProcNFe.TNfeProc();
                         proc.versao = Copy(proc.XMLSchema, proc.XMLSchema.Length - 7, 4);
-                        finalNFeRetAut = Config.PastaXMLRemessa + @"\" + Copy(RetConsReciNFe.protNFe[Cont].infProt.dhRecbto.ToString(), 7, 4) + @"\" + Copy(RetConsReciNFe.protNFe[Cont].infProt.dhRecbto.ToString(), 4, 2) + @"\" + Copy(RetConsReciNFe.protNFe[Cont].infProt.dhRecbto.ToString(), 1, 2) + @"\" + RetConsReciNFe.protNFe[Cont].infProt.nProt + @"_v" + Copy(proc.XMLSchema,proc.XMLSchema.Length - 7,4) + @"-procNfe.xml";
+                        finalNFeRetAut = Config.PastaXMLRemessa + @"\" + SysUtils.FormatFloat("00", ((TDateTime)RetConsReciNFe.protNFe[Cont].infProt.dhRecbto).Year()) + @"\" + SysUtils.FormatFloat("00", ((TDateTime)RetConsReciNFe.protNFe[Cont].infProt.dhRecbto).Month()) + @"\" + SysUtils.FormatFloat("00", ((TDateTime)RetConsReciNFe.protNFe[Cont].infProt.dhRecbto).Day()) + @"\" + RetConsReciNFe.protNFe[Cont].infProt.nProt + @"_v" + Copy(proc.XMLSchema,proc.XMLSchema.Length - 7,4) + @"-procNfe.xml";
                         XmlDocument docDist = proc.GeraXML(finalNFeRetAut);
                         // criar os nós para geração do xml<nfeProc/>
                         XmlNode Proc = docDist["nfeProc"];
