@@ -208,6 +208,35 @@ namespace Tests.Integrador
         }
 
         [Fact]
+        public void ADanfeJobPrintsOnlyTheNotesItsReturnFilesAuthorize()
+        {
+            // a note whose return file is nowhere (told, then passed over), an authorized note, and a note whose
+            // return file holds only the other note's protocol (not printed: listed as not printed)
+            string missing = "35261212345678000195550010000009981000000998";
+            string other = "35261212345678000195550010000001251000000431";
+            string authorized = Autorizada(Key);
+            File.WriteAllText(program.In("XML/Remessa/" + dayFolder + "/" + other + "-nfe.xml"), Nota(other, "55", false));
+            File.WriteAllText(program.In("TXT/Remessa/sem-protocolo.txt"), day + "|" + missing + "|" + Recibo(missing) + "|\r\n" + authorized + "\r\n" + day + "|" + other + "|" + Recibo(Key) + "|\r\n");
+            string printed = program.In("Impressos-sem-protocolo");
+            Directory.CreateDirectory(printed);
+            Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", printed);
+            program.Configure(c => { c.ImprimirDireto = true; c.Impressora = "SELECIONAR IMPRESSORA"; });
+            bool told = false, listed = false;
+            program.Run("/danfe", "sem-protocolo.txt", 120, p =>
+            {
+                told = IntegradorProgram.Answer("^Arquivo de retorno n");
+                listed = IntegradorProgram.Answer("^NFe's n", "Return", 60);
+                if (!p.HasExited)
+                    p.Kill();
+            });
+            Environment.SetEnvironmentVariable("TALDARA_PRINTER_DIR", null);
+            Assert.True(told);
+            Assert.True(listed);
+            Assert.Single(Directory.GetFiles(printed, "*.png"));
+            Assert.Contains(other + " - ", File.ReadAllText(program.In("TXT/Remessa/NFesNaoImpressas.txt"), System.Text.Encoding.Default));
+        }
+
+        [Fact]
         public void GeraPdfLoteMakesOnePdfANoteOfTheDayAndOfTheRecipient()
         {
             string other = "35261212345678000195550010000001241000000430";

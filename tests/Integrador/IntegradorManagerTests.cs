@@ -90,6 +90,46 @@ namespace Tests.Integrador
         }
 
         [Fact]
+        public void ItsNoteScreenOpensWithNoDayFolderToShow()
+        {
+            // A fresh setup: the send folder holds no year\month\day folder yet.
+            string vazia = program.In("XML/Vazia");
+            Directory.CreateDirectory(vazia);
+            string remessa = program.Config().PastaXMLRemessa;
+            program.Configure(c => c.PastaXMLRemessa = vazia);
+            string failed = null;
+            IntegradorProgram.Result result;
+            try
+            {
+                result = program.Run("/gerenciador", "", 120, p =>
+                {
+                    try
+                    {
+                        Assert.NotNull(IntegradorProgram.WaitWindow("^Gerenciador Integrador NFe$", 60));
+                        Thread.Sleep(1000);
+                        IntegradorProgram.Click(IntegradorProgram.WaitWindow("^Cancelar NFe"));
+                        Assert.True(IntegradorProgram.WaitWindow("^Cancelamento de NFe$", 30) != null, "the note screen opens");
+                        Thread.Sleep(1000);
+                        IntegradorProgram.Click(Newest("^Sair$"));
+                        Assert.True(Gone("^Cancelamento de NFe$"), "the note screen closes");
+                        Thread.Sleep(1000);
+                        IntegradorProgram.ClickVisible("^Sair$");
+                    }
+                    catch (Exception e)
+                    {
+                        failed = e.Message;
+                    }
+                });
+            }
+            finally
+            {
+                program.Configure(c => c.PastaXMLRemessa = remessa);
+            }
+            Assert.True(failed == null, failed + "\n" + result.Output);
+            Assert.False(result.TimedOut, result.Output);
+        }
+
+        [Fact]
         public void ItsSendScreenSendsTheChosenNotesOfTheFolderPastARefusedOne()
         {
             // Printing and e-mail after authorization belong to the DANFE jobs.
