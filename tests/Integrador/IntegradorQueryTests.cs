@@ -191,6 +191,26 @@ namespace Tests.Integrador
             Assert.Contains("<nProt>" + note[1] + "</nProt>", proc);
         }
 
+        [Fact]
+        public void RecuperaRetornoOfANoteNotStoredTellsItAndEnds()
+        {
+            string[] note = Authorized(program, 509);
+            string procFile = program.In(Today("XML/Remessa") + "/" + note[1] + "_v4.00-procNfe.xml");
+            File.Delete(program.In(Today("XML/Remessa") + "/" + note[0] + "-nfe.xml"));
+            File.Delete(procFile);
+            string shown = null;
+            var result = program.Run("/recuperaretorno", note[0], 120, p =>
+            {
+                shown = IntegradorProgram.WaitWindow("^NF-e n.*o encontrada$", 90);
+                IntegradorProgram.Answer("^NF-e n.*o encontrada$");
+            });
+            Ran(result);
+            Assert.NotNull(shown);
+            // The query's reply is still written; with no note there is no processed note.
+            Assert.Contains("|100|Autorizado o uso da NF-e|", File.ReadAllText(program.In("TXT/Retorno/" + note[0] + "-rec-ret.txt")));
+            Assert.False(File.Exists(procFile));
+        }
+
         private static string[] Without(string[] fields, int index)
         {
             var list = new System.Collections.Generic.List<string>(fields);
