@@ -327,6 +327,29 @@ namespace Tests.Integrador
             Assert.Equal(new[] { "136", "110140" }, new[] { epec[1][4], epec[1][7] });
         }
 
+        [Fact]
+        public void EPECThatCannotReachTheServiceWritesStatus999()
+        {
+            // Connect finds no service at its address: the EPEC event gets no reply.
+            string connectConfig = program.In("Connect/Connect.exe.config");
+            string saved = File.ReadAllText(connectConfig);
+            program.Configure(c => { c.TipoEmissao = "4 - Contingência EPEC"; });
+            try
+            {
+                Note("epecfalha.xml", 311);
+                File.WriteAllText(connectConfig, saved.Replace(program.Sefaz.Endereco, "http://127.0.0.1:9"));
+                Run("/nferecepcao", "epecfalha.xml");
+            }
+            finally
+            {
+                File.WriteAllText(connectConfig, saved);
+                program.Configure(c => { c.TipoEmissao = "1 - Normal"; });
+            }
+            string[] line = Reply("epecfalha.xml").Single();
+            Assert.Equal("999", line[3]);
+            Assert.Contains("EPEC", line[4]);
+        }
+
         [Theory]
         [InlineData("naoexiste.xml", false, "encontrado")]
         [InlineData("sempag.xml", true, "Erro: ")]
