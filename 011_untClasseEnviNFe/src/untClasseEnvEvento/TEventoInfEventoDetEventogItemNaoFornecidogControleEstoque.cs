@@ -1,53 +1,54 @@
-using Elrevia.Delphi;
 using System;
 using System.CodeDom.Compiler;
-using System.ComponentModel;
 using System.Diagnostics;
+using Elrevia.Delphi;
+using System.ComponentModel;
 using System.Xml.Serialization;
 
 namespace untClasseEnvEvento
 {
-	/// <summary>
-	/// Anonymous type nested inside gItemNaoFornecido. A null property leaves its element out of
-	/// the XML.
-	/// </summary>
+	[TUnitName("untClasseEnvEvento")]
 	[Serializable]
-	[XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe", AnonymousType = true), DesignerCategory("code"), DebuggerStepThrough, GeneratedCode("xsd", "2.0.50727.3038"), TUnitName("untClasseEnvEvento")]
+	[XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+	[GeneratedCode("xsd", "2.0.50727.3038")]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
 	public class TEventoInfEventoDetEventogItemNaoFornecidogControleEstoque
 	{
-		internal string fqNaoFornecida;
-
-		internal string fuNaoFornecida;
-
-		/// <summary>
-		/// Quantity and unit are plain text. No numeric or unit check happens here.
-		/// </summary>
+		
+		internal System.String fqNaoFornecida;
+		
+		internal System.String fuNaoFornecida;
+		
 		[Browsable(false)]
-		public string qNaoFornecida
+		public System.String qNaoFornecida
 		{
 			get
 			{
-				string result = this.fqNaoFornecida;
-				return result;
+				return fqNaoFornecida;
 			}
 			set
 			{
-				this.fqNaoFornecida = value;
+				fqNaoFornecida = value;
 			}
 		}
-
+		
 		[Browsable(false)]
-		public string uNaoFornecida
+		public System.String uNaoFornecida
 		{
 			get
 			{
-				string result = this.fuNaoFornecida;
-				return result;
+				return fuNaoFornecida;
 			}
 			set
 			{
-				this.fuNaoFornecida = value;
+				fuNaoFornecida = value;
 			}
+		}
+	
+		public TEventoInfEventoDetEventogItemNaoFornecidogControleEstoque() : 
+				base()
+		{
 		}
 	}
 }

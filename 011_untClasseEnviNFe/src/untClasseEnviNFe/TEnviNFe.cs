@@ -1,124 +1,112 @@
-using System;
-using System.Xml.Serialization;
-using System.Xml;
-using System.Security;
-using System.Security.Cryptography;
-using System.Security.Cryptography.Xml;
-using untClasseBase;
-using untClasseConfig;
-using Elrevia.Delphi;
-using Elrevia.Vcl;
+namespace untClasseEnviNFe {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.portalfiscal.inf.br/nfe")]
+    [System.Xml.Serialization.XmlRootAttribute("enviNFe", Namespace="http://www.portalfiscal.inf.br/nfe", IsNullable=false)]
+    public class TEnviNFe : untClasseBase.TObjetoBase {
 
-namespace untClasseEnviNFe
-{
-    [System.Serializable]
-    [System.CodeDom.Compiler.GeneratedCode("xsd", "2.0.50727.42")]
-    [System.Diagnostics.DebuggerStepThrough]
-    [System.ComponentModel.DesignerCategory("code")]
-    [Elrevia.Delphi.TUnitName("untClasseEnviNFe")]
-    [XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
-    [XmlRootAttribute("enviNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
-    public class TEnviNFe : TObjetoBase
-    {
         internal string fidLote;
+
         internal string findSinc;
+
         internal TNFe[] fnFe;
+
         internal string fversao;
 
-        internal XmlDocument RecriaXML(string Arquivo)
+        internal System.Xml.XmlDocument RecriaXML(string Arquivo)
         {
-            TStringList ListaArquivo;
-            XmlDocument docn;
+            Elrevia.Vcl.TStringList XMLCorrigido;
+            int I;
+            int maxI;
+            System.Xml.XmlDocument XMLCorrigido2;
+            System.Xml.XmlDocument RetXML;
 
-            XmlTextWriter textWriter = new XmlTextWriter(@Arquivo, new System.Text.UTF8Encoding());
-            textWriter.Formatting = Formatting.Indented;
+            System.Xml.XmlTextWriter XMLDoCte = new System.Xml.XmlTextWriter(Arquivo, (new System.Text.UTF8Encoding()));
 
+            XMLDoCte.Formatting = System.Xml.Formatting.Indented;
 
-            XmlSerializer serializer = new XmlSerializer(this.GetType());
-            serializer.Serialize(textWriter, this);
-            textWriter.Close();
+            System.Xml.Serialization.XmlSerializer Serializer = new System.Xml.Serialization.XmlSerializer(this.GetType());
+            Serializer.Serialize(XMLDoCte, this);
+            XMLDoCte.Close();
 
-            ListaArquivo = new TStringList();
-            ListaArquivo.LoadFromFile(Arquivo);
+            XMLCorrigido = new Elrevia.Vcl.TStringList();
+            XMLCorrigido.LoadFromFile(Arquivo);
 
-            for (int I = 0; I <= ListaArquivo.Count - 1; I++)
+            for (I = 0, maxI = XMLCorrigido.Count - 1; I <= maxI; I++)
             {
-                if ( Elrevia.Vcl.Units.SysUtils.Trim( ListaArquivo.get_Strings(I) ) == "<NFe>" )
+                if (Elrevia.Vcl.Units.SysUtils.Trim(XMLCorrigido[I]) == "<NFe>")
                 {
-                    ListaArquivo.set_Strings(I, Elrevia.Delphi.Units.System.Copy(ListaArquivo.get_Strings(I), 0, ListaArquivo.get_Strings(I).Length - 1) + " xmlns=" + "\"http://www.portalfiscal.inf.br/nfe\"" + ">");
-                }
-            }
+                    XMLCorrigido[I] = (XMLCorrigido[I].Substring(0, ((XMLCorrigido[I]?.Length ?? 0) - 1))) + " xmlns=\"http://www.portalfiscal.inf.br/nfe\">";
+                };
+            };
+            XMLCorrigido.SaveToFile(Arquivo);
+            XMLCorrigido.Free();
 
-            ListaArquivo.SaveToFile(Arquivo);
-            ListaArquivo.Free();
-            XmlDocument docn1 = new XmlDocument();
-            docn1.Load(Arquivo);
-            docn1.DocumentElement.Attributes.RemoveNamedItem("xmlns:xsi");
-            docn1.DocumentElement.Attributes.RemoveNamedItem("xmlns:xsd");
-            docn1.Save(Arquivo);
-            Elrevia.Delphi.TObjectHelper.Free(docn1);
+            XMLCorrigido2 = new System.Xml.XmlDocument();
+            XMLCorrigido2.Load(Arquivo);
+            XMLCorrigido2.DocumentElement.Attributes.RemoveNamedItem("xmlns:xsi");
+            XMLCorrigido2.DocumentElement.Attributes.RemoveNamedItem("xmlns:xsd");
+            XMLCorrigido2.Save(Arquivo);
+            Elrevia.Delphi.TObjectHelper.Free(XMLCorrigido2);
 
-            docn = new XmlDocument();
-            docn.Load(Arquivo);
-            Elrevia.Delphi.TObjectHelper.Free(serializer);
-            Elrevia.Delphi.TObjectHelper.Free(textWriter);
+            RetXML = new System.Xml.XmlDocument();
+            RetXML.Load(Arquivo);
+            Elrevia.Delphi.TObjectHelper.Free(Serializer);
+            Elrevia.Delphi.TObjectHelper.Free(XMLDoCte);
 
-            return docn;
+            return RetXML;
         }
-
-        [XmlElementAttribute(DataType = "token")]
-        [System.ComponentModel.Browsable(false)]
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token"), System.ComponentModel.Browsable(false)]
         public string idLote
         {
             get
             {
-                string result = this.fidLote;
-                return result;
+                return this.fidLote;
             }
             set
             {
                 this.fidLote = value;
             }
         }
-
-        [System.ComponentModel.Browsable(false)]
-        [XmlElementAttribute(DataType = "token")]
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token"), System.ComponentModel.Browsable(false)]
         public string indSinc
         {
             get
             {
-                string result = this.findSinc;
-                return result;
+                return this.findSinc;
             }
             set
             {
                 this.findSinc = value;
             }
         }
-
-        [System.ComponentModel.Browsable(false)]
-        [XmlElementAttribute("NFe")]
+        
+        [System.Xml.Serialization.XmlElementAttribute("NFe"), System.ComponentModel.Browsable(false)]
         public TNFe[] NFe
         {
             get
             {
-                TNFe[] result = this.fnFe;
-                return result;
+                return this.fnFe;
             }
             set
             {
                 this.fnFe = value;
             }
         }
-
-        [System.ComponentModel.Browsable(false)]
-        [XmlAttributeAttribute(DataType = "token")]
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="token"), System.ComponentModel.Browsable(false)]
         public string versao
         {
             get
             {
-                string result = this.fversao;
-                return result;
+                return this.fversao;
             }
             set
             {
@@ -126,187 +114,284 @@ namespace untClasseEnviNFe
             }
         }
 
-        public void SetaOcorNFe(int Tam)
+        public void SetaOcorNFe (int Tam)
         {
-            TNFe[] NovasNotas = new TNFe[Tam < 0 ? 0 : Tam];
-            if (Tam > 0 && this.fnFe != null)
+            TNFe[] aOcorO = this.fnFe;
+
+            int TamNovo = Tam;
+            if (Tam < 0)
             {
-                int Quantidade = Math.Min(this.fnFe.Length, Tam);
-                if (Quantidade > 0)
+                TamNovo = 0;
+            };
+            TNFe[] aOcorN = new TNFe[TamNovo];
+
+            if ((Tam > 0) && (aOcorO != null))
+            {
+                int QtdCopia = aOcorO.Length;
+                if (QtdCopia > Tam)
                 {
-                    Array.Copy(this.fnFe, NovasNotas, Quantidade);
-                }
-            }
-            this.fnFe = NovasNotas;
+                    QtdCopia = Tam;
+                };
+                if (QtdCopia > 0)
+                {
+                    System.Array.Copy(aOcorO, aOcorN, QtdCopia);
+                };
+            };
+            this.fnFe = aOcorN;
 
             for (int I = 0; I <= Tam - 1; I++)
             {
-                this.NFe[I] = new TNFe();
-            }
+                NFe[I] = new TNFe();
+            };
         }
 
-        public override void ValidaXML(XmlDocument XML)
+        public override void ValidaXML(System.Xml.XmlDocument XML)
         {
-            int TotalNotas = XML.GetElementsByTagName("NFe").Count;
-            for (int I = 0; I <= TotalNotas - 1; I++)
-            {
-                XmlElement InfNFe = (XmlElement)XML.GetElementsByTagName("infNFe").Item(I);
-                XML = this.AssinarNotas(XML, InfNFe.GetAttribute("Id"), I);
-            }
+            int I;
+            int maxI;
+            System.Xml.XmlNodeList V;
+            System.Xml.XmlElement E;
 
-            string CaminhoArquivo;
-            if (Elrevia.Delphi.Units.System.Copy(XML.BaseURI, 8, 1) == "/")
+            System.Xml.XmlTextWriter XMLDoCte;
+
+            for (I = 0, maxI = XML.GetElementsByTagName("NFe").Count - 1; I <= maxI; I++)
             {
-                CaminhoArquivo = Elrevia.Delphi.Units.System.Copy(XML.BaseURI, 9, int.MaxValue);
+                V = XML.GetElementsByTagName("infNFe");
+
+                E = ((System.Xml.XmlElement)(V.Item(I)));
+
+                XML = this.AssinarNotas(XML, E.GetAttribute("Id"), I);
+            };
+
+            if (XML.BaseURI.Substring(7, 1) == "/")
+            {
+                XMLDoCte = new System.Xml.XmlTextWriter(new System.Uri(XML.BaseURI).LocalPath, (new System.Text.UTF8Encoding()));
             }
             else
             {
-                CaminhoArquivo = Elrevia.Delphi.Units.System.Copy(XML.BaseURI, 6, int.MaxValue);
-            }
+                XMLDoCte = new System.Xml.XmlTextWriter(XML.BaseURI.Substring(5), (new System.Text.UTF8Encoding()));
+            };
+            XML.WriteTo(XMLDoCte);
+            XMLDoCte.Close();
 
-            XmlTextWriter textWriter = new XmlTextWriter(CaminhoArquivo, new System.Text.UTF8Encoding());
-            XML.WriteTo(textWriter);
-            textWriter.Close();
             base.ValidaXML(XML);
         }
 
-        public XmlDocument AssinarNotas(XmlDocument XML, string cNF, int I)
+        public System.Xml.XmlDocument AssinarNotas(System.Xml.XmlDocument XML, string cNF, int I)
         {
-            TConfig Config = new TConfig();
-            Config = (TConfig)Config.GerarObjeto();
-            TEnviNFe EnviNFe = new TEnviNFe();
-            EnviNFe = (TEnviNFe)EnviNFe.GerarObjeto(XML);
+            untClasseConfig.TConfig Config = new untClasseConfig.TConfig();
+            Config = ((untClasseConfig.TConfig)(Config.GerarObjeto()));
 
-            string TipoEmissao = Elrevia.Delphi.Units.System.Copy(Config.GetTipoEmissao(), 1, 1);
-            string[] SubPastas;
-            if (TipoEmissao == "2")
+            TEnviNFe ClasseEnviaNfe = new TEnviNFe();
+
+
+            ClasseEnviaNfe = ((TEnviNFe)(ClasseEnviaNfe.GerarObjeto(XML)));
+
+            if (Config.GetTipoEmissao().Substring(0, 1) == "2")
             {
-                SubPastas = new string[] { "contingencia", "nfe" };
-            }
-            else if (TipoEmissao == "9")
-            {
-                SubPastas = new string[] { "contingencia", "nfce" };
-            }
-            else if (TipoEmissao == "4")
-            {
-                SubPastas = new string[] { "contingencia", "epec" };
-            }
-            else
-            {
-                string DataEmissao = EnviNFe.NFe[I].infNFe.ide.dhEmi;
-                SubPastas = new string[]
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/contingencia";
+
+                if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
-                    Elrevia.Delphi.Units.System.Copy(DataEmissao, 1, 4),
-                    Elrevia.Delphi.Units.System.Copy(DataEmissao, 6, 2),
-                    Elrevia.Delphi.Units.System.Copy(DataEmissao, 9, 2)
-                };
-            }
+                    Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
+                }
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/nfe";
 
-            foreach (string SubPasta in SubPastas)
-            {
-                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "\\" + SubPasta;
-                if (!Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa))
+                if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
                     Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
                 }
             }
-
-            Reference Referencia = new Reference();
-            Referencia.Uri = "#" + cNF;
-            Referencia.AddTransform(new XmlDsigEnvelopedSignatureTransform());
-            Referencia.AddTransform(new XmlDsigC14NTransform());
-
-            string ArquivoNota = Config.PastaXMLRemessa + "\\" + Elrevia.Delphi.Units.System.Copy(cNF, 4, int.MaxValue) + "-nfe.xml";
-
-            XmlTextWriter textWriter = new XmlTextWriter(ArquivoNota, new System.Text.UTF8Encoding());
-            XML.DocumentElement.GetElementsByTagName("NFe").Item(I).WriteTo(textWriter);
-            textWriter.Close();
-
-            XmlDocument Nota = new XmlDocument();
-            Nota.Load(ArquivoNota);
-
-            SignedXml Assinatura = new SignedXml(Nota);
-            Assinatura.SigningKey = Certificado.PrivateKey;
-            Assinatura.AddReference(Referencia);
-            Assinatura.ComputeSignature();
-            Assinatura.KeyInfo.AddClause(new KeyInfoX509Data(Certificado));
-
-            if (EnviNFe.NFe[I].infNFe.ide.modelo == "65")
+            else if (Config.GetTipoEmissao().Substring(0, 1) == "9")
             {
-                string ArquivoQRCode = Config.PastaXMLRemessa + "\\tmpqr.xml";
-                Nota = new XmlDocument();
-                Nota.LoadXml(Assinatura.GetXml().OuterXml);
-                Nota.Save(ArquivoQRCode);
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/contingencia";
 
-                XmlTextReader Leitor = new XmlTextReader(ArquivoQRCode);
-                Leitor.ReadToFollowing("DigestValue");
-                Leitor.Read();
-
-                TNFe NotaAtual = EnviNFe.NFe[I];
-                string LinkQRCode;
-                if (NotaAtual.infNFe.dest != null)
+                if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
-                    LinkQRCode = untQRCode.Units.untQRCode.GeraLinkQRCode(NotaAtual.infNFe.Id, NotaAtual.infNFe.ide.tpAmb, NotaAtual.infNFe.dest.ItemElementName, NotaAtual.infNFe.dest.Item, NotaAtual.infNFe.ide.dhEmi, NotaAtual.infNFe.total.ICMSTot.vNF, NotaAtual.infNFe.total.ICMSTot.vICMS, Elrevia.Delphi.Units.System.BytesOf(Leitor.Value));
+                    Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
                 }
-                else
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/nfce";
+
+                if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
                 {
-                    LinkQRCode = untQRCode.Units.untQRCode.GeraLinkQRCode(NotaAtual.infNFe.Id, NotaAtual.infNFe.ide.tpAmb, TipoDocumento.tdNaoIdentificado, "", NotaAtual.infNFe.ide.dhEmi, NotaAtual.infNFe.total.ICMSTot.vNF, NotaAtual.infNFe.total.ICMSTot.vICMS, Elrevia.Delphi.Units.System.BytesOf(Leitor.Value));
-                }
-
-                Elrevia.Delphi.TObjectHelper.Free(Leitor);
-                Elrevia.Vcl.Units.SysUtils.DeleteFile(ArquivoQRCode);
-
-                NotaAtual.infNFeSupl = new TNFeInfNFeSupl();
-                NotaAtual.infNFeSupl.qrCode = new TqrCodeCDATA();
-                NotaAtual.infNFeSupl.qrCode.Url = LinkQRCode;
-                NotaAtual.infNFeSupl.urlChave = Config.URLNFCeConsultaPublica;
-
-                string ArquivoLote = Elrevia.Delphi.Units.System.Copy(XML.BaseURI, 9, int.MaxValue);
-                EnviNFe.RecriaXML(ArquivoLote);
-                XML.Load(ArquivoLote);
-            }
-
-            XML.DocumentElement.GetElementsByTagName("NFe").Item(I).AppendChild(XML.ImportNode(Assinatura.GetXml(), true));
-
-            textWriter = new XmlTextWriter(ArquivoNota, new System.Text.UTF8Encoding());
-            XML.DocumentElement.GetElementsByTagName("NFe").Item(I).WriteTo(textWriter);
-            textWriter.Close();
-
-            EnviNFe.Free();
-            Config.Free();
-            return XML;
-        }
-
-        public RSACryptoServiceProvider LerDispositivo(RSACryptoServiceProvider key, string PIN)
-        {
-            CspParameters Parametros = new CspParameters(key.CspKeyContainerInfo.ProviderType, key.CspKeyContainerInfo.ProviderName);
-
-            SecureString Senha = new SecureString();
-            if (PIN != null)
-            {
-                foreach (char Caractere in PIN)
-                {
-                    Senha.AppendChar(Caractere);
+                    Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
                 }
             }
-
-            Parametros.ProviderName = key.CspKeyContainerInfo.ProviderName;
-            Parametros.ProviderType = key.CspKeyContainerInfo.ProviderType;
-            if (key.CspKeyContainerInfo.KeyNumber == KeyNumber.Exchange)
+            else if (Config.GetTipoEmissao().Substring(0, 1) == "4")
             {
-                Parametros.KeyNumber = 1;
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/contingencia";
+
+                if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
+                {
+                    Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
+                }
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/epec";
+
+                if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
+                {
+                    Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
+                }
             }
             else
             {
-                Parametros.KeyNumber = 2;
-            }
-            Parametros.KeyContainerName = key.CspKeyContainerInfo.KeyContainerName;
-            Parametros.KeyPassword = Senha;
-            Parametros.Flags = CspProviderFlags.NoPrompt;
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/" + ClasseEnviaNfe.NFe[I].infNFe.ide.dhEmi.Substring(0, 4);
 
-            return new RSACryptoServiceProvider(Parametros);
+                if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
+                {
+                    Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
+                }
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/" + ClasseEnviaNfe.NFe[I].infNFe.ide.dhEmi.Substring(5, 2);
+
+                if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
+                {
+                    Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
+                }
+                Config.PastaXMLRemessa = Config.PastaXMLRemessa + "/" + ClasseEnviaNfe.NFe[I].infNFe.ide.dhEmi.Substring(8, 2);
+
+                if (Elrevia.Vcl.Units.SysUtils.DirectoryExists(Config.PastaXMLRemessa) == false)
+                {
+                    Elrevia.Vcl.Units.SysUtils.CreateDir(Config.PastaXMLRemessa);
+                }
+            };
+
+            System.Security.Cryptography.Xml.Reference Reference = new System.Security.Cryptography.Xml.Reference();
+
+            Reference.Uri = "#" + cNF;
+
+            Reference.AddTransform(new System.Security.Cryptography.Xml.XmlDsigEnvelopedSignatureTransform());
+            Reference.AddTransform(new System.Security.Cryptography.Xml.XmlDsigC14NTransform());
+
+            System.Xml.XmlTextWriter XMLDoCte = new System.Xml.XmlTextWriter(Config.PastaXMLRemessa + "/" + cNF.Substring(3) + "-nfe.xml", (new System.Text.UTF8Encoding()));
+
+            XML.DocumentElement.GetElementsByTagName("NFe").Item(I).WriteTo(XMLDoCte);
+
+            XMLDoCte.Close();
+
+            System.Xml.XmlDocument XML2 = new System.Xml.XmlDocument();
+
+
+            XML2.Load(Config.PastaXMLRemessa + "/" + cNF.Substring(3) + "-nfe.xml");
+
+            System.Security.Cryptography.Xml.SignedXml SignedXml = new System.Security.Cryptography.Xml.SignedXml(XML2);
+
+            System.Xml.XmlTextReader XmlTextReader;
+
+            System.String MinEcoQrCode;
+
+
+            System.Security.Cryptography.Xml.KeyInfo KeyInfo = new System.Security.Cryptography.Xml.KeyInfo();
+
+            KeyInfo.AddClause(new System.Security.Cryptography.Xml.KeyInfoX509Data(((System.Security.Cryptography.X509Certificates.X509Certificate)(Certificado))));
+
+            SignedXml.SigningKey = Certificado.PrivateKey;
+
+            SignedXml.AddReference(Reference);
+
+            SignedXml.ComputeSignature();
+
+            SignedXml.KeyInfo.AddClause(new System.Security.Cryptography.Xml.KeyInfoX509Data(((System.Security.Cryptography.X509Certificates.X509Certificate)(Certificado))));
+
+            if (ClasseEnviaNfe.NFe[I].infNFe.ide.modelo == "65")
+            {
+                XML2 = new System.Xml.XmlDocument();
+                XML2.LoadXml(SignedXml.GetXml().OuterXml);
+
+                XML2.Save(Config.PastaXMLRemessa + "/tmpqr.xml");
+
+                XmlTextReader = new System.Xml.XmlTextReader(Config.PastaXMLRemessa + "/tmpqr.xml");
+
+                XmlTextReader.ReadToFollowing("DigestValue");
+                XmlTextReader.Read();
+
+                if (ClasseEnviaNfe.NFe[I].infNFe.dest != null)
+                {
+                    MinEcoQrCode = untQRCode.Units.untQRCode.GeraLinkQRCode(ClasseEnviaNfe.NFe[I].infNFe.Id, ClasseEnviaNfe.NFe[I].infNFe.ide.tpAmb, ClasseEnviaNfe.NFe[I].infNFe.dest.ItemElementName, ClasseEnviaNfe.NFe[I].infNFe.dest.Item, ClasseEnviaNfe.NFe[I].infNFe.ide.dhEmi, ClasseEnviaNfe.NFe[I].infNFe.total.ICMSTot.vNF, ClasseEnviaNfe.NFe[I].infNFe.total.ICMSTot.vICMS, System.Text.Encoding.UTF8.GetBytes(((System.String)(XmlTextReader.Value))));
+                }
+                else
+                {
+                    MinEcoQrCode = untQRCode.Units.untQRCode.GeraLinkQRCode(ClasseEnviaNfe.NFe[I].infNFe.Id, ClasseEnviaNfe.NFe[I].infNFe.ide.tpAmb, untClasseBase.TipoDocumento.tdNaoIdentificado, "", ClasseEnviaNfe.NFe[I].infNFe.ide.dhEmi, ClasseEnviaNfe.NFe[I].infNFe.total.ICMSTot.vNF, ClasseEnviaNfe.NFe[I].infNFe.total.ICMSTot.vICMS, System.Text.Encoding.UTF8.GetBytes(((System.String)(XmlTextReader.Value))));
+                };
+                Elrevia.Delphi.TObjectHelper.Free(XmlTextReader);
+                Elrevia.Delphi.TObjectHelper.Free(XML2);
+
+                Elrevia.Vcl.Units.SysUtils.DeleteFile(Config.PastaXMLRemessa + "/tmpqr.xml");
+
+                ClasseEnviaNfe.NFe[I].infNFeSupl = new TNFeInfNFeSupl();
+                ClasseEnviaNfe.NFe[I].infNFeSupl.qrCode = new TqrCodeCDATA();
+                ClasseEnviaNfe.NFe[I].infNFeSupl.qrCode.Url = MinEcoQrCode;
+                ClasseEnviaNfe.NFe[I].infNFeSupl.urlChave = Config.URLNFCeConsultaPublica;
+                // The classes keep no Signature: the notes signed before this one get theirs back after RecriaXML.
+                System.Xml.XmlNode[] Assinaturas = new System.Xml.XmlNode[I];
+                for (int J = 0; J < I; J++)
+                {
+                    Assinaturas[J] = ((System.Xml.XmlElement)(XML.DocumentElement.GetElementsByTagName("NFe").Item(J)))["Signature", "http://www.w3.org/2000/09/xmldsig#"];
+                };
+                ClasseEnviaNfe.RecriaXML(new System.Uri(XML.BaseURI).LocalPath);
+                XML.Load(new System.Uri(XML.BaseURI).LocalPath);
+                for (int J = 0; J < I; J++)
+                {
+                    XML.DocumentElement.GetElementsByTagName("NFe").Item(J).AppendChild(XML.ImportNode(Assinaturas[J], true));
+                };
+            };
+
+            XML.DocumentElement.GetElementsByTagName("NFe").Item(I).AppendChild(XML.ImportNode(SignedXml.GetXml(), true));
+
+            Elrevia.Delphi.TObjectHelper.Free(XML2);
+
+
+            System.Xml.XmlDocument Result = XML;
+
+            XMLDoCte = new System.Xml.XmlTextWriter(Config.PastaXMLRemessa + "/" + cNF.Substring(3) + "-nfe.xml", (new System.Text.UTF8Encoding()));
+
+            XML.DocumentElement.GetElementsByTagName("NFe").Item(I).WriteTo(XMLDoCte);
+
+            XMLDoCte.Close();
+
+            ClasseEnviaNfe.Free();
+            Elrevia.Delphi.TObjectHelper.Free(SignedXml);
+            Elrevia.Delphi.TObjectHelper.Free(Reference);
+            Config.Free();
+
+            return Result;
         }
 
-    }
+        public System.Security.Cryptography.RSACryptoServiceProvider LerDispositivo (System.Security.Cryptography.RSACryptoServiceProvider key, string PIN)
+        {
+            var cspParams = new System.Security.Cryptography.CspParameters(key.CspKeyContainerInfo.ProviderType, key.CspKeyContainerInfo.ProviderName);
 
+
+            var passwdSecure = new System.Security.SecureString();
+
+            for (int I = 1; I <= (PIN?.Length ?? 0); I++)
+            {
+                passwdSecure.AppendChar(PIN[I - 1]);
+            };
+
+            cspParams.ProviderName = key.CspKeyContainerInfo.ProviderName;
+
+            cspParams.ProviderType = key.CspKeyContainerInfo.ProviderType;
+
+            if (key.CspKeyContainerInfo.KeyNumber == System.Security.Cryptography.KeyNumber.Exchange)
+            {
+                cspParams.KeyNumber = 1;
+            }
+            else
+            {
+                cspParams.KeyNumber = 2;
+            };
+
+            cspParams.KeyContainerName = key.CspKeyContainerInfo.KeyContainerName;
+
+            cspParams.KeyPassword = passwdSecure;
+
+            cspParams.Flags = System.Security.Cryptography.CspProviderFlags.NoPrompt;
+
+
+            System.Security.Cryptography.RSACryptoServiceProvider AsymmetricProvider;
+
+            AsymmetricProvider = new System.Security.Cryptography.RSACryptoServiceProvider(cspParams);
+
+            return AsymmetricProvider;
+        }
+    }
 }

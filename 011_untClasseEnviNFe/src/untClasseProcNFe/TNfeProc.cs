@@ -1,22 +1,84 @@
 using System;
+using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using System.Xml;
 using Elrevia.Delphi;
-using Elrevia.Delphi.System;
-using Elrevia.Vcl;
+using untClasseBase;
+using untClasseEnviNFe;
+using untClasseRetConsReciNFe;
 
 namespace untClasseProcNFe
 {
-    [System.Serializable]
-    [System.Xml.Serialization.XmlTypeAttribute( Namespace = "http://www.portalfiscal.inf.br/nfe" )]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute( "xsd", "2.0.50727.42" )]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute( "code" )]
-    [System.Xml.Serialization.XmlRootAttribute( "nfeProc", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false )]
-    [TUnitNameAttribute( "untClasseProcNFe" )]	// unit name in Delphi
-    public partial class TNfeProc : untClasseBase.TObjetoBase
-    {
-    }
+	[GeneratedCode("xsd", "2.0.50727.42")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+	[XmlRoot("nfeProc", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
+	[TUnitName("untClasseProcNFe")]
+	public partial class TNfeProc : TObjetoBase
+	{
+		internal TNFe fNFe;
+
+		internal TProtNFe fProtNFe;
+
+		internal string fVersao;
+
+		[Browsable(false)]
+		public TNFe NFe
+		{
+			get
+			{
+				var valor = fNFe;
+				return valor;
+				
+			}
+			set
+			{
+				fNFe = value;
+				
+			}
+		}
+
+		[Browsable(false)]
+		public TProtNFe protNFe
+		{
+			get
+			{
+				var valor = fProtNFe;
+				return valor;
+				
+			}
+			set
+			{
+				fProtNFe = value;
+				
+			}
+		}
+
+		[XmlAttribute]
+		[Browsable(false)]
+		public string versao
+		{
+			get
+			{
+				var valor = fVersao;
+				return valor;
+				
+			}
+			set
+			{
+				fVersao = value;
+				
+			}
+		}
+		static TNfeProc()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(untClasseProcNFe.Units.untClasseProcNFe).TypeHandle);
+		}
+
+
+	}
 }
