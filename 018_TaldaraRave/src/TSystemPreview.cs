@@ -1,307 +1,502 @@
-using Taldara.Rave.Units;
-using System;
-using System.ComponentModel;
-using System.Runtime.InteropServices;
-using Elrevia.Vcl;
-using Elrevia.Vcl.Units;
-using Elrevia.Delphi;
-
 namespace Taldara.Rave
 {
-[Elrevia.Delphi.TUnitName("Taldara.Rave.RpSystem")]
-public partial class TSystemPreview: MarshalByRefObject, IDisposable, IPersistent 
-{
-    /// <summary>
-    /// Monochrome and a shadow depth above zero exclude each other. Turning monochrome on while
-    /// shadows are set only shows a message and leaves the value unchanged. Turning it off always
-    /// succeeds.
-    /// </summary>
-    protected internal void SetMonochrome(bool Value)
+    using Elrevia.Delphi;
+    using Elrevia.Vcl;
+    using Elrevia.Vcl.Units;
+    using Taldara.Rave.Units;
+    using System;
+    using System.ComponentModel;
+    using System.Reflection;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    [TUnitName("Taldara.Rave.RpSystem")]
+    public partial class TSystemPreview: MarshalByRefObject, IDisposable, IComponentNetHelper
     {
-        // The non-short-circuit & evaluates both sides. Both are plain reads here, so the result
-        // is the same as with &&.
-        if ((ShadowDepth > 0) & Value)
-            Dialogs.ShowMessage
-                ("Monochrome not allowed while shadows are in effect.\rChange ShadowDepth to 0 first");
-        else
-            FMonochrome = Value;
-    }
-
-    /// <summary>
-    /// This is the mirror of SetMonochrome. Depth 0 is always accepted. Depth 3 is refused with a
-    /// message while Monochrome is true. Because neither setter throws, callers cannot tell a
-    /// refused assignment from an accepted one.
-    /// </summary>
-    protected internal void SetShadowDepth(int Value)
-    {
-        if ((Value > 0) & Monochrome)
-            Dialogs.ShowMessage
-                ("Shadows not allowed while monochrome in effect.\rChange Monochrome to false first");
-        else
-            FShadowDepth = Value;
-    }
-
-    /// <summary>
-    /// Clamps the zoom to 10 through 200. For example, 5 becomes 10, 250 becomes 200, and 75 stays
-    /// 75. A NaN fails both comparisons and is stored unchanged.
-    /// </summary>
-    protected internal void SetZoomFactor(double Value)
-    {
-        if (Value < 10)
-            FZoomFactor = 10;
-        else if (Value > 200)
-            FZoomFactor = 200;
-        else
-            FZoomFactor = Value;
-    }
-
-    public TSystemPreview() 
-	{
-        TPersistentHelper.Create(this);
-		// These defaults must match the DefaultValue attributes on the properties. The designer
-		// does not save a value equal to its default, so a mismatch would change loaded
-		// components.
-		FFormWidth = 615;
-		FFormHeight = 450;
-		FFormState = TWindowState.wsNormal;
-		FGridHoriz = 0;
-		// This preview creates and owns the grid pen; Dispose frees it.
-		FGridPen = new TPen();
-		FGridVert = 0;
-		FMarginMethod = TMarginMethod.mmFixed;
-		FMarginPercent = 0;
-		FMonochrome = false;
-		FRulerType = TRulerType.rtNone;
-		FShadowDepth = 0;
-		// The zoom default starts at 100 inside the 10-200 clamp. ZoomFactor has no DefaultValue
-		// attribute, so the designer always saves it.
-		FZoomFactor = 100;
-		FZoomInc = 10;
-		FPagesWide = 1;
-		FPagesHigh = 1;
-		FPageInc = 1;
-    }
-
-	public virtual void Dispose()
-	{
-        if (!Disposed_)
-		{
-			// The pen is freed through a local because FreeAndNil needs an object ref. The field
-			// ends up null, which makes a repeated Dispose harmless.
-			object GridPenObj = FGridPen;
-			SysUtils.FreeAndNil(ref GridPenObj);
-			FGridPen = GridPenObj as TPen;
-			Disposed_ = true;
-		}
-	}
-
-	public void InitPreview(TRvRenderPreview RenderPreview)
-	{
-		TRvRenderPreview PreviewObj = RenderPreview;
-		PreviewObj.GridHoriz = FGridHoriz;
-		// The renderer receives this preview's own pen rather than a copy, so it must not outlive
-		// this preview's Dispose.
-		PreviewObj.GridPen = FGridPen;
-		PreviewObj.GridVert = FGridVert;
-		PreviewObj.MarginMethod = FMarginMethod;
-		PreviewObj.MarginPercent = FMarginPercent;
-		PreviewObj.ShadowDepth = FShadowDepth;
-		// Values are written to the renderer directly, so the checks in SetMonochrome and
-		// SetShadowDepth do not run again here.
-		PreviewObj.Monochrome = FMonochrome;
-		// These two lines assign this object's own PagesWide and PagesHigh to themselves, so the
-		// renderer's PagesWide and PagesHigh are left unchanged.
-		PagesWide = FPagesWide;
-		PagesHigh = FPagesHigh;
-		PreviewObj.PageInc = FPageInc;
-		PreviewObj.RulerType = FRulerType;
-		PreviewObj.ZoomFactor = FZoomFactor;
-		PreviewObj.ZoomInc = FZoomInc;
-	}
-
-	[DefaultValue(615)]
-	[Browsable(true)]
-	public int FormWidth
-	{
-		get { int result = FFormWidth; return result; }
-		set { FFormWidth = value; }
-	}
-
-	[DefaultValue(450)]
-	[Browsable(true)]
-	public int FormHeight
-	{
-		get { int result = FFormHeight; return result; }
-		set { FFormHeight = value; }
-	}
-
-	[DefaultValue(TWindowState.wsNormal)]
-	[Browsable(true)]
-	public TWindowState FormState
-	{
-		get { TWindowState result = FFormState; return result; }
-		set { FFormState = value; }
-	}
-
-	[Browsable(true)]
-	public double GridHoriz
-	{
-		get { double result = FGridHoriz; return result; }
-		set { FGridHoriz = value; }
-	}
-
-	[Browsable(true)]
-	public TPen GridPen	
-	{
-		get { TPen result = FGridPen; return result; }
-		// Copies the given pen's settings into the owned pen; the caller keeps its own pen.
-		// Dispose frees only the owned pen.
-		set { FGridPen.Assign(value); }
-	}
-
-	[Browsable(true)]
-	public double GridVert
-	{
-		get { double result = FGridVert; return result; }
-		set { FGridVert = value; }
-	}
-
-	[DefaultValue(TMarginMethod.mmFixed)]
-	[Browsable(true)]
-	public TMarginMethod MarginMethod
-	{
-		get { TMarginMethod result = FMarginMethod; return result; }
-		set { FMarginMethod = value; }
-	}
-
-	[Browsable(true)]
-	public double MarginPercent
-	{
-		get { double result = FMarginPercent; return result; }
-		set { FMarginPercent = value; }
-	}
-
-	[DefaultValue(false)]
-	[Browsable(true)]
-	public bool Monochrome
-	{
-		get { bool result = FMonochrome; return result; }
-		// The assignment can be refused; see SetMonochrome.
-		set { SetMonochrome(value); }
-	}
-
-	[DefaultValue(1)]
-	[Browsable(true)]
-	public int PagesWide
-	{
-		get { int result = FPagesWide; return result; }
-		set { FPagesWide = value; }
-	}
-
-	[DefaultValue(1)]
-	[Browsable(true)]
-	public int PagesHigh
-	{
-		get { int result = FPagesHigh; return result; }
-		set { FPagesHigh = value; }
-	}
-
-	[DefaultValue(1)]
-	[Browsable(true)]
-	public int PageInc
-	{
-		get { int result = FPageInc; return result; }
-		set { FPageInc = value; }
-	}
-
-	[DefaultValue(TRulerType.rtNone)]
-	[Browsable(true)]
-	public TRulerType RulerType
-	{
-		get { TRulerType result = FRulerType; return result; }
-		set { FRulerType = value; }
-	}
-
-	[DefaultValue(0)]
-	[Browsable(true)]
-	public int ShadowDepth
-	{
-		get { int result = FShadowDepth; return result; }
-		// The assignment can be refused; see SetShadowDepth.
-		set { SetShadowDepth(value); }
-	}
-
-	[Browsable(true)]
-	public double ZoomFactor
-	{
-		get { double result = FZoomFactor; return result; }
-		// The stored value is clamped, so reading it back can give a different number than was
-		// assigned.
-		set { SetZoomFactor(value); }
-	}
-
-	[DefaultValue(10)]
-	[Browsable(true)]
-	public int ZoomInc
-	{
-		get { int result = FZoomInc; return result; }
-		set { FZoomInc = value; }
-	}
-
-    protected internal virtual void AssignTo(MarshalByRefObject Dest) { TPersistentHelper.AssignTo(this, Dest); }
-    void IPersistent.AssignTo(MarshalByRefObject Dest) { this.AssignTo(Dest); }
-
-    protected internal virtual void DefineProperties(TFiler Filer) { TPersistentHelper.DefineProperties(this, Filer); }
-    void IPersistent.DefineProperties(TFiler Filer) { this.DefineProperties(Filer); }
-
-    protected internal virtual MarshalByRefObject GetOwner() { return TPersistentHelper.GetOwner(this); }
-    MarshalByRefObject IPersistent.GetOwner() { return this.GetOwner(); }
-
-    static TSystemPreview()
-    {
-        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Taldara.Rave.Units.RpSystem).TypeHandle);
-    }
-
-    [System.CLSCompliant(false)]
-    [ComVisible(false)]
-    public class PreviewClassRef : Elrevia.Delphi.ClassRef
-    {
-        public PreviewClassRef() : base() { FInstanceTypeHandle = typeof(TSystemPreview).TypeHandle; }
-        static PreviewClassRef()
+        /// <summary>
+        /// Rejects turning monochrome on while ShadowDepth is above zero. It shows a message
+        /// instead of throwing, and FMonochrome keeps its old value, so callers get no error back.
+        /// Turning monochrome off is always accepted.
+        /// </summary>
+        protected internal void SetMonochrome([In] bool Value)
         {
-            // Fills the static field su with one shared class reference for this type.
-            su = new TSystemPreview.PreviewClassRef();
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSystemPreview).TypeHandle);
+            // To switch from shadows to monochrome, set ShadowDepth to 0 before setting Monochrome
+            // to true. The reverse order leaves monochrome off.
+            if ((ShadowDepth > 0) & Value)
+            {
+                Dialogs.ShowMessage("Monochrome not allowed while shadows are in effect.\r" +
+                                 "Change ShadowDepth to 0 first");
+            }
+            else
+            {
+                FMonochrome = Value;
+            }
         }
-        public virtual object CreatePreview() { object result = new TSystemPreview(); return result; }
-    } 
 
-    #region Elrevia Helper Methods
+        protected internal void SetShadowDepth([In] int Value)
+        {
+            // Mirrors SetMonochrome, so the two settings are never both on. A depth of 0 or below
+            // is always accepted, even while monochrome is on.
+            if ((Value > 0) && Monochrome)
+            {
+                // As in SetMonochrome, the rejected value is dropped after the message and
+                // FShadowDepth is left unchanged.
+                Dialogs.ShowMessage("Shadows not allowed while monochrome in effect.\r" +
+                                 "Change Monochrome to false first");
+            }
+            else
+            {
+                FShadowDepth = Value;
+            }
+        }
 
-    public virtual void Assign(MarshalByRefObject Source) { TPersistentHelper.Assign(this, Source); }
-    public virtual string GetNamePath() { return TPersistentHelper.GetNamePath(this); }
-    public virtual IDesignerNotify GetRootDesigner() { return TPersistentHelper.GetRootDesigner(this); }
+        /// <summary>
+        /// Clamps the zoom to 10..200 instead of rejecting it. For example, 5 becomes 10, 250
+        /// becomes 200, and 150 is kept as is.
+        /// </summary>
+        protected internal void SetZoomFactor([In] double Value)
+        {
+            if (Value < 10)
+            {
+                FZoomFactor = 10;
+            }
+            else
+            {
+                if (Value > 200)
+                {
+                    FZoomFactor = 200;
+                }
+                else
+                {
+                    FZoomFactor = Value;
+                }
+            }
+        }
 
-    public void Free() {TObjectHelper.Free(this);}
-    public ClassRef ClassType() { return TObjectHelper.ClassType(this); }
-    [TMethod(4u)] 
-    public static string ClassName(TSystemPreview.PreviewClassRef Self) { return TObjectHelper.ClassName(Self); }
-    [TMethod(4u)] 
-    public static bool ClassNameIs(TSystemPreview.PreviewClassRef Self, [In] string Name) { return TObjectHelper.ClassNameIs(Self, Name); }
-    [TMethod(4u)] 
-    public static ClassRef ClassParent(TSystemPreview.PreviewClassRef Self) { return TObjectHelper.ClassParent(Self); }
-    [TMethod(4u)] 
-    public static System.Type ClassInfo(TSystemPreview.PreviewClassRef Self) { return TObjectHelper.ClassInfo(Self); }
-    [TMethod(4u)]
-    public static bool InheritsFrom(TSystemPreview.PreviewClassRef Self, ClassRef AClass) { return TObjectHelper.InheritsFrom(Self, AClass); }
-    [TMethod(4u)] 
-    public static System.Reflection.MemberInfo MethodAddress(TSystemPreview.PreviewClassRef Self, [In] string AName) { return TObjectHelper.MethodAddress(Self, AName); }
-    [TMethod(4u)] 
-    public static string MethodName(TSystemPreview.PreviewClassRef Self, System.Reflection.MemberInfo ACode) { return TObjectHelper.MethodName(Self, ACode); }
+        public TSystemPreview()
+        {
+            // Runs the helper's set-up for this instance before any fields are assigned.
+            TPersistentHelper.Create(this);
+            // Defaults are written straight to the fields, bypassing the setters. They already
+            // satisfy the setters' rules: monochrome off with depth 0, and zoom 100 inside
+            // 10..200.
+            FFormWidth = 615;
+            FFormHeight = 450;
+            FFormState = TWindowState.wsNormal;
+            FGridHoriz = 0;
+            // This object creates the grid pen and frees it in Dispose.
+            FGridPen = new TPen();
+            FGridVert = 0;
+            FMarginMethod = TMarginMethod.mmFixed;
+            FMarginPercent = 0;
+            FMonochrome = false;
+            FRulerType = TRulerType.rtNone;
+            FShadowDepth = 0;
+            FZoomFactor = 100;
+            FZoomInc = 10;
+            FPagesWide = 1;
+            FPagesHigh = 1;
+            FPageInc = 1;
+        }
 
-    public object FieldAddress([In] string AName) { return TObjectHelper.FieldAddress(this, AName); }
-    public void Dispatch(ref object Message) { TObjectHelper.Dispatch(this, ref Message); }
+        /// <summary>
+        /// Forces RpSystem's class constructor to run before this type is first used.
+        /// </summary>
+        static TSystemPreview()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(RpSystem).TypeHandle);
+        }
 
-    #endregion
-}
+        [ComVisible(false), CLSCompliant(false)]
+        public class ex: TClass
+        {
+            public ex()
+            {
+                FInstanceTypeHandle = typeof(TSystemPreview).TypeHandle;
+            }
+            /// <summary>
+            /// Creates the shared uw instance, then makes sure TSystemPreview's own static set-up
+            /// has run.
+            /// </summary>
+            static ex()
+            {
+                uw = new TSystemPreview.ex();
+                RuntimeHelpers.RunClassConstructor(typeof(TSystemPreview).TypeHandle);
+            }
+
+            public virtual object CreateInstance()
+            {
+                return new TSystemPreview();
+            }
+        }
+
+        public virtual void Dispose()
+        {
+            // The flag makes repeated Dispose calls do nothing after the first one.
+            if (!Disposed_)
+            {
+                // FreeAndNil takes an object by ref, so the pen goes through an object local and
+                // is read back. After this, FGridPen is null.
+                object tmp117 = FGridPen;
+                SysUtils.FreeAndNil(ref tmp117);
+                FGridPen = tmp117 as TPen;
+                Disposed_ = true;
+
+            }
+        }
+
+        /// <summary>
+        /// Copies the stored settings onto the given renderer. RenderPreview is dereferenced at
+        /// once, so it must not be null.
+        /// </summary>
+        public void InitPreview([In] TRvRenderPreview RenderPreview)
+        {
+            TRvRenderPreview tmp0 = RenderPreview;
+            tmp0.GridHoriz = FGridHoriz;
+            tmp0.GridPen = FGridPen;
+            tmp0.GridVert = FGridVert;
+            tmp0.MarginMethod = FMarginMethod;
+            tmp0.MarginPercent = FMarginPercent;
+            tmp0.ShadowDepth = FShadowDepth;
+            tmp0.Monochrome = FMonochrome;
+            PagesWide = FPagesWide;
+            PagesHigh = FPagesHigh;
+            tmp0.PageInc = FPageInc;
+            tmp0.RulerType = FRulerType;
+            tmp0.ZoomFactor = FZoomFactor;
+            tmp0.ZoomInc = FZoomInc;
+        }
+
+        [TMethod(4U)]
+        public static string ClassName([In] TSystemPreview.ex Self)
+        {
+            return Elrevia.Delphi.TObjectHelper.ClassName(Self);
+        }
+
+        [TMethod(4U)]
+        public static bool ClassNameIs([In] TSystemPreview.ex Self, [In] string Name)
+        {
+            return Elrevia.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+        }
+
+        [TMethod(4U)]
+        [return: TAliasType(typeof(TClass))]
+        public static TClass ClassParent([In] TSystemPreview.ex Self)
+        {
+            return Elrevia.Delphi.TObjectHelper.ClassParent(Self);
+        }
+
+        [TMethod(4U)]
+        public static System.Type ClassInfo([In] TSystemPreview.ex Self)
+        {
+            return Elrevia.Delphi.TObjectHelper.ClassInfo(Self);
+        }
+
+        [TMethod(4U)]
+        public static bool InheritsFrom([In] TSystemPreview.ex Self, [In] TClass AClass)
+        {
+            return Elrevia.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+        }
+
+        [TMethod(4U)]
+        public static MemberInfo MethodAddress([In] TSystemPreview.ex Self, [In] string AName)
+        {
+            return Elrevia.Delphi.TObjectHelper.MethodAddress(Self, AName);
+        }
+
+        [TMethod(4U)]
+        public static string MethodName([In] TSystemPreview.ex Self, [In] MemberInfo ACode)
+        {
+            return Elrevia.Delphi.TObjectHelper.MethodName(Self, ACode);
+        }
+
+        /// <summary>
+        /// Width in pixels of the preview window at creation; the default matches the constructor's
+        /// 615.
+        /// </summary>
+        [DefaultValue(615)]
+        [Browsable(true)]
+        public int FormWidth
+        {
+            get
+            {
+                return FFormWidth;
+            }
+            set
+            {
+                FFormWidth = value;
+            }
+        }
+        [DefaultValue(450)]
+        [Browsable(true)]
+        public int FormHeight
+        {
+            get
+            {
+                return FFormHeight;
+            }
+            set
+            {
+                FFormHeight = value;
+            }
+        }
+        [Browsable(true)]
+        [DefaultValue((short)0)]
+        public TWindowState FormState
+        {
+            get
+            {
+                return FFormState;
+            }
+            set
+            {
+                FFormState = value;
+            }
+        }
+        [Browsable(true)]
+        public double GridHoriz
+        {
+            get
+            {
+                return FGridHoriz;
+            }
+            set
+            {
+                FGridHoriz = value;
+            }
+        }
+        /// <summary>
+        /// Setting the pen copies the given pen's settings into the owned pen; the caller keeps
+        /// its own pen, and Dispose frees only the owned pen.
+        /// </summary>
+        [Browsable(true)]
+        public TPen GridPen
+        {
+            get
+            {
+                return FGridPen;
+            }
+            set
+            {
+                FGridPen.Assign(value);
+            }
+        }
+        [Browsable(true)]
+        public double GridVert
+        {
+            get
+            {
+                return FGridVert;
+            }
+            set
+            {
+                FGridVert = value;
+            }
+        }
+        [DefaultValue((short)1)]
+        [Browsable(true)]
+        public TMarginMethod MarginMethod
+        {
+            get
+            {
+                return FMarginMethod;
+            }
+            set
+            {
+                FMarginMethod = value;
+            }
+        }
+        [Browsable(true)]
+        public double MarginPercent
+        {
+            get
+            {
+                return FMarginPercent;
+            }
+            set
+            {
+                FMarginPercent = value;
+            }
+        }
+        [DefaultValue((short)0)]
+        [Browsable(true)]
+        public bool Monochrome
+        {
+            get
+            {
+                return FMonochrome;
+            }
+            // Goes through SetMonochrome, so the shadow rule applies to assignments from code and
+            // from loaded settings alike.
+            set
+            {
+                SetMonochrome(value);
+            }
+        }
+        [DefaultValue(1)]
+        [Browsable(true)]
+        public int PagesWide
+        {
+            get
+            {
+                return FPagesWide;
+            }
+            set
+            {
+                FPagesWide = value;
+            }
+        }
+        [DefaultValue(1)]
+        [Browsable(true)]
+        public int PagesHigh
+        {
+            get
+            {
+                return FPagesHigh;
+            }
+            set
+            {
+                FPagesHigh = value;
+            }
+        }
+        [DefaultValue(1)]
+        [Browsable(true)]
+        public int PageInc
+        {
+            get
+            {
+                return FPageInc;
+            }
+            set
+            {
+                FPageInc = value;
+            }
+        }
+        [DefaultValue((short)0)]
+        [Browsable(true)]
+        public TRulerType RulerType
+        {
+            get
+            {
+                return FRulerType;
+            }
+            set
+            {
+                FRulerType = value;
+            }
+        }
+        [DefaultValue(0)]
+        [Browsable(true)]
+        public int ShadowDepth
+        {
+            get
+            {
+                return FShadowDepth;
+            }
+            // Goes through SetShadowDepth, so the monochrome rule applies to every assignment.
+            set
+            {
+                SetShadowDepth(value);
+            }
+        }
+        [Browsable(true)]
+        public double ZoomFactor
+        {
+            get
+            {
+                return FZoomFactor;
+            }
+            // Goes through SetZoomFactor, so a value read back may differ from the one assigned.
+            // For example, setting 300 reads back as 200.
+            set
+            {
+                SetZoomFactor(value);
+            }
+        }
+        /// <summary>
+        /// Step by which the preview zoom changes; the constructor also sets 10.
+        /// </summary>
+        [DefaultValue(10)]
+        [Browsable(true)]
+        public int ZoomInc
+        {
+            get
+            {
+                return FZoomInc;
+            }
+            set
+            {
+                FZoomInc = value;
+            }
+        }
+        /// <summary>
+        /// The explicit interface members only forward to the virtual methods below, so a subclass
+        /// override is reached either way.
+        /// </summary>
+        void IComponentNetHelper.AssignTo(MarshalByRefObject Dest)
+        {
+            AssignTo(Dest);
+        }
+
+        void IComponentNetHelper.DefineProperties(TFiler Filer)
+        {
+            DefineProperties(Filer);
+        }
+
+        MarshalByRefObject IComponentNetHelper.GetOwner()
+        {
+            return GetOwner();
+        }
+
+        protected internal virtual void AssignTo([In] MarshalByRefObject Dest)
+        {
+            TPersistentHelper.AssignTo(this, Dest);
+        }
+
+        protected internal virtual void DefineProperties([In] TFiler Filer)
+        {
+            TPersistentHelper.DefineProperties(this, Filer);
+        }
+
+        protected internal virtual MarshalByRefObject GetOwner()
+        {
+            return TPersistentHelper.GetOwner(this);
+        }
+
+        public virtual void Assign([In] MarshalByRefObject Source)
+        {
+            TPersistentHelper.Assign(this, Source);
+        }
+
+        public virtual string GetNamePath()
+        {
+            return TPersistentHelper.GetNamePath(this);
+        }
+
+        public virtual IDesignerNotify GetRootDesigner()
+        {
+            return TPersistentHelper.GetRootDesigner(this);
+        }
+
+        public void Free()
+        {
+            TObjectHelper.Free(this);
+        }
+
+        [return: TAliasType(typeof(TClass))]
+        public TClass ClassType()
+        {
+            return TObjectHelper.ClassType(this);
+        }
+
+        public object FieldAddress([In] string AName)
+        {
+            return TObjectHelper.FieldAddress(this, AName);
+        }
+
+        public void Dispatch(ref object Message)
+        {
+            TObjectHelper.Dispatch(this, ref Message);
+        }
+    }
 }
