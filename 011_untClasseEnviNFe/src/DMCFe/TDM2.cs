@@ -4,7 +4,7 @@ using Elrevia.Vcl;
 namespace DMCFe
 {
     /// <summary>
-    /// Data module of the SAT CF-e jobs; its members are in TDM2.2.cs.
+    /// Data module of the SAT CF-e jobs; its members are in TDM2.Components.cs.
     /// </summary>
     public partial class TDM2 : TDataModule
     {

@@ -77,7 +77,7 @@ namespace untClasseEnviNFe
     }
     #endregion
 
-#if INTEGRADOR_REPEATS // repeats of TNFe, TNFeInfNFe, TNFeInfNFeIde and TNFeInfNFeIdeNFref*, whose built copies are TNFe.cs, TNFeInfNFe.cs, TNFeInfNFeIde.cs and untClasseEnviNFe.2.cs
+#if INTEGRADOR_REPEATS // repeats of TNFe, TNFeInfNFe, TNFeInfNFeIde and TNFeInfNFeIdeNFref*, whose built copies are TNFe.cs, TNFeInfNFe.cs, TNFeInfNFeIde.cs and untClasseEnviNFe.IdeNFref.cs
     [System.Serializable]
     [System.CodeDom.Compiler.GeneratedCodeAttribute( "xsd", "2.0.50727.42" )]
     [System.ComponentModel.DesignerCategoryAttribute( "code" )]

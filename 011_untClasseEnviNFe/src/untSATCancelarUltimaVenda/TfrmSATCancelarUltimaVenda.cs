@@ -7,7 +7,7 @@ using Elrevia.Vcl;
 namespace untSATCancelarUltimaVenda
 {
     /// <summary>
-    /// Form for cancelling the last sale; its members are in TfrmSATCancelarUltimaVenda.2.cs.
+    /// Form for cancelling the last sale; its members are in TfrmSATCancelarUltimaVenda.Form.cs.
     /// </summary>
     public partial class TfrmSATCancelarUltimaVenda : TForm
     {

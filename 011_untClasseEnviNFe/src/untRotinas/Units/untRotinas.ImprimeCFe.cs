@@ -13,7 +13,7 @@ namespace untRotinas.Units
 		/// count of zero or less gives "". A start below 1 counts as 1, and the count is clipped to
 		/// what remains, so Copy("ABCDEF", 4, 10) gives "DEF".
 		/// </summary>
-#if INTEGRADOR_REPEATS // the same Copy stands in untRotinas.7.cs
+#if INTEGRADOR_REPEATS // the same Copy stands in untRotinas.Helpers.cs
 		private static string Copy(string Texto, int Indice, int Quantidade)
 		{
 			if (Texto == null)
