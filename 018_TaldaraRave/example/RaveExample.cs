@@ -6,7 +6,7 @@ using Taldara.Rave;
 namespace RaveExample
 {
     /// <summary>
-    /// Runs the jobs of the Taldara.Rave report engine (issue 11) into an output folder:
+    /// Runs the jobs of the Taldara.Rave report engine into an output folder:
     ///   RaveExample.exe code [folder]  - a code-based report (TRvSystem.OnPrint drawing with TBaseReport)
     ///                                    to PDF, text, HTML and RTF files and to the printer (PNG pages).
     ///   RaveExample.exe data [folder]  - a data band over a TClientDataSet to data.txt and data.pdf.
@@ -62,7 +62,7 @@ namespace RaveExample
             return 0;
         }
 
-        /// <summary>Job 1: a report project built in code (a report "Sales", its page and two texts) saved to FileName.</summary>
+        /// <summary>The project job: a report project built in code (a report "Sales", its page and two texts) saved to FileName.</summary>
         public static void BuildProject(string FileName)
         {
             TRvProject Project = new TRvProject(null);
@@ -89,7 +89,7 @@ namespace RaveExample
             return Result;
         }
 
-        /// <summary>Job 1: opens the project file with TRvProject and runs the named report through TRvSystem.</summary>
+        /// <summary>The project job: opens the project file with TRvProject and runs the named report through TRvSystem.</summary>
         public static void ProjectReport(string ProjectFile, string ReportName, TReportDest Destination, TRPRender Render, string FileName)
         {
             TRvSystem System = NewSystem(Destination, Render, FileName);
@@ -101,7 +101,7 @@ namespace RaveExample
         }
 
         /// <summary>
-        /// Job 1 to the preview form: the named report shown in TRavePreviewForm, which is closed
+        /// The preview job: the named report shown in TRavePreviewForm, which is closed
         /// after Milliseconds; returns the page count the preview held.
         /// </summary>
         public static int PreviewReport(string ProjectFile, string ReportName, int Milliseconds)
@@ -130,7 +130,7 @@ namespace RaveExample
         }
 
         /// <summary>
-        /// Job 4, the form designer's part: 017's Register() records the property editors, and those for a
+        /// The exeform job, the form designer's part: 017's Register() records the property editors, and those for a
         /// TRvProject's ProjectFile, Engine and StoreRAV are used on a project placed on a form with a TRvSystem.
         /// The ProjectFile editor's dialog is cancelled after Milliseconds; the StoreRAV editor's Edit opens
         /// TExeForm, which loads ProjectFile into the stored project (after Milliseconds) and clears it (after
@@ -191,7 +191,7 @@ namespace RaveExample
         }
 
         /// <summary>
-        /// Job 2: a data band over a TClientDataSet (ITEM, PRICE) through TRvDataSetConnection
+        /// The data job: a data band over a TClientDataSet (ITEM, PRICE) through TRvDataSetConnection
         /// "Items": a row a record (at most MaxRows when above 0), and the PRICE total below the band.
         /// </summary>
         public static void DataReport(TRPRender Render, string FileName, string[] Items, double[] Prices, int MaxRows = 0)
@@ -265,7 +265,7 @@ namespace RaveExample
             return System;
         }
 
-        /// <summary>Job 3: the report drawn from code, sent to Destination (a file through Render, or the printer).</summary>
+        /// <summary>The code job: the report drawn from code, sent to Destination (a file through Render, or the printer).</summary>
         static void CodeReport(TReportDest Destination, TRPRender Render, string FileName)
         {
             TRvSystem System = new TRvSystem(null);

@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests.Integrador
 {
     /// <summary>
-    /// The DANFE and CC-e jobs (issue 21) run as the ERP runs them: an authorized note (its -nfe.xml under
+    /// The DANFE and CC-e jobs run as the ERP runs them: an authorized note (its -nfe.xml under
     /// XML/Remessa/yyyy/mm/dd and the batch's -pro-rec.xml under XML/Retorno/yyyy/mm/dd) named in a job file of
     /// TXT/Remessa, and the PDF or the printed pages read back.
     /// </summary>

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.Rave
 {
-    /// <summary>Issue 11 job 3: a code-based report (TRvSystem.OnPrint drawing with TBaseReport) rendered to PDF and to text.</summary>
+    /// <summary>The code job: a code-based report (TRvSystem.OnPrint drawing with TBaseReport) rendered to PDF and to text.</summary>
     public class CodeReportTests
     {
         static string Run(TRPRender Render, string Extension, Action<TBaseReport> Body = null)

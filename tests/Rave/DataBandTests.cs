@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests.Rave
 {
-    /// <summary>Issue 11 job 2: a data band iterating a TClientDataSet through TRvDataSetConnection, with a sum below it.</summary>
+    /// <summary>The data job: a data band iterating a TClientDataSet through TRvDataSetConnection, with a sum below it.</summary>
     public class DataBandTests
     {
         static string Run(TRPRender Render, string Extension, string[] Items, double[] Prices, int MaxRows = 0)

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests.Rave
 {
-    /// <summary>Issue 11 jobs 1 and 4: a report project built in code, saved to .rav, reopened and run; 017's registered editors and TExeForm blob.</summary>
+    /// <summary>The project and exeform jobs: a report project built in code, saved to .rav, reopened and run; 017's registered editors and TExeForm blob.</summary>
     public class ProjectReportTests
     {
         static string NewProject()
