@@ -36,8 +36,7 @@ namespace Elrevia.Vcl
 
 			public override object CreateInstance(Component AOwner)
 			{
-				object result = new TADONETBinaryField(AOwner);
-				return result;
+				return new TADONETBinaryField(AOwner);
 			}
 
 		}

@@ -37,8 +37,7 @@ namespace Elrevia.Vcl
 
 			public override object CreateInstance(Component AOwner)
 			{
-				object result = new TADONETBooleanField(AOwner);
-				return result;
+				return new TADONETBooleanField(AOwner);
 			}
 
 		}

@@ -34,8 +34,7 @@ namespace Elrevia.Vcl
 			
 			public override object CreateInstance(Component AOwner)
 			{
-				object Result = new TADONETConnector(AOwner);
-				return Result;
+				return new TADONETConnector(AOwner);
 			}
 		}
 		

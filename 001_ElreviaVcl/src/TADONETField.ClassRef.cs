@@ -39,8 +39,7 @@ namespace Elrevia.Vcl
 
 			public override object CreateInstance(Component AOwner)
 			{
-				object result = new TADONETField(AOwner);
-				return result;
+				return new TADONETField(AOwner);
 			}
 
 		}

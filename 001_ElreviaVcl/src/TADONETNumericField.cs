@@ -36,8 +36,7 @@ namespace Elrevia.Vcl
 
 			public override object CreateInstance(Component AOwner)
 			{
-				object result = new TADONETNumericField(AOwner);
-				return result;
+				return new TADONETNumericField(AOwner);
 			}
 
 		}

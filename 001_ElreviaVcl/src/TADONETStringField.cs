@@ -45,8 +45,7 @@ namespace Elrevia.Vcl
 
 			public override object CreateInstance(Component AOwner)
 			{
-				object result = new TADONETStringField(AOwner);
-				return result;
+				return new TADONETStringField(AOwner);
 			}
 
 		}

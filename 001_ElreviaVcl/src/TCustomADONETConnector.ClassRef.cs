@@ -35,8 +35,7 @@ namespace Elrevia.Vcl
 			
 			public override object CreateInstance(Component AOwner)
 			{
-				object Result = new TCustomADONETConnector(AOwner);
-				return Result;
+				return new TCustomADONETConnector(AOwner);
 			}
 		}
 		

@@ -35,8 +35,7 @@ namespace Elrevia.Vcl
 			
 			public override object CreateInstance(Component AOwner)
 			{
-				object Result = new TCustomListConnector(AOwner);
-				return Result;
+				return new TCustomListConnector(AOwner);
 			}
 		}
 		

@@ -42,8 +42,7 @@ namespace Elrevia.Vcl
 
 			public override object CreateField(System.ComponentModel.Component AOwner)
 			{
-				object result = new TAutoIncField(AOwner);
-				return result;
+				return new TAutoIncField(AOwner);
 			}
 		}
 	}

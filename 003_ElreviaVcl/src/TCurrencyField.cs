@@ -63,8 +63,7 @@ namespace Elrevia.Vcl
 
 			public override object CreateField(Component AOwner)
 			{
-				object result = new TCurrencyField(AOwner);
-				return result;
+				return new TCurrencyField(AOwner);
 			}
 		}
 	}

@@ -795,8 +795,7 @@ namespace Elrevia.Vcl
 
 			public virtual object CreateDataLink()
 			{					  
-				object result = new TDataLink();
-				return result;
+				return new TDataLink();
 			}
 		}
 

@@ -51,8 +51,7 @@ namespace Elrevia.Vcl
 
 			public override object CreateField(Component AOwner)
 			{
-				object result = new TDateField(AOwner);
-				return result;
+				return new TDateField(AOwner);
 			}
 		}
 	}

@@ -294,8 +294,7 @@ namespace Elrevia.Vcl
 
 			public override object CreateField(Component AOwner)
 			{
-				object result = new TDateTimeField(AOwner);
-				return result;
+				return new TDateTimeField(AOwner);
 			}
 		}
 	}

@@ -108,8 +108,7 @@ namespace Elrevia.Vcl
 
 			public virtual object CreateInstance(Elrevia.Vcl.TDataSet ADataSet)
 			{					  
-				object result = new Elrevia.Vcl.TFieldDefList(ADataSet);
-				return result;
+				return new Elrevia.Vcl.TFieldDefList(ADataSet);
 			}
 		}
 		#endregion  // Static

@@ -71,8 +71,7 @@ namespace Elrevia.Vcl
 
 			public override object CreateField(Component AOwner)
 			{
-				object result = new TMemoField(AOwner);
-				return result;
+				return new TMemoField(AOwner);
 			}
 		}
 	}

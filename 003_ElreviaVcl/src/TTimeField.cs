@@ -48,8 +48,7 @@ namespace Elrevia.Vcl
 
 			public override object CreateField(System.ComponentModel.Component AOwner)
 			{
-				object result = new TTimeField(AOwner);
-				return result;
+				return new TTimeField(AOwner);
 			}
 		}
 	}

@@ -470,8 +470,7 @@ namespace Elrevia.Vcl
 			
 			public override object CreateProvider(System.ComponentModel.Component AOwner)
 			{
-				object Result = new TBaseProvider(AOwner);
-				return Result;
+				return new TBaseProvider(AOwner);
 			}
 		}
 	}

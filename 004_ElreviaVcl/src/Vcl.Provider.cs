@@ -1089,8 +1089,7 @@ namespace Elrevia.Vcl
 
       public virtual object CreateResolver(TDataSetProvider AProvider)
       {
-        object result = new TSQLResolver(AProvider);
-        return result;
+        return new TSQLResolver(AProvider);
       }
     }
   }

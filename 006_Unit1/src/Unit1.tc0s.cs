@@ -37,13 +37,11 @@ namespace Unit1
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
 			{
-				object _result = new TForm1(AOwner);
-				return _result;
+				return new TForm1(AOwner);
 			}
 			public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue(default(__n42ae3995bb5a27f8201ec102))] __n42ae3995bb5a27f8201ec102 Flags)
 			{
-				object _result = new TForm1(AOwner, Dummy, Flags);
-				return _result;
+				return new TForm1(AOwner, Dummy, Flags);
 			}
 			#endregion
 		}

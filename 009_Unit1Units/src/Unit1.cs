@@ -145,12 +145,10 @@ namespace Unit1 {
 			/// naming the type.
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-				object result = new TForm1(AOwner);
-				return result;
+				return new TForm1(AOwner);
 			}
 			public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [DefaultParameterValue(default(__n42ae3995bb5a27f8201ec102)), In] __n42ae3995bb5a27f8201ec102 i) {
-				object result = new TForm1(AOwner, Dummy, i);
-				return result;
+				return new TForm1(AOwner, Dummy, i);
 			}
 		}
 	}

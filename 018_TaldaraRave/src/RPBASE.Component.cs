@@ -41,8 +41,7 @@ namespace Taldara.Rave
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
 			{
-				object result = new Taldara.Rave.TRPBaseComponent(AOwner);
-				return result;
+				return new Taldara.Rave.TRPBaseComponent(AOwner);
 			}
 		}
 	}

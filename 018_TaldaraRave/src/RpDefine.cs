@@ -27,18 +27,15 @@ namespace Taldara.Rave
 			}
 			public virtual object CreateInstance()
 			{
-				object result = new EReportPrinter();
-				return result;
+				return new EReportPrinter();
 			}
 			public virtual object CreateInstance(string message)
 			{
-				object result = new EReportPrinter(message);
-				return result;
+				return new EReportPrinter(message);
 			}
 			public virtual object CreateInstance(string message, System.Exception innerException)
 			{
-				object result = new EReportPrinter(message, innerException);
-				return result;
+				return new EReportPrinter(message, innerException);
 			}
 		}
 	}
@@ -66,8 +63,7 @@ namespace Taldara.Rave
 			}
 			public virtual object CreateInstance()
 			{
-				object result = new TPosition();
-				return result;
+				return new TPosition();
 			}
 		}
 	}
@@ -95,8 +91,7 @@ namespace Taldara.Rave
 			}
 			public virtual object CreateInstance()
 			{
-				object result = new TTab();
-				return result;
+				return new TTab();
 			}
 		}
 	}
@@ -124,8 +119,7 @@ namespace Taldara.Rave
 			}
 			public virtual object CreateInstance()
 			{
-				object result = new TSaveFont();
-				return result;
+				return new TSaveFont();
 			}
 		}
 	}
@@ -153,8 +147,7 @@ namespace Taldara.Rave
 			}
 			public virtual object CreateInstance()
 			{
-				object result = new TFormatState();
-				return result;
+				return new TFormatState();
 			}
 		}
 	}
@@ -182,8 +175,7 @@ namespace Taldara.Rave
 			}
 			public virtual object CreateInstance()
 			{
-				object result = new TLineList();
-				return result;
+				return new TLineList();
 			}
 		}
 	}
@@ -211,8 +203,7 @@ namespace Taldara.Rave
 			}
 			public virtual object CreateInstance(string InitValue)
 			{
-				object result = new TRPStringObject(InitValue);
-				return result;
+				return new TRPStringObject(InitValue);
 			}
 		}
 	}

@@ -28,8 +28,7 @@ namespace Taldara.Rave
 			}
 			public virtual object CreateInstance()
 			{
-				object result = new TRPFontManager();
-				return result;
+				return new TRPFontManager();
 			}
 		}
 	}
@@ -55,8 +54,7 @@ namespace Taldara.Rave
 			}
 			public override object CreateInstance(TFont Font)
 			{
-				object result = new TRPNonProportionalFontHandler(Font);
-				return result;
+				return new TRPNonProportionalFontHandler(Font);
 			}
 		}
 	}

@@ -686,8 +686,7 @@ namespace Taldara.Rave
       
       public override object NewInstance(Component AOwner)
       {
-        object Result = new TRaveDataBand(AOwner);
-        return Result;
+        return new TRaveDataBand(AOwner);
       }
     }
   } // TRaveDataBand
@@ -799,8 +798,7 @@ namespace Taldara.Rave
       
       public override object CreateInstance(Component AOwner)
       {
-        object Result = new TRaveDataCycle(AOwner);
-        return Result;
+        return new TRaveDataCycle(AOwner);
       }
     }
   } // TRaveDataCycle

@@ -53,8 +53,7 @@ namespace Taldara.Rave
 			/// </summary>
 			public override object Create(Component AOwner)
 			{
-				object _result = new TRPBaseComponent(AOwner);
-				return _result;
+				return new TRPBaseComponent(AOwner);
 			}
 		} // __DelphiMetaclass
 	} // TRPBaseComponent

@@ -46,8 +46,7 @@ namespace Taldara.Rave
             /// </summary>
             public override object CreateInstance(Component AOwner)
             {
-                object b = new TRPBaseComponent(AOwner);
-                return b;
+                return new TRPBaseComponent(AOwner);
             }
         }
     }

@@ -210,8 +210,7 @@ namespace Taldara.Rave
 
 			public virtual object CreateInstance()
 			{
-				object result = new TRaveBandStyle();
-				return result;
+				return new TRaveBandStyle();
 			}
 		}
 	}

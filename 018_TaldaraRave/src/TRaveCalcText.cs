@@ -453,8 +453,7 @@ namespace Taldara.Rave
       }
       public override object CreateInstance(Component AOwner)
       {
-        object obj = new TRaveCalcText(AOwner);
-        return obj;
+        return new TRaveCalcText(AOwner);
       }
     }
   }

@@ -66,8 +66,7 @@ namespace Taldara.Rave
       }
       public override object CreateInstance(Component AOwner)
       {
-        object obj = new TRaveCircle(AOwner);
-        return obj;
+        return new TRaveCircle(AOwner);
       }
 
       /// <summary>

@@ -199,8 +199,7 @@ namespace Taldara.Rave
             }
             public virtual object CreateInstance()
             {
-                object _local1 = new TRaveDBAuth();
-                return _local1;
+                return new TRaveDBAuth();
             }
             static TRaveDBAuthClass()
             {

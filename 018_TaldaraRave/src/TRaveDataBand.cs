@@ -182,8 +182,7 @@ namespace Taldara.Rave
 
 			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
-				object result = new TRaveDataBand(AOwner);
-				return result;
+				return new TRaveDataBand(AOwner);
 			}
 		}
 	}

@@ -204,8 +204,7 @@ namespace Taldara.Rave
 
 			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
-				object result = new TRaveDataCycle(AOwner);
-				return result;
+				return new TRaveDataCycle(AOwner);
 			}
 		}
 	}

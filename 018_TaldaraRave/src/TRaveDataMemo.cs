@@ -151,8 +151,7 @@ namespace Taldara.Rave
       }
       public override object CreateInstance(Component AOwner)
       {
-        object obj = new TRaveDataMemo(AOwner);
-        return obj;
+        return new TRaveDataMemo(AOwner);
       }
     }
   }

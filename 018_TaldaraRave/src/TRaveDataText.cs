@@ -244,8 +244,7 @@ namespace Taldara.Rave
       }
       public override object CreateInstance(Component AOwner)
       {
-        object obj = new TRaveDataText(AOwner);
-        return obj;
+        return new TRaveDataText(AOwner);
       }
     }
   }

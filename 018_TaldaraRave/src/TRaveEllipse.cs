@@ -238,8 +238,7 @@ namespace Taldara.Rave
       }
       public override object CreateInstance(Component AOwner)
       {
-        object obj = new TRaveEllipse(AOwner);
-        return obj;
+        return new TRaveEllipse(AOwner);
       }
     }
   }

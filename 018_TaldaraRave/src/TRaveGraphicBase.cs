@@ -167,8 +167,7 @@ namespace Taldara.Rave
       
       public override object CreateInstance(Component AOwner)
       {
-        object Result = new TRaveGraphicBase(AOwner);
-        return Result;
+        return new TRaveGraphicBase(AOwner);
       }
     }
   } // TRaveGraphicBase

@@ -27,8 +27,7 @@ namespace Taldara.Rave
 			}
 			public override object __n44d8890f883820620ec58307(Component AOwner)
 			{
-				object Result = new TRavePageNumInit(AOwner);
-				return Result;
+				return new TRavePageNumInit(AOwner);
 			}
 		}
 		

@@ -72,8 +72,7 @@ namespace Taldara.Rave
 
       public override object CreateInstance(Component AOwner)
       {
-        object obj = new TRaveSquare(AOwner);
-        return obj;
+        return new TRaveSquare(AOwner);
       }
 
       /// <summary>

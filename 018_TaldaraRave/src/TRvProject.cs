@@ -893,8 +893,7 @@ namespace Taldara.Rave
 			}
 			public override object CreateInstance(Component AOwner)
 			{
-				object result = new TRvProject(AOwner);
-				return result;
+				return new TRvProject(AOwner);
 			}
 		}
 	}

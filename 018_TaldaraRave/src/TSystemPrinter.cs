@@ -575,8 +575,7 @@ namespace Taldara.Rave
 			/// </summary>
 			public virtual object CreateInstance()
 			{
-				object result = new TSystemPrinter();
-				return result;
+				return new TSystemPrinter();
 			}
 		}
 		

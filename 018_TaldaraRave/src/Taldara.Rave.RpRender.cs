@@ -39,8 +39,7 @@ namespace Taldara.Rave
 
             public override object __n44d8890f883820620ec58307(global::System.ComponentModel.Component AOwner)
             {
-                object result = new TRPRender(AOwner);
-                return result;
+                return new TRPRender(AOwner);
             }
         }
 

@@ -49,8 +49,7 @@ namespace Taldara.Rave
       /// </summary>
       public virtual object CreateInstance()
       {
-        object b = new Taldara.Rave.TRaveDataMirror();
-        return b;
+        return new Taldara.Rave.TRaveDataMirror();
       }
     }
     /// <summary>

@@ -37,8 +37,7 @@ namespace Taldara.Rave
 
       public override  object NewInstance(System.ComponentModel.Component AOwner)
       {
-        object b = new Taldara.Rave.TRaveDataMirrorSection(AOwner);
-        return b;
+        return new Taldara.Rave.TRaveDataMirrorSection(AOwner);
       }
     }
     public TRaveDataMirrorSection(System.ComponentModel.Component AOwner) : 

@@ -448,8 +448,7 @@ namespace Taldara.Rave
 
 			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
-				object result = new TRaveCustomText(AOwner);
-				return result;
+				return new TRaveCustomText(AOwner);
 			}
 		}
 		#endregion
@@ -493,8 +492,7 @@ namespace Taldara.Rave
 
 			public override object CreateInstance(System.ComponentModel.Component AOwner)
 			{
-				object result = new TRaveText(AOwner);
-				return result;
+				return new TRaveText(AOwner);
 			}
 		}
 
@@ -816,8 +814,7 @@ namespace Taldara.Rave
 
 			public override object NewInstance()
 			{
-				object result = new TRavePrintEvent();
-				return result;
+				return new TRavePrintEvent();
 			}
 		}
 
@@ -921,8 +918,7 @@ namespace Taldara.Rave
 
 			public override object NewInstance(System.ComponentModel.Component AOwner)
 			{
-				object result = new TRaveSection(AOwner);
-				return result;
+				return new TRaveSection(AOwner);
 			}
 		}
 

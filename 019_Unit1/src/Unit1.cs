@@ -67,8 +67,7 @@ namespace Unit1
     /// </summary>
     public override object CreateOverride(System.ComponentModel.Component AOwner)
     {
-      object result = new TForm1(AOwner);
-      return result;
+      return new TForm1(AOwner);
     }
 
     /// <summary>
@@ -76,8 +75,7 @@ namespace Unit1
     /// </summary>
     public override object CreateOverride(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In]Elrevia.Vcl.TCreateParams i)
     {
-      object result = new TForm1(AOwner, Dummy, i);
-      return result;
+      return new TForm1(AOwner, Dummy, i);
     }
   }
 

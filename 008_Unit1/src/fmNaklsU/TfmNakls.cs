@@ -152,14 +152,12 @@ namespace fmNaklsU
 
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
             {
-                object result = new TfmNakls(AOwner);
-                return result;
+                return new TfmNakls(AOwner);
             }
 
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, int Dummy = 0, [System.Runtime.InteropServices.In] __n42ae3995bb5a27f8201ec102 q = default(__n42ae3995bb5a27f8201ec102))
             {
-                object result = new TfmNakls(AOwner, Dummy, q);
-                return result;
+                return new TfmNakls(AOwner, Dummy, q);
             }
 
             internal static __n5b1e0a34e8ae09a62a0eb5a3 Instance;

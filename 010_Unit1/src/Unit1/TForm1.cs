@@ -142,14 +142,12 @@ namespace Unit1
 			/// </summary>
 			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
 			{
-				object form = new TForm1(AOwner);
-				return form;
+				return new TForm1(AOwner);
 			}
 
 			public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In][System.Runtime.InteropServices.DefaultParameterValue(default(Elrevia.Vcl.__n42ae3995bb5a27f8201ec102))] Elrevia.Vcl.__n42ae3995bb5a27f8201ec102 Flags)
 			{
-				object form = new TForm1(AOwner, Dummy, Flags);
-				return form;
+				return new TForm1(AOwner, Dummy, Flags);
 			}
 		}
 

@@ -31,8 +31,7 @@ namespace Autenticacao
             }
             
             public virtual object __n44d8890f883820620ec58307(string URL) {
-                object b = new TAutenticador(URL);
-                return b;
+                return new TAutenticador(URL);
             }
         }
     }
@@ -56,8 +55,7 @@ namespace Autenticacao
             }
             
             internal virtual object __n44d8890f883820620ec58307(object[] results, Exception exception, bool cancelled, object userState) {
-                object b = new ValidaNFeCompletedEventArgs(results, exception, cancelled, userState);
-                return b;
+                return new ValidaNFeCompletedEventArgs(results, exception, cancelled, userState);
             }
         }
     }
@@ -81,8 +79,7 @@ namespace Autenticacao
             }
             
             internal virtual object __n44d8890f883820620ec58307(object[] results, Exception exception, bool cancelled, object userState) {
-                object b = new ValidaNFCeCompletedEventArgs(results, exception, cancelled, userState);
-                return b;
+                return new ValidaNFCeCompletedEventArgs(results, exception, cancelled, userState);
             }
         }
     }
@@ -106,8 +103,7 @@ namespace Autenticacao
             }
             
             internal virtual object __n44d8890f883820620ec58307(object[] results, Exception exception, bool cancelled, object userState) {
-                object b = new ValidaCTeCompletedEventArgs(results, exception, cancelled, userState);
-                return b;
+                return new ValidaCTeCompletedEventArgs(results, exception, cancelled, userState);
             }
         }
     }
@@ -131,8 +127,7 @@ namespace Autenticacao
             }
             
             internal virtual object __n44d8890f883820620ec58307(object[] results, Exception exception, bool cancelled, object userState) {
-                object b = new ValidaNFSeCompletedEventArgs(results, exception, cancelled, userState);
-                return b;
+                return new ValidaNFSeCompletedEventArgs(results, exception, cancelled, userState);
             }
         }
     }
@@ -156,8 +151,7 @@ namespace Autenticacao
             }
             
             internal virtual object __n44d8890f883820620ec58307(object[] results, Exception exception, bool cancelled, object userState) {
-                object b = new ValidaSATCompletedEventArgs(results, exception, cancelled, userState);
-                return b;
+                return new ValidaSATCompletedEventArgs(results, exception, cancelled, userState);
             }
         }
     }
@@ -181,8 +175,7 @@ namespace Autenticacao
             }
             
             internal virtual object __n44d8890f883820620ec58307(object[] results, Exception exception, bool cancelled, object userState) {
-                object b = new ValidaApisulCompletedEventArgs(results, exception, cancelled, userState);
-                return b;
+                return new ValidaApisulCompletedEventArgs(results, exception, cancelled, userState);
             }
         }
     }

@@ -19,8 +19,7 @@ namespace untClasseConsCad {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TConsCad).TypeHandle);
       }
       public virtual object __n44d8890f883820620ec58307() {
-        object o = new TConsCad();
-        return o;
+        return new TConsCad();
       }
     }
   }

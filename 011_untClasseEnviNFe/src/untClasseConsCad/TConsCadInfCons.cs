@@ -17,8 +17,7 @@ namespace untClasseConsCad {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TConsCadInfCons).TypeHandle);
       }
       public virtual object __n44d8890f883820620ec58307() {
-        object o = new TConsCadInfCons();
-        return o;
+        return new TConsCadInfCons();
       }
     }
   }

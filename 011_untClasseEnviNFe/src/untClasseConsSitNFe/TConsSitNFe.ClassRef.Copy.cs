@@ -33,8 +33,7 @@ namespace untClasseConsSitNFe
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TConsSitNFe();
-                return b;
+                return new TConsSitNFe();
             }
         }
     }

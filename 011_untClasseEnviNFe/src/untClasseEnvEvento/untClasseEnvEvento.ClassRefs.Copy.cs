@@ -32,8 +32,7 @@ namespace untClasseEnvEvento
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TEvento();
-                return b;
+                return new TEvento();
             }
         }
     }
@@ -59,8 +58,7 @@ namespace untClasseEnvEvento
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TEventoInfEvento();
-                return b;
+                return new TEventoInfEvento();
             }
         }
     }
@@ -86,8 +84,7 @@ namespace untClasseEnvEvento
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TEventoInfEventoDetEvento();
-                return b;
+                return new TEventoInfEventoDetEvento();
             }
         }
     }
@@ -113,8 +110,7 @@ namespace untClasseEnvEvento
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TEventoInfEventoDetEventogCredPresOper();
-                return b;
+                return new TEventoInfEventoDetEventogCredPresOper();
             }
         }
     }
@@ -140,8 +136,7 @@ namespace untClasseEnvEvento
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TEventoInfEventoDetEventogCredPresOpergIBSCredPres();
-                return b;
+                return new TEventoInfEventoDetEventogCredPresOpergIBSCredPres();
             }
         }
     }
@@ -167,8 +162,7 @@ namespace untClasseEnvEvento
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TEventoInfEventoDetEventogCredPresOpergCBSCredPres();
-                return b;
+                return new TEventoInfEventoDetEventogCredPresOpergCBSCredPres();
             }
         }
     }

@@ -33,8 +33,7 @@ namespace untClasseEnviNFe
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TEnviNFe();
-                return b;
+                return new TEnviNFe();
             }
         }
     }

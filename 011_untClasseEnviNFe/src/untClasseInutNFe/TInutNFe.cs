@@ -19,8 +19,7 @@ namespace untClasseInutNFe {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInutNFe).TypeHandle);
       }
       public virtual object __n44d8890f883820620ec58307() {
-        object o = new TInutNFe();
-        return o;
+        return new TInutNFe();
       }
     }
   }

@@ -17,8 +17,7 @@ namespace untClasseInutNFe {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TInutNFeInfInut).TypeHandle);
       }
       public virtual object __n44d8890f883820620ec58307() {
-        object o = new TInutNFeInfInut();
-        return o;
+        return new TInutNFeInfInut();
       }
     }
   }

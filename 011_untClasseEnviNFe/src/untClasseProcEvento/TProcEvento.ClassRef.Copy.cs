@@ -33,8 +33,7 @@ namespace untClasseProcEvento
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TProcEvento();
-                return b;
+                return new TProcEvento();
             }
         }
     }

@@ -33,8 +33,7 @@ namespace untClasseRetCancNFe
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TRetCancNFe();
-                return b;
+                return new TRetCancNFe();
             }
         }
     }
@@ -60,8 +59,7 @@ namespace untClasseRetCancNFe
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TRetCancNFeInfCanc();
-                return b;
+                return new TRetCancNFeInfCanc();
             }
         }
     }

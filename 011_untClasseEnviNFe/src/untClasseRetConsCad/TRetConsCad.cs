@@ -19,8 +19,7 @@ namespace untClasseRetConsCad {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TRetConsCad).TypeHandle);
       }
       public virtual object __n44d8890f883820620ec58307() {
-        object o = new TRetConsCad();
-        return o;
+        return new TRetConsCad();
       }
     }
   }

@@ -17,8 +17,7 @@ namespace untClasseRetConsCad {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TRetConsCadInfCons).TypeHandle);
       }
       public virtual object __n44d8890f883820620ec58307() {
-        object o = new TRetConsCadInfCons();
-        return o;
+        return new TRetConsCadInfCons();
       }
     }
   }

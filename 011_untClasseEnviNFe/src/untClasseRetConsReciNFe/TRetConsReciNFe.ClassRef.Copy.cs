@@ -33,8 +33,7 @@ namespace untClasseRetConsReciNFe
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TRetConsReciNFe();
-                return b;
+                return new TRetConsReciNFe();
             }
         }
     }

@@ -33,8 +33,7 @@ namespace untClasseRetConsSitNFe
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TRetConsSitNFe();
-                return b;
+                return new TRetConsSitNFe();
             }
         }
     }

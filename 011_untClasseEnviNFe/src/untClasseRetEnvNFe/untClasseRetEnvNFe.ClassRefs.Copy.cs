@@ -33,8 +33,7 @@ namespace untClasseRetEnvNFe
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TRetEnviNFe();
-                return b;
+                return new TRetEnviNFe();
             }
         }
     }
@@ -60,8 +59,7 @@ namespace untClasseRetEnvNFe
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TRetEnviNFeInfRec();
-                return b;
+                return new TRetEnviNFeInfRec();
             }
         }
     }
@@ -88,8 +86,7 @@ namespace untClasseRetEnvNFe
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TProtNFe();
-                return b;
+                return new TProtNFe();
             }
         }
     }
@@ -115,8 +112,7 @@ namespace untClasseRetEnvNFe
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object b = new TProtNFeInfProt();
-                return b;
+                return new TProtNFeInfProt();
             }
         }
     }

@@ -19,8 +19,7 @@ namespace untClasseRetInutNFe {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TRetInutNFe).TypeHandle);
       }
       public virtual object __n44d8890f883820620ec58307() {
-        object o = new TRetInutNFe();
-        return o;
+        return new TRetInutNFe();
       }
     }
   }

@@ -17,8 +17,7 @@ namespace untClasseRetInutNFe {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TRetInutNFeInfInut).TypeHandle);
       }
       public virtual object __n44d8890f883820620ec58307() {
-        object o = new TRetInutNFeInfInut();
-        return o;
+        return new TRetInutNFeInfInut();
       }
     }
   }

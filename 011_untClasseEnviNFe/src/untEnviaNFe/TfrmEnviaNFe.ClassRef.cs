@@ -25,16 +25,14 @@ namespace untEnviaNFe {
       }
 
       public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-        object o = new TfrmEnviaNFe(AOwner);
-        return o;
+        return new TfrmEnviaNFe(AOwner);
       }
 
       /// <summary>
       /// Dummy and CreateMode reach the constructor as given; both default to 0.
       /// </summary>
       public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue((Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310)(0))] Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) {
-        object o = new TfrmEnviaNFe(AOwner, Dummy, CreateMode);
-        return o;
+        return new TfrmEnviaNFe(AOwner, Dummy, CreateMode);
       }
     }
   }

@@ -29,16 +29,14 @@ namespace untGerenciadorDanfeCliente {
       /// The result is typed object, so callers must cast it.
       /// </summary>
       public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-        object o = new TfrmGerenciadorDanfeCliente(AOwner);
-        return o;
+        return new TfrmGerenciadorDanfeCliente(AOwner);
       }
 
       /// <summary>
       /// Dummy and CreateMode pass through unchanged; both default to 0.
       /// </summary>
       public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.DefaultParameterValue((Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310)(0))] Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 CreateMode) {
-        object o = new TfrmGerenciadorDanfeCliente(AOwner, Dummy, CreateMode);
-        return o;
+        return new TfrmGerenciadorDanfeCliente(AOwner, Dummy, CreateMode);
       }
     }
   }

@@ -39,8 +39,7 @@ namespace untGerenciadorEnviar
             }
             
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-                object b = new TfrmGerenciadorEnviar(AOwner);
-                return b;
+                return new TfrmGerenciadorEnviar(AOwner);
             }
             
             /// <summary>
@@ -48,8 +47,7 @@ namespace untGerenciadorEnviar
             /// when a caller omits those arguments.
             /// </summary>
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.DefaultParameterValue(Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310.None)] Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 b) {
-                object e = new TfrmGerenciadorEnviar(AOwner, Dummy, b);
-                return e;
+                return new TfrmGerenciadorEnviar(AOwner, Dummy, b);
             }
         }
     }

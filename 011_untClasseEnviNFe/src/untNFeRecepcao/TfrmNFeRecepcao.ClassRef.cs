@@ -44,8 +44,7 @@ namespace untNFeRecepcao
             }
             
             public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-                object b = new TfrmNFeRecepcao(AOwner);
-                return b;
+                return new TfrmNFeRecepcao(AOwner);
             }
             
             /// <summary>
@@ -53,8 +52,7 @@ namespace untNFeRecepcao
             /// when a caller leaves them out.
             /// </summary>
             public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.DefaultParameterValue(Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310.None)] Elrevia.Vcl.TCustomForm.__n0be0df517a220723ab663310 b) {
-                object e = new TfrmNFeRecepcao(AOwner, Dummy, b);
-                return e;
+                return new TfrmNFeRecepcao(AOwner, Dummy, b);
             }
         }
     }

@@ -48,8 +48,7 @@ namespace Elrevia.Delphi
             /// </summary>
             public override object __n44d8890f883820620ec58307()
             {
-                object obj1 = new TResourceKeyStringAttribute();
-                return obj1;
+                return new TResourceKeyStringAttribute();
             }
         }
     }
