@@ -227,7 +227,7 @@ namespace Elrevia.Vcl
 			}
 		}
 
-		[MessageMethod(45072)]
+		[MessageMethod(Messages.CM_CTL3DCHANGED)]
 		public virtual void CMCtl3DChanged(ref TMessage Message)
 		{
 			if (Elrevia.Vcl.Units.Controls.NewStyleControls && FBorderStyle == TBorderStyle.bsSingle)
@@ -248,20 +248,20 @@ namespace Elrevia.Vcl
 			base.Height = base.Height;
 		}
 
-		[MessageMethod(31)]
+		[MessageMethod(Messages.WM_CANCELMODE)]
 		public virtual void WMCancelMode(ref TWMNoParams Message)
 		{
 			StopTracking();
 			base.WMCancelMode(ref Message);
 		}
 
-		[MessageMethod(275)]
+		[MessageMethod(Messages.WM_TIMER)]
 		public virtual void WMTimer(ref TWMTimer Message)
 		{
 			TimerScroll();
 		}
 
-		[MessageMethod(277)]
+		[MessageMethod(Messages.WM_VSCROLL)]
 		public virtual void WMVScroll(ref TWMScroll Message)
 		{
 			SearchText = "";

@@ -47,7 +47,7 @@ namespace Elrevia.Vcl
         /// Reporting the background as erased (non-zero result) stops Windows from clearing it,
         /// because PaintWindow fills the whole client area itself.
         /// </summary>
-        [MessageMethod(20)]
+        [MessageMethod(Elrevia.Vcl.Units.Messages.WM_ERASEBKGND)]
         public virtual void WMEraseBkgnd(ref TWMEraseBkgnd Message)
         {
             Message.Result = new IntPtr(1);
