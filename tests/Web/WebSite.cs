@@ -26,7 +26,7 @@ namespace Tests.Web
             free.Start();
             port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
-            string module = Path.Combine(repo, "011_untClasseEnviNFe", "src", "Integrador");
+            string module = Path.Combine(repo, "src", "Integrador.Web");
             var start = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"/Integrador={2}\" \"/ControleAcesso={3}\"",
                 Path.Combine(module, "bin", "WebHost.exe"), port, module, Path.Combine(repo, "stubs", "controleacesso")))
             { UseShellExecute = false, RedirectStandardOutput = true };
