@@ -171,18 +171,29 @@ namespace Taldara.Rave
 
 		public virtual void GetFields(ref TDLFields Params)
 		{
+			TDLBaseConnection Connection = default(TDLBaseConnection);
+
             try
 			{
 				// The connection's GetFields is expected to fill this driver's Fields manager,
-				// which is read on the next line.
-				RvDLBase.GConnectionManager.Get(Params.ConnectionHandle).GetFields(Params.TableName);
+				// which is read right after.
+				Connection = RvDLBase.GConnectionManager.Get(Params.ConnectionHandle);
+				Connection.GetFields(Params.TableName);
 				Params.FieldCount = Fields.FieldCount;
 				Array.Copy(Fields.FieldList, Params.FieldList, 10000);
 			}
 			catch (Exception E)
 			{
 				Params.ResultCode = -1;
-				RvDLBase.GConnectionManager.Get(Params.ConnectionHandle).ErrorText = E.Message;
+				// A handle that is not registered has no connection to hold the text.
+				if (Connection != null)
+				{
+					Connection.ErrorText = E.Message;
+				}
+				else
+				{
+					RvDLBase.SetGlobalErrorText(E.Message);
+				}
 			}
 		}
 
@@ -213,7 +224,15 @@ namespace Taldara.Rave
 			catch (Exception E)
 			{
 				Params.ResultCode = -1;
-				Connection.ErrorText = E.Message;
+				// A handle that is not registered has no connection to hold the text.
+				if (Connection != null)
+				{
+					Connection.ErrorText = E.Message;
+				}
+				else
+				{
+					RvDLBase.SetGlobalErrorText(E.Message);
+				}
 			}
 		}
 
@@ -341,7 +360,15 @@ namespace Taldara.Rave
 			catch (Exception E)
 			{
 				Params.ResultCode = -1;
-				ResultSet.ErrorText = E.Message;
+				// A connection handle that is not registered leaves no result set to hold the text.
+				if (ResultSet != null)
+				{
+					ResultSet.ErrorText = E.Message;
+				}
+				else
+				{
+					RvDLBase.SetGlobalErrorText(E.Message);
+				}
 			}
 		}
 
