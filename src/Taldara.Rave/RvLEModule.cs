@@ -304,6 +304,7 @@ namespace Taldara.Rave
                 for (I = 0; I <= ExternalList.Count - 1; I++)
                 {
                     Data.Write(ExternalList.get_Strings(I));
+                    Data.WriteIndex((int)ExternalList.get_Objects(I));
                 }
             }
             finally
@@ -423,6 +424,7 @@ namespace Taldara.Rave
         
         public void AddExternal(string AID, int AOffset)
         {
+            ExternalList.AddObject(AID, AOffset);
         }
         
         public TBaseID FindInternalID(string ID)
