@@ -82,10 +82,10 @@ namespace Tests.WebData
 		}
 
 		[Fact]
-		public void Produto()
+		public void ProdutoIsFoundByAPartOfItsDescription()
 		{
 			var c = new ITGPRODUTO();
-			IdaEVolta((Page p, AcoesPagina a, ref string m) => c.Gravar(p, "1", "1", "IT", a, ref m), () => c.GetItgProduto("", "299", "", "1"),
+			IdaEVolta((Page p, AcoesPagina a, ref string m) => c.Gravar(p, "1", "1", "IT", a, ref m), () => c.GetItgProduto("", "299", "TESTE", "1"),
 				dr => c.Excluir((DsITGPRODUTO.ITGPRODUTORow)dr, "1", "1", "IT", "127.0.0.1", "/Cad.aspx"),
 				"CODHISTORICO", "41", "IDINTEGRACAO", "299", "DESCRICAO", "PRODUTO TESTE", "SITUACAO", "1", "CODHISTORICO", "40");
 		}

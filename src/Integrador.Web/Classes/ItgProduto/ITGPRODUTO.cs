@@ -26,8 +26,8 @@ namespace Integrador.Classes.ItgProduto
         {
             using (var dt = new DsITGPRODUTO.ITGPRODUTODataTable())
             {
-                // Each entry pairs a column with a bind parameter name and an equality comparison
-                // on the value passed in.
+                // Each entry pairs a column with a bind parameter name and a comparison on the value
+                // passed in: the description is matched by containment, the others need an exact match.
                 var CamposPesq = new CamposPesq2(4)
                 {
                     ListaCampos =
@@ -52,8 +52,8 @@ namespace Integrador.Classes.ItgProduto
                         {
                             NomeCampo = "DESCRICAO",
                             NomeParametro = "descricao",
-                            TipoCampo = DomTipoCampo.cp_Numero,
-                            TipoPesquisa = DomTipoPesq.cp_Igual,
+                            TipoCampo = DomTipoCampo.String,
+                            TipoPesquisa = DomTipoPesq.Contem,
                             ValorPesquisa = descricao
                         },
                         [3] =
