@@ -197,8 +197,8 @@ namespace Elrevia.Vcl {
 					if (FActiveAggLists.get_Items(i) != null)
 						(FActiveAggLists.get_Items(i) as TList).Free();
 				}
+				FActiveAggLists.Clear();
 			}
-			FActiveAggLists.Clear();
 		}
 
 		internal void ClearSavedPacket() {
