@@ -636,7 +636,7 @@ public partial class TCustomClientDataSet : TDataSet
 				if (aggregate.InUse) {
 					// The first byte at the aggregate offset flags null; the value is read from
 					// the byte after it.
-					if (Marshal.ReadInt16((IntPtr)Buffer, FAggFieldsOfs + aggregate.RecBufOfs) == 1) {
+					if (Marshal.ReadByte((IntPtr)Buffer, FAggFieldsOfs + aggregate.RecBufOfs) == 1) {
 						result = Variants.Null();
 					} else {
 						result = DBClient.AggValueAsVariant(aggregate, (IntPtr)((IntPtr)Buffer + FAggFieldsOfs + aggregate.RecBufOfs + 1));
