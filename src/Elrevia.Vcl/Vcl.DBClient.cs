@@ -570,10 +570,8 @@ namespace Elrevia.Vcl
     internal void SetFilterCallback()
     {
       if (FFilterCallbackDelegate == null)
-      {
         FFilterCallbackDelegate = new pfDSFilter(FilterCallback);
-        Check(DSCursor.AddFilterCallBack(0, FFilterCallbackDelegate, ref FDSCursor.FFuncFilter));
-      }
+      Check(DSCursor.AddFilterCallBack(0, FFilterCallbackDelegate, ref FDSCursor.FFuncFilter));
     }
 
     internal void SetIndexFieldNames([In] String Value)
@@ -641,12 +639,10 @@ namespace Elrevia.Vcl
     internal void SetReconcileCallback([OleVariant] object Results)
     {
       if (FReconcileCallbackDelegate == null)
-      {
         FReconcileCallbackDelegate = new pfDSReconcile_MD(ReconcileCallback);
-        // Reconcile is called synchronously. ReconcileCallback runs once for each failed record,
-        // against FReconcileDataSet and FDeltaPacket, which must already be set.
-        Check(DSBase.Reconcile_MD(FReconcileDataSet.DSBase, FDeltaPacket.FPacket, Elrevia.Vcl.Units.DSIntf.VarToDataPacket(Results), 0, FReconcileCallbackDelegate));
-      }
+      // Reconcile is called synchronously. ReconcileCallback runs once for each failed record,
+      // against FReconcileDataSet and FDeltaPacket, which must already be set.
+      Check(DSBase.Reconcile_MD(FReconcileDataSet.DSBase, FDeltaPacket.FPacket, Elrevia.Vcl.Units.DSIntf.VarToDataPacket(Results), 0, FReconcileCallbackDelegate));
     }
 
     internal void SetSavePoint(int Value)

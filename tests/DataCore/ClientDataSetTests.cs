@@ -69,6 +69,20 @@ namespace Tests.DataCore
 			Assert.Equal("Bia,Caio", Names(ds));
 		}
 
+		[Fact]
+		public void FilterHandlerRemovedAndSetAgain()
+		{
+			TClientDataSet ds = People(new object[] { 1, "Ana" }, new object[] { 2, "Bia" });
+			TFilterRecordEvent onlyBia = (TDataSet d, ref bool accept) => accept = d.FieldByName("NAME").AsString == "Bia";
+			ds.OnFilterRecord = onlyBia;
+			ds.Filtered = true;
+			Assert.Equal("Bia", Names(ds));
+			ds.OnFilterRecord = null;
+			Assert.Equal("Ana,Bia", Names(ds));
+			ds.OnFilterRecord = onlyBia;
+			Assert.Equal("Bia", Names(ds));
+		}
+
 		static string Names(TDataSet ds)
 		{
 			string names = "";
