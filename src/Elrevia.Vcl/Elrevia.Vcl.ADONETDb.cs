@@ -938,13 +938,16 @@ namespace Elrevia.Vcl
         }
 
         /// <summary>
-        /// Changing the list closes the dataset first. Reassigning the same list does nothing.
+        /// Changing the list closes the dataset first and drops the cached views of the old list.
+        /// Reassigning the same list does nothing.
         /// </summary>
         public void SetDataObject([System.Runtime.InteropServices.In] System.Collections.IList Value)
         {
             if (FDataObject != Value)
             {
                 this.Close();
+                FPdc = null;
+                FBindList = null;
                 FDataObject = Value;
             }
         }
@@ -1188,9 +1191,9 @@ namespace Elrevia.Vcl
                 string FName;
                 Precision = 0;
                 FieldDef = FieldDefs.AddFieldDef();
-                // FieldNo is one-based and matches the field def's position. It stays in step with
-                // the descriptor index only while no property is skipped as ftUnknown.
-                FieldDef.FieldNo = FieldDef.Index + 1;
+                // FieldNo is one-based and names the descriptor, so it stays in step with the
+                // descriptor index when a property is skipped as ftUnknown.
+                FieldDef.FieldNo = Index + 1;
                 I = 0;
                 FName = Pd.DisplayName;
 

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
@@ -197,6 +198,51 @@ namespace Tests.AdoNet
 			c.FieldByName("Qty").AsInteger = 5;
 			c.Post();
 			Assert.Equal(5, list[1].Qty);
+		}
+
+		public class Book
+		{
+			public DBNull Mark { get; set; }
+			public string Title { get; set; }
+			public int Pages { get; set; }
+		}
+
+		public class BookList : BindingList<Book>, ITypedList
+		{
+			public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+			{
+				return TypeDescriptor.GetProperties(typeof(Book));
+			}
+
+			public string GetListName(PropertyDescriptor[] listAccessors)
+			{
+				return "Books";
+			}
+		}
+
+		[Fact]
+		public void ListConnectorReadsTheListItWasGivenLast()
+		{
+			TListConnector c = new TListConnector(null);
+			c.SetDataObject(new ItemList { new Item { Name = "a", Qty = 1 } });
+			c.Open();
+			c.SetDataObject(new BookList { new Book { Title = "Dom Casmurro", Pages = 256 } });
+			c.Open();
+			Assert.Equal("Dom Casmurro", c.FieldByName("Title").AsString);
+		}
+
+		[Fact]
+		public void ListConnectorFieldsSkipAPropertyOfNoFieldType()
+		{
+			BookList list = new BookList { new Book { Title = "Iracema", Pages = 180 } };
+			TListConnector c = new TListConnector(null);
+			c.SetDataObject(list);
+			c.Open();
+			Assert.Equal("Iracema", c.FieldByName("Title").AsString);
+			c.Edit();
+			c.FieldByName("Pages").AsInteger = 200;
+			c.Post();
+			Assert.Equal(200, list[0].Pages);
 		}
 	}
 }
