@@ -38,7 +38,7 @@ namespace Elrevia.Vcl
             while (AValue.Month < 1u || AValue.Month > 12u)
             {
                 AValue.Year = checked((short)(AValue.Year + unchecked((short)SqlTimSt.IncrementAmount[Reverse ? 1 : 0])));
-                AValue.Month = checked((ushort)((uint)AValue.Month + (uint)unchecked((ushort)SqlTimSt.AdjustMonthAmt[Reverse ? 1 : 0])));
+                AValue.Month = checked((ushort)(AValue.Month + SqlTimSt.AdjustMonthAmt[Reverse ? 1 : 0]));
             }
         }
 
@@ -48,18 +48,21 @@ namespace Elrevia.Vcl
             // many days the month has.
             for (int NDays = NDaysInMonth(AValue); AValue.Day < 1u || AValue.Day > NDays; NDays = NDaysInMonth(AValue))
             {
-                AValue.Month = checked((ushort)((uint)AValue.Month + (uint)unchecked((ushort)SqlTimSt.IncrementAmount[Reverse ? 1 : 0])));
-                if (Reverse)
+                // In reverse a day below 1 borrows the days of the month before; a day past the
+                // month's end carries into the next month in either direction.
+                bool Borrow = Reverse && AValue.Day < 1u;
+                AValue.Month = checked((ushort)(AValue.Month + SqlTimSt.IncrementAmount[Borrow ? 1 : 0]));
+                // Stepping the month can push it out of 1..12. It must be normalised before
+                // NDaysInMonth is read again, since that needs a valid month.
+                AdjustMonths(ref AValue, Borrow);
+                if (Borrow)
                 {
-                    AValue.Day = checked((ushort)((uint)AValue.Day - (uint)unchecked((ushort)NDays)));
+                    AValue.Day = checked((ushort)(AValue.Day + NDaysInMonth(AValue)));
                 }
                 else
                 {
-                    AValue.Day = checked((ushort)((uint)AValue.Day + (uint)unchecked((ushort)NDays)));
+                    AValue.Day = checked((ushort)((uint)AValue.Day - (uint)unchecked((ushort)NDays)));
                 }
-                // Stepping the month can push it out of 1..12. It must be normalised before
-                // NDaysInMonth is read again, since that needs a valid month.
-                AdjustMonths(ref AValue, Reverse);
             }
         }
 
@@ -71,8 +74,8 @@ namespace Elrevia.Vcl
         {
             while (AValue.Hour > 23u || AValue.Hour < 0)
             {
-                AValue.Day = checked((ushort)((uint)AValue.Day + (uint)unchecked((ushort)SqlTimSt.IncrementAmount[Reverse ? 1 : 0])));
-                AValue.Hour = checked((ushort)((uint)AValue.Hour + (uint)unchecked((ushort)SqlTimSt.AdjustHoursAmt[Reverse ? 1 : 0])));
+                AValue.Day = checked((ushort)(AValue.Day + SqlTimSt.IncrementAmount[Reverse ? 1 : 0]));
+                AValue.Hour = checked((ushort)(AValue.Hour + SqlTimSt.AdjustHoursAmt[Reverse ? 1 : 0]));
                 AdjustDays(ref AValue, Reverse);
             }
         }
@@ -81,8 +84,8 @@ namespace Elrevia.Vcl
         {
             while (AValue.Minute > 59u || AValue.Minute < 0)
             {
-                AValue.Hour = checked((ushort)((uint)AValue.Hour + (uint)unchecked((ushort)SqlTimSt.IncrementAmount[Reverse ? 1 : 0])));
-                AValue.Minute = checked((ushort)((uint)AValue.Minute + (uint)unchecked((ushort)SqlTimSt.AdjustMinutesAmt[Reverse ? 1 : 0])));
+                AValue.Hour = checked((ushort)(AValue.Hour + SqlTimSt.IncrementAmount[Reverse ? 1 : 0]));
+                AValue.Minute = checked((ushort)(AValue.Minute + SqlTimSt.AdjustMinutesAmt[Reverse ? 1 : 0]));
                 AdjustHours(ref AValue, Reverse);
             }
         }
@@ -91,21 +94,27 @@ namespace Elrevia.Vcl
         {
             while (AValue.Second > 59u || AValue.Second < 0)
             {
-                AValue.Minute = checked((ushort)((uint)AValue.Minute + (uint)unchecked((ushort)SqlTimSt.IncrementAmount[Reverse ? 1 : 0])));
-                AValue.Second = checked((ushort)((uint)AValue.Second + (uint)unchecked((ushort)SqlTimSt.AdjustSecondsAmt[Reverse ? 1 : 0])));
+                AValue.Minute = checked((ushort)(AValue.Minute + SqlTimSt.IncrementAmount[Reverse ? 1 : 0]));
+                AValue.Second = checked((ushort)(AValue.Second + SqlTimSt.AdjustSecondsAmt[Reverse ? 1 : 0]));
                 AdjustMinutes(ref AValue, Reverse);
             }
         }
 
         /// <summary>
         /// Going forward, normalisation runs from the largest unit to the smallest, and each step
-        /// cascades upward as needed. Going in reverse, it starts at seconds and relies on that
-        /// upward cascade to reach months.
+        /// cascades upward as needed. Going in reverse, a zero month or day is borrowed for first,
+        /// unless there is no year to borrow from (the difference of two values of one year), then
+        /// it starts at seconds and relies on that upward cascade to reach months.
         /// </summary>
         private static void AdjustDate(ref TSQLTimeStamp AValue, bool Reverse)
         {
             if (Reverse)
             {
+                if (AValue.Year > 0)
+                {
+                    AdjustMonths(ref AValue, Reverse);
+                    AdjustDays(ref AValue, Reverse);
+                }
                 AdjustSeconds(ref AValue, Reverse);
                 return;
             }
@@ -640,9 +649,7 @@ namespace Elrevia.Vcl
 
         public ulong ToUInt64(IFormatProvider AProvider)
         {
-            // Unlike the other integer conversions, this passes the DateTime itself to Convert,
-            // not the OA date.
-            ulong Result = Convert.ToUInt64(ToDateTime(AProvider));
+            ulong Result = checked((ulong)(long)ToDouble(AProvider));
             return Result;
         }
 

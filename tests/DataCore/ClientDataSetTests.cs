@@ -229,6 +229,23 @@ namespace Tests.DataCore
 		}
 
 		[Fact]
+		public void TimeStampFieldValueMovesByADurationAcrossMonthEnds()
+		{
+			TClientDataSet ds = new TClientDataSet((Component)null);
+			ds.FieldDefs.Add("AT", TFieldType.ftTimeStamp);
+			ds.CreateDataSet();
+			ds.Append();
+			ds.FieldByName("AT").AsSQLTimeStamp = new DateTime(2024, 1, 20, 10, 0, 0);
+			ds.Post();
+			TSQLTimeStamp at = ds.FieldByName("AT").AsSQLTimeStamp;
+			Assert.Equal(new DateTime(2024, 2, 4, 10, 0, 0), (DateTime)(at + new TSQLTimeStamp { Day = 15 }));
+			Assert.Equal(new DateTime(2024, 1, 21, 6, 0, 0), (DateTime)(at + new TSQLTimeStamp { Hour = 20 }));
+			Assert.Equal(new DateTime(2023, 12, 31, 10, 0, 0), (DateTime)(at - new TSQLTimeStamp { Day = 20 }));
+			object value = ds.FieldByName("AT").AsVariant;
+			Assert.Equal((ulong)Convert.ToInt64(value), Convert.ToUInt64(value));
+		}
+
+		[Fact]
 		public void ProviderFeedsAClientDataSet()
 		{
 			TClientDataSet source = People(new object[] { 1, "Ana" }, new object[] { 2, "Bia" });
