@@ -246,6 +246,8 @@ namespace Tests.Integrador
             File.WriteAllText(folder + "/nota.xml", "<nfeProc versao=\"4.00\" xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe versao=\"4.00\" Id=\"NFe" + key +
                 "\"><ide><nNF>505</nNF><tpEmis>1</tpEmis><tpAmb>2</tpAmb></ide><emit><CNPJ>" + Cnpj + "</CNPJ><xNome>EMPRESA TESTE LTDA</xNome></emit></infNFe></NFe></nfeProc>");
             File.WriteAllText(folder + "/outro.xml", "<outro/>");
+            // Text that is not XML is one of the other files too.
+            File.WriteAllText(folder + "/quebrado.xml", "<nfeProc><NFe>");
             string report = folder + "/result.txt";
             var result = program.Run("/verificavalidade", folder, 90, p =>
             {
@@ -263,7 +265,8 @@ namespace Tests.Integrador
             Assert.Contains("NOTAS VALIDAS", text);
             Assert.Matches(key + " - 00000505 - 2-Homologa.*o - 100-Autorizado o uso da NF-e - EMPRESA TESTE LTDA", text);
             Assert.Contains("Total de notas autorizadas: 1", text);
-            Assert.Matches("Outros 1 arquivos n.*o foram consultados", text);
+            Assert.Matches("Outros 2 arquivos n.*o foram consultados", text);
+            Assert.Contains("quebrado.xml", text);
         }
 
         [Fact]

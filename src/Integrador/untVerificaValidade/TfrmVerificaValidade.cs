@@ -196,12 +196,13 @@ namespace untVerificaValidade
                     Elrevia.Delphi.Units.System.CloseFile(ARQNota);
 
                     doc = new System.Xml.XmlDocument();
-                    doc.LoadXml(NConXML);
                     nfeProc = new untClasseProcNFe.TNfeProc();
                     try
                     {
-                        // Any exception from here on, such as a different root, missing fields or
-                        // a non-numeric nNF, puts the file in F_ARQCORR and the loop goes on.
+                        // Any exception from here on, such as text that is not XML, a different
+                        // root, missing fields or a non-numeric nNF, puts the file in F_ARQCORR
+                        // and the loop goes on.
+                        doc.LoadXml(NConXML);
                         nfeProc = (untClasseProcNFe.TNfeProc)(nfeProc.GerarObjeto(doc));
                         String Chave,UF;
                         // Drops the first three characters of Id. The remainder is the key sent to
