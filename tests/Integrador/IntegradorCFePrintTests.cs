@@ -9,7 +9,8 @@ namespace Tests.Integrador
 {
     /// <summary>
     /// Behind the licence check: the CF-e print routine the sale job calls with the device's answer
-    /// (ImprimeCFe, here to PDF), in this process with the settings and report project beside the runner.
+    /// (ImprimeCFe, here to PDF), and the cancellation's, in this process with the settings and report
+    /// project beside the runner.
     /// </summary>
     [Collection("FormatGlobals")]
     public sealed class IntegradorCFePrintTests : IClassFixture<IntegradorSetup>
@@ -28,7 +29,49 @@ namespace Tests.Integrador
             string id = cfe.DocumentElement["infCFe"].GetAttribute("Id");
             string xml = Directory.GetFiles(setup.Folder, id + ".xml", SearchOption.AllDirectories)[0];
 
-            // The program opens Report\Integrador.rav beside its executable: here, the runner.
+            ToPdf(list => untRotinas.Units.untRotinas.ImprimeCFe(list, "", "", ""), xml);
+
+            string text = PdfText(Path.ChangeExtension(xml, ".pdf"));
+            Assert.Contains("001 CAFE TORRADO 500G", text);
+            Assert.Contains("002 ACUCAR REFINADO 1KG", text);
+            Assert.Contains("Dinheiro", text);
+            Assert.Contains("Cartão de Crédito", text);
+            Assert.Matches(@"TOTAL R\$\s+21\.49", text);
+            Assert.Matches(@"Troco R\$\s+3\.51", text);
+        }
+
+        /// <summary>The cancellation receipt the cancel job prints (ImprimeCFeCancelamento), here to PDF beside the device's answer.</summary>
+        [Fact]
+        public void CupomDeCancelamentoEmPdfVaiParaONomeDoCancelamento()
+        {
+            TConfig config = (TConfig)new TConfig().GerarObjeto();
+            config.PastaXMLRetornoSAT = Path.Combine(setup.Folder, "SAT");
+            config.GeraXML();
+            string id = IntegradorSatTests.Sale(setup.Folder, config.PastaXMLRetornoSAT).DocumentElement["infCFe"].GetAttribute("Id");
+            Environment.SetEnvironmentVariable("NEOSAT_DIR", setup.Folder);
+            string[] reply;
+            try
+            {
+                reply = untSATCancelarUltimaVenda.Units.untSATCancelarUltimaVenda.CancelarUltimaVenda("12345678", id,
+                    "<CFeCanc><infCFe chCanc=\"" + id + "\"><ide><numeroCaixa>001</numeroCaixa></ide></infCFe></CFeCanc>").Split('|');
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("NEOSAT_DIR", null);
+            }
+            string canc = Path.Combine(setup.Folder, id + "-canc.xml");
+            File.WriteAllBytes(canc, Convert.FromBase64String(reply[6]));
+
+            ToPdf(list => untRotinas.Units.untRotinas.ImprimeCFeCancelamento(list, "", "", ""), canc);
+
+            string text = PdfText(Path.ChangeExtension(canc, ".pdf"));
+            Assert.Contains("DADOS DO CUPOM FISCAL ELETRONICO CANCELADO", text);
+            Assert.Matches(@"TOTAL R\$\s+21\.49", text);
+        }
+
+        /// <summary>Runs the print routine on the one file with ImprimirEmPDF on, as the program does beside its executable: here, the runner.</summary>
+        private static void ToPdf(Action<Elrevia.Vcl.TStringList> print, string file)
+        {
             string runner = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             string report = Path.Combine(runner, "Report", "Integrador.rav");
             bool ownReport = !File.Exists(report);
@@ -42,8 +85,8 @@ namespace Tests.Integrador
             try
             {
                 var list = new Elrevia.Vcl.TStringList();
-                list.Add(xml + "|");
-                untRotinas.Units.untRotinas.ImprimeCFe(list, "", "", "");
+                list.Add(file + "|");
+                print(list);
             }
             finally
             {
@@ -51,14 +94,6 @@ namespace Tests.Integrador
                 if (ownReport)
                     Directory.Delete(Path.GetDirectoryName(report), true);
             }
-
-            string text = PdfText(Path.ChangeExtension(xml, ".pdf"));
-            Assert.Contains("001 CAFE TORRADO 500G", text);
-            Assert.Contains("002 ACUCAR REFINADO 1KG", text);
-            Assert.Contains("Dinheiro", text);
-            Assert.Contains("Cartão de Crédito", text);
-            Assert.Matches(@"TOTAL R\$\s+21\.49", text);
-            Assert.Matches(@"Troco R\$\s+3\.51", text);
         }
 
         private static string PdfText(string pdf)

@@ -383,13 +383,14 @@ namespace untRotinas.Units
             }
 
             // In PDF mode the preview flag and the printer choice are ignored, and output goes
-            // through the PDF renderer.
+            // through the PDF renderer, to the cancellation's own name with .pdf (the last one of
+            // the list).
             if (untVars.Units.untVars.ImprimirEmPDF == true)
             {
                 DMCFe.Units.DMCFe.DM2.RvSystem1.DefaultDest = TReportDest.rdFile;
                 DMCFe.Units.DMCFe.DM2.RvSystem1.DoNativeOutput = false;
                 DMCFe.Units.DMCFe.DM2.RvSystem1.RenderObject = DMCFe.Units.DMCFe.DM2.RvRenderPDF1;
-                DMCFe.Units.DMCFe.DM2.RvSystem1.OutputFileName = "";
+                DMCFe.Units.DMCFe.DM2.RvSystem1.OutputFileName = System.IO.Path.ChangeExtension(ListaCFeCancelamento[ListaCFeCancelamento.Count - 1].Substring(0, ListaCFeCancelamento[ListaCFeCancelamento.Count - 1].IndexOf('|')), ".pdf");
             }
             else
             {
