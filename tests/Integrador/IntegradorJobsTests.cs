@@ -83,6 +83,21 @@ namespace Tests.Integrador
         }
 
         [Fact]
+        public void ANoteAddedToABatchKeepsTheNoteBefore()
+        {
+            TEnviNFe lote = Batch("55", true);
+            lote.SetaOcorNFe(2);
+            lote.NFe[1].infNFe = Batch("55", true).NFe[0].infNFe;
+            lote.NFe[1].infNFe.Id = "NFe" + Key.Substring(0, 43) + "5";
+            string file = Path.Combine(setup.Folder, "lote-duas-notas.xml");
+            Generate(lote, file);
+
+            Assert.Equal("", Error());
+            XmlNodeList notes = Signed(file).GetElementsByTagName("infNFe");
+            Assert.Equal(new[] { "NFe" + Key, lote.NFe[1].infNFe.Id }, new[] { ((XmlElement)notes[0]).GetAttribute("Id"), ((XmlElement)notes[1]).GetAttribute("Id") });
+        }
+
+        [Fact]
         public void EventIsSignedAndValid()
         {
             var lote = new TEnvEvento { versao = "1.00", idLote = "1" };

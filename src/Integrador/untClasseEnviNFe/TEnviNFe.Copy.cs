@@ -141,7 +141,7 @@ namespace untClasseEnviNFe
 
             for (int I = 0; I <= Tam - 1; I++)
             {
-                this.NFe[I] = new TNFe();
+                this.NFe[I] = this.NFe[I] ?? new TNFe();
             }
         }
 

@@ -141,7 +141,7 @@ namespace untClasseEnviNFe {
 
             for (int I = 0; I <= Tam - 1; I++)
             {
-                NFe[I] = new TNFe();
+                NFe[I] = NFe[I] ?? new TNFe();
             };
         }
 
