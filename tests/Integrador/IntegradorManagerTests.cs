@@ -178,6 +178,9 @@ namespace Tests.Integrador
             Assert.Equal(0, result.ExitCode);
             Assert.True(config.ExibirTelas && config.ExibirMensagens);
             Assert.Equal("999", File.ReadAllLines(program.In("TXT/Retorno/nota-recusada.txt")).Single().Split('|')[3]);
+            // The refused batch stays to be sent again; only the sent one goes to Enviados.
+            Assert.True(File.Exists(program.In("TXT/Remessa/nota-recusada.txt")));
+            Assert.False(File.Exists(program.In("TXT/Remessa/Enviados/nota-recusada.txt")));
             Assert.True(File.Exists(enviado));
             string[] sent = File.ReadAllLines(program.In("TXT/Retorno/nota-401.txt"))[0].Split('|');
             Assert.Equal("103", sent[3]);

@@ -154,7 +154,7 @@ namespace untGerenciadorEnviar
     
     public void lbArquivosDragOver(System.Object Sender, System.Object Source, int X, int Y, Elrevia.Vcl.TDragState State, ref bool Accept)
     {
-      if (object.Equals(Source, lbArquivos))
+      if (object.Equals(Source, lbEnviados))
         Accept = true;
     }
     
@@ -229,8 +229,7 @@ namespace untGerenciadorEnviar
       lbMensagem.Items.Add((Linhas.get_Strings(3) + (" - " + Linhas.get_Strings(4))));
       lbMensagem.Items.Add("");
       lbMensagem.Refresh();
-      // Deselection happens only when the return file has more than one line. With a single line
-      // the item stays selected and its file is moved.
+      // A single line is a batch that was not sent (the 999 line), so the item is deselected too.
       if (!text.EndOfStream)
       {
         if ((Linhas.get_Strings(3) == "103"))
@@ -270,6 +269,8 @@ namespace untGerenciadorEnviar
         else
           lbArquivos.set_Selected(ItemLista, false);
       }
+      else
+        lbArquivos.set_Selected(ItemLista, false);
       text.Close();
       LinhasProtocolo?.Free();
       Linhas.Free();
