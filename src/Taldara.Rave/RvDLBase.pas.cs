@@ -303,14 +303,25 @@ namespace Taldara.Rave
 
 		public virtual void ResultSetEOF(ref TDLResultSetEOF Params)
 		{
+			TDLBaseResultSet ResultSet = default(TDLBaseResultSet);
+
             try
 			{
-				Params.Eof = RvDLBase.GResultSetManager.Get(Params.ResultSetHandle).Eof();
+				ResultSet = RvDLBase.GResultSetManager.Get(Params.ResultSetHandle);
+				Params.Eof = ResultSet.Eof();
 			}
 			catch (Exception E)
 			{
 				Params.ResultCode = -1;
-				RvDLBase.GResultSetManager.Get(Params.ResultSetHandle).ErrorText = E.Message;
+				// A handle that is not registered has no result set to hold the text.
+				if (ResultSet != null)
+				{
+					ResultSet.ErrorText = E.Message;
+				}
+				else
+				{
+					RvDLBase.SetGlobalErrorText(E.Message);
+				}
 			}
 		}
 
@@ -318,27 +329,49 @@ namespace Taldara.Rave
 
 		public virtual void ResultSetFirst(ref TDLResultSetFirst Params)
 		{
+			TDLBaseResultSet ResultSet = default(TDLBaseResultSet);
+
             try
 			{
-				RvDLBase.GResultSetManager.Get(Params.ResultSetHandle).First();
+				ResultSet = RvDLBase.GResultSetManager.Get(Params.ResultSetHandle);
+				ResultSet.First();
 			}
 			catch (Exception E)
 			{
 				Params.ResultCode = -1;
-				RvDLBase.GResultSetManager.Get(Params.ResultSetHandle).ErrorText = E.Message;
+				// A handle that is not registered has no result set to hold the text.
+				if (ResultSet != null)
+				{
+					ResultSet.ErrorText = E.Message;
+				}
+				else
+				{
+					RvDLBase.SetGlobalErrorText(E.Message);
+				}
 			}
 		}
 
 		public virtual void ResultSetNext(ref TDLResultSetNext Params)
 		{
+			TDLBaseResultSet ResultSet = default(TDLBaseResultSet);
+
             try
 			{
-				RvDLBase.GResultSetManager.Get(Params.ResultSetHandle).Next();
+				ResultSet = RvDLBase.GResultSetManager.Get(Params.ResultSetHandle);
+				ResultSet.Next();
 			}
 			catch (Exception E)
 			{
 				Params.ResultCode = -1;
-				RvDLBase.GResultSetManager.Get(Params.ResultSetHandle).ErrorText = E.Message;
+				// A handle that is not registered has no result set to hold the text.
+				if (ResultSet != null)
+				{
+					ResultSet.ErrorText = E.Message;
+				}
+				else
+				{
+					RvDLBase.SetGlobalErrorText(E.Message);
+				}
 			}
 		}
 
