@@ -1167,12 +1167,12 @@
 			{
 				PenColor = Converter.Pen.@Color;
 				BrushColor = Converter.Brush.@Color;
-				// With a clear brush, the chord is drawn without closing, and the "b" operator
-				// then closes, fills and strokes the path.
+				// With a clear brush, the chord is drawn without closing, and the "s" operator
+				// then closes and strokes the path without filling it.
 				if (TBrushStyle.bsClear == Converter.Brush.@Style)
 				{
 					PDFArc(AX1, AY1, AX2, AY2, AX3, AY3, AX4, AY4, false, true);
-					PrintLn("b");
+					PrintLn("s");
 				}
 				else
 				{
