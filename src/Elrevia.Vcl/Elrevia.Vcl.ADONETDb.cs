@@ -53,8 +53,8 @@ namespace Elrevia.Vcl
             case global::System.ComponentModel.ListChangedType.ItemAdded:
 
                 // For every cached record, the new item's property values are read into Buf and
-                // compared with the cached row, to tell whether that cache slot already holds the
-                // added item.
+                // compared with the cached row, to tell whether that cache slot is the dataset's
+                // own new record holding the added item.
                 I = 0;
                 int TMP_2 = (FRecordCache != null ? FRecordCache.Length : 0) - 1;
 
@@ -76,8 +76,10 @@ namespace Elrevia.Vcl
                     Same = true;
 
                     // A record with no DataRow, such as one just set up for insert, can never
-                    // match, so it is shifted like any other row.
-                    if (FRecordCache[J].DataRow == null)
+                    // match, and a record read from the list (bfCurrent) is a pre-existing item
+                    // even when its values equal the added item's, so both are shifted like any
+                    // other row.
+                    if ((FRecordCache[J].DataRow == null) || (FRecordCache[J].BookmarkFlag == Elrevia.Vcl.TBookmarkFlag.bfCurrent))
                     {
                         Same = false;
                     }
@@ -89,9 +91,7 @@ namespace Elrevia.Vcl
 
                         for (i_1 = I; i_1 <= TMP_3; ++i_1)
                         {
-                            // The comparison goes field by field with object.Equals, so two
-                            // distinct items whose property values are all equal also count as the
-                            // same.
+                            // The comparison goes field by field with object.Equals.
                             if (!object.Equals((FRecordCache[J].DataRow as object[])[i_1], Buf[i_1]))
                             {
                                 Same = false;

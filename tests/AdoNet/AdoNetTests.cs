@@ -198,6 +198,12 @@ namespace Tests.AdoNet
 			c.FieldByName("Qty").AsInteger = 5;
 			c.Post();
 			Assert.Equal(5, list[1].Qty);
+			Item b = list[1];
+			list.Insert(1, new Item { Name = "b", Qty = 5 });
+			c.Edit();
+			c.FieldByName("Qty").AsInteger = 6;
+			c.Post();
+			Assert.Equal(6, b.Qty);
 		}
 
 		public class Book
