@@ -224,7 +224,17 @@ namespace Tests.Integrador
         {
             string[][] notes = { Authorized(program, 504), Authorized(program, 507), Authorized(program, 508) };
             File.WriteAllText(program.In("TXT/Remessa/recupera.txt"), string.Join("\r\n", notes[0][0], notes[1][0], notes[2][0]) + "\r\n");
-            Ran(program.Run("/recuperaretornolote", "recupera.txt", 90));
+            // The second key's stored note is gone: the box tells it, and that key alone gets no processed note.
+            File.Delete(program.In(Today("XML/Remessa") + "/" + notes[1][0] + "-nfe.xml"));
+            string shown = null;
+            Ran(program.Run("/recuperaretornolote", "recupera.txt", 120, p =>
+            {
+                shown = IntegradorProgram.WaitWindow("^NF-e n.*o encontrada$", 90);
+                IntegradorProgram.Answer("^NF-e n.*o encontrada$");
+            }));
+            Assert.NotNull(shown);
+            Assert.False(File.Exists(program.In(Today("XML/Remessa") + "/35" + notes[1][0].Substring(31) + "_v4.00-procNfe.xml")));
+            Assert.Contains("<nProt>" + notes[2][1] + "</nProt>", File.ReadAllText(program.In(Today("XML/Remessa") + "/35" + notes[2][0].Substring(31) + "_v4.00-procNfe.xml")));
             string[] note = notes[0];
             string nRec = "35" + note[0].Substring(31);
             string[] f = Without(Lines("TXT/Retorno/recupera.txt")[0].Split('|'), 1);

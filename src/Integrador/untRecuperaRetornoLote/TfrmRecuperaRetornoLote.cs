@@ -320,21 +320,25 @@ namespace untRecuperaRetornoLote
 				NfeProc.protNFe = RetConsSitNFe.protNFe;
 				NfeProc.versao = RetConsSitNFe.versao;
 				System.Xml.XmlDocument XMLProcessado = new System.Xml.XmlDocument();
-				// The processed file goes in the folder where the original invoice was looked for
-				// last, named by receipt number and version.
-				string ArquivoProcNFe = Elrevia.Vcl.Units.SysUtils.ExtractFilePath(PastaXMLRemessaRet) + xNRec + "_v" + NfeProc.versao + "-procNfe.xml";
-				XMLProcessado = NfeProc.GeraXML(ArquivoProcNFe);
-				// The signature from the loaded invoice is copied unchanged into the NFe element
-				// of the processed XML.
-				if (XMLBaixado.DocumentElement.GetElementsByTagName("Signature").Item(0) != null)
+				// A note found in none of the folders gets no procNFe.
+				if (XMLBaixado.DocumentElement != null)
 				{
-					XMLProcessado.DocumentElement.GetElementsByTagName("NFe").Item(0).AppendChild(XMLProcessado.ImportNode(XMLBaixado.DocumentElement.GetElementsByTagName("Signature").Item(0), true));
+					// The processed file goes in the folder where the original invoice was looked for
+					// last, named by receipt number and version.
+					string ArquivoProcNFe = Elrevia.Vcl.Units.SysUtils.ExtractFilePath(PastaXMLRemessaRet) + xNRec + "_v" + NfeProc.versao + "-procNfe.xml";
+					XMLProcessado = NfeProc.GeraXML(ArquivoProcNFe);
+					// The signature from the loaded invoice is copied unchanged into the NFe element
+					// of the processed XML.
+					if (XMLBaixado.DocumentElement.GetElementsByTagName("Signature").Item(0) != null)
+					{
+						XMLProcessado.DocumentElement.GetElementsByTagName("NFe").Item(0).AppendChild(XMLProcessado.ImportNode(XMLBaixado.DocumentElement.GetElementsByTagName("Signature").Item(0), true));
+					}
+					// Rewrites the file GeraXML produced, now with the signature. A UTF8Encoding built
+					// with no arguments writes no byte order mark.
+					System.Xml.XmlTextWriter EscritorXML = new System.Xml.XmlTextWriter(ArquivoProcNFe, new System.Text.UTF8Encoding());
+					XMLProcessado.WriteTo(EscritorXML);
+					EscritorXML.Close();
 				}
-				// Rewrites the file GeraXML produced, now with the signature. A UTF8Encoding built
-				// with no arguments writes no byte order mark.
-				System.Xml.XmlTextWriter EscritorXML = new System.Xml.XmlTextWriter(ArquivoProcNFe, new System.Text.UTF8Encoding());
-				XMLProcessado.WriteTo(EscritorXML);
-				EscritorXML.Close();
 				NotaFiscal.Free();
 				NfeProc.Free();
 				RetConsSitNFe.Free();
