@@ -198,7 +198,7 @@ namespace Taldara.Rave
     }
     protected internal void ReadControllerBand(TRaveReader Reader)
     {
-      object InstanceInfo = TRaveComponent.ClassInfo((object)Elrevia.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object)this) as TRaveCalcText.CalcTextFactory);
+      System.Type InstanceInfo = TRaveComponent.ClassInfo((object)Elrevia.Delphi.Units.System.__nef0726f7190bd53527b35cfc((object)this) as TRaveCalcText.CalcTextFactory);
       System.Reflection.MemberInfo PropInfo = Elrevia.Vcl.Units.TypInfo.GetPropInfo(InstanceInfo, "Controller");
 
       Reader.ReadProperty(this, PropInfo);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using RaveExample;
 using Taldara.Rave;
@@ -42,6 +43,37 @@ namespace Tests.Rave
             TRavePage Page = (TRavePage)Project.ProjMan.FindRaveComponent("Sales.Page1", null);
             Assert.Equal("Sales Report", ((TRaveText)Project.ProjMan.FindRaveComponent("Title", Page)).Text);
             Assert.Null(Project.ProjMan.FindRaveComponent("Missing", Page));
+            Project.Close();
+        }
+
+        [Fact]
+        public void OlderProjectFileStoringControllerBandKeepsTheCalcTextController()
+        {
+            string ProjectFile = NewProject();
+            TRvProject Project = new TRvProject(null);
+            Project.ProjectFile = ProjectFile;
+            Project.Open();
+            TRavePage Page = (TRavePage)Project.ProjMan.FindRaveComponent("Sales.Page1", null);
+            TRaveDataBand Band = new TRaveDataBand(Page) { Parent = Page, Name = "ItemBand" };
+            Taldara.Rave.Units.RvClass.AddComponent(Band);
+            Taldara.Rave.Units.RvClass.AddComponent(new TRaveCalcText(Page) { Parent = Page, Name = "TotalText", Controller = Band });
+            Project.Save();
+            Project.Close();
+            // an older file stores the calc text's Controller under the name ControllerBand; the
+            // report's block, the file's last, is headed by its length, which grows by four
+            byte[] Data = File.ReadAllBytes(ProjectFile);
+            string Stored = Encoding.GetEncoding(28591).GetString(Data);
+            int At = Stored.IndexOf("\nController\0");
+            int Head = Enumerable.Range(0, At).Last(P => BitConverter.ToInt32(Data, P) == Data.Length - P - 4);
+            Data = Encoding.GetEncoding(28591).GetBytes(Stored.Substring(0, At) + "\u000EControllerBand" + Stored.Substring(At + 11));
+            BitConverter.GetBytes(BitConverter.ToInt32(Data, Head) + 4).CopyTo(Data, Head);
+            File.WriteAllBytes(ProjectFile, Data);
+
+            Project = new TRvProject(null);
+            Project.ProjectFile = ProjectFile;
+            Project.Open();
+            Page = (TRavePage)Project.ProjMan.FindRaveComponent("Sales.Page1", null);
+            Assert.Same(Project.ProjMan.FindRaveComponent("ItemBand", Page), ((TRaveCalcText)Project.ProjMan.FindRaveComponent("TotalText", Page)).Controller);
             Project.Close();
         }
 
